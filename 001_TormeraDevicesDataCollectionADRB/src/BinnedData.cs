@@ -1,0 +1,6 @@
+namespace Tormera.Devices.DataCollection.ADR.BinnedDataTableAdapters {
+    
+    
+    public class BinnedData {
+    }
+}

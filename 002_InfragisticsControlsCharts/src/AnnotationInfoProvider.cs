@@ -1,0 +1,6 @@
+namespace Infragistics.Controls.Charts
+{
+      internal class AnnotationInfoProvider
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using System.Diagnostics.CodeAnalysis;
+
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Provides data for the <see cref="XamDataChart.AssigningPolarMarkerStyle"/> event.
+	/// </summary>
+	[XamWidget]
+	[UwpWidget]
+	[SwiftWidget]
+	[DartWidget]
+	[JAVAWidget]
+	[JSDontObfuscate]
+ 	public class AssigningPolarMarkerStyleEventArgs : AssigningPolarStyleEventArgsBase
+	{
+	}
+}

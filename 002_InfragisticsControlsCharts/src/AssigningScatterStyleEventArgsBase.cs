@@ -1,0 +1,19 @@
+using System.Runtime.CompilerServices;
+using System.Diagnostics.CodeAnalysis;
+
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Provides data for the <see cref="XamDataChart.AssigningScatterStyle"/> and <see cref="XamDataChart.AssigningScatterMarkerStyle" /> event.
+	/// </summary>
+	[XamWidget]
+	[UwpWidget]
+	[SwiftWidget]
+	[DartWidget]
+	[JAVAWidget]
+	[WFWidget]
+	[JSDontObfuscate]
+	public abstract class AssigningScatterStyleEventArgsBase : AssigningSeriesStyleEventArgsBase
+	{
+	}
+}

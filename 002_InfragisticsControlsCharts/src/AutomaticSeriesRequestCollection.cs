@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class AutomaticSeriesRequestCollection : ObservableCollection<AutomaticSeriesRequest>
+    {
+        public AutomaticSeriesRequestCollection()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using Infragistics.Collections;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// A <see cref="CommodityChannelIndexIndicator"/>" is a <see cref="StrategyBasedIndicator"/>.
+    /// </summary>
+    /// <remarks>
+    /// <para style="font-weight: bold; text-decoration: underline">Technical Definition</para>
+    /// <para>The Commodity Channel Index (CCI) is a charting tool that monitors short-term price movements by comparing the current price with its historical average, specifically the current typical price (TP) with the average of the typical price.</para>
+    /// <dl>
+    /// <dt><b>Expected Input(s)</b></dt>
+    ///     <dd><b><see cref="FinancialChart.DataSource"/> field(s): </b>High, Low, Close, Date</dd>
+    /// <dt><b>Plot(s)</b></dt>
+    ///     <dd><b>Commodity Channel Index: </b>Time vs. CommodityChannelIndex</dd>
+    /// </dl>
+    /// </remarks>
+    public sealed class CommodityChannelIndexIndicator : StrategyBasedIndicator
+    {
+        #region Overrides
+
+        #region Protected
+
+        #region Methods
+
+        protected override Series CreateCloneInstance()
+        {
+            return new CommodityChannelIndexIndicator();
+        }
+
+        #endregion // Methods
+
+        #region Properties
+
+        #region CalculationStrategy
+
+        protected override IndicatorCalculationStrategy CalculationStrategy
+        {
+            get
+            {
+                return new CalculationStrategies.CommodityChannelIndexIndicatorStrategy();
+            }
+        }
+
+        #endregion // CalculationStrategy
+
+        #region StyleKeyType
+
+        protected override Type StyleKeyType
+        {
+            get
+            {
+                return typeof( CommodityChannelIndexIndicator );
+            }
+        }
+        #endregion // StyleKeyType
+
+        #endregion // Properties
+
+        #endregion // Protected
+        #endregion // Overrides
+
+        #region Regular And Attached Members
+
+        #region IPeriod
+
+        #region Members
+
+        #region Period
+
+        /// <summary>
+        /// Uses this many of the most recent periods when calculating the indicators.
+        /// </summary>
+        [WidgetDefaultNumber( 20 )]
+        public int Period
+        {
+            get
+            {
+                return (int)this.GetValue( PeriodProperty );
+            }
+            set
+            {
+                this.SetValue( PeriodProperty, value );
+            }
+        }
+
+        /// <summary>
+        /// This method shouldn't be used, call <see cref="StrategyBasedIndicator.Period"/> directly.
+        /// </summary>
+        /// <returns>The value of the period.</returns>
+        protected override int PeriodOverride()
+        {
+            return this.Period;
+        }
+
+        /// <summary>
+        ///  Method of setting <see cref="Period"/> that won't cause a update.
+        /// </summary>
+        /// <param name="period">Value to set the period to.</param>
+        protected internal override void SetPeriodOverride( int period )
+        {
+            this.Period = period;
+        }
+
+        /// <summary>
+        /// Identifies the <see cref="Period"/> dependency property.
+        /// </summary>
+        public static readonly DependencyProperty PeriodProperty =
+            StrategyBasedIndicator.CreatePeriodProperty( 20, typeof( CommodityChannelIndexIndicator ) );
+
+        #endregion // Period
+
+        #endregion // Members
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes an instance of <see cref="CommodityChannelIndexIndicator"/>.
+        /// </summary>
+        public CommodityChannelIndexIndicator()
+            : base()
+        {
+        }
+
+        #endregion // Constructors
+
+        #endregion // IPeriod
+
+        #endregion // Regular And Attached Members
+    }
+}

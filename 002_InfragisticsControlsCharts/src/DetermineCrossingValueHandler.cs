@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.Charts
+{
+	internal delegate void DetermineCrossingValueHandler(AxisRenderingParametersBase p);
+}

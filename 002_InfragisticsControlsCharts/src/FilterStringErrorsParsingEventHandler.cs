@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// Represents the method that responds to chart series events.
+    /// </summary>
+    [DontObfuscate]
+    [WFWidget]
+    [XamWidget]
+    [UwpWidget]
+    public delegate void FilterStringErrorsParsingEventHandler(object sender, FilterStringErrorsParsingEventArgs args);
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+
+
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Represents the delegate that returns the center for the specified index.
+	/// </summary>
+	[XamWidget]
+	[UwpWidget]
+	public delegate double GetGroupCenterHandler(int index, System.Windows.Rect window, System.Windows.Rect viewport, System.Windows.Rect effectiveViewport);
+}

@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.Charts
+{
+	internal delegate object GetLabelForItemHandler(object item, bool fromAbbreviator);
+}

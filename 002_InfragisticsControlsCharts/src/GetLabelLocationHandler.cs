@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.Charts
+{
+	internal delegate LabelPosition GetLabelLocationHandler(AxisRenderingParametersBase p, double value);
+}

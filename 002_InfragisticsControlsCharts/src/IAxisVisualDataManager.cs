@@ -1,0 +1,7 @@
+namespace Infragistics.Controls.Charts
+{
+	internal interface IAxisVisualDataManager
+	{
+		object ExportVisualData(Axis axis);
+	}
+}

@@ -1,0 +1,7 @@
+namespace Infragistics.Controls.Charts
+{
+	internal interface IDataChartVisualDataManager
+	{
+		object ExportVisualData(XamDataChart xamDataChart);
+	}
+}

@@ -1,0 +1,10 @@
+namespace Infragistics.Controls.Charts
+{
+    using Infragistics.Collections;
+    using System.Windows;
+
+    internal interface ISupportsSizeScale
+    {
+        void UpdateSizeScaleGlobals();
+    }
+}

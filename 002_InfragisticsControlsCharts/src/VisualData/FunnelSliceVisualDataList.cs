@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Charts.VisualData
+{
+	[DontObfuscateAttribute]
+	public class FunnelSliceVisualDataList : List<FunnelSliceVisualData>
+	{
+	}
+}

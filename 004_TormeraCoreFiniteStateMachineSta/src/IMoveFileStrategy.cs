@@ -1,0 +1,13 @@
+using log4net;
+using Tormera.Common;
+using Tormera.Core.SetupWizard;
+using Tormera.Devices.DataCollection.ADR;
+using Tormera.Devices.DataCollection.ADR.Binned;
+
+namespace Tormera.Core.FiniteStateMachine.States
+{
+    public interface IMoveFileStrategy
+    {
+        bool MoveFile(IStateWalkerContext context, INameHandler newNameHandler);
+    }
+}

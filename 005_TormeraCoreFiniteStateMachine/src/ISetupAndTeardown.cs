@@ -1,0 +1,8 @@
+namespace Tormera.Core.FiniteStateMachine
+{
+    public interface ISetupAndTeardown
+    {
+        bool Setup();
+        bool Teardown();
+    }
+}

@@ -1,0 +1,9 @@
+using Tormera.Common;
+
+namespace Tormera.Core.FiniteStateMachine
+{
+    public interface IState : IStateBasics
+    {
+        void Enter( IStateWalkerContext context );
+    }
+}

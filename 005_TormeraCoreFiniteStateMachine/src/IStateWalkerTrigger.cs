@@ -1,0 +1,11 @@
+namespace Tormera.Core.FiniteStateMachine
+{
+    public interface IStateWalkerTrigger : IStateBasics
+    {
+        StateMachine Machine
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Tormera.Core.FiniteStateMachine.InterprocessCommunication;
+
+
+[DataContract]
+public class GetCurrentConfigurationRequest
+{
+    public GetCurrentConfigurationRequest()
+    {
+    }
+}

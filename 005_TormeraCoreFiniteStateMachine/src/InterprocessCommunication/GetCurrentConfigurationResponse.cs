@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Tormera.Core.FiniteStateMachine.InterprocessCommunication
+{
+    [DataContract]
+    public class GetCurrentConfigurationResponse
+    {
+        [DataMember(Order = 1)]
+        public string Configuration { get; set; }
+    }
+}

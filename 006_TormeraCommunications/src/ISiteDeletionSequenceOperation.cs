@@ -1,0 +1,8 @@
+namespace Tormera.Communications;
+
+public interface ISiteDeletionSequenceOperation
+{
+  int SequenceNumber { get; }
+
+  void PerformDeletionOperationForSite(IndividualSiteDeletionParameters parameters);
+}

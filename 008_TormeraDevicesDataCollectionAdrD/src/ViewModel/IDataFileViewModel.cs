@@ -1,0 +1,8 @@
+using Tormera.Common;
+
+namespace Tormera.Devices.DataCollection.AdrDataInvestigator.ViewModel;
+
+public interface IDataFileViewModel
+{
+	void UpdateAfterUnitChange();
+}

@@ -1,0 +1,8 @@
+namespace Tormera.Viper {
+    using StructureMap;
+
+    public class ViperFrontEndRegistry : Registry {
+        public ViperFrontEndRegistry() {
+        }
+    }
+}

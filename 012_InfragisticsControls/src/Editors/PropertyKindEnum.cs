@@ -1,0 +1,9 @@
+namespace Infragistics.Controls.Editors
+{
+    internal enum PropertyKindEnum
+    {
+        DirectlyEditable,
+        ExpandableObject,
+        List
+    }
+}

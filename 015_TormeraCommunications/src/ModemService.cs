@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Management;
+using Tormera.Common;
+
+namespace Tormera.Communications
+{
+    public class ModemService : IModemService
+    {
+        private readonly List<ModemDetail> _modemDetails = new List<ModemDetail>();
+
+        public ModemService()
+        {
+            var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_POTSModem");
+            foreach (ManagementBaseObject o in searcher.Get())
+            {
+                object attachedTo  = o["AttachedTo"];
+                object description = o["Description"];
+                _modemDetails.Add(new ModemDetail($"{description} ({attachedTo})", $"{attachedTo}"));
+            }
+        }
+
+        public ModemDetail[] GetAvailableModems() => _modemDetails.ToArray();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Tormera.Devices.DataCollection.Reporting;
+
+internal class DataValidationColors
+{
+    public DataValidationColors()
+    {
+    }
+}

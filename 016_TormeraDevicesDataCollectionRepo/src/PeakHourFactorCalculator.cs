@@ -1,0 +1,42 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DataCollection.Reporting.Abstractions;
+
+namespace Tormera.Devices.DataCollection.Reporting
+{
+	public class PeakHourFactorCalculator
+	{
+		private int _multiplier;
+		private int _maximumIntervalTotal;
+		private readonly Predicate<DateTime> _intervalMatches;
+		private readonly PeakIntervalCalculator _peakCalculator;
+
+		public PeakHourFactorCalculator(Predicate<DateTime> intervalMatches = null)
+		{
+			_intervalMatches = intervalMatches ?? (p => true);
+			_peakCalculator = new PeakIntervalCalculator(_intervalMatches);
+		}
+
+		public void Reset(ReportableBinnedData reportableData)
+		{
+			var interval = Convert.ToInt16(reportableData.MainInterval.TotalMinutes);
+			_multiplier = 60 / interval;
+			_maximumIntervalTotal = 0;
+			_peakCalculator.Reset();
+		}
+
+		public string GetResultString()
+		{
+			return (_maximumIntervalTotal == 0) ? string.Empty : $"{(Convert.ToSingle(_peakCalculator.PeakVolume) / (_maximumIntervalTotal * _multiplier)):F3}";
+		}
+
+		public void UpdateCurrentRow(ReportableBinnedDataRow row)
+		{
+			_peakCalculator.UpdateCurrentRow(row);
+
+			if (_intervalMatches(row.Started) && row.ColumnTotal.HasValue)
+				_maximumIntervalTotal = Math.Max(_maximumIntervalTotal, row.ColumnTotal.Value);
+		}
+	}
+}

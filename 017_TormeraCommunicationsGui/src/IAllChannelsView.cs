@@ -1,0 +1,13 @@
+namespace Tormera.Communications.Gui
+{
+    using System;
+
+    using Common;
+
+    public interface IAllChannelsView : IStatusProvider
+    {
+        event EventHandler<EventArgs<IChannel>> ChannelClick;
+
+        event EventHandler NewDeviceRequested;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Tormera.Devices.DataCollection.ADR
+{
+	public enum ADRTaskState
+	{
+		Initializing,
+		WaitingForResponse,
+		ResponseReceived,
+		NegackReceived,
+		NoResponseRetryPending,
+		NoResponse,
+		Canceled
+	}
+}

@@ -1,0 +1,7 @@
+namespace Tormera.Devices.DataCollection.ADR
+{
+	public interface IVehicleEventInfo
+	{
+		string AsReceived { get; set; }
+	}
+}

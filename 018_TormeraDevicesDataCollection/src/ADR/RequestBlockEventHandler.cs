@@ -1,0 +1,4 @@
+namespace Tormera.Devices.DataCollection.ADR
+{
+    public delegate void RequestBlockEventHandler(long offset, long blockSize);
+}

@@ -1,0 +1,4 @@
+namespace Tormera.Devices.DataCollection.ADR
+{
+    public delegate void SetObjectStatusEventHandler(object sender, AdrSetObjectStatusEventArgs e);
+}

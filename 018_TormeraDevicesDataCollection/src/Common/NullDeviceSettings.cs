@@ -1,0 +1,10 @@
+namespace Tormera.Devices.DataCollection.Common
+{
+    public class NullDeviceSettings : DeviceSettingsBase
+    {
+        protected override bool SetSingleValue(string name, string newValue)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using log4net;
+using Tormera.Common;
+using Tormera.Communications;
+using Tormera.Devices.DataCollection.ADR;
+using Tormera.Devices.DataCollection.Common;
+
+namespace Tormera.Devices.DataCollection.Sabre
+{
+    public class SabreScreenAndKeyboardTask : AdrTaskBase, ISabreScreenAndKeyboardTask
+    {
+        private readonly ILog _logger = LogManager.GetLogger(typeof (SabreScreenAndKeyboardTask));
+        private readonly object _listenerLockObject = new TrackableLock();
+        protected override ILog Logger { get { return _logger; } }
+        private readonly AutoResetEvent waitForResponse = new AutoResetEvent(false);
+        private DateTime _keepAwakeUntil;
+        private CancellationTokenSource keepAwakeCancellationTokenSource = new CancellationTokenSource();
+
+        public event EventHandler<SabreUiEventArgs> SabreUiLineUpdate;
+        public event EventHandler<SabreCursorEventArgs> SabreUiCursorUpdate;
+        public event EventHandler<CommunicationEventArgs> OnUiOff;
+
+        public SabreScreenAndKeyboardTask(IAdrListener listener, IAdrSend sendUsing, CommunicationsConnectionContext connectionContext)
+            : base(listener, sendUsing, connectionContext)
+        {
+            listener.SabreUiLineUpdate += (s, e) => SabreUiLineUpdate.Raise(this, e, true);
+            listener.SabreUiCursorUpdate += (s, e) => SabreUiCursorUpdate.Raise(this, e, true);
+            listener.OnUIOff += (s, e) =>
+                {
+                    OnUiOff.Raise(this, e, true);
+                    keepAwakeCancellationTokenSource.Cancel();
+                    waitForResponse.Set();
+                };
+            listener.OnVirtualKeyResponse += (s, e) => waitForResponse.Set();
+        }
+
+        protected override void InternalTrigger(object commandParameters)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void StartInterface()
+        {
+            _keepAwakeUntil = DateTime.UtcNow.AddMinutes(15);
+            Listener.Start(_listenerLockObject);
+            Send.SendVirtualKey(VirtualKey.StartUi, ShiftState.None);
+            RestartKeepAlive();
+        }
+
+        public void StopInterface()
+        {
+            keepAwakeCancellationTokenSource.Cancel();
+            Send.SendVirtualKey(VirtualKey.Timeout, ShiftState.None);
+            Listener.Stop(_listenerLockObject);
+        }
+
+        public void SendKey(char expectedCharacter, ShiftState shift = ShiftState.None)
+        {
+            var trackableLock = new TrackableLock();
+            Listener.Start(trackableLock);
+            try
+            {
+                Send.SendVirtualKey(Convert.ToByte(expectedCharacter), shift);
+                waitForResponse.WaitOne(TimeSpan.FromSeconds(5));
+            }
+            finally
+            {
+                Listener.Stop(trackableLock);
+            }
+        }
+
+        private void RestartKeepAlive()
+        {
+            var cts = new CancellationTokenSource();
+
+            keepAwakeCancellationTokenSource.Cancel();
+
+            Task.Run(async () =>
+                {
+                    await Task.Delay(TimeSpan.FromSeconds(15), cts.Token).
+                        ContinueWith(c =>
+                            {
+                                if (DateTime.UtcNow <= _keepAwakeUntil && !cts.IsCancellationRequested)
+                                {
+                                    Send.SendVirtualKey(VirtualKey.Null, ShiftState.None);
+                                    RestartKeepAlive();
+                                }
+                            }, TaskContinuationOptions.OnlyOnRanToCompletion);
+                }, cts.Token);
+            keepAwakeCancellationTokenSource = cts;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Tormera.Devices.DataCollection.Tasks
+{
+    public delegate void CurrentFileRequestFailEventHandler(object sender,
+        Devices.DataCollection.Common.FileTypeFlag typeOfFile);
+}

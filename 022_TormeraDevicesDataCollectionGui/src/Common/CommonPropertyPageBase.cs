@@ -1,0 +1,28 @@
+using System.Globalization;
+using System.Resources;
+using Tormera.Common.Gui;
+using Tormera.Devices.DataCollectionGui.Properties;
+
+namespace Tormera.Devices.DataCollectionGui.Common
+{
+    public class CommonPropertyPageBase : PropertyPageBase
+    {
+        public virtual string Caption
+        {
+            get
+            {
+                string caption;
+                try
+                {
+                    string captionResource = string.Format(CultureInfo.InvariantCulture, "{0}Caption", GetType().Name);
+                    caption = Resources.ResourceManager.GetString(captionResource);
+                }
+                catch (MissingManifestResourceException)
+                {
+                    caption = Resources.NoCaption;
+                }
+                return caption;
+            }
+        }
+    }
+}

@@ -1,0 +1,3 @@
+using System.Windows.Forms;
+
+namespace Tormera.Devices.DataCollectionGui.Common;

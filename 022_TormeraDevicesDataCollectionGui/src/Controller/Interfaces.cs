@@ -1,0 +1,4 @@
+using Tormera.Common.Conditions;
+using Tormera.Devices.DataCollectionGui.ViewModel;
+
+namespace Tormera.Devices.DataCollectionGui.Controller;

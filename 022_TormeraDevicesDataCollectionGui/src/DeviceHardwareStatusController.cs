@@ -1,0 +1,9 @@
+using Tormera.Common;
+using Tormera.Common.Conditions;
+using Tormera.Common.ExtensionMethods;
+using Tormera.Common.Gui.ViewModel;
+using Tormera.Communications;
+using Tormera.Communications.Gui.Commands;
+using Tormera.Communications.Gui.Devices;
+using Tormera.Devices.DataCollection.Gateway;
+using Tormera.Devices.DataCollectionGui.ViewModel;

@@ -1,0 +1,18 @@
+using Tormera.Common;
+using Tormera.Common.Conditions;
+using Tormera.Common.Extensions;
+using Tormera.Common.Gui.ViewModel;
+using Tormera.Communications;
+using Tormera.Communications.Gui.Commands;
+using Tormera.Communications.Gui.Properties;
+using Tormera.Communications.Properties;
+using Tormera.Communications.Tormera.Communications.Gui.Devices;
+using Tormera.Devices.DataCollection.ADR;
+using Tormera.Devices.DataCollection.ADR.Setup;
+using Tormera.Devices.DataCollection.Common;
+using Tormera.Devices.DataCollectionGui.ADR3500;
+using Tormera.Devices.DataCollectionGui.Common;
+using Tormera.Devices.DataCollectionGui.Controller;
+using Tormera.Devices.DataCollectionGui.ViewModel;
+using StructureMap;
+using Resources = Tormera.Devices.DataCollectionGui.Properties.Resources;

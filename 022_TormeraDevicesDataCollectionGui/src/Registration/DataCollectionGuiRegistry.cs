@@ -1,0 +1,71 @@
+using System;
+using Reporting = Tormera.Devices.DataCollection.Reporting;
+
+#region Tormera Using Statements
+using DataCollection;
+using Tormera.Devices.DataCollectionGui.Reporting;
+using Tormera.Devices.DataCollectionGui.ViewModel;
+using Tormera.Devices.DataCollectionGui.View;
+using Tormera.Communications.Common;
+using Tormera.Communications.Gui.ViewModel;
+using Tormera.Devices.DataCollectionGui.Common;
+using Tormera.Common;
+using Tormera.Common.Registration;
+using Tormera.Common.WPF.Views;
+using Tormera.Communications.Gui.View;
+using Tormera.Communications.Gui;
+using DevExpress.XtraReports.UI;
+using DataCollection.Reporting.Abstractions;
+using Tormera.Common.Help;
+using Tormera.Devices.DataCollection;
+using Tormera.Devices.DataCollectionGui.Properties;
+
+
+#endregion Tormera Using Statements
+#region 3rd Party Usings
+
+using StructureMap;
+using StructureMap.Query;
+using Tormera.Common.WPF.ManualCommands;
+using Tormera.Common.DataAbstractions;
+using Tormera.Common.Services;
+using Tormera.Common.WPF;
+using Tormera.Communications;
+using Tormera.Devices.DataCollectionGui.ColdCommands;
+
+#endregion 3rd Party Usings
+namespace Tormera.Devices.DataCollectionGui.Registration
+{
+    public sealed class DataCollectionGuiRegistry : StructureMap.Registry
+    {
+        private static readonly TimeSpan MaximumDelayWaitingForUiThread = TimeSpan.FromSeconds(2);
+
+        private OpenFileDialogShim CreateOpenDialogShimOnUIThread()
+        {
+            OpenFileDialogShim shim = null;
+
+            var timeOutAt = DateTime.UtcNow.Add(MaximumDelayWaitingForUiThread);
+            WpfHelper.TriggerOnUiThread(() => { shim = new OpenFileDialogShim(); });
+            while (shim == null && DateTime.UtcNow < timeOutAt)
+            {
+                System.Threading.Thread.CurrentThread.Join(100);
+            }
+
+            return shim;
+        }
+
+        private SaveFileDialogShim CreateSaveDialogShimOnUIThread()
+        {
+            SaveFileDialogShim shim = null;
+
+            var timeOutAt = DateTime.UtcNow.Add(MaximumDelayWaitingForUiThread);
+            WpfHelper.TriggerOnUiThread(() => { shim = new SaveFileDialogShim(); });
+            while (shim == null && DateTime.UtcNow < timeOutAt)
+            {
+                System.Threading.Thread.CurrentThread.Join(100);
+            }
+
+            return shim;
+        }
+    }
+}

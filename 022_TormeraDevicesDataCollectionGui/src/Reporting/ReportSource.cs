@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using StructureMap;
+using Tormera.Common;
+using DataCollection.Reporting.Abstractions;
+using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.DataPostProcessing;
+using Tormera.Devices.DataCollection.Reporting;
+using Tormera.Devices.DataCollection.Reporting.PVR;
+using Tormera.Devices.DataCollectionGui.Properties;
+using ReportingResources = Tormera.Devices.DataCollection.Reporting.Properties.Resources;
+
+namespace Tormera.Devices.DataCollectionGui.Reporting;
+
+public static class ReportSource
+{
+    internal static IEnumerable<IReportEntry> GetReports(IContainer container = null)
+    {
+        container = container ?? ObjectFactory.Container;
+        var oneHeading = container.TryGetInstance<IDeviceBinnedDataProvider>("FirstHeading");
+        var twoHeadings = container.TryGetInstance<IDeviceBinnedDataProvider>("FirstTwoHeadings");
+        var reportAsRecorded = container.TryGetInstance<IDeviceBinnedDataProvider>("AsRecorded");
+        var volumeDataProvider = container.TryGetInstance<IDeviceBinnedDataProvider>("Volume");
+        var classDataProvider = container.TryGetInstance<IDeviceBinnedDataProvider>("Class");
+        var speedDataProvider = container.TryGetInstance<IDeviceBinnedDataProvider>("Speed");
+        var headwayDataProvider = container.TryGetInstance<IDeviceBinnedDataProvider>("Headway");
+        var gapDataProvider = container.TryGetInstance<IDeviceBinnedDataProvider>("Gap");
+        var lengthDataProvider = container.TryGetInstance<IDeviceBinnedDataProvider>("Length");
+        var entries = new List<IReportEntry>();
+        entries.Add(new BinnedReportEntry(nameof(ReportId.VolumeSummaryByChannelCalday), ReportingResources.ReportCaption_VolumeSummaryUsingCalendarDay, o => StandardReports.OfType(ReportId.VolumeSummaryByChannelCalday).Create(o), volumeDataProvider));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.VolumeSummaryByChannelSchedday), ReportingResources.ReportCaption_VolumeSummary24HourChunks, o => StandardReports.OfType(ReportId.VolumeSummaryByChannelSchedday).Create(o), volumeDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.GapPlusSummaryCalday, gapDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.ClassSummaryCalday, classDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.ClassSummarySchedday, classDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.ClassPlusSummarySchedday, classDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.SpeedSummaryCalday, speedDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.SpeedSummarySchedday, speedDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.SpeedPlusSummaryCalday, speedDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.WeeklyClassSummary, container.TryGetInstance<IDeviceBinnedDataProvider>("WeeklyClass")));
+        entries.Add(new BinnedReportEntry(ReportId.WeeklySpeedSummary, speedDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.MonthlyVolumeSummaryA, container.TryGetInstance<IDeviceBinnedDataProvider>("MonthlyVolumeA")));
+        entries.Add(new BinnedReportEntry(ReportId.MonthlyVolumeSummaryB, container.TryGetInstance<IDeviceBinnedDataProvider>("MonthlyVolumeB")));
+        entries.Add(new BinnedReportEntry("Single Heading", Resources.SingleHeading, o => new SingleHeadingBinnedReport(), oneHeading));
+        entries.Add(new BinnedReportEntry("Two Headings", Resources.TwoHeadings, o => new TwoHeadingBinnedReport(), twoHeadings));
+        entries.Add(new BinnedReportEntry("Three Headings", Resources.ThreeHeadings, o => new ThreeHeadingBinnedReport(), reportAsRecorded));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.HeadwaySummaryCalday), ReportingResources.ReportCaption_HeadwaySummaryUsingCalendarDay, _ => new HeadwayReport(), headwayDataProvider));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.HeadwaySummarySchedday), ReportingResources.ReportCaption_HeadwaySummary24HourChunks, _ => new HeadwayReportContinuous(), headwayDataProvider));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.GapSummaryCalday), ReportingResources.ReportCaption_GapSummaryUsingCalendarDay, _ => new GapReport(), gapDataProvider));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.GapSummarySchedday), ReportingResources.ReportCaption_GapSummary24HourChunks, _ => new GapReportContinuous(), gapDataProvider));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.LengthSummaryCalday), ReportingResources.ReportCaption_LengthSummaryUsingCalendarDay, _ => new LengthReport(), lengthDataProvider));
+        entries.Add(new BinnedReportEntry(nameof(ReportId.LengthSummarySchedday), ReportingResources.ReportCaption_LengthSummary24HourChunks, _ => new LengthReportContinuous(), lengthDataProvider));
+        entries.Add(new PvrReportEntry<IndividualVehicleReportOptions>(nameof(ReportId.IndividualVehicleCalday), ReportingResources.ReportCaption_IndividualVehicleByChannel, _ => StandardReports.OfType(ReportId.IndividualVehicleCalday).Create(_), new IndividualVehicleReportOptions()));
+        entries.Add(new PvrReportEntry<IndividualVehicleReportOptions>(nameof(ReportId.IndividualVehicleAll), Resources.ReportCaption_IndividualVehicleAllChannelsCombined, _ => StandardReports.OfType(ReportId.IndividualVehicleAll).Create(_), new IndividualVehicleReportOptions()));
+        entries.Add(new PvrReportEntry<IndividualVehicleReportOptions>(nameof(ReportId.IndividualVehicleWide), "Individual Vehicles (Wide Format)", _ => new WideFormatIndividualVehicleReport(), new IndividualVehicleReportOptions()));
+        entries.Add(new PvrCalibrationReportEntry());
+        entries.Add(new GrossWeightByChannelEntry());
+        entries.Add(new GrossWeightSummaryEntry());
+        entries.Add(new PvrClassSummaryEntry());
+        entries.Add(new BinnedReportEntry(ReportId.VolumeScheddayWithFiveHourChunks, reportAsRecorded));
+
+        var externalReports = container.GetAllInstances<ITormeraReportSource>();
+
+        foreach (var externalReport in externalReports)
+        {
+            entries.AddRange(externalReport.GetReports());
+        }
+        return entries;
+    }
+
+}

@@ -1,0 +1,74 @@
+/*
+ * Collects firmware release details for one device type into one DeviceFirmwareGroup per
+ * ReleaseType, all created up front in the constructor. AddRelease routes each release by its own
+ * ReleaseType. GetLatestVersion then takes the newest release from the most mature group that has
+ * any.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Tormera.Communications;
+namespace Tormera.Devices.DataCollectionGui.ViewModel;
+
+/// <summary>
+///     Provides package details for all kinds of devices. This simply organized the results from repository into a
+///     more easily consumed structure.
+/// </summary>
+public class DeviceFirmwareVersionSummary
+{
+    private readonly Dictionary<ReleaseType, DeviceFirmwareGroup> releases =
+        new Dictionary<ReleaseType, DeviceFirmwareGroup>();
+
+    public DeviceFirmwareVersionSummary(string deviceType)
+    {
+        Key = deviceType;
+
+        // Setup the locally consumable structure: a key/value pair of device type key and one container of list for each type of release.
+        foreach (ReleaseType releaseType in Enum.GetValues(typeof(ReleaseType)))
+        {
+            // Creating every group here means the indexer, AddRelease and ToString always find a
+            // group for any defined ReleaseType.
+            releases[releaseType] = new DeviceFirmwareGroup(releaseType);
+        }
+    }
+
+    /// <summary>
+    ///     This is mostly for logging. Not really used in app workflow.
+    /// </summary>
+    public string Key { get; private set; }
+
+    public void AddRelease(DeviceFirmwareVersionDetail details)
+    {
+        releases[details.ReleaseType].AddRelease(details);
+    }
+
+    /// <summary>
+    ///     Get the latest version fo firmware for this device. Note that this does not validate the latest version against
+    ///     necessity and isn't user context aware.
+    /// </summary>
+    /// <param name="minimumType"></param>
+    /// <returns></returns>
+    public string GetLatestVersion(ReleaseType minimumType)
+    {
+        // Groups are tried in the order Production, Rc, Alpha. For example, with no production
+        // release and an Rc group whose Current is "2.1", "2.1" is returned even if an Alpha
+        // release has a later date. With all three groups empty, the result is null.
+        var release = releases[ReleaseType.Production].Current ??
+                      releases[ReleaseType.Rc].Current ??
+                      releases[ReleaseType.Alpha].Current;
+
+        return release?.VersionText;
+    }
+
+    public override string ToString()
+    {
+        return $@"{{DeviceFirmwareVersionSummary Device:{Key}, {releases[ReleaseType.Production]}, {releases[ReleaseType.Rc]}, {releases[ReleaseType.Alpha]}}}";
+    }
+
+    /// <summary>
+    ///     Provides syntactic sugar for grabbing the details of the (one and only) release type specified.
+    /// </summary>
+    /// <param name="releaseType"></param>
+    /// <returns></returns>
+    public DeviceFirmwareGroup this[ReleaseType releaseType] => releases[releaseType];
+}

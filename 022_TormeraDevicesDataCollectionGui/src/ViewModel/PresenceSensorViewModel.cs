@@ -1,0 +1,9 @@
+namespace Tormera.Devices.DataCollectionGui.ViewModel
+{
+    public class PresenceSensorViewModel : SensorViewModelBase
+    {
+        public PresenceSensorViewModel(int id) : base(id, false)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tormera.Autopoll.Data
+{
+    public enum PollingEventLevel
+    {
+        Debug = 0,
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,8 @@
+namespace Tormera.Viper.DataExplorer.Enum
+{
+    public enum FileType
+    {
+        Binned,
+        PVR,
+    }
+}

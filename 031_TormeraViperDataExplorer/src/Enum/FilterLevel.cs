@@ -1,0 +1,8 @@
+namespace Tormera.Viper.DataExplorer.Enum
+{
+    public enum FilterLevel
+    {
+        Site,
+        Study
+    }
+}

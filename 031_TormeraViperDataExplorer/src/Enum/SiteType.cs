@@ -1,0 +1,10 @@
+using Tormera.Viper.DataExplorer.Properties;
+
+namespace Tormera.Viper.DataExplorer.Enum
+{
+    public enum SiteType
+    {
+        Permanent,
+        Portable
+    }
+}

@@ -1,0 +1,31 @@
+using Tormera.Common;
+using Tormera.Common.Gui;
+using Tormera.Common.Help;
+using Tormera.Common.Services;
+using Tormera.Communications;
+using Tormera.Viper.DataExplorer.Common;
+using Tormera.Viper.DataExplorer.Models;
+using Tormera.Viper.DataExplorer.ViewModel;
+using StructureMap;
+
+namespace Tormera.Viper.DataExplorer.Registration
+{
+    public class DataExplorerRegistry : Registry
+    {
+        public DataExplorerRegistry()
+        {
+            For<IGuiAddInObserver>()
+                .ContainerScoped()
+                .Add<DataExplorerAddin>()
+                .Named(typeof(DataExplorerAddin).FullName);
+            For<IWpfTemplateRegistration>().Add<RegisterDataExplorerWpfTemplates>();
+            For<IPropertyInitializer>().Add<PropertyDefaults>();
+            For<IWpfDialogRegistration>().Add<RegisterDataExplorerDialogs>();
+            For<IContextHelpRegistration>().Add<DataExplorerContextHelp>();
+            For<FiltersChangeManager>().Singleton().Use<FiltersChangeManager>().Ctor<IContext>().IsNamedInstance("Filters");
+            For<ISiteDeletionSequenceOperation>().Add<DeleteOperationDetected>();
+            For<StudyListViewModel>().Singleton().Use<StudyListViewModel>().Ctor<IContext>().IsNamedInstance("Preferences");
+            For<SiteListViewModel>().Singleton().Use<SiteListViewModel>().Ctor<IContext>().IsNamedInstance("Preferences");
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Tormera.Devices.DataCollection.ADR.Binned
+{
+}

@@ -1,0 +1,30 @@
+using System;
+using System.ComponentModel;
+using Tormera.Devices.DataCollection.ADR.Properties;
+
+namespace Tormera.Devices.DataCollection.ADR.CommonHeader
+{
+	/// <summary>
+	/// This class is a type converter that helps display GPS entries in
+	/// user interface contexts.
+	/// </summary>
+	public class GPSEntryConverter : ExpandableObjectConverter
+	{
+		/// <summary>
+		/// Returns whether this converter can convert an object to the specified type, using the specified context.
+		/// </summary>
+		/// <param name="context">An <see cref="T:System.ComponentModel.ITypeDescriptorContext"/> that provides a format context.</param>
+		/// <param name="destinationType">A <see cref="T:System.Type"/> that represents the type you want to convert to.</param>
+		/// <returns>
+		/// true if this converter can perform the conversion; otherwise, false.
+		/// </returns>
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(GPSEntry))
+			{
+				return true;
+			}
+			return base.CanConvertTo(context, destinationType);
+		}
+	} // class GPSEntryConverter
+} // Namespace

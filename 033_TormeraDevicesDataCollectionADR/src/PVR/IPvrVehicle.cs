@@ -1,0 +1,5 @@
+using DorriVia.Collection.Operations;
+
+namespace Tormera.Devices.DataCollection.ADR.PVR
+{
+}

@@ -1,0 +1,5 @@
+using Tormera.Common;
+
+namespace Tormera.Devices.DataCollection.ADR.PVR
+{
+}

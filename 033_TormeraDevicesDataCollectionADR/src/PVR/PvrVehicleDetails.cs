@@ -1,0 +1,6 @@
+using Tormera.Common;
+using DorriVia.Binary;
+
+namespace Tormera.Devices.DataCollection.ADR.PVR
+{
+}

@@ -1,0 +1,5 @@
+using Tormera.Devices.DataCollection.ADR.Utilities;
+
+namespace Tormera.Devices.DataCollection.ADR.PVR
+{
+}

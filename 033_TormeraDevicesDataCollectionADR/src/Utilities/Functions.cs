@@ -1,0 +1,5 @@
+using Tormera.Devices.DataCollection.ADR.Common;
+
+namespace Tormera.Devices.DataCollection.ADR.Utilities
+{
+}

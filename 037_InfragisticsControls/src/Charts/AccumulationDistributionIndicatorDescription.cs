@@ -1,0 +1,30 @@
+namespace Infragistics.Controls.Charts
+{
+    using System;
+    using System.Windows;
+    using Infragistics;
+    using Infragistics.Shared;
+
+    using Infragistics.Controls.Charts;
+
+    using Infragistics.Controls.Charts;
+    using Infragistics;
+    using Infragistics.Description;
+using System.Runtime.CompilerServices;
+
+#pragma warning disable 436
+
+
+    [DontHide]
+    [DontObfuscate]
+	public class AccumulationDistributionIndicatorDescription : StrategyBasedIndicatorDescription
+	{
+        public override string Type
+            { get { return "AccumulationDistributionIndicator"; } }
+        public AccumulationDistributionIndicatorDescription()
+        : base()
+        {
+        
+        }
+	}
+}

@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.DataSource
+{
+    public delegate void DataSourceDataCommittedHandler(object sender, DataSourceDataCommittedEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace Infragistics.Controls.DataSource
+{
+	internal interface IExternalDataSource
+	{
+		bool IsSortingSupportedOverride { get; }
+		bool IsFilteringSupportedOverride { get; }
+		bool IsGroupingSupportedOverride { get; }
+	}
+}

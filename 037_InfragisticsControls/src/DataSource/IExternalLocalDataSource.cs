@@ -1,0 +1,7 @@
+namespace Infragistics.Controls.DataSource
+{
+	internal interface IExternalLocalDataSource
+	{
+		IDataSourceLocalDataProvider ResolveDataProvider();
+	}
+}

@@ -1,0 +1,8 @@
+namespace Infragistics.Controls.DataSource
+{
+	internal interface IExternalVirtualDataSource
+	{
+		IDataSourceVirtualDataProvider ResolveDataProvider();
+		void ResetCache();
+	}
+}

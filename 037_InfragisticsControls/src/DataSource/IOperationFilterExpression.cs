@@ -1,0 +1,11 @@
+namespace Infragistics.Controls.DataSource
+{
+	public interface IOperationFilterExpression : IFilterExpression
+	{
+		FilterExpressionOperatorType Operator { get; }
+
+		IFilterExpression Left { get; }
+
+		IFilterExpression Right { get; }
+	}
+}

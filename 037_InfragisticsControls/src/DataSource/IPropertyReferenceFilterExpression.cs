@@ -1,0 +1,7 @@
+namespace Infragistics.Controls.DataSource
+{
+	public interface IPropertyReferenceFilterExpression : IFilterExpression
+	{
+		string PropertyReference { get; }
+	}
+}

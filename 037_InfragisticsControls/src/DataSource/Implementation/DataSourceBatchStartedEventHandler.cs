@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.DataSource.Implementation
+{
+	public delegate void DataSourceBatchStartedEventHandler(object sender, DataSourceBatchStartedEventArgs e);
+}

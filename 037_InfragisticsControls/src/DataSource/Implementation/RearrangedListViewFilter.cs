@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.DataSource.Implementation
+{
+	internal delegate bool RearrangedListViewFilter(object item);
+}

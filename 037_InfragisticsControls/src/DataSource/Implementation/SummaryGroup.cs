@@ -1,0 +1,9 @@
+namespace Infragistics.Controls.DataSource.Implementation {
+    internal class SummaryGroup
+    {
+        public DataSourceSpecialRow[] Summaries {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Infragistics.Controls.Description
+{
+    using System.ComponentModel;
+    using System.Windows;
+    using Infragistics.Models;
+    using Infragistics.Models.Attributes;
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// This class is the description module registration for the bulletGraphCore.
+    /// </summary>
+    [DontObfuscate]
+    public class BulletGraphCoreDescriptionModule
+    {
+        /// <summary>
+        /// Registers this module and all dependent modules in the given context.
+        /// </summary>
+        public static void Register(TypeDescriptionContext context)
+        {
+            // Description metadata
+            BulletGraphDescriptionMetadata.Register(context);
+
+            // Dependency Module Registrations
+            LinearGraphRangeDescriptionModule.Register(context);
+            NumberFormatSpecifierDescriptionModule.Register(context);
+        }
+    }
+}

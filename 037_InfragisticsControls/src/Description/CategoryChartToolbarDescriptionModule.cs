@@ -1,0 +1,18 @@
+using Infragistics.Collections;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Infragistics;
+using Infragistics.Controls;
+
+namespace Infragistics.Controls.Description
+{
+    [DontObfuscate]
+
+	public class CategoryChartToolbarDescriptionModule 
+	{
+        public static void Register(TypeDescriptionContext context)
+        {
+            Infragistics.Controls.Description.DataChartToolbarIconsDescriptionModule.Register(context);
+        }
+	}
+}

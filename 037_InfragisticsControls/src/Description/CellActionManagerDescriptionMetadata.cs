@@ -1,0 +1,44 @@
+namespace Infragistics.Controls.Description
+{
+    using Controls;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    
+    
+    /// <summary>
+    /// Provides description metadata for client/server type gen for CellActionManager
+    /// </summary>
+    public class CellActionManagerDescriptionMetadata
+    {
+        private static System.Collections.Generic.Dictionary<string, string> _metadata;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if ((_metadata == null))
+            {
+                _metadata = new System.Collections.Generic.Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+        }
+        
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            metadata["IsControlPressed"] = "Boolean";
+            metadata["IsShiftPressed"] = "Boolean";
+        }
+        
+        /// <summary>
+        /// Registers metadata for client/server type generation for CellActionManager
+        /// </summary>
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.Register("CellActionManager", _metadata);
+        }
+    }
+}

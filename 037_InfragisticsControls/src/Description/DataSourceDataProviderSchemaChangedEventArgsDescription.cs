@@ -1,0 +1,16 @@
+using System;
+using System.Windows;
+using Infragistics;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+namespace Infragistics.Controls.Description{
+    [DontHide]
+    [DontObfuscate]
+    public class DataSourceDataProviderSchemaChangedEventArgsDescription: Description
+    {
+        public virtual string Type{get { return "DataSourceDataProviderSchemaChangedEventArgs";}}
+        public DataSourceDataProviderSchemaChangedEventArgsDescription()
+        {
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Linq.Expressions;
+namespace Infragistics.Controls.Description {
+    using Infragistics.Controls.Charts;
+    
+    
+    public class FinancialEventArgsDescriptionMetadata
+    {
+        
+        // Private variables
+        private static System.Collections.Generic.Dictionary<string, string> _metadata;
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            // Check for existence of private variable
+            if ((_metadata == null))
+            {
+                _metadata = new System.Collections.Generic.Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            // Check if metadata is in context
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            // Set metadata in context
+            context.MarkSeen(_metadata);
+            // Get metadata for any dependencies
+            FinancialCalculationDataSourceDescriptionMetadata.Register(context);
+            FinancialCalculationSupportingCalculationsDescriptionMetadata.Register(context);
+        }
+        
+        /// <summary>
+        /// Fills the metadata dictionary with descriptions of all variables needed to describe the &lt;FinancialEventArgs&gt; element.
+        /// </summary>
+        internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+        {
+            metadata["Position"] = "Number:int";
+            metadata["Count"] = "Number:int";
+            metadata["DataSource"] = "ExportedType:FinancialCalculationDataSource";
+            metadata["SupportingCalculations"] = "ExportedType:FinancialCalculationSupportingCalculations";
+        }
+        
+        /// <summary>
+        /// Registers the &lt;FinancialEventArgs&gt; element with the description context.
+        /// </summary>
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("FinancialEventArgs", delegate ()
+            {
+                return new FinancialEventArgsDescription();
+            });
+            context.Register("FinancialEventArgs", _metadata);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+namespace Infragistics.Controls.Description {
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+public  class FocusEventArgsDescriptionMetadata
+{
+    private static Dictionary<string, string> _metadata = null;
+    
+    private static void EnsureMetadata(TypeDescriptionContext context)
+    {
+        if (_metadata == null)
+        {
+            _metadata = new Dictionary<string, string>();
+            FillMetadata(_metadata);
+        }
+        if (context.HasMetadata(_metadata))
+            {
+                return ;
+            }
+        context.MarkSeen(_metadata);
+    }
+    
+    internal static void FillMetadata(Dictionary<string, string> metadata)
+    {
+        metadata["TargetRef"] = "(w:Target,wf:Target)DataRef";
+    }
+    
+    public static void Register(TypeDescriptionContext context)
+    {
+        EnsureMetadata(context);
+        context.RegisterDescriptionConstructor("FocusEventArgs", () => new FocusEventArgsDescription());
+        context.Register("FocusEventArgs", _metadata);
+    }
+}
+}

@@ -1,0 +1,36 @@
+namespace Infragistics.Controls.Description {
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+public  class FormatSpecifierDescriptionMetadata
+{
+    private static Dictionary<string, string> _metadata = null;
+    
+    private static void EnsureMetadata(TypeDescriptionContext context)
+    {
+        if (_metadata == null)
+        {
+            _metadata = new Dictionary<string, string>();
+            FillMetadata(_metadata);
+        }
+        if (context.HasMetadata(_metadata))
+            {
+                return ;
+            }
+        context.MarkSeen(_metadata);
+    }
+    
+    internal static void FillMetadata(Dictionary<string, string> metadata)
+    {
+        metadata["__marshalByValue"] = "Boolean";
+    }
+    
+    public static void Register(TypeDescriptionContext context)
+    {
+        EnsureMetadata(context);
+        context.RegisterDescriptionConstructor("FormatSpecifier", () => new FormatSpecifierDescription());
+        context.Register("FormatSpecifier", _metadata);
+    }
+}
+}

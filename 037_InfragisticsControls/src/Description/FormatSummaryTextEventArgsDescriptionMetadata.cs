@@ -1,0 +1,40 @@
+namespace Infragistics.Controls.Description {
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+public  class FormatSummaryTextEventArgsDescriptionMetadata
+{
+    private static Dictionary<string, string> _metadata = null;
+    
+    private static void EnsureMetadata(TypeDescriptionContext context)
+    {
+        if (_metadata == null)
+        {
+            _metadata = new Dictionary<string, string>();
+            FillMetadata(_metadata);
+        }
+        if (context.HasMetadata(_metadata))
+            {
+                return ;
+            }
+        context.MarkSeen(_metadata);
+    }
+    
+    internal static void FillMetadata(Dictionary<string, string> metadata)
+    {
+        metadata["Field"] = "String";
+        metadata["DisplayName"] = "String";
+        metadata["SummaryResultRef"] = "(w:SummaryResult,wf:SummaryResult)DataRef";
+        metadata["FormattedResult"] = "String";
+        metadata["FormattedText"] = "String";
+    }
+    
+    public static void Register(TypeDescriptionContext context)
+    {
+        EnsureMetadata(context);
+        context.RegisterDescriptionConstructor("FormatSummaryTextEventArgs", () => new FormatSummaryTextEventArgsDescription());
+        context.Register("FormatSummaryTextEventArgs", _metadata);
+    }
+}
+}

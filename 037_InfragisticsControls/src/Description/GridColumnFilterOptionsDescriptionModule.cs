@@ -1,0 +1,19 @@
+using System.Runtime.CompilerServices;
+using System.ComponentModel;
+using Infragistics.Controls.Menus;
+using Infragistics.Controls.Grids.Primitives;
+using Infragistics.Controls.Grids;
+
+namespace Infragistics.Controls.Description
+{
+    [DontObfuscate]
+	/// <exclude />
+    public class GridColumnFilterOptionsDescriptionModule
+    {
+        public static void Register(TypeDescriptionContext context)
+        {
+            CheckboxListDescriptionModule.Register(context);
+            GridColumnFilterOptionsDescriptionMetadata.Register(context);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using Infragistics;
+using Infragistics.Controls.Grids.Primitives;
+using Infragistics.Controls.Schedules;
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+	public class GridColumnSortOptionsDescriptionMetadata
+	{
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata is null)
+			{
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+			context.MarkSeen(_metadata);
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			GridColumnOptionsSimpleSectionBaseDescriptionMetadata.FillMetadata(metadata);
+			metadata["AscendingCaption"] = "String";
+			metadata["DescendingCaption"] = "String";
+			metadata["SortDirection"] = "ExportedType:string:ColumnSortDirection";
+			metadata["SortDirection@names"] = "None;Ascending;Descending";
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("GridColumnSortOptions", () => { return new GridColumnSortOptionsDescription(); });
+			context.Register("GridColumnSortOptions", _metadata);
+		}
+	}
+}

@@ -1,0 +1,64 @@
+namespace Infragistics.Controls.Description
+{
+    using System;
+    using System.Runtime.CompilerServices;
+
+
+    [DontObfuscate]
+    [DontHide]
+    public class GridDataCommittingEventArgsDescription : Description
+    {
+
+        public virtual String Type
+        {
+            get
+            {
+                return "GridDataCommittingEventArgs";
+            }
+        }
+
+
+
+        public GridDataCommittingEventArgsDescription()
+            : base()
+        {
+        }
+
+        private DataSourceAggregatedResultDescription[] _changes;
+        [ClientName("changes")]
+        public DataSourceAggregatedResultDescription[] Changes
+        {
+            get
+            {
+                return _changes;
+
+            }
+            set
+            {
+                _changes = value;
+                MarkDirty("Changes");
+            }
+        }
+
+        
+
+		private int _commitID;
+        [ClientName("commitID")]
+        public int CommitID
+        {
+            get
+            {
+                return _commitID;
+
+            }
+            set
+            {
+                _commitID = value;
+                MarkDirty("CommitID");
+            }
+        }
+
+        
+
+    }
+}

@@ -1,0 +1,32 @@
+using Infragistics;
+using System.Collections.Generic;
+using System.Windows;
+
+namespace Infragistics.Controls.Description {
+    public class GridFilterExpressionsEventArgsDescriptionMetadata {
+
+        static System.Collections.Generic.Dictionary<string, string> _metadata;
+        static void EnsureMetadata (TypeDescriptionContext context) {
+            if (null == _metadata) {
+                _metadata = new System.Collections.Generic.Dictionary<string, string> ();
+                FillMetadata (_metadata);
+            }
+            if (context.HasMetadata (_metadata))
+                return;
+
+            context.MarkSeen (_metadata);
+            
+        }
+    
+        internal static void FillMetadata (System.Collections.Generic.Dictionary<string, string> metadata) {
+			metadata["FilterExpressions"] = "Collection:FilterExpression:FilterExpressionCollection:FilterExpression";
+		}
+
+        public static void Register (TypeDescriptionContext context)
+        {
+            EnsureMetadata (context);
+				context.RegisterDescriptionConstructor ("GridFilterExpressionsEventArgs", () => { return new GridFilterExpressionsEventArgsDescription(); });
+            context.Register ("GridFilterExpressionsEventArgs", _metadata);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using Infragistics;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Editors;
+using Infragistics.Controls.Events;
+using Infragistics.Controls.Grids;
+using Infragistics.Controls.Layouts;
+using Infragistics.Controls.Maps;
+using Infragistics.Controls.Menus;
+using Infragistics.Controls.Presentation;
+using Infragistics.Controls.Primitives;
+using Infragistics.Controls.Schedules;
+using Infragistics.Controls.Scomponents;
+using Infragistics.Data;
+using Infragistics_Vectors;
+
+namespace Infragistics.Controls.Description
+{
+    /// <summary>
+    /// Describes the type of ActiveStepChangedArgsEventArgs.
+    /// </summary>
+	[DontObfuscate]
+	[DontHide]
+    public class WebActiveStepChangedArgsEventArgsDescription : Description
+    {
+        public virtual string Type { get { return "WebActiveStepChangedArgsEventArgs"; } }
+		[DontObfuscate]
+        private static bool __marshalByValue = true;
+		[DontObfuscate]
+        private static string __marshalByValueAlias = "ActiveStepChangedArgsEventArgs";
+		public WebActiveStepChangedArgsEventArgsDescription()
+		{
+		}
+        
+        private WebActiveStepChangedArgsDetailDescription _detail;
+		
+		/// <summary>
+		/// Gets or sets Detail.
+		/// </summary>
+		[ClientName("detail")]
+		public WebActiveStepChangedArgsDetailDescription Detail
+        {
+			get { return _detail; }
+			set
+			{
+				_detail = value;
+				this.MarkDirty("Detail");
+			}
+		}
+    }
+}

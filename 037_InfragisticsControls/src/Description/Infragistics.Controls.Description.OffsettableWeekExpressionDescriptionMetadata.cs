@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Infragistics.Controls.Query;
+using Infragistics.Controls.Interactions;
+
+namespace Infragistics.Controls.Description
+{
+    
+    
+    
+    public partial class OffsettableWeekExpressionDescriptionMetadata 
+    {
+        
+        private static Dictionary<string, string> _metadata;
+        
+        
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if ( _metadata == null )
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if ( context.HasMetadata(_metadata) )
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+        }
+        
+        internal static new void FillMetadata(Dictionary<string, string> metadata)
+        {
+            WrapperExpressionDescriptionMetadata.FillMetadata(metadata);
+        }
+        
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+			context.Register("OffsettableWeekExpression", _metadata);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Infragistics.Controls.Query;
+using Infragistics.Controls.Interactions;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    [DontHideAttribute]
+    [DontObfuscate]
+    public partial class OnExpandedEventArgsDescription : Description
+    {
+        public virtual string Type {
+            get {
+                return "OnExpandedEventArgs";
+            }
+        }
+    }
+}

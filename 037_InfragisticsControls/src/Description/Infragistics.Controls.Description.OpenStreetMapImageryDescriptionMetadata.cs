@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using Infragistics.Controls.Query;
+using Infragistics.Controls.Interactions;
+
+namespace Infragistics.Controls.Description
+{
+    
+    
+    
+    public partial class OpenStreetMapImageryDescriptionMetadata 
+    {
+        
+        private static Dictionary<string, string> _metadata;
+        
+        
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if ( _metadata == null )
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if ( context.HasMetadata(_metadata) )
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+        }
+        
+        internal static new void FillMetadata(Dictionary<string, string> metadata)
+        {
+            GeographicMapImageryDescriptionMetadata.FillMetadata(metadata);
+            metadata["TilePath"] = "String";
+        }
+        
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+                        context.RegisterDescriptionConstructor("OpenStreetMapImagery", () => {
+                return new OpenStreetMapImageryDescription();
+            });
+			context.Register("OpenStreetMapImagery", _metadata);
+        }
+    }
+}

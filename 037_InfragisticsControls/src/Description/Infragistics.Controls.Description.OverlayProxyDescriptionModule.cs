@@ -1,0 +1,16 @@
+using Infragistics.Controls.Query;
+using Infragistics.Controls.Interactions;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    
+    [DontObfuscate]
+    public partial class OverlayProxyDescriptionModule
+    {
+        
+        public static void Register(TypeDescriptionContext context)
+        {
+        }
+    }
+}

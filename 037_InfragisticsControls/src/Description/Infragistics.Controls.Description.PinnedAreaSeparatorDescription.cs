@@ -1,0 +1,17 @@
+using Infragistics.Controls.Query;
+using Infragistics.Controls.Interactions;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+    [DontHideAttribute]
+    [DontObfuscate]
+    public partial class PinnedAreaSeparatorDescription : DefinitionBaseDescription
+    {
+        public override string Type {
+            get {
+                return "PinnedAreaSeparator";
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Infragistics.Controls.Description
+{
+	internal enum JsonDictionaryValueType
+	{
+		NumberValue,
+		BooleanValue,
+		StringValue,
+		NullValue
+	}
+}

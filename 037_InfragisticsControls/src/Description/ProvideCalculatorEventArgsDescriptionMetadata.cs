@@ -1,0 +1,34 @@
+namespace Infragistics.Controls.Description;
+
+public class ProvideCalculatorEventArgsDescriptionMetadata
+{
+    private static  System.Collections.Generic.Dictionary<string, string> _metadata;
+    
+    private static void EnsureMetadata(TypeDescriptionContext context)
+    {
+        if (_metadata == null)
+        {
+            _metadata = new System.Collections.Generic.Dictionary<string, string>();
+            FillMetadata(_metadata);
+        }
+        if (context.HasMetadata(_metadata))
+        {
+            return;
+        }
+        context.MarkSeen(_metadata);
+    }
+    
+    internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+    {
+    }
+    
+    public static void Register(TypeDescriptionContext context)
+    {
+        EnsureMetadata(context);
+        context.RegisterDescriptionConstructor("ProvideCalculatorEventArgs", () => { 
+            return new ProvideCalculatorEventArgsDescription();
+        });
+        
+        context.Register("ProvideCalculatorEventArgs", _metadata);
+    }
+}

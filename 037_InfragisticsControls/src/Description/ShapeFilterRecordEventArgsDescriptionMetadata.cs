@@ -1,0 +1,77 @@
+using Infragistics.Controls.Primitives;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+using Infragistics.WPF.DataVisualization;
+namespace Infragistics.Controls.Description {
+#pragma warning disable 1591
+using _Description = Infragistics.Controls.Description.ShapeFilterRecordEventArgsDescription;
+
+
+// <widget type="ShapeFilterRecordEventArgs">
+
+
+
+public class ShapeFilterRecordEventArgsDescriptionMetadata
+{
+	#region Fields
+
+	static Dictionary<string, string> _metadata;
+
+	#endregion
+	#region Constructors
+		
+	static void EnsureMetadata(TypeDescriptionContext context)
+	{
+		if (_metadata == null)
+		{
+			_metadata = new Dictionary<string, string>();
+			
+			FillMetadata(_metadata);
+		}
+
+		if (context.HasMetadata(_metadata))
+		{
+			return;
+	    }
+		context.MarkSeen(_metadata);
+		
+		ShapefileRecordDescriptionMetadata.Register(context);
+	
+	}
+	
+	#region FillMetadata
+
+	internal static void FillMetadata(Dictionary<string, string> metadata)
+	{
+		
+		metadata["Record"] = @"ExportedType:ShapefileRecord";
+		
+		
+		metadata["ShouldInclude"] = @"Boolean";
+		
+	}
+
+	#endregion
+	
+	#endregion
+	#region Methods
+
+	#region Register
+	
+	public static void Register(TypeDescriptionContext context)
+	{
+		EnsureMetadata(context);
+
+		context.RegisterDescriptionConstructor("ShapeFilterRecordEventArgs", () => { return new Infragistics.Controls.Description.ShapeFilterRecordEventArgsDescription(); });
+		
+		context.Register("ShapeFilterRecordEventArgs", _metadata);
+		
+	}
+	#endregion
+	#endregion
+}
+// </widget>
+}
+#pragma warning restore 1591

@@ -1,0 +1,37 @@
+namespace Infragistics.Controls.Description {
+
+public class SlowStochasticOscillatorIndicatorDescriptionMetadata
+{
+		private static System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata (TypeDescriptionContext context)
+		{
+		    if (_metadata == null)
+		    {
+		        _metadata = new System.Collections.Generic.Dictionary<string, string>();
+		        FillMetadata(_metadata);
+		    }
+
+		    if (context.HasMetadata(_metadata))
+		    {
+		        return;
+		    }
+		    context.MarkSeen(_metadata);
+		}
+
+	internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+	{
+		StrategyBasedIndicatorDescriptionMetadata.FillMetadata(metadata);
+		metadata["Period"] = "Number:int";
+	}
+
+	/// <summary>Registers the SlowStochasticOscillatorIndicatorDescription type to be known as SlowStochasticOscillatorIndicator</summary>
+	/// <param name="context">The context that contains information about the registration.</param>
+	public static void Register (TypeDescriptionContext context)
+	{
+		EnsureMetadata(context);
+		context.RegisterDescriptionConstructor("SlowStochasticOscillatorIndicator", delegate () { return new SlowStochasticOscillatorIndicatorDescription(); });
+		context.Register("SlowStochasticOscillatorIndicator", _metadata);
+	}
+}
+
+}

@@ -1,0 +1,36 @@
+namespace Infragistics.Controls.Description {
+
+public class SplineSeriesDescriptionMetadata
+{
+		private static System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata (TypeDescriptionContext context)
+		{
+		    if (_metadata == null)
+		    {
+		        _metadata = new System.Collections.Generic.Dictionary<string, string>();
+		        FillMetadata(_metadata);
+		    }
+
+		    if (context.HasMetadata(_metadata))
+		    {
+		        return;
+		    }
+		    context.MarkSeen(_metadata);
+		}
+
+	internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+	{
+		SplineSeriesBaseDescriptionMetadata.FillMetadata(metadata);
+	}
+
+	/// <summary>Registers the SplineSeriesDescription type to be known as SplineSeries</summary>
+	/// <param name="context">The context that contains information about the registration.</param>
+	public static void Register (TypeDescriptionContext context)
+	{
+		EnsureMetadata(context);
+		context.RegisterDescriptionConstructor("SplineSeries", delegate () { return new SplineSeriesDescription(); });
+		context.Register("SplineSeries", _metadata);
+	}
+}
+
+}

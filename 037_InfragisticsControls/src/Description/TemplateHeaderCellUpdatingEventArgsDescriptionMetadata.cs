@@ -1,0 +1,35 @@
+namespace Infragistics.Controls.Description {
+
+public class TemplateHeaderCellUpdatingEventArgsDescriptionMetadata
+{
+		private static System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata (TypeDescriptionContext context)
+		{
+		    if (_metadata == null)
+		    {
+		        _metadata = new System.Collections.Generic.Dictionary<string, string>();
+		        FillMetadata(_metadata);
+		    }
+
+		    if (context.HasMetadata(_metadata))
+		    {
+		        return;
+		    }
+		    context.MarkSeen(_metadata);
+		}
+
+	internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+	{
+	}
+
+	/// <summary>Registers the TemplateHeaderCellUpdatingEventArgsDescription type to be known as TemplateHeaderCellUpdatingEventArgs</summary>
+	/// <param name="context">The context that contains information about the registration.</param>
+	public static void Register (TypeDescriptionContext context)
+	{
+		EnsureMetadata(context);
+		context.RegisterDescriptionConstructor("TemplateHeaderCellUpdatingEventArgs", delegate () { return new TemplateHeaderCellUpdatingEventArgsDescription(); });
+		context.Register("TemplateHeaderCellUpdatingEventArgs", _metadata);
+	}
+}
+
+}

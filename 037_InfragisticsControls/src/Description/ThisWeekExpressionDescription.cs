@@ -1,0 +1,63 @@
+namespace Infragistics.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+    
+    using System.Runtime.CompilerServices;
+    
+    
+    [DontObfuscate]
+    [DontHide]
+    public class ThisWeekExpressionDescription : OffsettableWeekExpressionDescription
+    {
+        [DontObfuscate]
+        private static bool __marshalByValue = true;
+        
+        [DontObfuscate]
+        private static string __marshalByValueAlias = "ThisWeekExpression";
+        
+        public override string Type
+        {
+            get
+            {
+                return "ThisWeekExpression";
+            }
+        }
+        
+        public ThisWeekExpressionDescription()
+            : base()
+        {
+        }
+    }
+    
+    public class ThisWeekExpressionDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if ((_metadata == null))
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+        }
+        
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            OffsettableWeekExpressionDescriptionMetadata.FillMetadata(metadata);
+        }
+        
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("ThisWeekExpression", () => new ThisWeekExpressionDescription());
+            context.Register("ThisWeekExpression", _metadata);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+#pragma warning disable 1591
+
+namespace Infragistics.Controls.Description
+{
+	public class ToolActionIconMenuDescriptionMetadata
+	{
+		static System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+			}
+			context.MarkSeen(_metadata);
+			
+			
+		}
+
+		internal static new void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+			ToolActionIconButtonDescriptionMetadata.FillMetadata(metadata);
+			metadata["ArrowStroke"] = "Brush";
+			metadata["ActualArrowStroke"] = "Brush";
+			metadata["ShowArrowIcon"] = "Boolean";
+		}
+
+		public static new void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);context.RegisterDescriptionConstructor("ToolActionIconMenu", () =>
+			{
+				return new Infragistics.Controls.Description.ToolActionIconMenuDescription ();
+			});
+			
+			context.Register("ToolActionIconMenu", _metadata);
+		}
+
+		
+	}
+}
+
+#pragma warning restore 1591

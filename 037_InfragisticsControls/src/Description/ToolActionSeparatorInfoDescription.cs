@@ -1,0 +1,68 @@
+namespace Infragistics.Controls.Description
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+
+
+    [DontHide]
+    [DontObfuscate]
+    public class ToolActionSeparatorInfoDescription : ToolActionInfoDescription
+    {
+        public override string Type { get { return "ToolActionSeparatorInfo"; } }
+
+
+        [ClientName("size")]
+        public double Size
+        {
+            get { return this._size; }
+            set { this._size = value; MarkDirty("Size"); }
+        }
+        double _size;
+
+        [ClientName("isGroupHeaderSeparator")]
+        public bool IsGroupHeaderSeparator
+        {
+            get { return this._isGroupHeaderSeparator; }
+            set { this._isGroupHeaderSeparator = value; MarkDirty("IsGroupHeaderSeparator"); }
+        }
+        bool _isGroupHeaderSeparator;
+
+        [DontObfuscate]
+        private static bool __marshalByValue = true;
+        [DontObfuscate]
+        private static string __marshalByValueAlias = "ToolActionSeparatorInfo";
+    }
+
+    public class ToolActionSeparatorInfoDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if(_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata (_metadata);
+            }
+            if(!context.HasMetadata(_metadata))
+            {
+                context.MarkSeen(_metadata);
+            }
+        }
+        internal static void FillMetadata (Dictionary<string, string> metadata)
+        {
+            ToolActionInfoDescriptionMetadata.FillMetadata(metadata); // base type;
+            metadata["Size"] = "Number:double";
+            metadata["IsGroupHeaderSeparator"] = "Boolean";
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("ToolActionSeparatorInfo", () => { return new ToolActionSeparatorInfoDescription(); });
+            context.Register("ToolActionSeparatorInfo", _metadata);
+        }
+
+    }
+}

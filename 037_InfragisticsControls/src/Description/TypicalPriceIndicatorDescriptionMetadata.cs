@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Charts.Resizing;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Shared.Serialization;
+using System.Windows;
+using System;
+using Infragistics.Serialization;
+using Infragistics.Controls.Description;
+using Infragistics.Controls.Charts.Services;
+using System.Collections.Generic;
+using Infragistics;
+
+namespace Infragistics.Controls.Description {
+	/// <summary>
+	/// Class to store the metadata info into a dictionary and then register all of it 
+	/// to a TypeDescriptionContext for a specified indicator.
+	/// </summary>
+	public class TypicalPriceIndicatorDescriptionMetadata {
+
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context) {
+			if (_metadata == null) {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+
+			context.MarkSeen(_metadata);
+		}
+
+
+		internal static void FillMetadata(Dictionary<string, string> metadata) {
+			StrategyBasedIndicatorDescriptionMetadata.FillMetadata(metadata);
+			
+		}
+
+		
+		/// <summary>
+		/// Method which registers the metadata.
+		/// </summary>
+		/// <param name="context">Type Description context.</param>
+		public static void Register(TypeDescriptionContext context) {
+
+			EnsureMetadata (context);
+			context.RegisterDescriptionConstructor("TypicalPriceIndicator", () => { return new TypicalPriceIndicatorDescription(); });
+			context.Register("TypicalPriceIndicator", _metadata);
+		}
+
+	}
+
+}

@@ -1,0 +1,58 @@
+using Infragistics.Controls.Charts;
+using Infragistics.Shared.Serialization;
+using System.ComponentModel;
+using System;
+using Infragistics.Serialization;
+using Infragistics.Controls.Description;
+using Infragistics.Controls.Charts.Resizing;
+using Infragistics.Controls.Charts.Util;
+using System.Windows;
+using Infragistics.Controls.Charts.Services;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description {
+	/// <summary>
+	/// Class to store the metadata info into a dictionary and then register all of it 
+	/// to a TypeDescriptionContext for a specified control.
+	/// </summary>
+	public class ValueBrushScaleDescriptionMetadata {
+
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context) {
+			if (_metadata == null) {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+
+			context.MarkSeen(_metadata);
+		}
+
+
+		internal static void FillMetadata(Dictionary<string, string> metadata) {
+			BrushScaleDescriptionMetadata.FillMetadata(metadata);
+			metadata["MinimumValue"] = "Number:double";
+			metadata["MaximumValue"] = "Number:double";
+			metadata["IsLogarithmic"] = "Boolean";
+			metadata["LogarithmBase"] = "Number:int";
+		}
+
+		
+		/// <summary>
+		/// Method which registers the metadata.
+		/// </summary>
+		/// <param name="context">Type Description context.</param>
+		public static void Register(TypeDescriptionContext context) {
+
+			EnsureMetadata (context);
+			context.RegisterDescriptionConstructor("ValueBrushScale", () => { return new ValueBrushScaleDescription(); });
+			context.Register("ValueBrushScale", _metadata);
+		}
+
+	}
+
+}

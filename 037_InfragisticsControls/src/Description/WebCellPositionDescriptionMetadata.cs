@@ -1,0 +1,47 @@
+using Infragistics.JavaScript;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebCellPositionDescriptionMetadata
+	{
+	    private static Dictionary<string, string> _metadata;
+	    static void EnsureMetadata(TypeDescriptionContext context)
+	    {
+	        if (_metadata == null)
+	        {
+	            _metadata = new Dictionary<string, string>();
+	            FillMetadata( _metadata );
+	        }
+
+	        if (context.HasMetadata( _metadata ))
+	        {
+	            return;
+	        }
+
+	        context.MarkSeen( _metadata );
+	    }
+
+	    internal static void FillMetadata(Dictionary<string, string> metadata)
+	    {
+			metadata["__qualifiedNameTS"] = "String:CellPosition";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__isPlainObject"] = "Boolean";
+			metadata["__skipSuffix"] = "Boolean";
+			metadata["RowIndex"] = "Number:double";
+			metadata["VisibleColumnIndex"] = "Number:double";
+		}
+
+		public static void Register(TypeDescriptionContext context)
+		{
+	        EnsureMetadata( context );
+			context.RegisterDescriptionConstructor( "WebCellPosition", () => new WebCellPositionDescription() );
+			context.Register( "WebCellPosition", _metadata );
+		}
+	}
+}

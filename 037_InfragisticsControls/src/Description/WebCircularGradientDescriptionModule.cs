@@ -1,0 +1,25 @@
+using Infragistics.Controls.Description;
+using Infragistics.Internal;
+using System.Reflection;
+
+namespace Infragistics.Controls.Description
+
+{
+    /// <summary>
+    /// Class representing the Description Module of Component "igc-circular-gradient"
+    /// </summary>
+    [global::System.Runtime.CompilerServices.DontObfuscate()]
+    public class WebCircularGradientDescriptionModule
+    {
+        #region Public Methods
+        /// <summary>
+        /// Registers an exporter for "igc-circular-gradient"
+        /// </summary>
+        /// <param name="context">A <see cref="global::Infragistics.Controls.Description.TypeDescriptionContext"/> to register the module into</param>
+        public static void Register(TypeDescriptionContext context)
+        {
+            WebCircularGradientDescriptionMetadata.Register(context);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,45 @@
+using Infragistics.Controls.Description;
+using Infragistics.Internal;
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+    public class WebColumnComponentEventArgsDescriptionMetadata
+    {
+        static Dictionary<string, string> _metadata;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+
+            context.MarkSeen(_metadata);
+            WebColumnDescriptionMetadata.Register(context);
+        }
+
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            metadata[@"__qualifiedNameTS"] = @"String:ColumnComponentEventArgs";
+            metadata[@"__packageNameWC"] = @"String:grids";
+            metadata[@"__skipModuleRegisterWebComponents"] = @"Boolean";
+            metadata[@"__importOverrideWebComponents"] = @"String:igniteui-webcomponents-grids/grids/combined";
+            metadata[@"__importTypesWebComponents"] = @"String:igniteui-webcomponents-grids/grids";
+            metadata[@"__marshalByValue"] = @"Boolean";
+            metadata[@"Detail"] = @"ExportedType:WebColumn";
+        }
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor(@"WebColumnComponentEventArgs", () => new WebColumnComponentEventArgsDescription());
+            context.Register(@"WebColumnComponentEventArgs", _metadata);
+        }
+    }
+}

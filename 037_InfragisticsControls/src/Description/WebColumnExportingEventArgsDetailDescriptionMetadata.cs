@@ -1,0 +1,51 @@
+using System;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebColumnExportingEventArgsDetailDescriptionMetadata
+	{
+		static private System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if ( _metadata == null ) {
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			WebGridBaseDirectiveDescriptionMetadata.Register(context);
+			
+			
+			
+		}
+		internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+			WebBaseEventArgsDetailDescriptionMetadata.FillMetadata(metadata);
+			
+			metadata["__qualifiedNameTS"] = "String:ColumnExportingEventArgsDetail";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__marshalByValue"] = "Boolean";
+			metadata["__skipSuffix"] = "Boolean";
+			metadata["Header"] = "String";
+			metadata["Field"] = "String";
+			metadata["ColumnIndex"] = "Number:double";
+			metadata["Cancel"] = "Boolean";
+			metadata["SkipFormatter"] = "Boolean";
+			metadata["Grid"] = "ExportedType:WebGridBaseDirective";
+			
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebColumnExportingEventArgsDetail", () => { return (object) new WebColumnExportingEventArgsDetailDescription(); });
+			context.Register("WebColumnExportingEventArgsDetail", _metadata);
+		}
+	}
+}

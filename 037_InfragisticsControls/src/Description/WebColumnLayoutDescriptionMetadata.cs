@@ -1,0 +1,44 @@
+using System;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebColumnLayoutDescriptionMetadata
+	{
+		static private System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if ( _metadata == null ) {
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			
+			
+			
+		}
+		internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+			WebColumnGroupDescriptionMetadata.FillMetadata(metadata);
+			
+			metadata["__qualifiedNameTS"] = "String:ColumnLayout";
+			metadata["__tagNameWC"] = "String:igc-column-layout";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__manageCollectionInMarkup"] = "Boolean";
+			
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebColumnLayout", () => { return (object) new WebColumnLayoutDescription(); });
+			context.Register("WebColumnLayout", _metadata);
+		}
+	}
+}

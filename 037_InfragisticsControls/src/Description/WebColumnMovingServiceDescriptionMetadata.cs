@@ -1,0 +1,40 @@
+using System;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebColumnMovingServiceDescriptionMetadata
+	{
+		static private System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if ( _metadata == null ) {
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			
+			
+			
+		}
+		internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+			metadata["__qualifiedNameTS"] = "String:ColumnMovingService";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebColumnMovingService", () => { return (object) new WebColumnMovingServiceDescription(); });
+			context.Register("WebColumnMovingService", _metadata);
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.CompilerServices;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Controls.Description
+{
+	[DontHide]
+	[DontObfuscate]
+	public class WebColumnMovingStartEventArgsDescription : Description
+	{
+		
+		
+		private WebColumnMovingStartEventArgsDetailDescription _detail;
+		
+		
+		[ClientName("detail")]
+		public WebColumnMovingStartEventArgsDetailDescription Detail
+		{
+			set
+			{
+				_detail = value;
+				MarkDirty("Detail");
+			}
+			get
+			{
+				return _detail;
+			}
+		}
+		
+		
+		public virtual string Type
+		{
+			get
+			{
+				return "WebColumnMovingStartEventArgs";
+			}
+		}
+		
+		[DontObfuscate]
+		private static bool __marshalByValue = true;
+		[DontObfuscate]
+		private static string __marshalByValueAlias = "ColumnMovingStartEventArgs";
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebColumnMovingStartEventArgsDetailDescriptionMetadata
+	{
+		static private System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if ( _metadata == null ) {
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			WebColumnDescriptionMetadata.Register(context);
+			
+			
+			
+		}
+		internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+			WebBaseEventArgsDetailDescriptionMetadata.FillMetadata(metadata);
+			
+			metadata["__qualifiedNameTS"] = "String:ColumnMovingStartEventArgsDetail";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__marshalByValue"] = "Boolean";
+			metadata["__skipSuffix"] = "Boolean";
+			metadata["Source"] = "ExportedType:WebColumn";
+			
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebColumnMovingStartEventArgsDetail", () => { return (object) new WebColumnMovingStartEventArgsDetailDescription(); });
+			context.Register("WebColumnMovingStartEventArgsDetail", _metadata);
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using Infragistics.Controls;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebColumnPipeArgsDescriptionMetadata
+	{
+		static private System.Collections.Generic.Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if ( _metadata == null ) {
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			
+			
+			
+		}
+		internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+			WebFieldPipeArgsDescriptionMetadata.FillMetadata(metadata);
+			
+			metadata["__qualifiedNameTS"] = "String:ColumnPipeArgs";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__isPlainObject"] = "Boolean";
+			metadata["__skipSuffix"] = "Boolean";
+			
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebColumnPipeArgs", () => { return (object) new WebColumnPipeArgsDescription(); });
+			context.Register("WebColumnPipeArgs", _metadata);
+		}
+	}
+}

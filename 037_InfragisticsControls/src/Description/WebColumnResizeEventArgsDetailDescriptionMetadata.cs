@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using Infragistics.Controls.Charts;
+using Description = Infragistics.Controls.Description.Description;
+
+namespace Infragistics.Controls.Description {
+	public class WebColumnResizeEventArgsDetailDescriptionMetadata {
+
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context) {
+			if (_metadata == null) {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			
+			WebColumnDescriptionMetadata.Register(context);
+
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata) {
+			WebBaseEventArgsDetailDescriptionMetadata.FillMetadata(metadata);
+			metadata["__qualifiedNameTS"] = "String:ColumnResizeEventArgsDetail";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__marshalByValue"] = "Boolean";
+			metadata["__skipSuffix"] = "Boolean";
+			metadata["Column"] = "ExportedType:WebColumn";
+			metadata["PrevWidth"] = "String";
+			metadata["NewWidth"] = "String";
+
+		}
+
+		public static void Register(TypeDescriptionContext context) {
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebColumnResizeEventArgsDetail", () => { return new WebColumnResizeEventArgsDetailDescription(); });
+			context.Register("WebColumnResizeEventArgsDetail", _metadata);
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebComponentDateValueChangedEventArgsDescriptionMetadata
+	{
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new Dictionary<string, string>();
+
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata))
+			{
+				return;
+				
+			}
+
+			context.MarkSeen(_metadata);
+			
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			metadata["__qualifiedNameTS"] = "String:ComponentDateValueChangedEventArgs";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents";
+			metadata["__marshalByValue"] = "Boolean";
+			metadata["Detail"] = "Date";
+			
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+
+			context.RegisterDescriptionConstructor("WebComponentDateValueChangedEventArgs", () => new WebComponentDateValueChangedEventArgsDescription());
+
+			context.Register("WebComponentDateValueChangedEventArgs", _metadata);
+		}
+	}
+}

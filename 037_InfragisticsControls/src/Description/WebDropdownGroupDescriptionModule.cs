@@ -1,0 +1,23 @@
+using Infragistics.Controls.Description;
+
+namespace Infragistics.Controls.Description
+{
+    /// <summary>
+    /// A module for registering igc.ds.WebDropdownGroupDescription & other related types to a TypeDescriptionContext.
+    /// This is an automatically generated class.
+    /// </summary>
+    [Infragistics.Shared.DontObfuscate]
+    public class WebDropdownGroupDescriptionModule
+    {
+        /// <summary>
+        /// Registers igc.ds.WebDropdownGroupDescription & other related types to a TypeDescriptionContext.
+        /// </summary>
+        /// <param name="context">The context being registered to.</param>
+        public static  void Register(Infragistics.Shared.TypeDescriptionContext context)
+        {
+        
+            // This type's own metadata:
+            WebDropdownGroupDescriptionMetadata.Register(context);
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using Infragistics.Controls.Description;
+namespace Infragistics.Controls.Description
+{
+/// <summary>
+/// A metadata class for igc.ds.WebExpansionPanelComponentEventArgsDescription. This is an automatically generated class.
+/// </summary>
+public class WebExpansionPanelComponentEventArgsDescriptionMetadata
+{
+private static System.Collections.Generic.Dictionary<string, string> _metadata;
+
+private static void EnsureMetadata(Infragistics.Shared.TypeDescriptionContext context)
+{
+if (_metadata == null)
+{
+_metadata = new System.Collections.Generic.Dictionary<string, string>();
+FillMetadata(_metadata);
+}
+
+if (context.HasMetadata(_metadata))
+{
+return;
+}
+context.MarkSeen(_metadata);
+WebExpansionPanelDescriptionMetadata.Register(context);
+}
+
+internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+{
+
+// TypeScript generation info:
+metadata["__qualifiedNameTS"] = "String:ExpansionPanelComponentEventArgs";
+
+// Web components generation info:
+metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents";
+metadata["__marshalByValue"] = "Boolean";
+
+// Metadata for properties (including inherited ones)
+metadata["Detail"] = "ExportedType:WebExpansionPanel";
+}
+
+/// <summary>
+/// Registers the igc.ds.WebExpansionPanelComponentEventArgsDescription type and any types it references.
+/// </summary>
+public static void Register(Infragistics.Shared.TypeDescriptionContext context)
+{
+EnsureMetadata(context);
+context.RegisterDescriptionConstructor("WebExpansionPanelComponentEventArgs", delegate()
+{
+return new Infragistics.Controls.Description.WebExpansionPanelComponentEventArgsDescription();
+});
+context.Register("WebExpansionPanelComponentEventArgs", _metadata);
+}
+}
+}

@@ -1,0 +1,25 @@
+using Infragistics.Controls.Description;
+namespace Infragistics.Controls.Description
+{
+/// <summary>
+/// A module for registering igc.ds.WebExpansionPanelDescription &amp; other related types to a TypeDescriptionContext.
+/// This is an automatically generated class.
+/// </summary>
+[Infragistics.Shared.DontObfuscate]
+public class WebExpansionPanelDescriptionModule
+{
+/// <summary>
+/// Registers igc.ds.WebExpansionPanelDescription &amp; other related types to a TypeDescriptionContext.
+/// </summary>
+/// <param name="context">The context being registered to.</param>
+public static  void Register(Infragistics.Shared.TypeDescriptionContext context)
+{
+
+// Register dependencies
+WebExpansionPanelComponentEventArgsDescriptionMetadata.Register(context);
+
+// This type's own metadata:
+WebExpansionPanelDescriptionMetadata.Register(context);
+}
+}
+}

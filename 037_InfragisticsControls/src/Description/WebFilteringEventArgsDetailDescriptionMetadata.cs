@@ -1,0 +1,45 @@
+using System;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using Infragistics.Controls;
+using System.Collections.Generic;
+namespace Infragistics.Controls.Description {
+    public class WebFilteringEventArgsDetailDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+            WebFilteringExpressionsTreeDescriptionMetadata.Register(context);
+        }
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            metadata["__qualifiedNameTS"] = "String:FilteringEventArgsDetail";
+            metadata["__packageNameWC"] = "String:grids";
+            metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+            metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+            metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+            metadata["__marshalByValue"] = "Boolean";
+            metadata["__skipSuffix"] = "Boolean";
+            metadata["FilteringExpressions"] = "ExportedType:WebFilteringExpressionsTree";
+            metadata["Owner"] = "Unknown";
+            metadata["Cancel"] = "Boolean";
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("WebFilteringEventArgsDetail", () => new WebFilteringEventArgsDetailDescription());
+            context.Register("WebFilteringEventArgsDetail", _metadata);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using Infragistics.Controls;
+using System.Collections.Generic;
+namespace Infragistics.Controls.Description {
+    public class WebFilteringExpressionsTreeEventArgsDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+            WebFilteringExpressionsTreeDetailDescriptionMetadata.Register(context);
+        }
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            metadata["__qualifiedNameTS"] = "String:FilteringExpressionsTreeEventArgs";
+            metadata["__packageNameWC"] = "String:grids";
+            metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+            metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+            metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+            metadata["__marshalByValue"] = "Boolean";
+            metadata["Detail"] = "ExportedType:WebFilteringExpressionsTreeDetail";
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("WebFilteringExpressionsTreeEventArgs", () => new WebFilteringExpressionsTreeEventArgsDescription());
+            context.Register("WebFilteringExpressionsTreeEventArgs", _metadata);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System;
+
+namespace Infragistics.Controls.Description
+{
+    /// <summary>
+    /// Represents metadata holder for "WebGridPinningActionsDescription". This object shouldn't be used directly.
+    /// </summary>
+    public class WebGridPinningActionsDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+
+            context.MarkSeen(_metadata);
+        }
+
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            WebGridActionsBaseDirectiveDescriptionMetadata.FillMetadata(metadata);
+            metadata["__qualifiedNameTS"]                = "String:GridPinningActions";
+            metadata["__tagNameWC"]                      = "String:igc-grid-pinning-actions";
+            metadata["__packageNameWC"]                  = "String:grids";
+            metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+            metadata["__importOverrideWebComponents"]    = "String:igniteui-webcomponents-grids/grids/combined";
+            metadata["__importTypesWebComponents"]       = "String:igniteui-webcomponents-grids/grids";
+            if (metadata.ContainsKey("__skipSuffix")) { metadata.Remove("__skipSuffix"); }
+        }
+
+        /// <summary>Registers the type description with the context.</summary>
+        /// <param name="context">The context that the type description will be registered with.</param>
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("WebGridPinningActions", () => new WebGridPinningActionsDescription());
+            context.Register("WebGridPinningActions", _metadata);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using Infragistics.Controls.Description;
+using System.Collections.Generic;
+namespace Infragistics.Controls.Description
+{
+    public class WebGridRowEditTextTemplateContextDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            context.MarkSeen(_metadata);
+        }
+
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            metadata["__qualifiedNameTS"] = "String:GridRowEditTextTemplateContext";
+                metadata["__packageNameWC"] = "String:grids";
+                metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+                metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+                metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+                metadata["__marshalByValue"] = "Boolean";
+                metadata["__skipSuffix"] = "Boolean";
+                metadata["Implicit"] = "Number:double";
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("WebGridRowEditTextTemplateContext", () => new WebGridRowEditTextTemplateContextDescription());
+            context.Register("WebGridRowEditTextTemplateContext", _metadata);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using Infragistics.Controls.Description;
+
+namespace Infragistics.Controls.Description
+{
+    ///<exclude/>
+    public class WebMaskInputBaseDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata = null;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+
+            if (context.HasMetadata(_metadata))
+            {
+			    return;
+		    }
+
+		    context.MarkSeen(_metadata);
+        }
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+            WebInputBaseDescriptionMetadata.FillMetadata(metadata);
+            metadata["__qualifiedNameTS"] = "String:MaskInputBase";
+            metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+            metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents";
+            metadata["Prompt"] = "String";
+		}
+        
+		public static void Register(TypeDescriptionContext context)
+		{
+            EnsureMetadata(context);
+            
+            context.Register("WebMaskInputBase", _metadata);
+		}
+    }
+}

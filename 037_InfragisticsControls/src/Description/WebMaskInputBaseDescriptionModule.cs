@@ -1,0 +1,17 @@
+using Infragistics.Controls.Description;
+using System.Runtime.CompilerServices;
+using System.ComponentModel.Design.Serialization;
+using System.ComponentModel;
+
+namespace Infragistics.Controls.Description
+{
+    /// <exclude/>
+    [DontObfuscate]
+    public class WebMaskInputBaseDescriptionModule
+    {
+		public static void Register(TypeDescriptionContext context)
+		{
+            WebInputBaseDescriptionModule.Register(context);
+		}
+    }
+}

@@ -1,0 +1,20 @@
+using Infragistics.Controls.Description;
+using System.Runtime.CompilerServices;
+using System.ComponentModel.Design.Serialization;
+using System.ComponentModel;
+
+namespace Infragistics.Controls.Description
+{
+    /// <exclude/>
+    [DontObfuscate]
+    public class WebMaskInputDescriptionModule
+    {
+		public static void Register(TypeDescriptionContext context)
+		{
+            WebMaskInputBaseDescriptionModule.Register(context);
+            
+			WebMaskInputDescriptionMetadata.Register(context);
+            
+		}
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Runtime.CompilerServices;
+using Infragistics.Controls.Description;
+
+namespace Infragistics.Controls.Description
+{
+    /// <exclude/>
+    [DontHide]
+    [DontObfuscate]
+    public class WebNumberFilteringOperandDescription : WebFilteringOperandDescription
+    {
+        public override string Type
+        { 
+			get
+            {
+			    return "WebNumberFilteringOperand";
+			}
+		}
+    }
+}

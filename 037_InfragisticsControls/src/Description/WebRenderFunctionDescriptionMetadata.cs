@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+  public class WebRenderFunctionDescriptionMetadata
+  {
+    private static Dictionary<string, string> _metadata;
+
+    private static void EnsureMetadata(TypeDescriptionContext context)
+    {
+      if (_metadata == null)
+      {
+        _metadata = new Dictionary<string, string>();
+        FillMetadata(_metadata);
+      }
+
+      if (context.HasMetadata(_metadata))
+        return;
+
+      context.MarkSeen(_metadata);
+    }
+
+    internal static void FillMetadata(Dictionary<string, string> metadata)
+    {
+      metadata["__qualifiedNameTS"] = @"String:RenderFunction";
+      
+    }
+
+    public static void Register(TypeDescriptionContext context)
+    {
+      EnsureMetadata(context);
+      context.RegisterDescriptionConstructor("WebRenderFunction", () => new WebRenderFunctionDescription());
+      context.Register("WebRenderFunction", _metadata);
+    }
+  }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description {
+	public class WebTabDescriptionMetadata {
+		/// <summary>
+		/// Registers the supplied context with the metadata for the description of type WebTabDescription.
+		/// </summary>
+		/// <param name="context">Contains contextual information related to registration of descriptions and types.</param>
+		static Dictionary<string, string> _metadata;
+		static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null) {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			
+		}
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			metadata[ "__qualifiedNameTS"] = "String:Tab";
+			metadata[ "__tagNameWC"] = "String:igc-tab";
+			metadata[ "__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata[ "__importTypesWebComponents"] = "String:igniteui-webcomponents";
+			metadata[ "Panel"] = "String";
+			metadata[ "Selected"] = "Boolean";
+			metadata[ "Disabled"] = "Boolean";
+		} 
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebTab", () =>
+			{
+				return new WebTabDescription();
+			});
+			context.Register("WebTab", _metadata);
+		}
+	}
+}

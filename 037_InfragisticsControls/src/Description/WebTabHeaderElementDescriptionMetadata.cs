@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description {
+	public class WebTabHeaderElementDescriptionMetadata {
+		private static void RegisterOtherMetadata(Dictionary<string, string> metadata)
+		{
+			metadata[ "__preferUnsuffixed"] = "Boolean";
+		}
+		/// <summary>
+		/// Registers the supplied context with the metadata for the description of type WebTabHeaderElementDescription.
+		/// </summary>
+		/// <param name="context">Contains contextual information related to registration of descriptions and types.</param>
+		static Dictionary<string, string> _metadata;
+		static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null) {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata)) {
+				return;
+			}
+			context.MarkSeen(_metadata);
+			Infragistics.Controls.Description.WebDragServiceDescriptionMetadata.Register(context); 
+		}
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			metadata[ "__qualifiedNameTS"] = "String:TabHeaderElement";
+			metadata[ "__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata[ "__importTypesWebComponents"] = "String:igniteui-webcomponents";
+			metadata[ "__marshalByValue"] = "Boolean";
+			metadata[ "__skipSuffix"] = "Boolean";
+			metadata[ "DragService"] = "ExportedType:WebDragService";
+			RegisterOtherMetadata(metadata);
+		} 
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebTabHeaderElement", () =>
+			{
+				return new WebTabHeaderElementDescription();
+			});
+			context.Register("WebTabHeaderElement", _metadata);
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Infragistics.Controls.Description;
+
+namespace Infragistics.Controls.Description
+{
+    /// <summary>
+	/// Provides description meta-data for the WebTransactionServiceDescription class.
+	/// </summary>
+	public class WebTransactionServiceDescriptionMetadata
+	{
+		private static Dictionary<string, string> _metadata;
+		private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+			if ( _metadata == null )
+            {
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata))
+				return;
+
+			context.MarkSeen(_metadata);
+		}
+		
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            metadata[ "__qualifiedNameTS" ] = "String:TransactionService";
+		}
+
+		/// <summary>
+		/// Registers WebTransactionServiceDescriptionMetadata with the supplied description TypeDescriptionContext.
+		/// </summary>
+		public static void Register(TypeDescriptionContext context)
+		{
+			
+			EnsureMetadata(context);	
+			context.RegisterDescriptionConstructor("WebTransactionService", () => new WebTransactionServiceDescription()); 
+			context.Register("WebTransactionService", _metadata);
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebTreeSelectionOptionsEventDetailDescriptionMetadata
+	{
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata))
+				return;
+
+			context.MarkSeen(_metadata);
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			metadata["__qualifiedNameTS"] = "String:TreeSelectionOptionsEventDetail";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents";
+			metadata["__marshalByValue"] = "Boolean";
+			metadata["NewSelection"] = "Collection:WebTreeItem:WebTreeItemCollection:WebTreeItem";
+		}
+
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebTreeSelectionOptionsEventDetail", () => { return new WebTreeSelectionOptionsEventDetailDescription(); });
+			context.Register("WebTreeSelectionOptionsEventDetail", _metadata);
+		}
+	}
+}

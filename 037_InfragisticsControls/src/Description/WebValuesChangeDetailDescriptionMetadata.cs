@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+	public class WebValuesChangeDetailDescriptionMetadata
+	{
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata))
+				return;
+
+			context.MarkSeen(_metadata);
+			WebPivotValueDescriptionMetadata.Register(context);
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			metadata["__qualifiedNameTS"] = "String:ValuesChangeDetail";
+			metadata["__packageNameWC"] = "String:grids";
+			metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+			metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
+			metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+			metadata["__marshalByValue"] = "Boolean";
+			metadata["__skipSuffix"] = "Boolean";
+			metadata["Values"] = "Array:WebPivotValueDescription:PivotValue";
+		}
+
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("WebValuesChangeDetail", () => { return new WebValuesChangeDetailDescription(); });
+			context.Register("WebValuesChangeDetail", _metadata);
+		}
+	}
+}

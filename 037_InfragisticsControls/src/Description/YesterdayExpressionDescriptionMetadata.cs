@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Description
+{
+	public class YesterdayExpressionDescriptionMetadata
+	{
+		private static Dictionary<string, string> _metadata;
+
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+
+			if (context.HasMetadata(_metadata))
+				return;
+
+			context.MarkSeen(_metadata);
+		}
+
+		internal static void FillMetadata(Dictionary<string, string> metadata)
+		{
+			WrapperExpressionDescriptionMetadata.FillMetadata(metadata);
+		}
+
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			context.RegisterDescriptionConstructor("YesterdayExpression", () => { return new YesterdayExpressionDescription(); });
+			context.Register("YesterdayExpression", _metadata);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System.Collections.ObjectModel;
+
+namespace Infragistics
+{
+    internal class NativeUIChildren : ObservableCollection<NativeUIComponent>
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace Infragistics
+{
+    internal class NativeUIPopupOpenedEventArgs
+    {
+    }
+}

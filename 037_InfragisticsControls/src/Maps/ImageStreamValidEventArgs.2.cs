@@ -1,0 +1,4 @@
+namespace Infragistics.Controls.Maps
+{
+	public delegate bool ImageStreamValidEventHandler(object sender, ImageStreamValidEventArgs args);
+}

@@ -1,0 +1,10 @@
+namespace TormeraCommandLine
+{
+	using System.Collections.Generic;
+
+	using Tormera.Common;
+
+	public class AvailableTextCommands : SortedDictionary<string, ITextCommand>
+	{
+	}
+}

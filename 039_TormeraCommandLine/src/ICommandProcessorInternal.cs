@@ -1,0 +1,9 @@
+using Tormera.Common;
+
+namespace TormeraCommandLine
+{
+    internal interface ICommandProcessorInternal : ICommandProcessor
+    {
+        bool Active { get; set; }
+    }
+}
