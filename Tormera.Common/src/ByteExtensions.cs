@@ -1,0 +1,21 @@
+/*
+ * Renders bytes as upper-case hexadecimal pairs separated by spaces, e.g. "01 AB FF", for logs.
+ */
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Tormera.Common
+{
+    public static class ByteExtensions
+    {
+        public static string ToHexString(this IEnumerable<byte> data)
+        {
+            return data == null ? string.Empty : string.Join(" ", data.Select(b => b.ToString("X2", System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        public static string ToHexString(this byte[] data, int offset, int count)
+        {
+            return data == null ? string.Empty : data.Skip(offset).Take(count).ToHexString();
+        }
+    }
+}

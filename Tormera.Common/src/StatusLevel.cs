@@ -1,0 +1,14 @@
+/*
+ * Severity of a status message.
+ */
+namespace Tormera.Common
+{
+    public enum StatusLevel
+    {
+        Debug,
+        Info,
+        Warning,
+        Error,
+        Fatal
+    }
+}
