@@ -8,7 +8,7 @@ using Tormera.Core;
 
 namespace Tormera.Communications
 {
-    public enum VerboseDumpFormat { Hexadecimal, ASCII } ;
+    public enum VerboseDumpFormat { Hexadecimal, Ascii, PrefixedHexadecimal } ;
     internal class CommunicationsLogging
     {
 

@@ -10,6 +10,9 @@ namespace Tormera.Communications
 
         public ModemService()
         {
+            // Modems are found through WMI, which exists only on Windows; elsewhere none is found.
+            if (!System.OperatingSystem.IsWindows()) return;
+
             var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_POTSModem");
             foreach (ManagementBaseObject o in searcher.Get())
             {

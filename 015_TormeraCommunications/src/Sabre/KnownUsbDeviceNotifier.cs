@@ -117,7 +117,7 @@ namespace Tormera.Communications.Sabre
 
         public IStreamBasedChannel GetChannel()
         {
-            return _activeNotifier.GetChannel() ?? new NullChannel();
+            return _activeNotifier?.GetChannel() ?? new NullChannel();
         }
     }
 }

@@ -78,7 +78,7 @@ namespace Tormera.Communications.Sabre
             // The port is read at every open, so a device that returns on a different port is
             // picked up; Convert.ToInt16 throws OverflowException for a number outside the short
             // range.
-            _internalChannel = new RS232Channel(new RS232ChannelSettings { Port = Convert.ToInt16(_notifier.SerialPort), BaudRate = Baud.Rate_115200 });
+            _internalChannel = new RS232Channel(new RS232ChannelSettings { Port = Convert.ToInt16(_notifier.SerialPort), BaudRate = Baud.Baud115200 });
 
             return _internalChannel.Open(context, connectionData);
         }
@@ -127,7 +127,8 @@ namespace Tormera.Communications.Sabre
 
         public void Dispose()
         {
-            _notifier?.Dispose();
+            // The notifier is shared (a singleton that watches USB for the whole process), so it is
+            // left running.
             _internalChannel?.Dispose();
 
             GC.SuppressFinalize(this);

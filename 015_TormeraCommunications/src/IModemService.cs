@@ -1,0 +1,10 @@
+/*
+ * Lists the modems installed on this machine.
+ */
+namespace Tormera.Communications
+{
+    public interface IModemService
+    {
+        ModemDetail[] GetAvailableModems();
+    }
+}
