@@ -25,7 +25,7 @@ namespace Tormera.SupportTool.Resources
 
         public void DeleteExistingZipFiles()
         {
-            var zip_files = Directory.GetFiles(_viewModel.SelectedPath, "*.zip", SearchOption.AllDirectories);
+            var zip_files = new[] { GetZipFilePath() };
             foreach (var item in zip_files)
             {
                 if (File.Exists(item))
@@ -50,12 +50,13 @@ namespace Tormera.SupportTool.Resources
         public void ProcessData (SupportToolViewModel viewModel)
         {
              _viewModel = viewModel;
-            _baseFileName = (_viewModel.SelectedPath + "\\Viper_Suppor_Archive _" + DateTime.Now.ToString("yyyy -MM-ddHHmmss") + ".zip");
+            _baseFileName = Path.Combine(_viewModel.SelectedPath, "Viper_Suppor_Archive _" + DateTime.Now.ToString("yyyy -MM-ddHHmmss") + ".zip");
             _maxFileSize = _viewModel.FilesSize * 1000000;
+            DeleteExistingZipFiles();
 
             if (_viewModel.Logs_ScheduledTasks == true)
             {
-                CreateZipFile(_viewModel.GaltetiaFolder?.ToString() + "\\Log\\", "Scheduler", false, CompressionLevel.NoCompression);
+                CreateZipFile(Path.Combine(_viewModel.GaltetiaFolder?.ToString() ?? string.Empty, "Log"), "Scheduler", false, CompressionLevel.NoCompression);
             }
 
         }
@@ -72,7 +73,6 @@ namespace Tormera.SupportTool.Resources
             //Error checker
             bool exceptionOccured = false;
 
-            DeleteExistingZipFiles();
             try
             {
                 if (_zip == null || _currentArchiveSize >= _maxArchiveSize)
@@ -98,6 +98,7 @@ namespace Tormera.SupportTool.Resources
             finally
             {
                 _zip?.Dispose();
+                _zip = null;
                 if (exceptionOccured)
                 {
                     // If we got here, something went wrong and we will delete all zip archives created.
@@ -171,7 +172,7 @@ namespace Tormera.SupportTool.Resources
             _zip?.Dispose();
             string zipArchiveFullpath = GetZipFilePath();
 
-            _zip = ZipFile.Open(zipArchiveFullpath, ZipArchiveMode.Create);
+            _zip = ZipFile.Open(zipArchiveFullpath, File.Exists(zipArchiveFullpath) ? ZipArchiveMode.Update : ZipArchiveMode.Create);
             _currentArchiveSize = 0;
             _filesInCurrentArchive = new List<string>();
 

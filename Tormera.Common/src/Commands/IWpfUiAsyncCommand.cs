@@ -1,0 +1,6 @@
+namespace Tormera.Common.Commands
+{
+    public interface IWpfUiAsyncCommand<in T> : IWpfUiCommand<T>, IWpfAsyncCommand<T>
+    {
+    }
+}
