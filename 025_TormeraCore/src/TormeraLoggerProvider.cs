@@ -47,7 +47,7 @@ namespace Tormera.Core
             {
                 logFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             }
-            var logFileLocation = Path.Combine( logFolder, @$"Log\{applicationName}.log");
+            var logFileLocation = Path.Combine( logFolder, "Log", $"{applicationName}.log");
 
             var layout = new PatternLayout("%date [%-3thread] %-5level %logger %message%newline");
             var appender = new RollingFileAppender
