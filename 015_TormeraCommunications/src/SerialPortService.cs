@@ -1,24 +1,25 @@
 /*
  * Names and lists serial ports. Channels store a port as a number n, which is the device COMn on
- * Windows. Elsewhere COMn stands for the device path that the environment variable SerialPorts__COMn
- * names (e.g. SerialPorts__COM3=/dev/ttyUSB0), and the available ports are those so named whose
- * path exists. While anyone listens to PortsChanged, the list is checked every two seconds and the
+ * Windows. Elsewhere COMn stands for the device path that the setting SerialPorts:COMn names (in
+ * appsettings.json, or the environment variable SerialPorts__COMn, e.g.
+ * SerialPorts__COM3=/dev/ttyUSB0), and the available ports are those so named whose path exists. While anyone listens to PortsChanged, the list is checked every two seconds and the
  * event raised when it differs.
  */
 using System;
-using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using log4net;
+using Tormera.Core;
 
 namespace Tormera.Communications
 {
     public class SerialPortService : ISerialPortService, IDisposable
     {
-        private const string PortVariablePrefix = "SerialPorts__";
+        private const string PortSection = "SerialPorts";
+        private const string PortVariablePrefix = PortSection + "__";
         private static readonly TimeSpan PollInterval = TimeSpan.FromSeconds(2);
 
         private readonly ILog _logger = LogManager.GetLogger(typeof(SerialPortService));
@@ -37,8 +38,16 @@ namespace Tormera.Communications
 
             if (OperatingSystem.IsWindows()) return comName;
 
-            var path = Environment.GetEnvironmentVariable(PortVariablePrefix + comName);
+            var path = PortPath(comName);
             return string.IsNullOrEmpty(path) ? comName : path;
+        }
+
+        /// <summary>
+        /// The environment is read as it is now, before the configuration read at start.
+        /// </summary>
+        private static string PortPath(string comName)
+        {
+            return Environment.GetEnvironmentVariable(PortVariablePrefix + comName) ?? Configuration.Current[PortSection + ":" + comName];
         }
 
         public string[] GetAvailableSerialPorts()
@@ -48,11 +57,12 @@ namespace Tormera.Communications
                 return SerialPort.GetPortNames().OrderBy(PortNumber).ToArray();
             }
 
-            return Environment.GetEnvironmentVariables()
-                              .Cast<DictionaryEntry>()
-                              .Select(e => (Name: (string)e.Key, Path: e.Value as string))
-                              .Where(e => e.Name.StartsWith(PortVariablePrefix + "COM", StringComparison.Ordinal) && !string.IsNullOrEmpty(e.Path) && File.Exists(e.Path))
-                              .Select(e => e.Name.Substring(PortVariablePrefix.Length))
+            return Environment.GetEnvironmentVariables().Keys.Cast<string>()
+                              .Where(name => name.StartsWith(PortVariablePrefix, StringComparison.Ordinal))
+                              .Select(name => name.Substring(PortVariablePrefix.Length))
+                              .Concat(Configuration.Current.GetSection(PortSection).GetChildren().Select(c => c.Key))
+                              .Where(comName => comName.StartsWith("COM", StringComparison.Ordinal) && File.Exists(PortPath(comName)))
+                              .Distinct()
                               .OrderBy(PortNumber)
                               .ToArray();
         }

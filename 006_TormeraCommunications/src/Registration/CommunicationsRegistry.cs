@@ -1,0 +1,28 @@
+/*
+ * StructureMap registrations of the communications core: one channel store for the application
+ * (seeded by the first-run channel initializers when it is created), the channel lookup, the
+ * first-run initializers of the channel assembly, the site deletion step and the archive hook.
+ * Property initializers and repair steps are found by the start-up itself.
+ */
+using StructureMap;
+using Tormera.Common;
+using Tormera.Communications.Registry;
+
+namespace Tormera.Communications.Registration
+{
+    public class CommunicationsRegistry : global::StructureMap.Registry
+    {
+        public CommunicationsRegistry()
+        {
+            For<ICommChannelData>().Singleton().Use<CommChannelData>()
+                .OnCreation("Add the first-run channels", (context, data) => context.GetInstance<FirstTimeChannelInitialization>().InitializeChannels(data));
+            For<ICommManager>().Singleton().Use<CommManager>();
+
+            For<IFirstTimeChannelInitializer>().Add<SerialChannelInitializer>();
+            For<IFirstTimeChannelInitializer>().Add<NetworkChannelInitializer>();
+
+            For<ISiteDeletionSequenceOperation>().Add<DeleteDataAssociatedWithSite>();
+            For<IArchiveAndRestoreHandler>().Add<CommunicationsArchiveAndRestoreHandler>();
+        }
+    }
+}
