@@ -134,7 +134,7 @@ namespace Tormera.Common.Viper
 	{
 		public ViperDefaultPropertyInitializer(IEnumerable<IDataMigration> migrationDetails)
 		{
-			_currentDataSchemaVersion = migrationDetails.Max(s => s.StepNumber);
+			_currentDataSchemaVersion = migrationDetails.Select(s => s.StepNumber).DefaultIfEmpty(0).Max();
 		}
 		private readonly int _currentDataSchemaVersion;
 

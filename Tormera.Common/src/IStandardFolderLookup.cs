@@ -1,0 +1,10 @@
+namespace Tormera.Common
+{
+    /// <summary>
+    /// Finds the absolute path of a standard folder.
+    /// </summary>
+    public interface IStandardFolderLookup
+    {
+        string GetStandardFolderPath(StandardFolder folder);
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace Tormera.Common.Services
+{
+    /// <summary>
+    /// The application's settings, kept in the settings database.
+    /// </summary>
+    public interface IPropertyService : IEnumerable<IProperty>
+    {
+        /// <summary>
+        /// The value of the setting; the default of <typeparamref name="T"/> when it is not set.
+        /// </summary>
+        T GetValue<T>(string key);
+
+        void SetValue<T>(string key, T value);
+
+        /// <summary>
+        /// Sets the setting only when it is not set yet.
+        /// </summary>
+        void SetDefaultValue<T>(string key, T value);
+    }
+}
