@@ -1,21 +1,22 @@
 using Tormera.Common;
 using Tormera.Common.Services;
-using Tormera.Core.SetupWizard;
 using DorriVia;
-using DorriVia.Spectrum;
-using DorriVia.Remote;
-using DorriVia.Operator;
 using log4net;
 using StructureMap;
-using Tormera.Common.ThreadUtils;
 using Tormera.Common.IO;
 using Tormera.Devices.DataCollection.ADR;
-using Tormera.DataCollection.FileServices;
 using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.ADR.Loaders;
 
 namespace Tormera.Core.FiniteStateMachine.States
 {
     public class FileOperationStatesRegistry : Registry
     {
+        public FileOperationStatesRegistry()
+        {
+            // The resolver reads the walked file with the loader for binned and per-vehicle data.
+            For<IStateWalkerParameterResolver>().Add<FileOperationValueResolver>().Ctor<IFileLoader>().Is<DataFileLoader>();
+            For<ILocalizedMessageProvider>().Add<FileOperationMessageProvider>().Named("FSM.File");
+        }
     }
 }

@@ -1,6 +1,5 @@
 using log4net;
 using Tormera.Common;
-using Tormera.Core.SetupWizard;
 using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.ADR.Binned;
 

@@ -285,7 +285,7 @@ namespace Tormera.Core.FiniteStateMachine.States
                     _currentContext.UpdateStatus(
                         this,
                         new StatusEventArgs(
-                            "FSM.File",
+                            "File",
                             MessageText.MergeOutOfDateId,
                             StatusLevel.Error));
                     MoveFile(NotProcessedNameHandler, e.File.OriginalFileName);

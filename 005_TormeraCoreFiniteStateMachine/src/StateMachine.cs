@@ -15,6 +15,7 @@ using log4net;
 using Tormera.Common;
 using DorriVia;
 using StructureMap;
+using IContainer = StructureMap.IContainer;
 
 namespace Tormera.Core.FiniteStateMachine
 {

@@ -26,6 +26,8 @@ namespace Tormera.Core.FiniteStateMachine
 			AssemblyLoadHelper("BinnedDataMerge");
 			AssemblyLoadHelper("ReportOperationStates");
 			AssemblyLoadHelper("WelriRio");
+			AssemblyLoadHelper("Tmg2001");
+			AssemblyLoadHelper("Tmg");
 			#endregion
 		}
 

@@ -5,6 +5,7 @@
  */
 using Exortech.NetReflector;
 using log4net;
+using Tormera.Common;
 
 namespace Tormera.Core.FiniteStateMachine
 {

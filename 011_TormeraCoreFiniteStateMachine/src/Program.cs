@@ -40,6 +40,8 @@ internal static class Program
 
         ServiceHelper.CommonStartup(thisAppDomain, assembly.GetProductString(), "StateMachine", out ICondition conditionService);
 
+        StateMachineHelper.LoadKnownStateLibraries();
+
         StateMachineHostService.Initalize(StateMachineUtil.GetConfigurationFilePath(), conditionService);
 
         var app = builder.Build();

@@ -92,7 +92,7 @@ public class StateMachineHostService : IStateMachineHost
 
             var result = new SendNewConfigurationResponse
             {
-                Result = (validConfig) ? ConfigurationChangeResult.Success : ConfigurationChangeResult.InvalidConfiguration
+                Result = (validConfig) ? ConfigurationChangeResult.Success : ConfigurationChangeResult.Failure
             };
 
             return result;

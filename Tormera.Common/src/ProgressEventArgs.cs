@@ -1,0 +1,27 @@
+/*
+ * A progress report: the process under way, how many steps it has, how many are done, and the
+ * level of the process (0 for the whole operation, higher for the tasks within it).
+ */
+using System;
+
+namespace Tormera.Common
+{
+	public class ProgressEventArgs : EventArgs
+	{
+		public ProgressEventArgs(string processName, int stepsInProcess, int stepsCompleted, int level = 0)
+		{
+			ProcessName = processName;
+			StepsInProcess = stepsInProcess;
+			StepsCompleted = stepsCompleted;
+			Level = level;
+		}
+
+		public string ProcessName { get; }
+
+		public int StepsInProcess { get; }
+
+		public int StepsCompleted { get; }
+
+		public int Level { get; }
+	}
+}

@@ -1,0 +1,16 @@
+/*
+ * How serious a validation failure is.
+ */
+namespace Tormera.Common
+{
+	public enum ValidationFailureSeverity
+	{
+		Unspecified,
+		Information,
+		Standard,
+		Accumulated,
+		Warning,
+		Error,
+		Fatal
+	}
+}
