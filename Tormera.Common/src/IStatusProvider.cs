@@ -1,12 +1,12 @@
 /*
- * Anything that reports status messages while it works.
+ * Something that reports its status as it works.
  */
 using System;
 
 namespace Tormera.Common
 {
-    public interface IStatusProvider
-    {
-        event EventHandler<StatusEventArgs> OnStatusUpdate;
-    }
+	public interface IStatusProvider
+	{
+		event EventHandler<StatusEventArgs> OnStatusUpdate;
+	}
 }
