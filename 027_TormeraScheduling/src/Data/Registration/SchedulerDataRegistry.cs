@@ -97,7 +97,7 @@ namespace Tormera.Scheduling.Data.Registration
         throw new InvalidOperationException("Property setting Tormera.Scheduler.Data.Source is missing or invalid.");
       }
 
-      var dataSourcePath = fileUtility.GetAbsolutePath(dataSourceFilename, StandardFolder.AppData);
+      var dataSourcePath = fileUtility.GetAbsolutePath(dataSourceFilename, StandardFolder.AllUserApplicationData);
 
       if (!File.Exists(dataSourcePath))
       {
