@@ -1,0 +1,26 @@
+using Tormera.Common.Gui.ViewModel;
+
+namespace Tormera.Common.Gui
+{
+    /// <summary>The front end the add-ins plug into: its tools, menus and navigation.</summary>
+    public interface IGuiAddInSubject
+    {
+        FrontEndViewModel FrontEndViewModel { get; }
+
+        string CurrentLocation { get; }
+
+        void RegisterAddIn(IGuiAddInObserver addIn);
+
+        void NavigateTo(string location);
+
+        void AddTool(ToolDetails tool);
+
+        void RemoveTool(ToolDetails tool);
+
+        void SelectTool(ToolDetails tool, bool selectOnly);
+
+        void AddMenu(MenuDetails menu);
+
+        MenuDetails FindMenu(string id);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Tormera.Common.Gui
+{
+    public interface ISplashScreenFactory
+    {
+        ISplashScreen GetSplashScreen();
+    }
+}

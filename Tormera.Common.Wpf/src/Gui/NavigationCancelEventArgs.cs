@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace Tormera.Common.Gui
+{
+    /// <summary>A navigation about to happen; any add-in may cancel it.</summary>
+    public class NavigationCancelEventArgs : CancelEventArgs
+    {
+        public NavigationCancelEventArgs(string currentLocation, string newLocation)
+        {
+            CurrentLocation = currentLocation;
+            NewLocation = newLocation ?? string.Empty;
+            NewLocationElements = NewLocation.Split(':');
+        }
+
+        public string CurrentLocation { get; }
+
+        public string NewLocation { get; }
+
+        public string[] NewLocationElements { get; }
+    }
+}

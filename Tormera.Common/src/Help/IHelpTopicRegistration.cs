@@ -1,0 +1,7 @@
+namespace Tormera.Common.Help
+{
+    public interface IHelpTopicRegistration
+    {
+        void UseTopic(string topicId);
+    }
+}
