@@ -64,6 +64,7 @@ namespace Tormera.Viper
             {
                 this.logger.LogInformation("This application appears not to be licensed. Shutting down.");
                 Current.Shutdown(1);
+                return;
             }
 
             ExceptionHandler.AddFilterToLastChanceHandlerForDomain(AppDomain.CurrentDomain, ex => (ex is ObjectDisposedException o) && !string.IsNullOrEmpty(o.Message) && o.Message.Contains("Safe handle has been closed"));
