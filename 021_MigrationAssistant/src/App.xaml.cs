@@ -51,10 +51,11 @@ namespace MigrationAssistant
         {
             try
             {
+                Tormera.Common.Registration.WpfHelper.CommonStartup(AppDomain.CurrentDomain, string.Empty, string.Empty, out _, out _, null);
                 // Two roots are searched: a folder under ProgramData and a folder named by an
                 // environment variable.
                 var programDataFolder = new DirectoryPath(System.Environment.GetEnvironmentVariable("ProgramData")).Combine(new DirectoryPath("Tormera Traffic"));
-                var alternateProgramDataFolder = new DirectoryPath(System.Environment.GetEnvironmentVariable("GaltetiaDataFolder"));
+                var alternateProgramDataFolder = new DirectoryPath(System.Environment.GetEnvironmentVariable("GaltetiaDataFolder") ?? string.Empty);
                 var applicationAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 
                 var assemblyName = applicationAssembly.GetName();

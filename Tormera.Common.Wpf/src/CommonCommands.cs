@@ -1,4 +1,5 @@
 using Tormera.Common.Commands;
+using Tormera.Common.Gui.Services;
 
 namespace Tormera.Common
 {

@@ -67,8 +67,8 @@ public class PerformMigrationCommand : WpfUiAsyncCommandBase<MainMigrationViewMo
                 parameter.ProgressMessages.Clear();
                 IWindowsServiceControllerShim[] associatedServices =
                 [
-                    _windowServiceHelper.GetService(Constants.SchedulerWindowsServiceName),
-                    _windowServiceHelper.GetService(Constants.AutomaticProcessingWindowsServiceName)
+                    _windowServiceHelper.GetService(Tormera.Common.Constants.SchedulerWindowsServiceName),
+                    _windowServiceHelper.GetService(Tormera.Common.Constants.AutomaticProcessingWindowsServiceName)
                 ];
                 DirectoryPath sourceFolder = new(parameter.SourceFolder.FullPath);
 

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using Tormera.Common.Gui;
 
-namespace Tormera.Common.Gui
+namespace Tormera.Common
 {
     public class DialogService : IDialogService
     {

@@ -1,7 +1,8 @@
 using System.Windows;
+using Tormera.Common.Commands;
 using Tormera.Common.Gui;
 
-namespace Tormera.Common.Commands
+namespace Tormera.Common.Gui.Services
 {
     public class ShowCustomQueryCommand : IShowCustomQueryCommand
     {
