@@ -51,7 +51,7 @@ namespace TormeraCommandLine
 					commands.Append(" ");
 				}
 
-				commands.AppendFormat((arg.IndexOf(' ') > 0) ? "\"{0}\"" : "{0}", arg);
+				commands.AppendFormat((arg.Length == 0 || arg.IndexOf(' ') >= 0) ? "\"{0}\"" : "{0}", arg);
 			}
 
 			processor.DoCommand(commands.ToString());

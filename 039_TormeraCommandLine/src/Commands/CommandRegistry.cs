@@ -12,6 +12,26 @@ namespace TormeraCommandLine.Commands
 	/// </summary>
 	public class CommandRegistry : Registry
 	{
+		public CommandRegistry()
+		{
+			For<AvailableTextCommands>().Singleton().Use<AvailableTextCommands>()
+				.OnCreation("Fill the table of commands", InitializeAvailableCommands);
+			For<ICommandProcessorInternal>().Singleton().Use<CommandProcessor>();
+			For<IArchiveManager>().Use<ArchiveManager>();
+
+			For<ITextCommand>().Add<Archive>();
+			For<ITextCommand>().Add<GetProperty>();
+			For<ITextCommand>().Add<ListTextCommands>();
+			For<ITextCommand>().Add<MigrateSettings>();
+			For<ITextCommand>().Add<ModifyPhonePrefix>();
+			For<ITextCommand>().Add<Quit>();
+			For<ITextCommand>().Add<ReadFile>();
+			For<ITextCommand>().Add<Restore>();
+			For<ITextCommand>().Add<SetProperty>();
+			For<ITextCommand>().Add<WritePrn>();
+			For<ITextCommand>().Add<WriteXml>();
+		}
+
 		private static void InitializeAvailableCommands(StructureMap.IContext context, AvailableTextCommands commands)
 		{
 			var allCommands = ObjectFactory.GetAllInstances<ITextCommand>();

@@ -26,7 +26,7 @@ namespace TormeraCommandLine.Commands
 				return;
 			}
 
-			var matchingProperties = _properties.Where(property => Parameters[0].Contains(property.Key));
+			var matchingProperties = _properties.Where(property => property.Key.Contains(Parameters[0]));
 			if (matchingProperties.Count() != 1)
 			{
 				processor.AppendToError("There is no property named {0}", Parameters[0]);

@@ -27,7 +27,7 @@ namespace TormeraCommandLine.Commands
                           "You may also add /PrnDirectionCode:[Code] where the code is one of the following:\n" +
                           "    PRNDefault (default) - Use standard PRN direction codes if direction information is available.\n" +
                           "    TMG - Use TMG standard direction codes if direction information is available.\n" +
-                          "    UserDefined - Use the user defined ";
+                          "    UserDefined - Use the user defined direction codes if direction information is available.";
         }
 
         protected override void InternalProcess(IContext context, ICommandProcessor processor)
@@ -60,7 +60,8 @@ namespace TormeraCommandLine.Commands
             var fileSpecifications = Parameters.Where(p => !parameterRegex.IsMatch(p)).ToList();
             if (fileSpecifications.Count == 0)
             {
-                processor.AppendToError("You must specify at least one file (or a wildcard value like *.*) to process into PVR format.");
+                processor.AppendToError("You must specify at least one file (or a wildcard value like *.*) to process into PRN format.");
+                return;
             }
 
             foreach (var spec in fileSpecifications)
