@@ -8,6 +8,12 @@ namespace Tormera.Common
 {
 	public class ProgressEventArgs : EventArgs
 	{
+		/// <summary>No progress on the first level; clears that level's display.</summary>
+		public static new readonly ProgressEventArgs Empty = new ProgressEventArgs(string.Empty, 0, 0, 1);
+
+		/// <summary>No progress on the second level.</summary>
+		public static readonly ProgressEventArgs EmptyLevelTwo = new ProgressEventArgs(string.Empty, 0, 0, 2);
+
 		public ProgressEventArgs(string processName, int stepsInProcess, int stepsCompleted, int level = 0)
 		{
 			ProcessName = processName;
