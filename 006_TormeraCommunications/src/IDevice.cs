@@ -10,7 +10,7 @@ namespace Tormera.Communications
 {
     public interface IDevice : IConnectable
     {
-        int DeviceIndex { get; }
+        int DeviceIndex { get; set; }
 
         IDeviceSettings DeviceSettings { get; }
 
