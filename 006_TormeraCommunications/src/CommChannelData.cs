@@ -359,7 +359,7 @@ namespace Tormera.Communications
         {
             this.DetachEventsFromPersistence();
             _dictionary.Clear();
-            _lastUpdate = DateTime.MinValue;
+            _lastUpdate = DateTime.MinValue.ToUniversalTime();
             this.UpdateOrAddChannelsFromDataPersistence();
             this.AttachEventsToPersistence();
             if (this.Refreshed != null)
