@@ -34,6 +34,23 @@ namespace Tormera.Core.IO
             return new DirectoryPath(Collapse(FullPath));
         }
 
+        /// <summary>
+        /// This folder, taken relative to <paramref name="basePath"/> when it is relative.
+        /// </summary>
+        public DirectoryPath MakeAbsolute(DirectoryPath basePath)
+        {
+            return IsRelative ? basePath.Combine(this).Collapse() : this;
+        }
+
+        /// <summary>
+        /// The name of the folder (its last segment).
+        /// </summary>
+        public string GetDirectoryName()
+        {
+            var segments = Segments;
+            return segments.Length == 0 ? FullPath : segments[segments.Length - 1];
+        }
+
         public static implicit operator DirectoryPath(string path)
         {
             return path == null ? null : new DirectoryPath(path);

@@ -1,12 +1,14 @@
 using StructureMap;
 using Tormera.Common.Conditions;
 using Tormera.Common.Services;
+using Tormera.Core.IO;
 
 namespace Tormera.Common.Registration
 {
     /// <summary>
-    /// The services of Tormera.Common itself: the settings, the standard folders, file
-    /// operations, and the combined condition that controllers collect their changes in.
+    /// The services of Tormera.Common and Tormera.Core themselves: the settings, the standard
+    /// folders, file operations, the file system, starting programs, and the combined condition
+    /// that controllers collect their changes in.
     /// </summary>
     public class CommonRegistry : Registry
     {
@@ -16,6 +18,8 @@ namespace Tormera.Common.Registration
             For<IPropertyInitializer>().Add<CommonPropertyInitializer>();
             For<IStandardFolderLookup>().Use(() => StandardFolderLookup.GetApplicationFolderLookup());
             For<IFileUtility>().Use<FileUtility>();
+            For<IFileSystem>().Use<FileSystem>();
+            For<IProcessRunner>().Use<ProcessRunner>();
             For<ICombinedCondition>().Use(() => new OrCondition());
         }
     }
