@@ -1,12 +1,10 @@
 /*
- * StructureMap registrations of the communications core: one channel store for the application
- * (seeded by the first-run channel initializers when it is created), the channel lookup, the
- * first-run initializers of the channel assembly, the site repository, the site deletion step and
- * the archive hook.
- * Property initializers and repair steps are found by the start-up itself.
+ * StructureMap registrations of the channels: one channel store for the application (seeded by
+ * the first-run channel initializers when it is created), the channel lookup and the first-run
+ * initializers of the channel assembly. Property initializers and repair steps are found by the
+ * start-up itself.
  */
 using StructureMap;
-using Tormera.Common;
 using Tormera.Communications.Registry;
 
 namespace Tormera.Communications.Registration
@@ -21,10 +19,6 @@ namespace Tormera.Communications.Registration
 
             For<IFirstTimeChannelInitializer>().Add<SerialChannelInitializer>();
             For<IFirstTimeChannelInitializer>().Add<NetworkChannelInitializer>();
-
-            For<ISiteRepository>().ContainerScoped().Use<SiteRepository>();
-            For<ISiteDeletionSequenceOperation>().Add<DeleteDataAssociatedWithSite>();
-            For<IArchiveAndRestoreHandler>().Add<CommunicationsArchiveAndRestoreHandler>();
         }
     }
 }
