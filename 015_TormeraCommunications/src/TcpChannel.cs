@@ -254,9 +254,9 @@ namespace Tormera.Communications
 
                 UpdateStatusText("Unable to open connection");
 
-                SocketError error = (SocketError)e.ErrorCode;
-                // The code is cast to SocketError and its name upper-cased, so a refused
-                // connection becomes IP_CONNECTIONREFUSED.
+                SocketError error = e.SocketErrorCode;
+                // The name of the socket error is upper-cased, so a refused connection becomes
+                // IP_CONNECTIONREFUSED.
                 context.CommunicationChannelErrorCode = "IP_" + error.ToString().ToUpper(CultureInfo.InvariantCulture);
                 ConnectionState = ChannelState.Fault;
 
