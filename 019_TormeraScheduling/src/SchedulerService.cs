@@ -22,7 +22,7 @@ namespace Tormera.Scheduling
         {
             _myAssembly = Assembly.GetExecutingAssembly();
             _myAssembly.DumpInformationToLogger(_logger, "Initializing Scheduler (Service version).");
-            ServiceName = Resources.ServiceName;
+            ServiceName = Constants.SchedulerWindowsServiceName;
         }
 
         private void AbortScheduler()

@@ -97,7 +97,7 @@ namespace Tormera.Scheduling.Interfaces
                 // it. For example, with NextTimeToRun Monday 08:00, a one-day interval and
                 // calculateFrom Wednesday 09:00, the steps are Tuesday 08:00, Wednesday 08:00,
                 // then Thursday 08:00.
-                nextTimeToRun = this.NextTimeToRun + Settings.Repeats;
+                nextTimeToRun = this.NextTimeToRunLocal + Settings.Repeats;
                 // The loop runs once per missed interval, so a small interval with an old
                 // NextTimeToRun takes many passes; a sum past DateTime.MaxValue throws
                 // ArgumentOutOfRangeException.
