@@ -1,13 +1,12 @@
 /*
- * A settings object whose values can be copied to and from another settings object (or the
- * object that holds one). Each returns whether the copy was accepted.
+ * Settings that can be copied from, and to, another settings object or the object they configure.
  */
 namespace Tormera.Common
 {
-    public interface ISettingsObject
-    {
-        bool CopySettingsFrom(object source);
+	public interface ISettingsObject
+	{
+		bool CopySettingsFrom(object source);
 
-        bool CopySettingsTo(object destination);
-    }
+		bool CopySettingsTo(object destination);
+	}
 }

@@ -1,15 +1,15 @@
 /*
- * Severity of a status message.
+ * How important a status report is, from least to most.
  */
 namespace Tormera.Common
 {
-    public enum StatusLevel
-    {
-        Debug,
-        Info,
-        Information,
-        Warning,
-        Error,
-        Fatal
-    }
+	public enum StatusLevel
+	{
+		Debug,
+		Info,
+		Information = Info,
+		Warning,
+		Error,
+		Fatal
+	}
 }
