@@ -52,14 +52,14 @@ namespace Tormera.Scheduling.Interfaces
         {
             for (var day = DayOfWeek.Sunday; day <= DayOfWeek.Saturday; day++)
             {
-                var dayOfWeek = day;
                 var check = new CheckBox
                 {
                     Text = CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedDayName(day),
                     Location = new System.Drawing.Point(3 + 60 * (int)day, 3),
-                    Width = 58
+                    Width = 58,
+                    Tag = day
                 };
-                check.CheckedChanged += (sender, e) => DayChanged(dayOfWeek, check.Checked);
+                check.CheckedChanged += checkDay_CheckedChanged;
                 checkDays[(int)day] = check;
                 Controls.Add(check);
             }
@@ -71,7 +71,7 @@ namespace Tormera.Scheduling.Interfaces
             Size = new System.Drawing.Size(425, 92);
         }
 
-        private void DayChanged(DayOfWeek day, bool run)
+        private void checkDay_CheckedChanged(object sender, EventArgs e)
         {
             if (settingsObject == null || showingSettings)
             {
@@ -79,7 +79,8 @@ namespace Tormera.Scheduling.Interfaces
             }
 
             // The day properties recalculate the next run time; SetRunOnDay would not.
-            typeof(RecurringWeeklyTaskSettings).GetProperty(day.ToString()).SetValue(settingsObject, run);
+            var check = (CheckBox)sender;
+            typeof(RecurringWeeklyTaskSettings).GetProperty(check.Tag.ToString()).SetValue(settingsObject, check.Checked);
             RaiseChanged();
         }
 
