@@ -114,18 +114,23 @@ namespace System.Data.OleDb
         public override IEnumerator GetEnumerator() => new DbEnumerator(this);
 
         /// <summary>
-        /// The schema of the rows, with the column types and sizes described above; as with Jet, no
-        /// column is read-only.
+        /// The schema of the rows, with the column types and sizes described above; as with Jet, key
+        /// columns hold no nulls and no column is read-only.
         /// </summary>
         public override DataTable GetSchemaTable()
         {
             var schema = _reader.GetSchemaTable();
             foreach (DataRow column in schema.Rows)
             {
-                var declaredType = Convert.ToString(column["DataTypeName"], CultureInfo.InvariantCulture);
-                column[SchemaTableColumn.DataType] = JetType(declaredType);
-                var size = Regex.Match(declaredType ?? string.Empty, @"\((\d+)\)");
+                column[SchemaTableColumn.DataType] = JetType(Convert.ToString(column["DataTypeName"], CultureInfo.InvariantCulture));
+                var declaredType = DeclaredType(column[SchemaTableColumn.BaseTableName] as string, column[SchemaTableColumn.BaseColumnName] as string);
+                var size = Regex.Match(declaredType, @"\((\d+)\)");
                 column[SchemaTableColumn.ColumnSize] = size.Success ? int.Parse(size.Groups[1].Value, CultureInfo.InvariantCulture) : -1;
+                if (true.Equals(column[SchemaTableColumn.IsKey]))
+                {
+                    column[SchemaTableColumn.AllowDBNull] = false;
+                }
+
                 if (schema.Columns.Contains(SchemaTableOptionalColumn.IsReadOnly))
                 {
                     column[SchemaTableOptionalColumn.IsReadOnly] = false;
@@ -133,6 +138,24 @@ namespace System.Data.OleDb
             }
 
             return schema;
+        }
+
+        /// <summary>
+        /// The type a table's column is declared with, with its length (SQLite's schema leaves the
+        /// length out); empty for a column of no table.
+        /// </summary>
+        private string DeclaredType(string table, string column)
+        {
+            if (string.IsNullOrEmpty(table) || string.IsNullOrEmpty(column))
+            {
+                return string.Empty;
+            }
+
+            using var command = _command.Connection.CreateCommand();
+            command.CommandText = "SELECT type FROM pragma_table_info($table) WHERE name = $column";
+            command.Parameters.AddWithValue("$table", table);
+            command.Parameters.AddWithValue("$column", column);
+            return Convert.ToString(command.ExecuteScalar(), CultureInfo.InvariantCulture) ?? string.Empty;
         }
 
         private static Type JetType(string declaredType)

@@ -87,19 +87,20 @@ namespace Tormera.Tests.Scheduling
             var now = DateTime.UtcNow;
             _container.GetInstance<ScheduleController>();
             var store = _container.GetInstance<IScheduledTaskData>();
+            _clock.Tick(now.AddSeconds(5));
 
             var task = NewPeriodicTask(WholeSeconds(now.AddDays(1)));
             var taskIndex = store.Add(task);
-            _clock.Tick(now.AddSeconds(5));
+            _clock.Tick(now.AddSeconds(10));
             Assert.Equal(task.NextTimeToRun, PendingTask(taskIndex)?.NextTimeToRun);
 
             task.NextTimeToRun = WholeSeconds(now.AddDays(2));
             store.UpdateTask(task);
-            _clock.Tick(now.AddSeconds(10));
+            _clock.Tick(now.AddSeconds(15));
             Assert.Equal(task.NextTimeToRun, PendingTask(taskIndex)?.NextTimeToRun);
 
             store.Delete(task);
-            _clock.Tick(now.AddSeconds(15));
+            _clock.Tick(now.AddSeconds(20));
             Assert.Null(PendingTask(taskIndex));
             Assert.Throws<ArgumentException>(() => _container.GetInstance<IScheduledTaskData>().GetTaskByTaskIndex(taskIndex));
         }
