@@ -996,7 +996,7 @@ namespace DorriVia.Binary
         /// <summary>
         /// Create a new array of the given size of BYTEFlagsFields.
         /// </summary>
-        public BYTEFlagsFieldArray(int count, FlagSize size, bool isNetwork)
+        public BYTEFlagsFieldArray(int count, FlagSize size, bool isNetwork = false)
         {
             switch (size)
             {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DorriVia;
 using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.PVR;
 

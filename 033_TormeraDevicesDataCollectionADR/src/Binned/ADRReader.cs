@@ -3,5 +3,5 @@ using Common.Logging;
 
 namespace Tormera.Devices.DataCollection.ADR.Binned
 {
-    public delegate ProblemResponse DataInvestigatorProblemHandler(string message, ProblemResponse defaultProblemResponse);
+    public delegate ProblemResponse ProblemHandler(string message, ProblemResponse defaultProblemResponse);
 }

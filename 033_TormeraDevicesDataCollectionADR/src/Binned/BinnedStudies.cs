@@ -31,6 +31,8 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		ClassBySpeedByLane,
 		/// <summary>LQxCxW</summary>
 		GrossWeightByClassByChannel,
+		/// <summary>LQxC, under the name other parts of the suite use</summary>
+		Classification = ClassByLane,
 	}
 
 	// DO NOT REMOVE DocumentationSupport.EnumDescriptionTexts
@@ -39,7 +41,8 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		MaxInfo,
 		AxleCountInfo,
 		BinFilterInfo,
-		PresenceInfo
+		PresenceInfo,
+		RatioAndTimeoutBlock = AxleCountInfo
 	}
 
 	[Flags]
@@ -56,6 +59,9 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		Single = 0x0080,
 		Tandem = 0x0100,
 		Triple = 0x0200,
+		Axle = 0x0400,
+		Time = 0x0800,
+		Volume = 0x1000,
 	}
 
 	public enum BinnedStudyHeadingType
@@ -70,7 +76,45 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		Gross,
 		Single,
 		Tandem,
-		Triple
+		Triple,
+
+		// Heading types of other recorders and report layouts, numbered after the ADR ones.
+		Active,
+		Duration,
+		PeakParticleVelocity,
+		TransverseAndVerticalAndMic,
+		TimeInterval,
+		AverageSpeed,
+		Axle,
+		AxlesPerVehicle,
+		ClassificationScheme,
+		Count,
+		Custom,
+		Date,
+		DateTime,
+		Direction,
+		Distance,
+		Number,
+		PercentOverLimit,
+		SpeedBins,
+		ThresholdDuration,
+		Time,
+		TotalDuration,
+		Vehicle,
+		VolumeTotal,
+		YearMonthDay,
+		YearMonthDayOfWeek,
+
+		// The ADR heading types under the names other parts of the suite use for them.
+		NotUsed = None,
+		Not_Set = None,
+		Flow = Channel,
+		Lane = Channel,
+		TrafficLane = Channel,
+		ByChannel = Channel,
+		VehicleClass = Class,
+		VehicleClassification = Class,
+		VehicleSpeed = Speed
 	}
 
 	public enum FileLengthUnit
@@ -80,19 +124,28 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		/// FxCop also checks enums for naming convention
 		/// </summary>
 		FEET,
-		METER
+		METER,
+		Feet = FEET,
+		Meters = METER
 	}
 
 	public enum FileSpeedUnit
 	{
 		MPH,
-		KPH
+		KPH,
+		FeetPerSecond,
+		MilesPerHour = MPH,
+		KilometersPerHour = KPH
 	}
 
 	public enum FileWeightUnit
 	{
 		KIPS,
-		TONNES
+		TONNES,
+		Kips = KIPS,
+		MetricTon = TONNES,
+		Pounds = KIPS,
+		Kilograms = TONNES
 	}
 
 	public enum BinFilterIfOption

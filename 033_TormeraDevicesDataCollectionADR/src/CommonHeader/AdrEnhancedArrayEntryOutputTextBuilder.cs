@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Globalization;
-using Tormera.Common.Converters;
+using Tormera.Core.Converters;
 
 namespace Tormera.Devices.DataCollection.ADR.CommonHeader
 {

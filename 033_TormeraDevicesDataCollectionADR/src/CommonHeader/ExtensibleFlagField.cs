@@ -8,7 +8,7 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
 	/// <summary>
 	/// Class to read and write an extensible set of flag fields.
 	/// </summary>
-	public class ExtensibleFlagField : Data.Binary.IBinaryData
+	public class ExtensibleFlagField : DorriVia.Binary.IBinaryData
     {
 		private const int MaxFlagBytes = 3;
 		private byte[] _bRawFlags;

@@ -6,7 +6,7 @@ using Tormera.Devices.DataCollection.ADR.Setup;
 
 namespace Tormera.Devices.DataCollection.ADR.Loaders;
 
-public class SetupFileLoader : IFileLoader<ADRSetupFile>
+public class SetupFileLoader : IFileLoader, IFileLoader<ADRSetupFile>
 {
     private readonly ILog _logger = LogManager.GetLogger(typeof (SetupFileLoader));
 
@@ -107,7 +107,7 @@ public class SetupFileLoader : IFileLoader<ADRSetupFile>
         {
             //this just means the file is of the wrong type; this is exceedingly common
             _logger.Debug(string.Format(CultureInfo.CurrentCulture, "{0} does not appear to contain an ADR Setup file.", name), exc);
-            return true; //already logged, return true
+            return false; //already logged: not a setup file
         }
         catch (Exception exc)
         {

@@ -6,7 +6,7 @@ using Tormera.Devices.DataCollection.ADR.Setup;
 
 namespace Tormera.Devices.DataCollection.ADR.Loaders;
 
-public class TextSetupFileLoader : IFileLoader<ADRSetupFile>
+public class TextSetupFileLoader : IFileLoader, IFileLoader<ADRSetupFile>
 {
     private readonly ILog _logger = LogManager.GetLogger(typeof(TextSetupFileLoader));
 
@@ -95,7 +95,7 @@ public class TextSetupFileLoader : IFileLoader<ADRSetupFile>
         catch (FileReaderException exc)
         {
             _logger.Debug(string.Format(CultureInfo.CurrentCulture, "{0} does not appear to contain an ADR Setup file.", name), exc);
-            return true; //already logged, return true
+            return false; //already logged: not a setup file
         }
 
         return false;

@@ -148,6 +148,7 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
     public enum VehicleStatusFlag
     {
         NoProblems                      = 0,
+        None                            = NoProblems,
         UnbalancedAxles                 = 0x0001,   // Those regarded as being violations
         ClassifiedByDefault             = 0x0002,
         VehicleOffScale                 = 0x0004,

@@ -1,0 +1,13 @@
+// Namespaces that files of this project import but take no type from. Declaring them lets those
+// using directives stand; they hold nothing.
+namespace Tormera.Devices.DataCollection.ADR.Data { }
+
+namespace Tormera.Devices.DataCollection.ADR.Model { }
+
+namespace Tormera.Devices.DataCollection.ADR.PVR.Utilities { }
+
+namespace DorriVia.Collection.Operations { }
+
+namespace DorriVia.Device { }
+
+namespace Tormera.Extensions { }

@@ -1,0 +1,12 @@
+namespace Tormera.Common
+{
+    /// <summary>
+    /// One problem found while validating an object.
+    /// </summary>
+    public interface IValidationFailure
+    {
+        ValidationFailureSeverity Severity { get; }
+
+        string Message { get; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Globalization;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Tormera.Common
+{
+    public static class StringExtensions
+    {
+        /// <summary>Formats the string with the given arguments in the current culture.</summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(CultureInfo.CurrentCulture, format, args);
+        }
+
+        /// <summary>The MD5 hash of the string's UTF-8 bytes, as lower-case hex.</summary>
+        public static string GetHashEncodedAsHex(this string value)
+        {
+            return Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(value))).ToLowerInvariant();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Tormera.Common
+{
+    public enum ValidationFailureSeverity
+    {
+        Error,
+        Warning,
+        Information,
+        Fatal,
+        Standard,
+        Accumulated
+    }
+}

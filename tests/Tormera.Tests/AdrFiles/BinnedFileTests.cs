@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using Tormera.Common;
+using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.ADR.Loaders;
+using Xunit;
+
+namespace Tormera.Tests.AdrFiles
+{
+    public class BinnedFileTests : IDisposable
+    {
+        private readonly string _folder = Directory.CreateTempSubdirectory("adr-binned-").FullName;
+
+        public void Dispose() => Directory.Delete(_folder, true);
+
+        [Fact]
+        public void BinnedFileLoadsAndDumpsAsBinout()
+        {
+            Assert.True(new BinnedDataFileLoader().TryLoadFile(AdrSamples.Path("site1_morning.bin"), out var file));
+
+            Assert.Equal(AdrSamples.Site, file.SiteID);
+            Assert.Equal(15, file.MainInterval);
+            Assert.Equal(AdrSamples.SpeedLimits, file.Studies.Single().Headings[0].Limits);
+            Assert.Equal(4, file.Data.Count);
+            Assert.Equal(new DateTime(2024, 3, 15, 11, 0, 0), file.Data[3].FullEndTime);
+            Assert.Equal(new[] { 31, 32, 33, 34, 35, 36, 37 }, file.Data[3].Values);
+            Assert.True(file.PerformValidation((s, f) => false, null));
+
+            var text = Path.Combine(_folder, "site1.txt");
+            file.SaveToText(text);
+            var lines = File.ReadAllLines(text);
+            Assert.Equal("001, \"[BINOUT VERSION]\",", lines[0]);
+            Assert.Contains("Site ID: " + AdrSamples.Site, lines);
+            Assert.Contains("15, \"MAIN INTERVAL\",", lines);
+            Assert.Contains("15/03/24 10:15:00, 1, 2, 3, 4, 5, 6, 7,", lines);
+            Assert.Equal("15/03/24 11:00:00, 31, 32, 33, 34, 35, 36, 37,", lines.Last());
+        }
+
+        [Fact]
+        public void ATruncatedBinnedFileKeepsItsWholeIntervals()
+        {
+            var bytes = File.ReadAllBytes(AdrSamples.Path("site1_morning.bin"));
+            var cut = Path.Combine(_folder, "cut.bin");
+            File.WriteAllBytes(cut, bytes.Take(bytes.Length - 10).ToArray());
+
+            Assert.True(new BinnedDataFileLoader().TryLoadFile(cut, out var file));
+            Assert.Equal(3, file.Data.Count);
+            Assert.False(file.PerformValidation((s, f) => false, null));
+        }
+
+        [Fact]
+        public void OtherFilesAreNotTakenForBinnedData()
+        {
+            Assert.False(new BinnedDataFileLoader().TryLoadFile(AdrSamples.Path("site1.pvr"), out _));
+            Assert.False(new BinnedDataFileLoader().TryLoadFile(Path.Combine(_folder, "missing.bin"), out _));
+        }
+
+        [Fact]
+        public void AnIntervalOfTheWrongLengthIsMarkedIncomplete()
+        {
+            var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15, 10, 0, 0), 3);
+            file.Data[1].FullEndTime = file.Data[1].FullEndTime.AddMinutes(-5);
+            var stream = new MemoryStream();
+            file.Write(stream);
+
+            var read = AdrBinnedDataFile.FromByteArray(stream.ToArray());
+            Assert.Equal(new[] { true, false, false }, read.Data.Select(i => i.IsComplete));
+            var failures = new System.Collections.Generic.List<string>();
+            read.PerformValidation((s, f) => { failures.Add(((LoggableValidationFailure)f).Id); return true; }, null);
+            Assert.Contains("IncompleteInterval", failures);
+        }
+    }
+}
