@@ -5,9 +5,3 @@ namespace Tormera.Devices.DataCollection.ADR.Data { }
 namespace Tormera.Devices.DataCollection.ADR.Model { }
 
 namespace Tormera.Devices.DataCollection.ADR.PVR.Utilities { }
-
-namespace DorriVia.Collection.Operations { }
-
-namespace DorriVia.Device { }
-
-namespace Tormera.Extensions { }

@@ -1,11 +1,11 @@
+/*
+ * An object that can check itself, reporting each failure to the handler; returns whether it is
+ * valid.
+ */
 namespace Tormera.Common
 {
-    /// <summary>
-    /// An object that checks itself, reporting each problem to the handler.
-    /// </summary>
-    public interface ICanValidate
-    {
-        /// <returns>True when the validation ran to its end without the handler stopping it.</returns>
-        bool PerformValidation(ValidationFailureHandler failureHandler, IContext validationContext);
-    }
+	public interface ICanValidate
+	{
+		bool PerformValidation(ValidationFailureHandler failureHandler, IContext validationContext);
+	}
 }

@@ -1,14 +1,10 @@
+/*
+ * A store of named values that can be read back by name.
+ */
 namespace Tormera.Common
 {
-    /// <summary>
-    /// Named values shared by the steps of one piece of work.
-    /// </summary>
-    public interface IContext
-    {
-        void SetValue(string name, object value);
-
-        object GetValue(string name);
-
-        T GetValue<T>(string name);
-    }
+	public interface IContext : IParameterResolver
+	{
+		void SetValue(string parameterName, object theValue);
+	}
 }

@@ -1,10 +1,10 @@
+/*
+ * An object that tells when one of its settings has changed.
+ */
 using System;
 
 namespace Tormera.Common
 {
-    /// <summary>
-    /// A settings object that announces each change of one of its values.
-    /// </summary>
     public interface IRaisesChanged
     {
         event EventHandler<SettingChangeEventArgs> Changed;

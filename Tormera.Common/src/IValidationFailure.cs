@@ -1,12 +1,12 @@
+/*
+ * One problem found while validating an object.
+ */
 namespace Tormera.Common
 {
-    /// <summary>
-    /// One problem found while validating an object.
-    /// </summary>
-    public interface IValidationFailure
-    {
-        ValidationFailureSeverity Severity { get; }
+	public interface IValidationFailure
+	{
+		ValidationFailureSeverity Severity { get; }
 
-        string Message { get; }
-    }
+		string Message { get; }
+	}
 }

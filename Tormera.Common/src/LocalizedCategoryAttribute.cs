@@ -1,3 +1,8 @@
+/*
+ * A property-grid category whose text is looked up by key among the resources named after an
+ * owner type, in the owner's assembly: first "<owner>Text" (e.g. TcpChannelSettingsText), then
+ * "<owner>". The key itself is the text when neither holds it.
+ */
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -5,32 +10,33 @@ using System.Resources;
 
 namespace Tormera.Common
 {
-    /// <summary>
-    /// A property-grid category looked up by resource name in the text resources of a type: the
-    /// resources named after the type with "Text" appended (BaseFileHeader reads BaseFileHeaderText).
-    /// A name with no entry there is shown as it is.
-    /// </summary>
-    public class LocalizedCategoryAttribute : CategoryAttribute
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class LocalizedCategoryAttribute : CategoryAttribute
     {
         private readonly Type _resourceOwner;
 
-        public LocalizedCategoryAttribute(Type resourceOwner, string resourceName)
-            : base(resourceName)
+        public LocalizedCategoryAttribute(Type resourceOwner, string key) : base(key)
         {
             _resourceOwner = resourceOwner;
         }
 
         protected override string GetLocalizedString(string value)
         {
-            try
+            if (_resourceOwner == null || string.IsNullOrEmpty(value)) return value;
+
+            foreach (var baseName in new[] { _resourceOwner.FullName + "Text", _resourceOwner.FullName })
             {
-                var manager = new ResourceManager(_resourceOwner.FullName + "Text", _resourceOwner.Assembly);
-                return manager.GetString(value, CultureInfo.CurrentCulture) ?? value;
+                try
+                {
+                    var text = new ResourceManager(baseName, _resourceOwner.Assembly).GetString(value, CultureInfo.CurrentUICulture);
+                    if (text != null) return text;
+                }
+                catch (MissingManifestResourceException)
+                {
+                }
             }
-            catch (MissingManifestResourceException)
-            {
-                return value;
-            }
+
+            return value;
         }
     }
 }

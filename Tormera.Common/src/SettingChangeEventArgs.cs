@@ -1,10 +1,10 @@
+/*
+ * The name of a setting that changed and the value it had before.
+ */
 using System;
 
 namespace Tormera.Common
 {
-    /// <summary>
-    /// Names the setting that changed and carries the value it had before.
-    /// </summary>
     public class SettingChangeEventArgs : EventArgs
     {
         public SettingChangeEventArgs(string name, object previousValue)
@@ -13,16 +13,12 @@ namespace Tormera.Common
             PreviousValue = previousValue;
         }
 
-        /// <summary>Name of the changed setting; a change passed up from a child carries the child's path, e.g. "Limits[2].Value".</summary>
-        public string Name { get; private set; }
+        public string Name { get; }
 
-        public object PreviousValue { get; private set; }
+        public object PreviousValue { get; }
 
-        /// <summary>Puts the given name in front of this one, so that a container can pass on a child's change under its own path.</summary>
+        /// <summary>The same change under the given name followed by this one's, e.g. "Limits[2].Value", so a container can pass on a child's change.</summary>
         public SettingChangeEventArgs PrependName(string name)
-        {
-            Name = string.IsNullOrEmpty(Name) ? name : name + "." + Name;
-            return this;
-        }
+            => new SettingChangeEventArgs(string.IsNullOrEmpty(Name) ? name : name + "." + Name, PreviousValue);
     }
 }

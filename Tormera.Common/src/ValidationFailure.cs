@@ -1,23 +1,22 @@
+/*
+ * One problem found while validating an object: the property it concerns (empty for the object as
+ * a whole), the message and its severity.
+ */
 namespace Tormera.Common
 {
-    /// <summary>
-    /// A validation failure with its text given directly.
-    /// </summary>
-    public class ValidationFailure : IValidationFailure
-    {
-        public ValidationFailure(string code, string message, ValidationFailureSeverity severity)
-        {
-            Code = code;
-            Message = message;
-            Severity = severity;
-        }
+	public class ValidationFailure : IValidationFailure
+	{
+		public ValidationFailure(string propertyName, string message, ValidationFailureSeverity severity)
+		{
+			PropertyName = propertyName;
+			Message = message;
+			Severity = severity;
+		}
 
-        public string Code { get; private set; }
+		public string PropertyName { get; }
 
-        public string Message { get; private set; }
+		public string Message { get; }
 
-        public ValidationFailureSeverity Severity { get; private set; }
-
-        public override string ToString() => Message;
-    }
+		public ValidationFailureSeverity Severity { get; }
+	}
 }

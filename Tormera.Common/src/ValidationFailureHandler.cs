@@ -1,7 +1,7 @@
+/*
+ * Told of each validation failure; returns whether validation should go on.
+ */
 namespace Tormera.Common
 {
-    /// <summary>
-    /// Receives each validation failure; returns false to stop the validation there.
-    /// </summary>
-    public delegate bool ValidationFailureHandler(object sender, IValidationFailure failure);
+	public delegate bool ValidationFailureHandler(object sender, IValidationFailure failure);
 }

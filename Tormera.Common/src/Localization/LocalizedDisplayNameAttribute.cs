@@ -1,23 +1,16 @@
+/*
+ * A display name given by resource key; the key is shown as the name.
+ */
+using System;
 using System.ComponentModel;
-using System.Globalization;
-using Tormera.Common.Properties;
 
 namespace Tormera.Common.Localization
 {
-    /// <summary>
-    /// A display name looked up by resource name in the common resources; a name with no entry
-    /// there is shown as it is.
-    /// </summary>
-    public class LocalizedDisplayNameAttribute : DisplayNameAttribute
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class | AttributeTargets.Method | AttributeTargets.Event)]
+    public sealed class LocalizedDisplayNameAttribute : DisplayNameAttribute
     {
-        private readonly string _resourceName;
-
-        public LocalizedDisplayNameAttribute(string resourceName)
+        public LocalizedDisplayNameAttribute(string key) : base(key)
         {
-            _resourceName = resourceName;
         }
-
-        public override string DisplayName
-            => Resources.ResourceManager.GetString(_resourceName, CultureInfo.CurrentCulture) ?? _resourceName;
     }
 }
