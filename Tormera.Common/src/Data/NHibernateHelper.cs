@@ -136,7 +136,22 @@ namespace Tormera.Common.Data
             }
             catch (ReflectionTypeLoadException e)
             {
-                return e.Types.Where(t => t != null);
+                // A type nested in one that cannot load (e.g. a Windows Forms editor where Windows
+                // Forms is absent) loads itself but fails when asked for its declaring type.
+                return e.Types.Where(t => t != null && DeclaringTypeLoads(t));
+            }
+        }
+
+        private static bool DeclaringTypeLoads(Type type)
+        {
+            try
+            {
+                _ = type.DeclaringType;
+                return true;
+            }
+            catch (System.IO.FileNotFoundException)
+            {
+                return false;
             }
         }
     }
