@@ -12,6 +12,11 @@ namespace Tormera.Common
             LoggedAt = DateTime.UtcNow;
         }
 
+        public SystemLogMessage(string source, string messageId, string parameters)
+            : this(source, messageId, parameters, StatusLevel.Info, SupportedMessageOperationFlags.None)
+        {
+        }
+
         public SystemLogMessage(string source, string messageId, string parameters, StatusLevel level, SupportedMessageOperationFlags flags)
             : this()
         {
@@ -21,6 +26,11 @@ namespace Tormera.Common
             Level = level;
             Flags = flags;
         }
+
+        /// <summary>
+        /// The key of the message's row in the SystemLogMessages table.
+        /// </summary>
+        public int Id { get; set; }
 
         public string Source { get; set; }
 
