@@ -1,0 +1,90 @@
+/*
+ * The file states that read a walked file themselves: ReadFile passes on binned data and fails
+ * anything else, SortFileByType sorts files into folders by their kind, DaylightSavingsAdjust sends
+ * a file that spans no change of daylight saving time on to its processed folder. Each runs inside
+ * a plan, walked from the arrival of a file as the folder-watch trigger walks it.
+ */
+using System.IO;
+using Tormera.Common;
+using Tormera.Core.FiniteStateMachine;
+using Tormera.Core.FiniteStateMachine.States;
+using Tormera.Devices.DataCollection.ADR.Registration;
+using Tormera.Tests.AdrFiles;
+using Xunit;
+
+namespace Tormera.Tests.StateMachine
+{
+	[Collection(DataFolderCollection.Name)]
+	public class FileStateTests
+	{
+		private const string MoveTo = @"
+    <MoveFile Id=""{0}"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\{0}""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile>";
+
+		private static string Plan(string states) => "<StateMachine><States>" + states + "</States><Triggers /></StateMachine>";
+
+		/// <summary>
+		/// Reads the plan with the container the start-up would give it (the ADR file loaders) and
+		/// walks each file in from the watched folder.
+		/// </summary>
+		private static void Walk(string plan, string firstState, params string[] arrivedFiles)
+		{
+			StateMachineHelper.LoadKnownStateLibraries();
+			Tormera.Common.ObjectFactory.Initialize(c => c.AddRegistry<AdrFileReaderRegistry>());
+			var machine = NetReflectorSerializationHelper.Deserialize<Tormera.Core.FiniteStateMachine.StateMachine>(plan);
+			foreach (var file in arrivedFiles)
+			{
+				new StateWalker(new StateWalkerContext(machine, null)).ProcessTransition(new FileArrivedTransition(file, firstState));
+			}
+		}
+
+		private static string Arrive(DataFolder data, string sample, string name = null)
+		{
+			var file = data.File(@"Incoming\" + (name ?? sample));
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			File.Copy(AdrSamples.Path(sample), file);
+			return file;
+		}
+
+		[Fact]
+		public void ReadFilePassesBinnedDataOnAndSendsOtherFilesToItsFailState()
+		{
+			using var data = new DataFolder();
+			var plan = Plan(@"<ReadFile Id=""Read"" Next=""Binned"" Fail=""Other"" />" + string.Format(MoveTo, "Binned") + string.Format(MoveTo, "Other"));
+
+			Walk(plan, "Read", Arrive(data, "site1_morning.bin"), Arrive(data, "site1.pvr"), data.Write(@"Incoming\notes.txt", "not data"));
+
+			Assert.True(File.Exists(data.File(@"Binned\site1_morning.bin")));
+			Assert.True(File.Exists(data.File(@"Other\site1.pvr")));
+			Assert.True(File.Exists(data.File(@"Other\notes.txt")));
+		}
+
+		[Fact]
+		public void SortFileByTypePutsBinnedDataToProcessAndEverythingElseWithTheUsedFiles()
+		{
+			using var data = new DataFolder();
+			var plan = Plan(@"<SortFileByType Id=""Sort"" Next="""" />");
+
+			Walk(plan, "Sort", Arrive(data, "site1_morning.bin"), Arrive(data, "site1.pvr"), data.Write(@"Incoming\notes.txt", "not data"));
+
+			Assert.True(File.Exists(data.File(@"Processing\Bin\site1_morning.bin")));
+			Assert.True(File.Exists(data.File(@"Used\site1.pvr")));
+			Assert.True(File.Exists(data.File(@"Used\notes.txt")));
+			Assert.False(Directory.Exists(data.File("Incoming")) && Directory.GetFiles(data.File("Incoming")).Length > 0);
+		}
+
+		[Fact]
+		public void DaylightSavingsAdjustSendsAFileWithNoTimeChangeToItsProcessedFolderAndAnUnreadableOneToItsProblemFolder()
+		{
+			using var data = new DataFolder();
+			var plan = Plan(@"<DaylightSavingsAdjust Id=""Adjust"" Next="""" />");
+
+			// The sample's morning of 15 March 2024 spans no change of daylight saving time.
+			Walk(plan, "Adjust", Arrive(data, "site1_morning.bin"), data.Write(@"Incoming\notes.txt", "not data"));
+
+			Assert.True(File.Exists(data.File(@"Processing\Bin\After DST Adjustment\site1_morning.bin")));
+			Assert.True(File.Exists(data.File(@"Problem\Cannot adjust for DST\notes.txt")));
+		}
+	}
+}
