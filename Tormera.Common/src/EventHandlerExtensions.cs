@@ -31,6 +31,14 @@ namespace Tormera.Common
             }
         }
 
+        /// <summary>
+        /// Raises the handler from the object that owns it (written as this.Raise(SomeEvent, this, args)).
+        /// </summary>
+        public static void Raise(this object owner, EventHandler handler, object sender, EventArgs e)
+        {
+            handler.Raise(sender, e);
+        }
+
         public static void Raise<T>(this EventHandler<T> handler, object sender, T e, bool isolateHandlers = false)
         {
             if (handler == null) return;

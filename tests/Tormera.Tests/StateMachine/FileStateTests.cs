@@ -8,7 +8,8 @@ using System.IO;
 using Tormera.Common;
 using Tormera.Core.FiniteStateMachine;
 using Tormera.Core.FiniteStateMachine.States;
-using Tormera.Devices.DataCollection.ADR.Registration;
+using Tormera.Devices.DataCollection.ADR;
+using Tormera.Devices.DataCollection.ADR.Loaders;
 using Tormera.Tests.AdrFiles;
 using Xunit;
 
@@ -25,13 +26,13 @@ namespace Tormera.Tests.StateMachine
 		private static string Plan(string states) => "<StateMachine><States>" + states + "</States><Triggers /></StateMachine>";
 
 		/// <summary>
-		/// Reads the plan with the container the start-up would give it (the ADR file loaders) and
-		/// walks each file in from the watched folder.
+		/// Reads the plan with the ADR file loader registered as the ADR registry registers it
+		/// (AdrFileReaderRegistry) and walks each file in from the watched folder.
 		/// </summary>
 		private static void Walk(string plan, string firstState, params string[] arrivedFiles)
 		{
 			StateMachineHelper.LoadKnownStateLibraries();
-			Tormera.Common.ObjectFactory.Initialize(c => c.AddRegistry<AdrFileReaderRegistry>());
+			Tormera.Common.ObjectFactory.Initialize(c => c.For<MultipleFileLoader>().Add<DataFileLoader>().Named("DataFileLoader"));
 			var machine = NetReflectorSerializationHelper.Deserialize<Tormera.Core.FiniteStateMachine.StateMachine>(plan);
 			foreach (var file in arrivedFiles)
 			{
