@@ -1,3 +1,5 @@
+using System;
+
 namespace Tormera.Devices.DataCollection.Reporting;
 
 public enum ReportId

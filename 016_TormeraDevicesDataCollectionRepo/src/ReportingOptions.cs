@@ -7,7 +7,9 @@ public enum ReportOutputFormat : int
 {
     Excel,
     Text,
-    PortableDocument
+    PortableDocument,
+    Word,
+    Pdf = PortableDocument
 }
 
 public enum ValidationColors : int

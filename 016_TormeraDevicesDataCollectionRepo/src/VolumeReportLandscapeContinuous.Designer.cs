@@ -6,7 +6,6 @@ using DevExpress.XtraReports.UI;
 using Tormera.Devices.DataCollection.Reporting.Templates;
 using Tormera.Devices.DataCollection.Reporting;
 using Tormera.Devices.DataCollection.Reporting.Properties;
-using Tormera.Devices.DataCollection.Reporting.Infrastructure;
 using DataCollection.Reporting.Abstractions;
 
 namespace Tormera.Devices.DataCollection.Reporting {
@@ -1387,9 +1386,12 @@ namespace Tormera.Devices.DataCollection.Reporting {
             this.xrLabel11.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel11.StyleName = "xrControlStyleHeadingLeft";
             resources.ApplyResources(xrsummary18, "xrSummary18");
-            xrsummary18.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
+            xrsummary18.Func = DevExpress.XtraReports.UI.SummaryFunc.Custom;
             xrsummary18.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xrLabel11.Summary = xrsummary18;
+            this.xrLabel11.SummaryGetResult += new DevExpress.XtraReports.UI.SummaryGetResultHandler(this.GetAmPeakHourFactorResult);
+            this.xrLabel11.SummaryReset += new System.EventHandler(this.ResetPeakHourFactor);
+            this.xrLabel11.SummaryRowChanged += new System.EventHandler(this.UpdatePeakHourFactor);
             // 
             // xrLabel23
             // 
@@ -1400,9 +1402,10 @@ namespace Tormera.Devices.DataCollection.Reporting {
             this.xrLabel23.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel23.StyleName = "xrControlStyleHeadingLeft";
             resources.ApplyResources(xrsummary19, "xrSummary19");
-            xrsummary19.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
+            xrsummary19.Func = DevExpress.XtraReports.UI.SummaryFunc.Custom;
             xrsummary19.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xrLabel23.Summary = xrsummary19;
+            this.xrLabel23.SummaryGetResult += new DevExpress.XtraReports.UI.SummaryGetResultHandler(this.GetPmPeakHourFactorResult);
             // 
             // xrLabel22
             // 
@@ -1420,7 +1423,7 @@ namespace Tormera.Devices.DataCollection.Reporting {
             this.xrLabel44.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel44.StyleName = "xrControlStyleHeadingLeft";
             resources.ApplyResources(xrsummary20, "xrSummary20");
-            xrsummary20.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
+            xrsummary20.Func = DevExpress.XtraReports.UI.SummaryFunc.Custom;
             xrsummary20.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xrLabel44.Summary = xrsummary20;
             this.xrLabel44.SummaryGetResult += new DevExpress.XtraReports.UI.SummaryGetResultHandler(this.ReturnAmPeak);
@@ -1436,7 +1439,7 @@ namespace Tormera.Devices.DataCollection.Reporting {
             this.xrLabel45.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel45.StyleName = "xrControlStyleHeadingLeft";
             resources.ApplyResources(xrsummary21, "xrSummary21");
-            xrsummary21.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
+            xrsummary21.Func = DevExpress.XtraReports.UI.SummaryFunc.Custom;
             xrsummary21.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xrLabel45.Summary = xrsummary21;
             this.xrLabel45.SummaryGetResult += new DevExpress.XtraReports.UI.SummaryGetResultHandler(this.ReturnPmPeak);

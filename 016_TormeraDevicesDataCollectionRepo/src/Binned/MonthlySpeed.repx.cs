@@ -418,7 +418,7 @@ namespace Tormera.Devices.DataCollection.Reporting.Binned
             // 
             resources.ApplyResources(this.CommonHeader, "CommonHeader");
             this.CommonHeader.Name = "CommonHeader";
-            this.CommonHeader.ReportSource = new DataCollection.Reporting.Binned.CommonHeader();
+            this.CommonHeader.ReportSource = new CommonHeader();
             this.CommonHeader.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonHeader_BeforePrint);
             // 
             // bindingSource1

@@ -20,8 +20,6 @@ using Tormera.Core.Extensions;
 using Tormera.Devices.DataCollection.ADR.PVR;
 using Tormera.Devices.DataCollection.ADR.Operations;
 using Tormera.Devices.DataCollection.Reporting.Templates;
-using Tormera.Devices.DataCollection.Reporting.PivotGrid;
-using Tormera.Devices.DataCollection.Reporting.Charting;
 using Tormera.Devices.DataCollection.Reporting.Properties;
 
 namespace Tormera.Devices.DataCollection.Reporting.PVR

@@ -47,7 +47,7 @@ namespace Tormera.Devices.DataCollection.Reporting.Registration
             For<IDeviceBinnedDataProvider>().ContainerScoped()
                 .Add<DeviceWeeklyBinnedSpeedDataProvider>().Named("WeeklySpeed");
             For<IDeviceBinnedDataProvider>().ContainerScoped()
-                .Add<DeviceWeeklyBinnedSpeedDataProvider>().Named("WeeklyClass"); 
+                .Add<DeviceWeeklyBinnedClassDataProvider>().Named("WeeklyClass"); 
             For<IDeviceBinnedDataProvider>().ContainerScoped()
                 .Add<DeviceMonthlyBinnedDataProvider>().Named("MonthlyVolumeA");
             For<IDeviceBinnedDataProvider>().ContainerScoped()

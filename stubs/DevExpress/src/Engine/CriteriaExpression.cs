@@ -464,7 +464,7 @@ namespace DevExpress.XtraReports.UI
             var r = ToNumber(right);
             if (l is null || r is null)
                 return null;
-            if (l is decimal || r is decimal || l is string || r is string)
+            if (l is decimal || r is decimal || l is string || r is string || op == "/" && l is not (double or float) && r is not (double or float))
             {
                 var a = Convert.ToDecimal(l, CultureInfo.InvariantCulture);
                 var b = Convert.ToDecimal(r, CultureInfo.InvariantCulture);

@@ -257,7 +257,7 @@ namespace DevExpress.XtraReports.UI
             if (fields.Count == 0 || context.Rows.Count < 2)
                 return;
             var keyed = context.Rows.Select((row, i) => (row, keys: fields.Select(f => Field(context.At(i), f.FieldName.Split('.'))).ToArray())).ToList();
-            keyed.Sort(new KeyComparer(fields));
+            keyed = keyed.OrderBy(k => k, new KeyComparer(fields)).ToList();
             for (int i = 0; i < keyed.Count; i++)
                 context.Rows[i] = keyed[i].row;
         }
@@ -315,10 +315,15 @@ namespace DevExpress.XtraReports.UI
 
         private PrintedBand PrintBand(Band band, BandPass pass)
         {
-            if (band is null || !band.Visible || !band.RaiseBeforePrint())
+            if (band is null || !band.Visible)
                 return null;
-            foreach (var control in band.SelfAndDescendants().Where(c => c.Summary?.Func == SummaryFunc.Custom && c.HasCustomSummaryHandlers))
-                RunCustomSummary(control, pass);
+            var scope = new Scope(this, pass.Context, pass, band);
+            if (band.ExpressionBindings.Any(b => b.PropertyName == "Visible"
+                    && !CriteriaExpression.IsTrue(CriteriaExpression.Parse(b.Expression).Evaluate(scope))))
+                return null;
+            if (!band.RaiseBeforePrint())
+                return null;
+            RunCustomSummaries(band.SelfAndDescendants().Where(c => c.Summary?.Func == SummaryFunc.Custom && c.HasCustomSummaryHandlers).ToList(), pass);
             var printed = new PrintedBand(band.Name, band.HeightF) { PageBreak = band.PageBreak };
             foreach (var control in band.Controls.ToList())
                 PrintControl(control, pass, 0F, 0F, printed.Items);
@@ -327,16 +332,24 @@ namespace DevExpress.XtraReports.UI
             return printed;
         }
 
-        private void RunCustomSummary(XRControl control, BandPass pass)
+        /// <summary>
+        /// Feeds the custom summaries of a band their rows as printing would: every summary is reset
+        /// first, then each row is announced to every summary over it, in row order.
+        /// </summary>
+        private void RunCustomSummaries(List<XRControl> controls, BandPass pass)
         {
+            if (controls.Count == 0)
+                return;
             var context = pass.Context;
             int saved = context.Index;
-            var (start, end) = SummaryRange(control, pass);
-            control.RaiseSummaryReset();
-            for (int i = start; i <= end; i++)
+            var ranges = controls.ToDictionary(c => c, c => SummaryRange(c, pass));
+            foreach (var control in controls)
+                control.RaiseSummaryReset();
+            for (int i = ranges.Values.Min(r => r.start); i <= ranges.Values.Max(r => r.end); i++)
             {
                 context.MoveTo(i, false);
-                control.RaiseSummaryRowChanged();
+                foreach (var control in controls.Where(c => ranges[c].start <= i && i <= ranges[c].end))
+                    control.RaiseSummaryRowChanged();
             }
             context.MoveTo(saved, false);
         }
@@ -492,7 +505,7 @@ namespace DevExpress.XtraReports.UI
                 if ((value is null || value is DBNull) && control.ProcessNullValues is ValueSuppressType.Suppress or ValueSuppressType.SuppressAndShrink)
                     return null;
                 var summaryFormat = summarized && !string.IsNullOrEmpty(control.Summary?.FormatString) ? control.Summary.FormatString : null;
-                text = Format(value, format ?? NonEmpty(control.TextFormatString) ?? summaryFormat, control.NullValueText);
+                text = Format(value, NonEmpty(control.TextFormatString) ?? format ?? summaryFormat, control.NullValueText);
             }
             else
                 text = control.Text ?? string.Empty;
