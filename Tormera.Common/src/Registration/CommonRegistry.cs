@@ -1,0 +1,26 @@
+using StructureMap;
+using Tormera.Common.Conditions;
+using Tormera.Common.Services;
+using Tormera.Core.IO;
+
+namespace Tormera.Common.Registration
+{
+    /// <summary>
+    /// The services of Tormera.Common and Tormera.Core themselves: the settings, the standard
+    /// folders, file operations, the file system, starting programs, and the combined condition
+    /// that controllers collect their changes in.
+    /// </summary>
+    public class CommonRegistry : Registry
+    {
+        public CommonRegistry()
+        {
+            For<IPropertyService>().Use<PropertyService>();
+            For<IPropertyInitializer>().Add<CommonPropertyInitializer>();
+            For<IStandardFolderLookup>().Use(() => StandardFolderLookup.GetApplicationFolderLookup());
+            For<IFileUtility>().Use<FileUtility>();
+            For<IFileSystem>().Use<FileSystem>();
+            For<IProcessRunner>().Use<ProcessRunner>();
+            For<ICombinedCondition>().Use(() => new OrCondition());
+        }
+    }
+}
