@@ -352,10 +352,10 @@ namespace Tormera.Devices.DataCollection.Reporting
                 // header's parameter collection must contain a "ReportTitle" entry for that
                 // indexer to work.
                 header.ReportSource.CopyParametersFrom(ReportableData);
-                header.ReportSource.Parameters["ReportTitle"].Value = Resources.ReportTitle_GapSummary24HourChunks;
+                header.ReportSource.Parameters["ReportTitle"].Value = Resources.ReportCaption_GapSummaryUsingCalendarDay;
             }
             // Display name uses the same title resource as the header, so the two always agree.
-            this.SetDisplayName(ReportableData, Resources.ReportTitle_GapSummary24HourChunks);
+            this.SetDisplayName(ReportableData, Resources.ReportCaption_GapSummaryUsingCalendarDay);
             // Convert.ToInt16 with the invariant culture accepts either a number or a numeric
             // string such as "5". A null value converts to 0, and anything above 32767 throws
             // OverflowException.

@@ -97,11 +97,11 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
         // The flag set is fixed here rather than read from the data, so it alone decides which of
         // the branches below produce columns.
         var flags = PvrVehicleDetailFlags.ArrivalTime
-            | PvrVehicleDetailFlags.ArrivalFlow
-            | PvrVehicleDetailFlags.Classification
-            | PvrVehicleDetailFlags.Velocity
+            | PvrVehicleDetailFlags.Flow
+            | PvrVehicleDetailFlags.Class
+            | PvrVehicleDetailFlags.Speed
             | PvrVehicleDetailFlags.MagneticLength
-            | PvrVehicleDetailFlags.Number
+            | PvrVehicleDetailFlags.VehicleNumber
             | PvrVehicleDetailFlags.Status;
 
         if (flags.ContainsAll(PvrVehicleDetailFlags.ArrivalTime))
@@ -133,7 +133,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
             currentLeftLocation += ArrivalTimeWidth;
         }
 
-        if (flags.ContainsAll(PvrVehicleDetailFlags.ArrivalFlow))
+        if (flags.ContainsAll(PvrVehicleDetailFlags.Flow))
         {
             GroupHeaderDay.AddStaticLabelToBand(
                 currentLeftLocation,
@@ -167,7 +167,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
             currentLeftLocation += AxleColumnWidth;
         }
 
-        if (flags.ContainsAll(PvrVehicleDetailFlags.Classification))
+        if (flags.ContainsAll(PvrVehicleDetailFlags.Class))
         {
             GroupHeaderDay.AddStaticLabelToBand(
                 currentLeftLocation,
@@ -182,7 +182,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
             currentLeftLocation += ClassColumnWidth;
         }
 
-        if (flags.ContainsAll(PvrVehicleDetailFlags.Velocity))
+        if (flags.ContainsAll(PvrVehicleDetailFlags.Speed))
         {
             GroupHeaderDay.AddStaticLabelToBand(
                 currentLeftLocation,
@@ -240,7 +240,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
             currentLeftLocation += VehicleLengthColumnWidth;
         }
 
-        if (flags.ContainsAll(PvrVehicleDetailFlags.Number))
+        if (flags.ContainsAll(PvrVehicleDetailFlags.VehicleNumber))
         {
             GroupHeaderDay.AddStaticLabelToBand(
                 currentLeftLocation,
@@ -292,14 +292,14 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
         // Adds up to 15 numbered axle columns, entered only when one of the two axle flags is set.
         // Within each pass, an axle weight column is followed by a wheel-group column, so the two
         // kinds alternate across the page.
-        if (flags.ContainsAny(PvrVehicleDetailFlags.WheelGroupWeight
-            | PvrVehicleDetailFlags.AxleWeight))
+        if (flags.ContainsAny(PvrVehicleDetailFlags.WheelWeights
+            | PvrVehicleDetailFlags.AxleWeights))
         {
             for (var axleNumber = 0;
                 axleNumber < 15;
                 axleNumber++)
             {
-                if (flags.ContainsAll(PvrVehicleDetailFlags.AxleWeight))
+                if (flags.ContainsAll(PvrVehicleDetailFlags.AxleWeights))
                 {
                     // Axle numbers are 1-based and zero-padded to two digits: axleNumber 0 gives
                     // "Wt 01" and binds to the AxleWeight01 member.
@@ -323,7 +323,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
 
                 // Pairs run from "01 - 02" to "14 - 15". The axleNumber + 1 < 15 test skips the
                 // last pass, because axle 15 has no following axle.
-                if (flags.ContainsAll(PvrVehicleDetailFlags.WheelGroupWeight)
+                if (flags.ContainsAll(PvrVehicleDetailFlags.WheelWeights)
                     && axleNumber + 1 < 15)
                 {
                     var columnName = string.Format(

@@ -149,7 +149,7 @@ namespace Tormera.Devices.DataCollection.Reporting.PVR
         {
             // If expanded status is suppressed anyway, or if there is no status
             // for the current vehicle, suppress printing altogether.
-            if (expandedStatusHidden || DetailReport.GetCurrentColumnValue<Tormera.Devices.DataCollection.ADR.PVR.VehicleStatusFlag>("Status") == VehicleStatusFlag.Normal)
+            if (expandedStatusHidden || DetailReport.GetCurrentColumnValue<Tormera.Devices.DataCollection.ADR.PVR.VehicleStatusFlag>("Status") == VehicleStatusFlag.NoProblems)
                 e.Cancel = true;
         }
 

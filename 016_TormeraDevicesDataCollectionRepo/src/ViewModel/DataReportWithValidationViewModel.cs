@@ -110,10 +110,10 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
         }
 
         /// <summary>
-        /// Set by code in the same assembly and cleared on Dispose. It is invoked whenever the
-        /// current report demands data.
+        /// Set by the code that shows the report (the report results of the data-collection GUI) and
+        /// cleared on Dispose. It is invoked whenever the current report demands data.
         /// </summary>
-        internal Action<XtraReport?> BindingAction { get; set; }
+        public Action<XtraReport?> BindingAction { get; set; }
 
         public string? Caption
         {
@@ -188,14 +188,14 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
                     {
                         // Each record adds to at most one count; a state outside these three adds
                         // to none.
-                        validCount += record.ValidationState == StudyValidationState.Valid ? 1 : 0;
-                        nonValidCount += record.ValidationState == StudyValidationState.NotValid ? 1 : 0;
-                        notValidatedCount += record.ValidationState == StudyValidationState.NotProcessed ? 1 : 0;
+                        validCount += record.ValidationState == StudyValidationState.ValidatedGood ? 1 : 0;
+                        nonValidCount += record.ValidationState == StudyValidationState.ValidatedBad ? 1 : 0;
+                        notValidatedCount += record.ValidationState == StudyValidationState.NotValidated ? 1 : 0;
                     }
 
-                    validationBreakdown.Add(StudyValidationState.NotProcessed, notValidatedCount);
-                    validationBreakdown.Add(StudyValidationState.NotValid, nonValidCount);
-                    validationBreakdown.Add(StudyValidationState.Valid, validCount);
+                    validationBreakdown.Add(StudyValidationState.NotValidated, notValidatedCount);
+                    validationBreakdown.Add(StudyValidationState.ValidatedBad, nonValidCount);
+                    validationBreakdown.Add(StudyValidationState.ValidatedGood, validCount);
 
                     // More than one non-zero state means the period holds a mix of validation
                     // results.
@@ -211,15 +211,15 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
 
                         switch (value.Key)
                         {
-                            case StudyValidationState.NotProcessed:
+                            case StudyValidationState.NotValidated:
                                 ValidationColor = "LightGray";
                                 currentStatus = Resources.NotValidatedData;
                                 break;
-                            case StudyValidationState.Valid:
+                            case StudyValidationState.ValidatedGood:
                                 ValidationColor = "LightGreen";
                                 currentStatus = Resources.ValidData;
                                 break;
-                            case StudyValidationState.NotValid:
+                            case StudyValidationState.ValidatedBad:
                                 ValidationColor = "Tomato";
                                 currentStatus = Resources.NotValidData;
                                 break;
