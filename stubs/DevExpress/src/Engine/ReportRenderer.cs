@@ -182,7 +182,7 @@ namespace DevExpress.XtraReports.UI
                 for (int l = levels.Count - 1; l >= 0; l--)
                 {
                     if (i == last || GroupChanges(context, headers, l, i, i + 1))
-                        Emit(footers[l], context, groupStarts[l], i, 0, last);
+                        Emit(footers[l], context, groupStarts[l], i, 0, i);
                 }
             }
 
