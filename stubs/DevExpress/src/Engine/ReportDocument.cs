@@ -46,6 +46,9 @@ namespace DevExpress.XtraReports.UI
         public List<PrintedItem> Items { get; } = new List<PrintedItem>();
 
         public PageBreak PageBreak { get; set; }
+
+        /// <summary>Group headers printed again at the top of a page this band starts.</summary>
+        public List<PrintedBand> RepeatedHeaders { get; } = new List<PrintedBand>();
     }
 
     internal sealed class PrintedItem

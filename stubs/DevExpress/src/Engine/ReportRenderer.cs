@@ -27,6 +27,9 @@ namespace DevExpress.XtraReports.UI
         private readonly Dictionary<string, XRControl> _controlsByName = new Dictionary<string, XRControl>();
         private DataContext _rootContext;
 
+        /// <summary>Printed group headers that repeat on every page, outermost first, while their group prints.</summary>
+        private readonly List<(GroupHeaderBand Header, PrintedBand Printed)> _repeating = new List<(GroupHeaderBand, PrintedBand)>();
+
         public ReportRenderer(XtraReport report)
         {
             _report = report;
@@ -168,7 +171,9 @@ namespace DevExpress.XtraReports.UI
                         int end = i;
                         while (end < last && !GroupChanges(context, headers, l, end, end + 1))
                             end++;
-                        Emit(headers[l], context, i, end, 0, last);
+                        var printedHeader = Emit(headers[l], context, i, end, 0, last);
+                        if (printedHeader is not null && headers[l].RepeatEveryPage)
+                            _repeating.Add((headers[l], printedHeader));
                     }
                 }
 
@@ -182,7 +187,10 @@ namespace DevExpress.XtraReports.UI
                 for (int l = levels.Count - 1; l >= 0; l--)
                 {
                     if (i == last || GroupChanges(context, headers, l, i, i + 1))
+                    {
                         Emit(footers[l], context, groupStarts[l], i, 0, i);
+                        _repeating.RemoveAll(r => ReferenceEquals(r.Header, headers[l]));
+                    }
                 }
             }
 
@@ -298,7 +306,7 @@ namespace DevExpress.XtraReports.UI
             return false;
         }
 
-        private void Emit(Band band, DataContext context, int groupStart, int groupEnd, int reportStart, int reportEnd)
+        private PrintedBand Emit(Band band, DataContext context, int groupStart, int groupEnd, int reportStart, int reportEnd)
         {
             var printed = PrintBand(band, new BandPass
             {
@@ -310,7 +318,11 @@ namespace DevExpress.XtraReports.UI
                 ReportEnd = reportEnd,
             });
             if (printed is not null)
+            {
+                printed.RepeatedHeaders.AddRange(_repeating.Select(r => r.Printed));
                 _flow.Add(printed);
+            }
+            return printed;
         }
 
         private PrintedBand PrintBand(Band band, BandPass pass)
@@ -777,6 +789,13 @@ namespace DevExpress.XtraReports.UI
                 {
                     pages.Add(page = new List<PrintedBand>());
                     y = contentTop;
+                    foreach (var header in band.RepeatedHeaders)
+                    {
+                        var repeat = new PrintedBand(header.Name, header.Height) { Top = y };
+                        repeat.Items.AddRange(header.Items);
+                        page.Add(repeat);
+                        y += header.Height;
+                    }
                 }
                 band.Top = y;
                 y += band.Height;
