@@ -20,8 +20,6 @@ using Tormera.Core.Extensions;
 using Tormera.Devices.DataCollection.ADR.PVR;
 using Tormera.Devices.DataCollection.ADR.Operations;
 using Tormera.Devices.DataCollection.Reporting.Templates;
-using Tormera.Devices.DataCollection.Reporting.PivotGrid;
-using Tormera.Devices.DataCollection.Reporting.Charting;
 using Tormera.Devices.DataCollection.Reporting.Properties;
 
 namespace Tormera.Devices.DataCollection.Reporting.PVR
@@ -151,7 +149,7 @@ namespace Tormera.Devices.DataCollection.Reporting.PVR
         {
             // If expanded status is suppressed anyway, or if there is no status
             // for the current vehicle, suppress printing altogether.
-            if (expandedStatusHidden || DetailReport.GetCurrentColumnValue<Tormera.Devices.DataCollection.ADR.PVR.VehicleStatusFlag>("Status") == VehicleStatusFlag.Normal)
+            if (expandedStatusHidden || DetailReport.GetCurrentColumnValue<Tormera.Devices.DataCollection.ADR.PVR.VehicleStatusFlag>("Status") == VehicleStatusFlag.NoProblems)
                 e.Cancel = true;
         }
 
