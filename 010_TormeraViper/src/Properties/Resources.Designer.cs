@@ -7,7 +7,7 @@ namespace Tormera.Viper.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    public class Resources {
 
         private static global::System.Resources.ResourceManager resourceMan;
 
@@ -21,7 +21,7 @@ namespace Tormera.Viper.Properties {
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Tormera.Viper.Properties.Resources", typeof(Resources).Assembly);
@@ -36,7 +36,7 @@ namespace Tormera.Viper.Properties {
         ///   resource lookups using this strongly typed resource class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
+        public static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -48,7 +48,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to This product makes use of the following libraries:.
         /// </summary>
-        internal static string acknowledges {
+        public static string acknowledges {
             get {
                 return ResourceManager.GetString("acknowledges", resourceCulture);
             }
@@ -57,7 +57,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Viper Essentials.
         /// </summary>
-        internal static string AlternateApplicationName {
+        public static string AlternateApplicationName {
             get {
                 return ResourceManager.GetString("AlternateApplicationName", resourceCulture);
             }
@@ -66,7 +66,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Viper.
         /// </summary>
-        internal static string ApplicationName {
+        public static string ApplicationName {
             get {
                 return ResourceManager.GetString("ApplicationName", resourceCulture);
             }
@@ -75,7 +75,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Create _Support Archive.
         /// </summary>
-        internal static string CreateSupportArchive {
+        public static string CreateSupportArchive {
             get {
                 return ResourceManager.GetString("CreateSupportArchive", resourceCulture);
             }
@@ -84,7 +84,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Collect the log files into an archive to send to support.
         /// </summary>
-        internal static string CreateSupportArchiveTooltip {
+        public static string CreateSupportArchiveTooltip {
             get {
                 return ResourceManager.GetString("CreateSupportArchiveTooltip", resourceCulture);
             }
@@ -93,7 +93,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Data Explorer.
         /// </summary>
-        internal static string DataExplorer {
+        public static string DataExplorer {
             get {
                 return ResourceManager.GetString("DataExplorer", resourceCulture);
             }
@@ -102,7 +102,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to {0} - Evaluation version, {1} remaining.
         /// </summary>
-        internal static string EvaluationVersionFormat {
+        public static string EvaluationVersionFormat {
             get {
                 return ResourceManager.GetString("EvaluationVersionFormat", resourceCulture);
             }
@@ -111,7 +111,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Settings Database Version.
         /// </summary>
-        internal static string SchemaMismatchCaption {
+        public static string SchemaMismatchCaption {
             get {
                 return ResourceManager.GetString("SchemaMismatchCaption", resourceCulture);
             }
@@ -120,7 +120,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized string similar to The settings database does not match this version of the application. Run the Migration Assistant to update it..
         /// </summary>
-        internal static string SchemaMismatchMessage {
+        public static string SchemaMismatchMessage {
             get {
                 return ResourceManager.GetString("SchemaMismatchMessage", resourceCulture);
             }
@@ -129,7 +129,7 @@ namespace Tormera.Viper.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap Viper_and_company_logo {
+        public static System.Drawing.Bitmap Viper_and_company_logo {
             get {
                 object obj = ResourceManager.GetObject("Viper_and_company_logo", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
