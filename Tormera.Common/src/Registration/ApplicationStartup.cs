@@ -194,7 +194,7 @@ namespace Tormera.Common.Registration
         {
             var registered = new HashSet<Type>(container.Model.For<T>().Instances.Select(i => i.ReturnedType).Where(t => t != null));
             var missing = assemblies.SelectMany(NHibernateHelper.GetLoadableTypes)
-                .Where(t => !t.IsNested && !registered.Contains(t) && IsConstructible(t, typeof(T)))
+                .Where(t => IsConstructible(t, typeof(T)) && !t.IsNested && !registered.Contains(t))
                 .ToList();
             if (missing.Count == 0)
             {
