@@ -1,10 +1,12 @@
+/*
+ * Something that reports its progress as it works.
+ */
 using System;
 
 namespace Tormera.Common
 {
-    /// <summary>Something that reports how far its work has got.</summary>
-    public interface IProgressProvider
-    {
-        event EventHandler<ProgressEventArgs> OnProgressUpdate;
-    }
+	public interface IProgressProvider
+	{
+		event EventHandler<ProgressEventArgs> OnProgressUpdate;
+	}
 }

@@ -41,9 +41,9 @@ namespace Tormera.Common.Gui.View
             {
                 if (DataContext is WpfSplashScreenViewModel viewModel)
                 {
-                    viewModel.Message = e.Message;
-                    viewModel.TotalSteps = e.TotalSteps;
-                    viewModel.CurrentStep = e.CurrentStep;
+                    viewModel.Message = e.ProcessName;
+                    viewModel.TotalSteps = e.StepsInProcess;
+                    viewModel.CurrentStep = e.StepsCompleted;
                 }
             });
         }
