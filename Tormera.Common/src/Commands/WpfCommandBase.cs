@@ -28,6 +28,9 @@ namespace Tormera.Common.Commands
 
         public bool RunsAsynchronously { get; protected set; }
 
+        /// <summary>Whether the command may run without a parameter (a null one); commands taking an object always may.</summary>
+        protected bool AllowNullParameter { get; set; }
+
         public bool CanExecute(T parameter)
         {
             return CanExecuteInternal(parameter);
@@ -68,6 +71,11 @@ namespace Tormera.Common.Commands
 
         bool ICommand.CanExecute(object parameter)
         {
+            if (parameter == null && !AllowNullParameter && typeof(T) != typeof(object) && !typeof(T).IsValueType)
+            {
+                return false;
+            }
+
             return CanExecute(ConvertParameter(parameter));
         }
 

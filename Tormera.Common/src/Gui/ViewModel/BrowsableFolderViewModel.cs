@@ -1,16 +1,13 @@
 /*
- * A folder the user may type or browse to. The folder is kept relative to a standard folder
- * (RelativePath) and shown in full (FullPath); the Browse command opens the folder dialog. While
+ * A folder the user may type or browse to (browsing is the WPF BrowseForFolder command). The
+ * folder is kept relative to a standard folder (RelativePath) and shown in full (FullPath). While
  * AllowModification is false (e.g. during an operation on the folder) it cannot be changed, and
  * with FolderMustExist only an existing folder is taken.
  */
 using System;
 using System.IO;
-using System.Windows.Forms;
-using System.Windows.Input;
-using Tormera.Common.Commands;
 
-namespace Tormera.Common.WPF.ViewModel
+namespace Tormera.Common.Gui.ViewModel
 {
     public class BrowsableFolderViewModel : NotifyPropertyChangedBase
     {
@@ -20,6 +17,7 @@ namespace Tormera.Common.WPF.ViewModel
         private bool _folderMustExist;
         private bool _allowModification = true;
         private bool _showNewFolderButton;
+        private bool? _lastBrowseSuccessful;
         private Action<string> _relativePathChanged;
 
         public BrowsableFolderViewModel()
@@ -30,7 +28,6 @@ namespace Tormera.Common.WPF.ViewModel
         public BrowsableFolderViewModel(IFileUtility fileUtility)
         {
             _fileUtility = fileUtility;
-            BrowseCommand = new RelayCommand(_ => Browse(), _ => AllowModification);
         }
 
         public StandardFolder RelativePathBaseFolder
@@ -91,23 +88,23 @@ namespace Tormera.Common.WPF.ViewModel
             set => SetField(ref _showNewFolderButton, value);
         }
 
-        public ICommand BrowseCommand { get; }
+        /// <summary>What the folder dialog asks the user.</summary>
+        public string BrowseDescription { get; set; }
+
+        /// <summary>Where the folder dialog starts its tree.</summary>
+        public Environment.SpecialFolder RootFolder { get; set; } = Environment.SpecialFolder.Desktop;
+
+        /// <summary>Whether the last browse ended with a folder chosen (null before any browse).</summary>
+        public bool? LastBrowseSuccessful
+        {
+            get => _lastBrowseSuccessful;
+            set => SetField(ref _lastBrowseSuccessful, value);
+        }
 
         /// <summary>Calls the action with the new relative path whenever it changes.</summary>
         public void OnRelativePathChange(Action<string> action)
         {
             _relativePathChanged += action;
-        }
-
-        private void Browse()
-        {
-            using (var dialog = new FolderBrowserDialog { SelectedPath = FullPath, ShowNewFolderButton = ShowNewFolderButton })
-            {
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                    FullPath = dialog.SelectedPath;
-                }
-            }
         }
     }
 }
