@@ -3,15 +3,11 @@ using Tormera.Common.Gui.ViewModel;
 namespace Tormera.Common.Gui
 {
     /// <summary>The front end the add-ins plug into: its tools, menus and navigation.</summary>
-    public interface IGuiAddInSubject
+    public interface IGuiAddInSubject : INavigable
     {
         FrontEndViewModel FrontEndViewModel { get; }
 
-        string CurrentLocation { get; }
-
         void RegisterAddIn(IGuiAddInObserver addIn);
-
-        void NavigateTo(string location);
 
         void AddTool(ToolDetails tool);
 

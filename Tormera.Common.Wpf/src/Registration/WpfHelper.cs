@@ -115,6 +115,7 @@ namespace Tormera.Common.Registration
             registry.For<DualProgressWithCancelViewModel>().Add(c => c.GetInstance<FrontEndViewModel>().ProgressAndStatus).Named("MainProgress");
             registry.For<GuiAddInSubjectWpfShim>().Singleton().Use<GuiAddInSubjectWpfShim>();
             registry.For<IGuiAddInSubject>().Use(c => c.GetInstance<GuiAddInSubjectWpfShim>());
+            registry.For<INavigable>().Use(c => c.GetInstance<GuiAddInSubjectWpfShim>());
             registry.For<IDialogService>().Singleton().Use<DialogService>();
             registry.For<WpfTemplateManager>().Singleton().Use(() => new WpfTemplateManager());
             registry.For<IShowCustomQueryCommand>().Use(CommonCommands.ShowCustomQuery);
