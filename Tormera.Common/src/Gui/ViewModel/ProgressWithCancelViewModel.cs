@@ -1,40 +1,26 @@
 using System.Threading;
 using System.Windows.Input;
-using Tormera.Common.Commands;
 
 namespace Tormera.Common.Gui.ViewModel
 {
     /// <summary>One progress bar and the cancellation of the operation it shows.</summary>
     public class ProgressWithCancelViewModel : ProgressViewModel
     {
-        private CancellationTokenSource _cancellationTokenSource;
+        private readonly OperationCancellation _cancellation;
 
         public ProgressWithCancelViewModel()
         {
-            CancelCommand = new RelayCommand(
-                _ => CancellationTokenSource?.Cancel(),
-                _ => CancellationTokenSource != null && !CancellationTokenSource.IsCancellationRequested);
+            _cancellation = new OperationCancellation(null, () => OnPropertyChanged(nameof(CancellationTokenSource)));
         }
 
-        public CancellationTokenSource CancellationTokenSource
-        {
-            get => _cancellationTokenSource;
-            private set => SetField(ref _cancellationTokenSource, value);
-        }
+        public CancellationTokenSource CancellationTokenSource => _cancellation.Source;
 
-        public ICommand CancelCommand { get; }
+        public ICommand CancelCommand => _cancellation.CancelCommand;
 
         /// <summary>The source an operation starting now should watch: the current one, or a new one when there is none or it was cancelled.</summary>
         public CancellationTokenSource GetCancellationTokenSource()
         {
-            var current = _cancellationTokenSource;
-            if (current == null || current.IsCancellationRequested)
-            {
-                current = new CancellationTokenSource();
-                CancellationTokenSource = current;
-            }
-
-            return current;
+            return _cancellation.GetOrRenew();
         }
     }
 }
