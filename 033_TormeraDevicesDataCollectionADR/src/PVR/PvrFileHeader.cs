@@ -5,6 +5,7 @@ using DorriVia.Binary;
 using Tormera.Devices.DataCollection.ADR.CommonHeader;
 using Tormera.Devices.DataCollection.ADR.GenericHeaders;
 using Tormera.Devices.DataCollection.ADR.Common;
+using Tormera.Common;
 using Text = PvrFileHeaderText;
 using System;
 using System.ComponentModel;
