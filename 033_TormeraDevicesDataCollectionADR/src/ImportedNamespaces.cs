@@ -1,0 +1,7 @@
+// Namespaces that files of this project import but take no type from. Declaring them lets those
+// using directives stand; they hold nothing.
+namespace Tormera.Devices.DataCollection.ADR.Data { }
+
+namespace Tormera.Devices.DataCollection.ADR.Model { }
+
+namespace Tormera.Devices.DataCollection.ADR.PVR.Utilities { }
