@@ -1,0 +1,48 @@
+/*
+ * The first run of the program: the channel store the start-up registers adds the default
+ * channels to the settings database, once.
+ */
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DorriVia;
+using Tormera.Common;
+using Tormera.Common.Data;
+using Tormera.Common.Services;
+using Tormera.Communications;
+using Tormera.Communications.Sabre;
+using Tormera.Tests.Core;
+using Xunit;
+
+namespace Tormera.Tests.Communications
+{
+    [Collection(CommonStartupCollection.Name)]
+    public class FirstRunChannelTests
+    {
+        private readonly CommonStartupFixture _fixture;
+
+        public FirstRunChannelTests(CommonStartupFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public void FirstRunAddsTheDefaultChannelsToTheSettingsDatabase()
+        {
+            var store = ObjectFactory.GetInstance<ICommChannelData>();
+
+            // Read back through a session of its own, as the next start of the program would.
+            var assemblies = ObjectFactory.GetNamedInstance<List<Assembly>>("Application");
+            var sessionFactory = NHibernateHelper.GetFluentlyConfiguredSessionFactory(assemblies, false, Path.Combine(_fixture.SettingsFolder, "Settings.db"), null);
+            var stored = new DataPersistence(sessionFactory).Query<IChannel>(q => q).ToList();
+
+            Assert.Contains(stored, c => c is NullChannel && c.Name == "[Null]");
+            Assert.Contains(stored, c => c is PermanentNetworkConnection && c.Name == "Permanent IP");
+            Assert.Contains(stored, c => c.GetType() == typeof(TcpChannel) && c.Name == "IP Stream");
+            Assert.Contains(stored, c => c is UsbChannel && c.Name == "USB");
+            Assert.All(stored, c => Assert.True(store.ContainsKey(c.Name)));
+            Assert.False(ObjectFactory.GetInstance<IPropertyService>().GetValue<bool>(CommunicationsPropertyKeys.BootstrapCommunicationChannelsKey));
+        }
+    }
+}
