@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -36,6 +39,26 @@ namespace Tormera.Devices.DataCollection.Reporting
         {
             label.Text = text;
             return label;
+        }
+
+        /// <summary>The names of the fifteen bin labels of a row, from a pattern such as "DailyTotalColumn{0:00}".</summary>
+        public static string[] Names(string pattern) =>
+            Enumerable.Range(1, 15).Select(column => string.Format(CultureInfo.InvariantCulture, pattern, column)).ToArray();
+
+        /// <summary>
+        /// Adds a row of bin labels to a band (or panel), one a bin column from 1 to 15, each bound to the
+        /// expression for its column (the expression names the column with {0:00}).
+        /// </summary>
+        public static void BinRow(XRControl band, float top, string styleName, string expression, SummaryRunning running, string format,
+            IReadOnlyList<string> names, params XRLabel[] labels)
+        {
+            for (int column = 1; column <= labels.Length; column++)
+            {
+                labels[column - 1]
+                    .Place(names[column - 1], ColumnLeft(column), top, ColumnWidth, styleName)
+                    .Bind(string.Format(CultureInfo.InvariantCulture, expression, column), running, format);
+            }
+            band.Controls.AddRange(labels);
         }
 
         /// <summary>Binds the label's text to an expression; a summary makes sumSum add up its group or report.</summary>

@@ -60,66 +60,14 @@ namespace Tormera.Devices.DataCollection.Reporting
             ((System.ComponentModel.ISupportInitialize)this).BeginInit();
 
             // Parameters: the bin headings, the column and channel counts and the footer text.
-            Column01Label.Name = "Column01Label";
-            Column01Label.Description = "Label of column 1";
-            Column01Label.ValueInfo = "Column 1";
-            Column01Label.Visible = false;
-            Column02Label.Name = "Column02Label";
-            Column02Label.Description = "Label of column 2";
-            Column02Label.ValueInfo = "Column 2";
-            Column02Label.Visible = false;
-            Column03Label.Name = "Column03Label";
-            Column03Label.Description = "Label of column 3";
-            Column03Label.ValueInfo = "Column 3";
-            Column03Label.Visible = false;
-            Column04Label.Name = "Column04Label";
-            Column04Label.Description = "Label of column 4";
-            Column04Label.ValueInfo = "Column 4";
-            Column04Label.Visible = false;
-            Column05Label.Name = "Column05Label";
-            Column05Label.Description = "Label of column 5";
-            Column05Label.ValueInfo = "Column 5";
-            Column05Label.Visible = false;
-            Column06Label.Name = "Column06Label";
-            Column06Label.Description = "Label of column 6";
-            Column06Label.ValueInfo = "Column 6";
-            Column06Label.Visible = false;
-            Column07Label.Name = "Column07Label";
-            Column07Label.Description = "Label of column 7";
-            Column07Label.ValueInfo = "Column 7";
-            Column07Label.Visible = false;
-            Column08Label.Name = "Column08Label";
-            Column08Label.Description = "Label of column 8";
-            Column08Label.ValueInfo = "Column 8";
-            Column08Label.Visible = false;
-            Column09Label.Name = "Column09Label";
-            Column09Label.Description = "Label of column 9";
-            Column09Label.ValueInfo = "Column 9";
-            Column09Label.Visible = false;
-            Column10Label.Name = "Column10Label";
-            Column10Label.Description = "Label of column 10";
-            Column10Label.ValueInfo = "Column 10";
-            Column10Label.Visible = false;
-            Column11Label.Name = "Column11Label";
-            Column11Label.Description = "Label of column 11";
-            Column11Label.ValueInfo = "Column 11";
-            Column11Label.Visible = false;
-            Column12Label.Name = "Column12Label";
-            Column12Label.Description = "Label of column 12";
-            Column12Label.ValueInfo = "Column 12";
-            Column12Label.Visible = false;
-            Column13Label.Name = "Column13Label";
-            Column13Label.Description = "Label of column 13";
-            Column13Label.ValueInfo = "Column 13";
-            Column13Label.Visible = false;
-            Column14Label.Name = "Column14Label";
-            Column14Label.Description = "Label of column 14";
-            Column14Label.ValueInfo = "Column 14";
-            Column14Label.Visible = false;
-            Column15Label.Name = "Column15Label";
-            Column15Label.Description = "Label of column 15";
-            Column15Label.ValueInfo = "Column 15";
-            Column15Label.Visible = false;
+            var columnLabels = new[] { Column01Label, Column02Label, Column03Label, Column04Label, Column05Label, Column06Label, Column07Label, Column08Label, Column09Label, Column10Label, Column11Label, Column12Label, Column13Label, Column14Label, Column15Label };
+            for (int column = 1; column <= columnLabels.Length; column++)
+            {
+                columnLabels[column - 1].Name = string.Format(CultureInfo.InvariantCulture, "Column{0:00}Label", column);
+                columnLabels[column - 1].Description = string.Format(CultureInfo.InvariantCulture, "Label of column {0}", column);
+                columnLabels[column - 1].ValueInfo = string.Format(CultureInfo.InvariantCulture, "Column {0}", column);
+                columnLabels[column - 1].Visible = false;
+            }
             ActiveColumnCount.Name = "ActiveColumnCount";
             ActiveColumnCount.Description = "Number of columns with data";
             ActiveColumnCount.Type = typeof(short);
@@ -151,208 +99,100 @@ namespace Tormera.Devices.DataCollection.Reporting
             (xrLabelStartDate = new XRLabel()).Place("xrLabelStartDate", 0, 0F, 400F, "xrControlStyleHeadingLeft").Bind("[StartDay]");
             xrLabelStartDate.TextFormatString = "{0:dddd, MMMM dd, yyyy}";
             (xrLabel1 = new XRLabel()).Place("xrLabel1", 0, 22F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Time");
-            (ClassHeadingColumn01 = new XRLabel()).Place("ClassHeadingColumn01", HeadwayGapReportLayout.ColumnLeft(1), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column01Label");
-            (ClassHeadingColumn02 = new XRLabel()).Place("ClassHeadingColumn02", HeadwayGapReportLayout.ColumnLeft(2), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column02Label");
-            (ClassHeadingColumn03 = new XRLabel()).Place("ClassHeadingColumn03", HeadwayGapReportLayout.ColumnLeft(3), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column03Label");
-            (ClassHeadingColumn04 = new XRLabel()).Place("ClassHeadingColumn04", HeadwayGapReportLayout.ColumnLeft(4), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column04Label");
-            (ClassHeadingColumn05 = new XRLabel()).Place("ClassHeadingColumn05", HeadwayGapReportLayout.ColumnLeft(5), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column05Label");
-            (ClassHeadingColumn06 = new XRLabel()).Place("ClassHeadingColumn06", HeadwayGapReportLayout.ColumnLeft(6), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column06Label");
-            (ClassHeadingColumn07 = new XRLabel()).Place("ClassHeadingColumn07", HeadwayGapReportLayout.ColumnLeft(7), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column07Label");
-            (ClassHeadingColumn08 = new XRLabel()).Place("ClassHeadingColumn08", HeadwayGapReportLayout.ColumnLeft(8), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column08Label");
-            (ClassHeadingColumn09 = new XRLabel()).Place("ClassHeadingColumn09", HeadwayGapReportLayout.ColumnLeft(9), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column09Label");
-            (ClassHeadingColumn10 = new XRLabel()).Place("ClassHeadingColumn10", HeadwayGapReportLayout.ColumnLeft(10), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column10Label");
-            (ClassHeadingColumn11 = new XRLabel()).Place("ClassHeadingColumn11", HeadwayGapReportLayout.ColumnLeft(11), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column11Label");
-            (ClassHeadingColumn12 = new XRLabel()).Place("ClassHeadingColumn12", HeadwayGapReportLayout.ColumnLeft(12), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column12Label");
-            (ClassHeadingColumn13 = new XRLabel()).Place("ClassHeadingColumn13", HeadwayGapReportLayout.ColumnLeft(13), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column13Label");
-            (ClassHeadingColumn14 = new XRLabel()).Place("ClassHeadingColumn14", HeadwayGapReportLayout.ColumnLeft(14), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column14Label");
-            (ClassHeadingColumn15 = new XRLabel()).Place("ClassHeadingColumn15", HeadwayGapReportLayout.ColumnLeft(15), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column15Label");
+            HeadwayGapReportLayout.BinRow(GroupHeader1, 22F, "xrControlStyleHeading", "?Column{0:00}Label", SummaryRunning.None, null, HeadwayGapReportLayout.Names("ClassHeadingColumn{0:00}"),
+                ClassHeadingColumn01 = new XRLabel(), ClassHeadingColumn02 = new XRLabel(), ClassHeadingColumn03 = new XRLabel(),
+                ClassHeadingColumn04 = new XRLabel(), ClassHeadingColumn05 = new XRLabel(), ClassHeadingColumn06 = new XRLabel(),
+                ClassHeadingColumn07 = new XRLabel(), ClassHeadingColumn08 = new XRLabel(), ClassHeadingColumn09 = new XRLabel(),
+                ClassHeadingColumn10 = new XRLabel(), ClassHeadingColumn11 = new XRLabel(), ClassHeadingColumn12 = new XRLabel(),
+                ClassHeadingColumn13 = new XRLabel(), ClassHeadingColumn14 = new XRLabel(), ClassHeadingColumn15 = new XRLabel());
             (xrLabel41 = new XRLabel()).Place("xrLabel41", HeadwayGapReportLayout.TotalLeft, 22F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleHeading").WithText("Total");
             (xrLabel2 = new XRLabel()).Place("xrLabel2", 0, 0F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleNormalLeft").Bind("[IntervalLabel]");
-            (xrLabel3 = new XRLabel()).Place("xrLabel3", HeadwayGapReportLayout.ColumnLeft(1), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column01]");
-            (xrLabel4 = new XRLabel()).Place("xrLabel4", HeadwayGapReportLayout.ColumnLeft(2), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column02]");
-            (xrLabel5 = new XRLabel()).Place("xrLabel5", HeadwayGapReportLayout.ColumnLeft(3), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column03]");
-            (xrLabel6 = new XRLabel()).Place("xrLabel6", HeadwayGapReportLayout.ColumnLeft(4), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column04]");
-            (xrLabel7 = new XRLabel()).Place("xrLabel7", HeadwayGapReportLayout.ColumnLeft(5), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column05]");
-            (xrLabel61 = new XRLabel()).Place("xrLabel61", HeadwayGapReportLayout.ColumnLeft(6), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column06]");
-            (xrLabel62 = new XRLabel()).Place("xrLabel62", HeadwayGapReportLayout.ColumnLeft(7), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column07]");
-            (xrLabel63 = new XRLabel()).Place("xrLabel63", HeadwayGapReportLayout.ColumnLeft(8), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column08]");
-            (xrLabel64 = new XRLabel()).Place("xrLabel64", HeadwayGapReportLayout.ColumnLeft(9), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column09]");
-            (xrLabel65 = new XRLabel()).Place("xrLabel65", HeadwayGapReportLayout.ColumnLeft(10), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column10]");
-            (xrLabel66 = new XRLabel()).Place("xrLabel66", HeadwayGapReportLayout.ColumnLeft(11), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column11]");
-            (xrLabel67 = new XRLabel()).Place("xrLabel67", HeadwayGapReportLayout.ColumnLeft(12), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column12]");
-            (xrLabel68 = new XRLabel()).Place("xrLabel68", HeadwayGapReportLayout.ColumnLeft(13), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column13]");
-            (xrLabel69 = new XRLabel()).Place("xrLabel69", HeadwayGapReportLayout.ColumnLeft(14), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column14]");
-            (xrLabel70 = new XRLabel()).Place("xrLabel70", HeadwayGapReportLayout.ColumnLeft(15), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("[Column15]");
+            HeadwayGapReportLayout.BinRow(Detail1, 0F, "xrControlStyleNormal", "[Column{0:00}]", SummaryRunning.None, null, new[] { "xrLabel3", "xrLabel4", "xrLabel5", "xrLabel6", "xrLabel7", "xrLabel61", "xrLabel62", "xrLabel63", "xrLabel64", "xrLabel65", "xrLabel66", "xrLabel67", "xrLabel68", "xrLabel69", "xrLabel70" },
+                xrLabel3 = new XRLabel(), xrLabel4 = new XRLabel(), xrLabel5 = new XRLabel(),
+                xrLabel6 = new XRLabel(), xrLabel7 = new XRLabel(), xrLabel61 = new XRLabel(),
+                xrLabel62 = new XRLabel(), xrLabel63 = new XRLabel(), xrLabel64 = new XRLabel(),
+                xrLabel65 = new XRLabel(), xrLabel66 = new XRLabel(), xrLabel67 = new XRLabel(),
+                xrLabel68 = new XRLabel(), xrLabel69 = new XRLabel(), xrLabel70 = new XRLabel());
             (xrLabel8 = new XRLabel()).Place("xrLabel8", 0, 0F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Day Total");
-            (DailyTotalColumn01 = new XRLabel()).Place("DailyTotalColumn01", HeadwayGapReportLayout.ColumnLeft(1), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column01])", SummaryRunning.Group);
-            (DailyTotalColumn02 = new XRLabel()).Place("DailyTotalColumn02", HeadwayGapReportLayout.ColumnLeft(2), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column02])", SummaryRunning.Group);
-            (DailyTotalColumn03 = new XRLabel()).Place("DailyTotalColumn03", HeadwayGapReportLayout.ColumnLeft(3), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column03])", SummaryRunning.Group);
-            (DailyTotalColumn04 = new XRLabel()).Place("DailyTotalColumn04", HeadwayGapReportLayout.ColumnLeft(4), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column04])", SummaryRunning.Group);
-            (DailyTotalColumn05 = new XRLabel()).Place("DailyTotalColumn05", HeadwayGapReportLayout.ColumnLeft(5), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column05])", SummaryRunning.Group);
-            (DailyTotalColumn06 = new XRLabel()).Place("DailyTotalColumn06", HeadwayGapReportLayout.ColumnLeft(6), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column06])", SummaryRunning.Group);
-            (DailyTotalColumn07 = new XRLabel()).Place("DailyTotalColumn07", HeadwayGapReportLayout.ColumnLeft(7), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column07])", SummaryRunning.Group);
-            (DailyTotalColumn08 = new XRLabel()).Place("DailyTotalColumn08", HeadwayGapReportLayout.ColumnLeft(8), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column08])", SummaryRunning.Group);
-            (DailyTotalColumn09 = new XRLabel()).Place("DailyTotalColumn09", HeadwayGapReportLayout.ColumnLeft(9), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column09])", SummaryRunning.Group);
-            (DailyTotalColumn10 = new XRLabel()).Place("DailyTotalColumn10", HeadwayGapReportLayout.ColumnLeft(10), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column10])", SummaryRunning.Group);
-            (DailyTotalColumn11 = new XRLabel()).Place("DailyTotalColumn11", HeadwayGapReportLayout.ColumnLeft(11), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column11])", SummaryRunning.Group);
-            (DailyTotalColumn12 = new XRLabel()).Place("DailyTotalColumn12", HeadwayGapReportLayout.ColumnLeft(12), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column12])", SummaryRunning.Group);
-            (DailyTotalColumn13 = new XRLabel()).Place("DailyTotalColumn13", HeadwayGapReportLayout.ColumnLeft(13), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column13])", SummaryRunning.Group);
-            (DailyTotalColumn14 = new XRLabel()).Place("DailyTotalColumn14", HeadwayGapReportLayout.ColumnLeft(14), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column14])", SummaryRunning.Group);
-            (DailyTotalColumn15 = new XRLabel()).Place("DailyTotalColumn15", HeadwayGapReportLayout.ColumnLeft(15), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column15])", SummaryRunning.Group);
+            HeadwayGapReportLayout.BinRow(GroupFooter1, 0F, "xrControlStyleHeading", "sumSum([Column{0:00}])", SummaryRunning.Group, null, HeadwayGapReportLayout.Names("DailyTotalColumn{0:00}"),
+                DailyTotalColumn01 = new XRLabel(), DailyTotalColumn02 = new XRLabel(), DailyTotalColumn03 = new XRLabel(),
+                DailyTotalColumn04 = new XRLabel(), DailyTotalColumn05 = new XRLabel(), DailyTotalColumn06 = new XRLabel(),
+                DailyTotalColumn07 = new XRLabel(), DailyTotalColumn08 = new XRLabel(), DailyTotalColumn09 = new XRLabel(),
+                DailyTotalColumn10 = new XRLabel(), DailyTotalColumn11 = new XRLabel(), DailyTotalColumn12 = new XRLabel(),
+                DailyTotalColumn13 = new XRLabel(), DailyTotalColumn14 = new XRLabel(), DailyTotalColumn15 = new XRLabel());
             (DailyTotal = new XRLabel()).Place("DailyTotal", HeadwayGapReportLayout.TotalLeft, 0F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleHeading").Bind("sumSum([ColumnTotal])", SummaryRunning.Group);
             (xrLabel16 = new XRLabel()).Place("xrLabel16", 0, 20F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Percent");
-            (xrLabel9 = new XRLabel()).Place("xrLabel9", HeadwayGapReportLayout.ColumnLeft(1), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column01]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (xrLabel11 = new XRLabel()).Place("xrLabel11", HeadwayGapReportLayout.ColumnLeft(2), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column02]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (xrLabel12 = new XRLabel()).Place("xrLabel12", HeadwayGapReportLayout.ColumnLeft(3), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column03]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (xrLabel13 = new XRLabel()).Place("xrLabel13", HeadwayGapReportLayout.ColumnLeft(4), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column04]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (xrLabel14 = new XRLabel()).Place("xrLabel14", HeadwayGapReportLayout.ColumnLeft(5), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column05]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn06 = new XRLabel()).Place("DailyPercentageColumn06", HeadwayGapReportLayout.ColumnLeft(6), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column06]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn07 = new XRLabel()).Place("DailyPercentageColumn07", HeadwayGapReportLayout.ColumnLeft(7), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column07]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn08 = new XRLabel()).Place("DailyPercentageColumn08", HeadwayGapReportLayout.ColumnLeft(8), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column08]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn09 = new XRLabel()).Place("DailyPercentageColumn09", HeadwayGapReportLayout.ColumnLeft(9), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column09]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn10 = new XRLabel()).Place("DailyPercentageColumn10", HeadwayGapReportLayout.ColumnLeft(10), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column10]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn11 = new XRLabel()).Place("DailyPercentageColumn11", HeadwayGapReportLayout.ColumnLeft(11), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column11]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn12 = new XRLabel()).Place("DailyPercentageColumn12", HeadwayGapReportLayout.ColumnLeft(12), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column12]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn13 = new XRLabel()).Place("DailyPercentageColumn13", HeadwayGapReportLayout.ColumnLeft(13), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column13]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn14 = new XRLabel()).Place("DailyPercentageColumn14", HeadwayGapReportLayout.ColumnLeft(14), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column14]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (DailyPercentageColumn15 = new XRLabel()).Place("DailyPercentageColumn15", HeadwayGapReportLayout.ColumnLeft(15), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column15]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
+            HeadwayGapReportLayout.BinRow(GroupFooter1, 20F, "xrControlStyleNormal", "sumSum([Column{0:00}]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat, new[] { "xrLabel9", "xrLabel11", "xrLabel12", "xrLabel13", "xrLabel14", "DailyPercentageColumn06", "DailyPercentageColumn07", "DailyPercentageColumn08", "DailyPercentageColumn09", "DailyPercentageColumn10", "DailyPercentageColumn11", "DailyPercentageColumn12", "DailyPercentageColumn13", "DailyPercentageColumn14", "DailyPercentageColumn15" },
+                xrLabel9 = new XRLabel(), xrLabel11 = new XRLabel(), xrLabel12 = new XRLabel(),
+                xrLabel13 = new XRLabel(), xrLabel14 = new XRLabel(), DailyPercentageColumn06 = new XRLabel(),
+                DailyPercentageColumn07 = new XRLabel(), DailyPercentageColumn08 = new XRLabel(), DailyPercentageColumn09 = new XRLabel(),
+                DailyPercentageColumn10 = new XRLabel(), DailyPercentageColumn11 = new XRLabel(), DailyPercentageColumn12 = new XRLabel(),
+                DailyPercentageColumn13 = new XRLabel(), DailyPercentageColumn14 = new XRLabel(), DailyPercentageColumn15 = new XRLabel());
             (xrLabel95 = new XRLabel()).Place("xrLabel95", 0, 0F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Lane Total");
-            (LaneTotalColumn01 = new XRLabel()).Place("LaneTotalColumn01", HeadwayGapReportLayout.ColumnLeft(1), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column01])", SummaryRunning.Group);
-            (LaneTotalColumn02 = new XRLabel()).Place("LaneTotalColumn02", HeadwayGapReportLayout.ColumnLeft(2), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column02])", SummaryRunning.Group);
-            (LaneTotalColumn03 = new XRLabel()).Place("LaneTotalColumn03", HeadwayGapReportLayout.ColumnLeft(3), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column03])", SummaryRunning.Group);
-            (LaneTotalColumn04 = new XRLabel()).Place("LaneTotalColumn04", HeadwayGapReportLayout.ColumnLeft(4), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column04])", SummaryRunning.Group);
-            (LaneTotalColumn05 = new XRLabel()).Place("LaneTotalColumn05", HeadwayGapReportLayout.ColumnLeft(5), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column05])", SummaryRunning.Group);
-            (LaneTotalColumn06 = new XRLabel()).Place("LaneTotalColumn06", HeadwayGapReportLayout.ColumnLeft(6), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column06])", SummaryRunning.Group);
-            (LaneTotalColumn07 = new XRLabel()).Place("LaneTotalColumn07", HeadwayGapReportLayout.ColumnLeft(7), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column07])", SummaryRunning.Group);
-            (LaneTotalColumn08 = new XRLabel()).Place("LaneTotalColumn08", HeadwayGapReportLayout.ColumnLeft(8), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column08])", SummaryRunning.Group);
-            (LaneTotalColumn09 = new XRLabel()).Place("LaneTotalColumn09", HeadwayGapReportLayout.ColumnLeft(9), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column09])", SummaryRunning.Group);
-            (LaneTotalColumn10 = new XRLabel()).Place("LaneTotalColumn10", HeadwayGapReportLayout.ColumnLeft(10), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column10])", SummaryRunning.Group);
-            (LaneTotalColumn11 = new XRLabel()).Place("LaneTotalColumn11", HeadwayGapReportLayout.ColumnLeft(11), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column11])", SummaryRunning.Group);
-            (LaneTotalColumn12 = new XRLabel()).Place("LaneTotalColumn12", HeadwayGapReportLayout.ColumnLeft(12), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column12])", SummaryRunning.Group);
-            (LaneTotalColumn13 = new XRLabel()).Place("LaneTotalColumn13", HeadwayGapReportLayout.ColumnLeft(13), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column13])", SummaryRunning.Group);
-            (LaneTotalColumn14 = new XRLabel()).Place("LaneTotalColumn14", HeadwayGapReportLayout.ColumnLeft(14), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column14])", SummaryRunning.Group);
-            (LaneTotalColumn15 = new XRLabel()).Place("LaneTotalColumn15", HeadwayGapReportLayout.ColumnLeft(15), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column15])", SummaryRunning.Group);
+            HeadwayGapReportLayout.BinRow(GroupFooter2, 0F, "xrControlStyleHeading", "sumSum([Column{0:00}])", SummaryRunning.Group, null, HeadwayGapReportLayout.Names("LaneTotalColumn{0:00}"),
+                LaneTotalColumn01 = new XRLabel(), LaneTotalColumn02 = new XRLabel(), LaneTotalColumn03 = new XRLabel(),
+                LaneTotalColumn04 = new XRLabel(), LaneTotalColumn05 = new XRLabel(), LaneTotalColumn06 = new XRLabel(),
+                LaneTotalColumn07 = new XRLabel(), LaneTotalColumn08 = new XRLabel(), LaneTotalColumn09 = new XRLabel(),
+                LaneTotalColumn10 = new XRLabel(), LaneTotalColumn11 = new XRLabel(), LaneTotalColumn12 = new XRLabel(),
+                LaneTotalColumn13 = new XRLabel(), LaneTotalColumn14 = new XRLabel(), LaneTotalColumn15 = new XRLabel());
             (xrLabel81 = new XRLabel()).Place("xrLabel81", HeadwayGapReportLayout.TotalLeft, 0F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleHeading").Bind("sumSum([ColumnTotal])", SummaryRunning.Group);
             (xrLabel10 = new XRLabel()).Place("xrLabel10", 0, 20F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Percent");
-            (LanePercentageColumn01 = new XRLabel()).Place("LanePercentageColumn01", HeadwayGapReportLayout.ColumnLeft(1), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column01]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn02 = new XRLabel()).Place("LanePercentageColumn02", HeadwayGapReportLayout.ColumnLeft(2), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column02]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn03 = new XRLabel()).Place("LanePercentageColumn03", HeadwayGapReportLayout.ColumnLeft(3), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column03]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn04 = new XRLabel()).Place("LanePercentageColumn04", HeadwayGapReportLayout.ColumnLeft(4), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column04]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn05 = new XRLabel()).Place("LanePercentageColumn05", HeadwayGapReportLayout.ColumnLeft(5), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column05]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn06 = new XRLabel()).Place("LanePercentageColumn06", HeadwayGapReportLayout.ColumnLeft(6), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column06]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn07 = new XRLabel()).Place("LanePercentageColumn07", HeadwayGapReportLayout.ColumnLeft(7), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column07]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn08 = new XRLabel()).Place("LanePercentageColumn08", HeadwayGapReportLayout.ColumnLeft(8), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column08]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn09 = new XRLabel()).Place("LanePercentageColumn09", HeadwayGapReportLayout.ColumnLeft(9), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column09]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn10 = new XRLabel()).Place("LanePercentageColumn10", HeadwayGapReportLayout.ColumnLeft(10), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column10]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn11 = new XRLabel()).Place("LanePercentageColumn11", HeadwayGapReportLayout.ColumnLeft(11), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column11]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn12 = new XRLabel()).Place("LanePercentageColumn12", HeadwayGapReportLayout.ColumnLeft(12), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column12]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn13 = new XRLabel()).Place("LanePercentageColumn13", HeadwayGapReportLayout.ColumnLeft(13), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column13]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn14 = new XRLabel()).Place("LanePercentageColumn14", HeadwayGapReportLayout.ColumnLeft(14), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column14]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (LanePercentageColumn15 = new XRLabel()).Place("LanePercentageColumn15", HeadwayGapReportLayout.ColumnLeft(15), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column15]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
+            HeadwayGapReportLayout.BinRow(GroupFooter2, 20F, "xrControlStyleNormal", "sumSum([Column{0:00}]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat, HeadwayGapReportLayout.Names("LanePercentageColumn{0:00}"),
+                LanePercentageColumn01 = new XRLabel(), LanePercentageColumn02 = new XRLabel(), LanePercentageColumn03 = new XRLabel(),
+                LanePercentageColumn04 = new XRLabel(), LanePercentageColumn05 = new XRLabel(), LanePercentageColumn06 = new XRLabel(),
+                LanePercentageColumn07 = new XRLabel(), LanePercentageColumn08 = new XRLabel(), LanePercentageColumn09 = new XRLabel(),
+                LanePercentageColumn10 = new XRLabel(), LanePercentageColumn11 = new XRLabel(), LanePercentageColumn12 = new XRLabel(),
+                LanePercentageColumn13 = new XRLabel(), LanePercentageColumn14 = new XRLabel(), LanePercentageColumn15 = new XRLabel());
             (xrLabelAllLanes = new XRLabel()).Place("xrLabelAllLanes", 0, 0F, 150F, "xrControlStyleHeadingLeft").WithText("All Lanes");
             (xrLabelAllLanesStartDate = new XRLabel()).Place("xrLabelAllLanesStartDate", 150F, 0F, 400F, "xrControlStyleHeadingLeft").Bind("[StartDay]");
             xrLabelAllLanesStartDate.TextFormatString = "{0:dddd, MMMM dd, yyyy}";
             (xrLabel20 = new XRLabel()).Place("xrLabel20", 0, 22F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Time");
-            (SummaryClassHeadingColumn01 = new XRLabel()).Place("SummaryClassHeadingColumn01", HeadwayGapReportLayout.ColumnLeft(1), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column01Label");
-            (SummaryClassHeadingColumn02 = new XRLabel()).Place("SummaryClassHeadingColumn02", HeadwayGapReportLayout.ColumnLeft(2), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column02Label");
-            (SummaryClassHeadingColumn03 = new XRLabel()).Place("SummaryClassHeadingColumn03", HeadwayGapReportLayout.ColumnLeft(3), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column03Label");
-            (SummaryClassHeadingColumn04 = new XRLabel()).Place("SummaryClassHeadingColumn04", HeadwayGapReportLayout.ColumnLeft(4), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column04Label");
-            (SummaryClassHeadingColumn05 = new XRLabel()).Place("SummaryClassHeadingColumn05", HeadwayGapReportLayout.ColumnLeft(5), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column05Label");
-            (SummaryClassHeadingColumn06 = new XRLabel()).Place("SummaryClassHeadingColumn06", HeadwayGapReportLayout.ColumnLeft(6), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column06Label");
-            (SummaryClassHeadingColumn07 = new XRLabel()).Place("SummaryClassHeadingColumn07", HeadwayGapReportLayout.ColumnLeft(7), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column07Label");
-            (SummaryClassHeadingColumn08 = new XRLabel()).Place("SummaryClassHeadingColumn08", HeadwayGapReportLayout.ColumnLeft(8), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column08Label");
-            (SummaryClassHeadingColumn09 = new XRLabel()).Place("SummaryClassHeadingColumn09", HeadwayGapReportLayout.ColumnLeft(9), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column09Label");
-            (SummaryClassHeadingColumn10 = new XRLabel()).Place("SummaryClassHeadingColumn10", HeadwayGapReportLayout.ColumnLeft(10), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column10Label");
-            (SummaryClassHeadingColumn11 = new XRLabel()).Place("SummaryClassHeadingColumn11", HeadwayGapReportLayout.ColumnLeft(11), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column11Label");
-            (SummaryClassHeadingColumn12 = new XRLabel()).Place("SummaryClassHeadingColumn12", HeadwayGapReportLayout.ColumnLeft(12), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column12Label");
-            (SummaryClassHeadingColumn13 = new XRLabel()).Place("SummaryClassHeadingColumn13", HeadwayGapReportLayout.ColumnLeft(13), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column13Label");
-            (SummaryClassHeadingColumn14 = new XRLabel()).Place("SummaryClassHeadingColumn14", HeadwayGapReportLayout.ColumnLeft(14), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column14Label");
-            (SummaryClassHeadingColumn15 = new XRLabel()).Place("SummaryClassHeadingColumn15", HeadwayGapReportLayout.ColumnLeft(15), 22F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("?Column15Label");
+            HeadwayGapReportLayout.BinRow(GroupAllLanesByDate, 22F, "xrControlStyleHeading", "?Column{0:00}Label", SummaryRunning.None, null, HeadwayGapReportLayout.Names("SummaryClassHeadingColumn{0:00}"),
+                SummaryClassHeadingColumn01 = new XRLabel(), SummaryClassHeadingColumn02 = new XRLabel(), SummaryClassHeadingColumn03 = new XRLabel(),
+                SummaryClassHeadingColumn04 = new XRLabel(), SummaryClassHeadingColumn05 = new XRLabel(), SummaryClassHeadingColumn06 = new XRLabel(),
+                SummaryClassHeadingColumn07 = new XRLabel(), SummaryClassHeadingColumn08 = new XRLabel(), SummaryClassHeadingColumn09 = new XRLabel(),
+                SummaryClassHeadingColumn10 = new XRLabel(), SummaryClassHeadingColumn11 = new XRLabel(), SummaryClassHeadingColumn12 = new XRLabel(),
+                SummaryClassHeadingColumn13 = new XRLabel(), SummaryClassHeadingColumn14 = new XRLabel(), SummaryClassHeadingColumn15 = new XRLabel());
             (xrLabel50 = new XRLabel()).Place("xrLabel50", HeadwayGapReportLayout.TotalLeft, 22F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleHeading").WithText("Total");
             (xrLabel96 = new XRLabel()).Place("xrLabel96", 0, 0F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleNormalLeft").Bind("[IntervalLabel]");
-            (xrLabel97 = new XRLabel()).Place("xrLabel97", HeadwayGapReportLayout.ColumnLeft(1), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column01])", SummaryRunning.Group);
-            (xrLabel98 = new XRLabel()).Place("xrLabel98", HeadwayGapReportLayout.ColumnLeft(2), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column02])", SummaryRunning.Group);
-            (xrLabel99 = new XRLabel()).Place("xrLabel99", HeadwayGapReportLayout.ColumnLeft(3), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column03])", SummaryRunning.Group);
-            (xrLabel100 = new XRLabel()).Place("xrLabel100", HeadwayGapReportLayout.ColumnLeft(4), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column04])", SummaryRunning.Group);
-            (xrLabel101 = new XRLabel()).Place("xrLabel101", HeadwayGapReportLayout.ColumnLeft(5), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column05])", SummaryRunning.Group);
-            (xrLabel102 = new XRLabel()).Place("xrLabel102", HeadwayGapReportLayout.ColumnLeft(6), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column06])", SummaryRunning.Group);
-            (xrLabel103 = new XRLabel()).Place("xrLabel103", HeadwayGapReportLayout.ColumnLeft(7), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column07])", SummaryRunning.Group);
-            (xrLabel104 = new XRLabel()).Place("xrLabel104", HeadwayGapReportLayout.ColumnLeft(8), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column08])", SummaryRunning.Group);
-            (xrLabel105 = new XRLabel()).Place("xrLabel105", HeadwayGapReportLayout.ColumnLeft(9), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column09])", SummaryRunning.Group);
-            (xrLabel106 = new XRLabel()).Place("xrLabel106", HeadwayGapReportLayout.ColumnLeft(10), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column10])", SummaryRunning.Group);
-            (xrLabel107 = new XRLabel()).Place("xrLabel107", HeadwayGapReportLayout.ColumnLeft(11), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column11])", SummaryRunning.Group);
-            (xrLabel108 = new XRLabel()).Place("xrLabel108", HeadwayGapReportLayout.ColumnLeft(12), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column12])", SummaryRunning.Group);
-            (xrLabel109 = new XRLabel()).Place("xrLabel109", HeadwayGapReportLayout.ColumnLeft(13), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column13])", SummaryRunning.Group);
-            (xrLabel110 = new XRLabel()).Place("xrLabel110", HeadwayGapReportLayout.ColumnLeft(14), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column14])", SummaryRunning.Group);
-            (xrLabel111 = new XRLabel()).Place("xrLabel111", HeadwayGapReportLayout.ColumnLeft(15), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column15])", SummaryRunning.Group);
+            HeadwayGapReportLayout.BinRow(GroupFooter3, 0F, "xrControlStyleNormal", "sumSum([Column{0:00}])", SummaryRunning.Group, null, new[] { "xrLabel97", "xrLabel98", "xrLabel99", "xrLabel100", "xrLabel101", "xrLabel102", "xrLabel103", "xrLabel104", "xrLabel105", "xrLabel106", "xrLabel107", "xrLabel108", "xrLabel109", "xrLabel110", "xrLabel111" },
+                xrLabel97 = new XRLabel(), xrLabel98 = new XRLabel(), xrLabel99 = new XRLabel(),
+                xrLabel100 = new XRLabel(), xrLabel101 = new XRLabel(), xrLabel102 = new XRLabel(),
+                xrLabel103 = new XRLabel(), xrLabel104 = new XRLabel(), xrLabel105 = new XRLabel(),
+                xrLabel106 = new XRLabel(), xrLabel107 = new XRLabel(), xrLabel108 = new XRLabel(),
+                xrLabel109 = new XRLabel(), xrLabel110 = new XRLabel(), xrLabel111 = new XRLabel());
             (xrLabel112 = new XRLabel()).Place("xrLabel112", HeadwayGapReportLayout.TotalLeft, 0F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleNormal").Bind("sumSum([ColumnTotal])", SummaryRunning.Group);
             (xrLabel128 = new XRLabel()).Place("xrLabel128", 0, 0F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Day Total");
-            (SummaryDailyTotalColumn01 = new XRLabel()).Place("SummaryDailyTotalColumn01", HeadwayGapReportLayout.ColumnLeft(1), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column01])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn02 = new XRLabel()).Place("SummaryDailyTotalColumn02", HeadwayGapReportLayout.ColumnLeft(2), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column02])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn03 = new XRLabel()).Place("SummaryDailyTotalColumn03", HeadwayGapReportLayout.ColumnLeft(3), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column03])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn04 = new XRLabel()).Place("SummaryDailyTotalColumn04", HeadwayGapReportLayout.ColumnLeft(4), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column04])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn05 = new XRLabel()).Place("SummaryDailyTotalColumn05", HeadwayGapReportLayout.ColumnLeft(5), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column05])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn06 = new XRLabel()).Place("SummaryDailyTotalColumn06", HeadwayGapReportLayout.ColumnLeft(6), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column06])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn07 = new XRLabel()).Place("SummaryDailyTotalColumn07", HeadwayGapReportLayout.ColumnLeft(7), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column07])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn08 = new XRLabel()).Place("SummaryDailyTotalColumn08", HeadwayGapReportLayout.ColumnLeft(8), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column08])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn09 = new XRLabel()).Place("SummaryDailyTotalColumn09", HeadwayGapReportLayout.ColumnLeft(9), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column09])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn10 = new XRLabel()).Place("SummaryDailyTotalColumn10", HeadwayGapReportLayout.ColumnLeft(10), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column10])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn11 = new XRLabel()).Place("SummaryDailyTotalColumn11", HeadwayGapReportLayout.ColumnLeft(11), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column11])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn12 = new XRLabel()).Place("SummaryDailyTotalColumn12", HeadwayGapReportLayout.ColumnLeft(12), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column12])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn13 = new XRLabel()).Place("SummaryDailyTotalColumn13", HeadwayGapReportLayout.ColumnLeft(13), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column13])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn14 = new XRLabel()).Place("SummaryDailyTotalColumn14", HeadwayGapReportLayout.ColumnLeft(14), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column14])", SummaryRunning.Group);
-            (SummaryDailyTotalColumn15 = new XRLabel()).Place("SummaryDailyTotalColumn15", HeadwayGapReportLayout.ColumnLeft(15), 0F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column15])", SummaryRunning.Group);
+            HeadwayGapReportLayout.BinRow(GroupFooter4, 0F, "xrControlStyleHeading", "sumSum([Column{0:00}])", SummaryRunning.Group, null, HeadwayGapReportLayout.Names("SummaryDailyTotalColumn{0:00}"),
+                SummaryDailyTotalColumn01 = new XRLabel(), SummaryDailyTotalColumn02 = new XRLabel(), SummaryDailyTotalColumn03 = new XRLabel(),
+                SummaryDailyTotalColumn04 = new XRLabel(), SummaryDailyTotalColumn05 = new XRLabel(), SummaryDailyTotalColumn06 = new XRLabel(),
+                SummaryDailyTotalColumn07 = new XRLabel(), SummaryDailyTotalColumn08 = new XRLabel(), SummaryDailyTotalColumn09 = new XRLabel(),
+                SummaryDailyTotalColumn10 = new XRLabel(), SummaryDailyTotalColumn11 = new XRLabel(), SummaryDailyTotalColumn12 = new XRLabel(),
+                SummaryDailyTotalColumn13 = new XRLabel(), SummaryDailyTotalColumn14 = new XRLabel(), SummaryDailyTotalColumn15 = new XRLabel());
             (xrLabel52 = new XRLabel()).Place("xrLabel52", HeadwayGapReportLayout.TotalLeft, 0F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleHeading").Bind("sumSum([ColumnTotal])", SummaryRunning.Group);
             (xrLabel157 = new XRLabel()).Place("xrLabel157", 0, 20F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Percent");
-            (AllLaneDailyPercentageColumn01 = new XRLabel()).Place("AllLaneDailyPercentageColumn01", HeadwayGapReportLayout.ColumnLeft(1), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column01]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn02 = new XRLabel()).Place("AllLaneDailyPercentageColumn02", HeadwayGapReportLayout.ColumnLeft(2), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column02]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn03 = new XRLabel()).Place("AllLaneDailyPercentageColumn03", HeadwayGapReportLayout.ColumnLeft(3), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column03]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn04 = new XRLabel()).Place("AllLaneDailyPercentageColumn04", HeadwayGapReportLayout.ColumnLeft(4), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column04]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn05 = new XRLabel()).Place("AllLaneDailyPercentageColumn05", HeadwayGapReportLayout.ColumnLeft(5), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column05]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn06 = new XRLabel()).Place("AllLaneDailyPercentageColumn06", HeadwayGapReportLayout.ColumnLeft(6), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column06]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn07 = new XRLabel()).Place("AllLaneDailyPercentageColumn07", HeadwayGapReportLayout.ColumnLeft(7), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column07]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn08 = new XRLabel()).Place("AllLaneDailyPercentageColumn08", HeadwayGapReportLayout.ColumnLeft(8), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column08]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn09 = new XRLabel()).Place("AllLaneDailyPercentageColumn09", HeadwayGapReportLayout.ColumnLeft(9), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column09]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn10 = new XRLabel()).Place("AllLaneDailyPercentageColumn10", HeadwayGapReportLayout.ColumnLeft(10), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column10]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn11 = new XRLabel()).Place("AllLaneDailyPercentageColumn11", HeadwayGapReportLayout.ColumnLeft(11), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column11]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn12 = new XRLabel()).Place("AllLaneDailyPercentageColumn12", HeadwayGapReportLayout.ColumnLeft(12), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column12]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn13 = new XRLabel()).Place("AllLaneDailyPercentageColumn13", HeadwayGapReportLayout.ColumnLeft(13), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column13]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn14 = new XRLabel()).Place("AllLaneDailyPercentageColumn14", HeadwayGapReportLayout.ColumnLeft(14), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column14]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
-            (AllLaneDailyPercentageColumn15 = new XRLabel()).Place("AllLaneDailyPercentageColumn15", HeadwayGapReportLayout.ColumnLeft(15), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column15]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat);
+            HeadwayGapReportLayout.BinRow(GroupFooter4, 20F, "xrControlStyleNormal", "sumSum([Column{0:00}]) / sumSum([ColumnTotal])", SummaryRunning.Group, HeadwayGapReportLayout.PercentFormat, HeadwayGapReportLayout.Names("AllLaneDailyPercentageColumn{0:00}"),
+                AllLaneDailyPercentageColumn01 = new XRLabel(), AllLaneDailyPercentageColumn02 = new XRLabel(), AllLaneDailyPercentageColumn03 = new XRLabel(),
+                AllLaneDailyPercentageColumn04 = new XRLabel(), AllLaneDailyPercentageColumn05 = new XRLabel(), AllLaneDailyPercentageColumn06 = new XRLabel(),
+                AllLaneDailyPercentageColumn07 = new XRLabel(), AllLaneDailyPercentageColumn08 = new XRLabel(), AllLaneDailyPercentageColumn09 = new XRLabel(),
+                AllLaneDailyPercentageColumn10 = new XRLabel(), AllLaneDailyPercentageColumn11 = new XRLabel(), AllLaneDailyPercentageColumn12 = new XRLabel(),
+                AllLaneDailyPercentageColumn13 = new XRLabel(), AllLaneDailyPercentageColumn14 = new XRLabel(), AllLaneDailyPercentageColumn15 = new XRLabel());
             (xrLabel173 = new XRLabel()).Place("xrLabel173", 0, 0F, 400F, "xrControlStyleHeadingLeft").WithText("All Lanes, All Days");
             (xrLabel129 = new XRLabel()).Place("xrLabel129", 0, 20F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Grand Total");
-            (xrLabelGrandTotal01 = new XRLabel()).Place("xrLabelGrandTotal01", HeadwayGapReportLayout.ColumnLeft(1), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column01])", SummaryRunning.Report);
-            (xrLabelGrandTotal02 = new XRLabel()).Place("xrLabelGrandTotal02", HeadwayGapReportLayout.ColumnLeft(2), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column02])", SummaryRunning.Report);
-            (xrLabelGrandTotal03 = new XRLabel()).Place("xrLabelGrandTotal03", HeadwayGapReportLayout.ColumnLeft(3), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column03])", SummaryRunning.Report);
-            (xrLabelGrandTotal04 = new XRLabel()).Place("xrLabelGrandTotal04", HeadwayGapReportLayout.ColumnLeft(4), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column04])", SummaryRunning.Report);
-            (xrLabelGrandTotal05 = new XRLabel()).Place("xrLabelGrandTotal05", HeadwayGapReportLayout.ColumnLeft(5), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column05])", SummaryRunning.Report);
-            (xrLabelGrandTotal06 = new XRLabel()).Place("xrLabelGrandTotal06", HeadwayGapReportLayout.ColumnLeft(6), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column06])", SummaryRunning.Report);
-            (xrLabelGrandTotal07 = new XRLabel()).Place("xrLabelGrandTotal07", HeadwayGapReportLayout.ColumnLeft(7), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column07])", SummaryRunning.Report);
-            (xrLabelGrandTotal08 = new XRLabel()).Place("xrLabelGrandTotal08", HeadwayGapReportLayout.ColumnLeft(8), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column08])", SummaryRunning.Report);
-            (xrLabelGrandTotal09 = new XRLabel()).Place("xrLabelGrandTotal09", HeadwayGapReportLayout.ColumnLeft(9), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column09])", SummaryRunning.Report);
-            (xrLabelGrandTotal10 = new XRLabel()).Place("xrLabelGrandTotal10", HeadwayGapReportLayout.ColumnLeft(10), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column10])", SummaryRunning.Report);
-            (xrLabelGrandTotal11 = new XRLabel()).Place("xrLabelGrandTotal11", HeadwayGapReportLayout.ColumnLeft(11), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column11])", SummaryRunning.Report);
-            (xrLabelGrandTotal12 = new XRLabel()).Place("xrLabelGrandTotal12", HeadwayGapReportLayout.ColumnLeft(12), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column12])", SummaryRunning.Report);
-            (xrLabelGrandTotal13 = new XRLabel()).Place("xrLabelGrandTotal13", HeadwayGapReportLayout.ColumnLeft(13), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column13])", SummaryRunning.Report);
-            (xrLabelGrandTotal14 = new XRLabel()).Place("xrLabelGrandTotal14", HeadwayGapReportLayout.ColumnLeft(14), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column14])", SummaryRunning.Report);
-            (xrLabelGrandTotal15 = new XRLabel()).Place("xrLabelGrandTotal15", HeadwayGapReportLayout.ColumnLeft(15), 20F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleHeading").Bind("sumSum([Column15])", SummaryRunning.Report);
+            HeadwayGapReportLayout.BinRow(xrPanelGrandTotal, 20F, "xrControlStyleHeading", "sumSum([Column{0:00}])", SummaryRunning.Report, null, HeadwayGapReportLayout.Names("xrLabelGrandTotal{0:00}"),
+                xrLabelGrandTotal01 = new XRLabel(), xrLabelGrandTotal02 = new XRLabel(), xrLabelGrandTotal03 = new XRLabel(),
+                xrLabelGrandTotal04 = new XRLabel(), xrLabelGrandTotal05 = new XRLabel(), xrLabelGrandTotal06 = new XRLabel(),
+                xrLabelGrandTotal07 = new XRLabel(), xrLabelGrandTotal08 = new XRLabel(), xrLabelGrandTotal09 = new XRLabel(),
+                xrLabelGrandTotal10 = new XRLabel(), xrLabelGrandTotal11 = new XRLabel(), xrLabelGrandTotal12 = new XRLabel(),
+                xrLabelGrandTotal13 = new XRLabel(), xrLabelGrandTotal14 = new XRLabel(), xrLabelGrandTotal15 = new XRLabel());
             (xrLabelGrandTotal = new XRLabel()).Place("xrLabelGrandTotal", HeadwayGapReportLayout.TotalLeft, 20F, HeadwayGapReportLayout.TotalWidth, "xrControlStyleHeading").Bind("sumSum([ColumnTotal])", SummaryRunning.Report);
             (xrLabel189 = new XRLabel()).Place("xrLabel189", 0, 40F, HeadwayGapReportLayout.FirstColumnWidth, "xrControlStyleHeadingLeft").WithText("Percent");
-            (TotalPercentageColumn01 = new XRLabel()).Place("TotalPercentageColumn01", HeadwayGapReportLayout.ColumnLeft(1), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column01]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn02 = new XRLabel()).Place("TotalPercentageColumn02", HeadwayGapReportLayout.ColumnLeft(2), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column02]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn03 = new XRLabel()).Place("TotalPercentageColumn03", HeadwayGapReportLayout.ColumnLeft(3), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column03]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn04 = new XRLabel()).Place("TotalPercentageColumn04", HeadwayGapReportLayout.ColumnLeft(4), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column04]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn05 = new XRLabel()).Place("TotalPercentageColumn05", HeadwayGapReportLayout.ColumnLeft(5), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column05]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn06 = new XRLabel()).Place("TotalPercentageColumn06", HeadwayGapReportLayout.ColumnLeft(6), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column06]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn07 = new XRLabel()).Place("TotalPercentageColumn07", HeadwayGapReportLayout.ColumnLeft(7), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column07]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn08 = new XRLabel()).Place("TotalPercentageColumn08", HeadwayGapReportLayout.ColumnLeft(8), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column08]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn09 = new XRLabel()).Place("TotalPercentageColumn09", HeadwayGapReportLayout.ColumnLeft(9), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column09]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn10 = new XRLabel()).Place("TotalPercentageColumn10", HeadwayGapReportLayout.ColumnLeft(10), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column10]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn11 = new XRLabel()).Place("TotalPercentageColumn11", HeadwayGapReportLayout.ColumnLeft(11), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column11]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn12 = new XRLabel()).Place("TotalPercentageColumn12", HeadwayGapReportLayout.ColumnLeft(12), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column12]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn13 = new XRLabel()).Place("TotalPercentageColumn13", HeadwayGapReportLayout.ColumnLeft(13), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column13]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn14 = new XRLabel()).Place("TotalPercentageColumn14", HeadwayGapReportLayout.ColumnLeft(14), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column14]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
-            (TotalPercentageColumn15 = new XRLabel()).Place("TotalPercentageColumn15", HeadwayGapReportLayout.ColumnLeft(15), 40F, HeadwayGapReportLayout.ColumnWidth, "xrControlStyleNormal").Bind("sumSum([Column15]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat);
+            HeadwayGapReportLayout.BinRow(xrPanelGrandTotal, 40F, "xrControlStyleNormal", "sumSum([Column{0:00}]) / sumSum([ColumnTotal])", SummaryRunning.Report, HeadwayGapReportLayout.PercentFormat, HeadwayGapReportLayout.Names("TotalPercentageColumn{0:00}"),
+                TotalPercentageColumn01 = new XRLabel(), TotalPercentageColumn02 = new XRLabel(), TotalPercentageColumn03 = new XRLabel(),
+                TotalPercentageColumn04 = new XRLabel(), TotalPercentageColumn05 = new XRLabel(), TotalPercentageColumn06 = new XRLabel(),
+                TotalPercentageColumn07 = new XRLabel(), TotalPercentageColumn08 = new XRLabel(), TotalPercentageColumn09 = new XRLabel(),
+                TotalPercentageColumn10 = new XRLabel(), TotalPercentageColumn11 = new XRLabel(), TotalPercentageColumn12 = new XRLabel(),
+                TotalPercentageColumn13 = new XRLabel(), TotalPercentageColumn14 = new XRLabel(), TotalPercentageColumn15 = new XRLabel());
             (xrLabelFooterDetail = new XRLabel()).Place("xrLabelFooterDetail", 0, 0F, 1000F, "xrControlStyleNormalCentered").Bind("?FooterDetail");
             xrLabelFooterDetail.Multiline = true;
 
@@ -363,19 +203,19 @@ namespace Tormera.Devices.DataCollection.Reporting
             GroupHeader2.Level = 1;
             GroupHeader2.Name = "GroupHeader2";
             GroupHeader2.PageBreak = PageBreak.BeforeBand;
-            GroupHeader1.Controls.AddRange(new XRControl[] { xrLabelStartDate, xrLabel1, ClassHeadingColumn01, ClassHeadingColumn02, ClassHeadingColumn03, ClassHeadingColumn04, ClassHeadingColumn05, ClassHeadingColumn06, ClassHeadingColumn07, ClassHeadingColumn08, ClassHeadingColumn09, ClassHeadingColumn10, ClassHeadingColumn11, ClassHeadingColumn12, ClassHeadingColumn13, ClassHeadingColumn14, ClassHeadingColumn15, xrLabel41 });
+            GroupHeader1.Controls.AddRange(new XRControl[] { xrLabelStartDate, xrLabel1, xrLabel41 });
             GroupHeader1.GroupFields.AddRange(new GroupField[] { new GroupField("StartDay", XRColumnSortOrder.Ascending) });
             GroupHeader1.HeightF = 45F;
             GroupHeader1.Name = "GroupHeader1";
             GroupHeader1.RepeatEveryPage = true;
-            Detail1.Controls.AddRange(new XRControl[] { xrLabel2, xrLabel3, xrLabel4, xrLabel5, xrLabel6, xrLabel7, xrLabel61, xrLabel62, xrLabel63, xrLabel64, xrLabel65, xrLabel66, xrLabel67, xrLabel68, xrLabel69, xrLabel70 });
+            Detail1.Controls.AddRange(new XRControl[] { xrLabel2 });
             Detail1.HeightF = 20F;
             Detail1.Name = "Detail1";
             Detail1.SortFields.AddRange(new GroupField[] { new GroupField("Started", XRColumnSortOrder.Ascending) });
-            GroupFooter1.Controls.AddRange(new XRControl[] { xrLabel8, DailyTotalColumn01, DailyTotalColumn02, DailyTotalColumn03, DailyTotalColumn04, DailyTotalColumn05, DailyTotalColumn06, DailyTotalColumn07, DailyTotalColumn08, DailyTotalColumn09, DailyTotalColumn10, DailyTotalColumn11, DailyTotalColumn12, DailyTotalColumn13, DailyTotalColumn14, DailyTotalColumn15, DailyTotal, xrLabel16, xrLabel9, xrLabel11, xrLabel12, xrLabel13, xrLabel14, DailyPercentageColumn06, DailyPercentageColumn07, DailyPercentageColumn08, DailyPercentageColumn09, DailyPercentageColumn10, DailyPercentageColumn11, DailyPercentageColumn12, DailyPercentageColumn13, DailyPercentageColumn14, DailyPercentageColumn15 });
+            GroupFooter1.Controls.AddRange(new XRControl[] { xrLabel8, DailyTotal, xrLabel16 });
             GroupFooter1.HeightF = 45F;
             GroupFooter1.Name = "GroupFooter1";
-            GroupFooter2.Controls.AddRange(new XRControl[] { xrLabel95, LaneTotalColumn01, LaneTotalColumn02, LaneTotalColumn03, LaneTotalColumn04, LaneTotalColumn05, LaneTotalColumn06, LaneTotalColumn07, LaneTotalColumn08, LaneTotalColumn09, LaneTotalColumn10, LaneTotalColumn11, LaneTotalColumn12, LaneTotalColumn13, LaneTotalColumn14, LaneTotalColumn15, xrLabel81, xrLabel10, LanePercentageColumn01, LanePercentageColumn02, LanePercentageColumn03, LanePercentageColumn04, LanePercentageColumn05, LanePercentageColumn06, LanePercentageColumn07, LanePercentageColumn08, LanePercentageColumn09, LanePercentageColumn10, LanePercentageColumn11, LanePercentageColumn12, LanePercentageColumn13, LanePercentageColumn14, LanePercentageColumn15 });
+            GroupFooter2.Controls.AddRange(new XRControl[] { xrLabel95, xrLabel81, xrLabel10 });
             GroupFooter2.HeightF = 45F;
             GroupFooter2.Level = 1;
             GroupFooter2.Name = "GroupFooter2";
@@ -387,7 +227,7 @@ namespace Tormera.Devices.DataCollection.Reporting
             DetailReport.BeforePrint += new BeforePrintEventHandler(UpdateFieldVisibility);
 
             // All lanes together: one line an interval, day totals and the grand totals.
-            GroupAllLanesByDate.Controls.AddRange(new XRControl[] { xrLabelAllLanes, xrLabelAllLanesStartDate, xrLabel20, SummaryClassHeadingColumn01, SummaryClassHeadingColumn02, SummaryClassHeadingColumn03, SummaryClassHeadingColumn04, SummaryClassHeadingColumn05, SummaryClassHeadingColumn06, SummaryClassHeadingColumn07, SummaryClassHeadingColumn08, SummaryClassHeadingColumn09, SummaryClassHeadingColumn10, SummaryClassHeadingColumn11, SummaryClassHeadingColumn12, SummaryClassHeadingColumn13, SummaryClassHeadingColumn14, SummaryClassHeadingColumn15, xrLabel50 });
+            GroupAllLanesByDate.Controls.AddRange(new XRControl[] { xrLabelAllLanes, xrLabelAllLanesStartDate, xrLabel20, xrLabel50 });
             GroupAllLanesByDate.GroupFields.AddRange(new GroupField[] { new GroupField("StartDay", XRColumnSortOrder.Ascending) });
             GroupAllLanesByDate.HeightF = 45F;
             GroupAllLanesByDate.Level = 1;
@@ -399,14 +239,14 @@ namespace Tormera.Devices.DataCollection.Reporting
             GroupHeader3.Name = "GroupHeader3";
             Detail2.HeightF = 0F;
             Detail2.Name = "Detail2";
-            GroupFooter3.Controls.AddRange(new XRControl[] { xrLabel96, xrLabel97, xrLabel98, xrLabel99, xrLabel100, xrLabel101, xrLabel102, xrLabel103, xrLabel104, xrLabel105, xrLabel106, xrLabel107, xrLabel108, xrLabel109, xrLabel110, xrLabel111, xrLabel112 });
+            GroupFooter3.Controls.AddRange(new XRControl[] { xrLabel96, xrLabel112 });
             GroupFooter3.HeightF = 20F;
             GroupFooter3.Name = "GroupFooter3";
-            GroupFooter4.Controls.AddRange(new XRControl[] { xrLabel128, SummaryDailyTotalColumn01, SummaryDailyTotalColumn02, SummaryDailyTotalColumn03, SummaryDailyTotalColumn04, SummaryDailyTotalColumn05, SummaryDailyTotalColumn06, SummaryDailyTotalColumn07, SummaryDailyTotalColumn08, SummaryDailyTotalColumn09, SummaryDailyTotalColumn10, SummaryDailyTotalColumn11, SummaryDailyTotalColumn12, SummaryDailyTotalColumn13, SummaryDailyTotalColumn14, SummaryDailyTotalColumn15, xrLabel52, xrLabel157, AllLaneDailyPercentageColumn01, AllLaneDailyPercentageColumn02, AllLaneDailyPercentageColumn03, AllLaneDailyPercentageColumn04, AllLaneDailyPercentageColumn05, AllLaneDailyPercentageColumn06, AllLaneDailyPercentageColumn07, AllLaneDailyPercentageColumn08, AllLaneDailyPercentageColumn09, AllLaneDailyPercentageColumn10, AllLaneDailyPercentageColumn11, AllLaneDailyPercentageColumn12, AllLaneDailyPercentageColumn13, AllLaneDailyPercentageColumn14, AllLaneDailyPercentageColumn15 });
+            GroupFooter4.Controls.AddRange(new XRControl[] { xrLabel128, xrLabel52, xrLabel157 });
             GroupFooter4.HeightF = 45F;
             GroupFooter4.Level = 1;
             GroupFooter4.Name = "GroupFooter4";
-            xrPanelGrandTotal.Controls.AddRange(new XRControl[] { xrLabel173, xrLabel129, xrLabelGrandTotal01, xrLabelGrandTotal02, xrLabelGrandTotal03, xrLabelGrandTotal04, xrLabelGrandTotal05, xrLabelGrandTotal06, xrLabelGrandTotal07, xrLabelGrandTotal08, xrLabelGrandTotal09, xrLabelGrandTotal10, xrLabelGrandTotal11, xrLabelGrandTotal12, xrLabelGrandTotal13, xrLabelGrandTotal14, xrLabelGrandTotal15, xrLabelGrandTotal, xrLabel189, TotalPercentageColumn01, TotalPercentageColumn02, TotalPercentageColumn03, TotalPercentageColumn04, TotalPercentageColumn05, TotalPercentageColumn06, TotalPercentageColumn07, TotalPercentageColumn08, TotalPercentageColumn09, TotalPercentageColumn10, TotalPercentageColumn11, TotalPercentageColumn12, TotalPercentageColumn13, TotalPercentageColumn14, TotalPercentageColumn15 });
+            xrPanelGrandTotal.Controls.AddRange(new XRControl[] { xrLabel173, xrLabel129, xrLabelGrandTotal, xrLabel189 });
             xrPanelGrandTotal.Name = "xrPanelGrandTotal";
             xrPanelGrandTotal.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
             xrPanelGrandTotal.SizeF = new System.Drawing.SizeF(1000F, 60F);
