@@ -33,15 +33,11 @@ namespace DevExpress.XtraReports.UI
         public ReportRenderer(XtraReport report)
         {
             _report = report;
-            foreach (var control in report.SelfAndDescendants())
-            {
-                if (!string.IsNullOrEmpty(control.Name))
-                    _controlsByName.TryAdd(control.Name, control);
-            }
         }
 
         public ReportDocument Render()
         {
+            IndexControlNames();
             RenderDataBand(_report, null);
             return Paginate();
         }
@@ -49,8 +45,19 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Prints a subreport's bands (no pages of its own).</summary>
         public List<PrintedBand> RenderNested()
         {
+            IndexControlNames();
             RenderDataBand(_report, null);
             return _flow;
+        }
+
+        /// <summary>Names the controls [ReportItems.name] can read, once BeforePrint has added any.</summary>
+        private void IndexControlNames()
+        {
+            foreach (var control in _report.SelfAndDescendants())
+            {
+                if (!string.IsNullOrEmpty(control.Name))
+                    _controlsByName.TryAdd(control.Name, control);
+            }
         }
 
         public object ColumnValueOf(XtraReportBase band, string columnName) =>
