@@ -4,6 +4,8 @@
  * a file that spans no change of daylight saving time on to its processed folder. Each runs inside
  * a plan, walked from the arrival of a file as the folder-watch trigger walks it.
  */
+using System;
+using System.Data;
 using System.IO;
 using Tormera.Common;
 using Tormera.Core.FiniteStateMachine;
@@ -86,6 +88,37 @@ namespace Tormera.Tests.StateMachine
 
 			Assert.True(File.Exists(data.File(@"Processing\Bin\After DST Adjustment\site1_morning.bin")));
 			Assert.True(File.Exists(data.File(@"Problem\Cannot adjust for DST\notes.txt")));
+		}
+	
+		[Fact]
+		public void WriteXmlWritesTheWalkedDataSetUnderTheLongNameAndFailsWithoutOne()
+		{
+			using var data = new DataFolder();
+			StateMachineHelper.LoadKnownStateLibraries();
+			var machine = NetReflectorSerializationHelper.Deserialize<Tormera.Core.FiniteStateMachine.StateMachine>(
+				Plan(@"<WriteXML Id=""Xml"" Next=""Written"" Fail=""NotWritten"">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Output\XML""><InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""xml""><InnerHandler Type=""LongNameHandler"" /></InnerHandler></NameHandler>
+    </WriteXML>"));
+			var state = (WriteXmlState)machine.States["Xml"];
+			var context = new StateWalkerContext(machine, null);
+			context.SetValue("DeviceId1", AdrSamples.Site);
+			context.SetValue("DeviceId2", AdrSamples.Station);
+			context.SetValue("DateStarted", new DateTime(2024, 3, 15, 10, 0, 0));
+			var dataSet = new DataSet("BinnedData");
+			dataSet.Tables.Add("Intervals").Columns.Add("Count", typeof(int));
+			dataSet.Tables[0].Rows.Add(42);
+			context.SetValue("Data", dataSet);
+
+			new StateWalker(context).CurrentState = state;
+
+			Assert.Equal("Written", state.NextStateId);
+			var written = new DataSet();
+			written.ReadXml(data.File(@"Output\XML\0000000SITE1_000000000001_20240315_1000.xml"));
+			Assert.Equal("42", written.Tables["Intervals"].Rows[0]["Count"].ToString());
+
+			context.SetValue("Data", null);
+			new StateWalker(context).CurrentState = state;
+			Assert.Equal("NotWritten", state.NextStateId);
 		}
 	}
 }
