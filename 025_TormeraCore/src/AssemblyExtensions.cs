@@ -38,6 +38,17 @@ namespace Tormera.Core
         }
 
         /// <summary>
+        /// The informational version without the build metadata a git-based version appends after
+        /// '+', e.g. "1.2.0-beta.3" for "1.2.0-beta.3+Branch.main.Sha.0abc".
+        /// </summary>
+        public static string GetInformationalVersionStringAssumingGitVersion(this Assembly assembly)
+        {
+            var version = assembly.GetInformationalVersionString();
+            var metadata = version?.IndexOf('+') ?? -1;
+            return metadata < 0 ? version : version.Substring(0, metadata);
+        }
+
+        /// <summary>
         /// The first <paramref name="fieldCount"/> fields of the assembly's version (1 to 4).
         /// </summary>
         public static string GetProductVersion(this Assembly assembly, int fieldCount)

@@ -13,6 +13,21 @@ namespace Tormera.Common
             return string.Format(CultureInfo.CurrentCulture, format, args);
         }
 
+        /// <summary>The bytes a string of hexadecimal digit pairs stands for, e.g. {0x0A, 0xFF} for "0AFF"; white space is ignored.</summary>
+        public static byte[] FromRawHexToByteArray(this string hex)
+        {
+            var digits = new StringBuilder();
+            foreach (var c in hex ?? string.Empty)
+            {
+                if (!char.IsWhiteSpace(c))
+                {
+                    digits.Append(c);
+                }
+            }
+
+            return Convert.FromHexString(digits.ToString());
+        }
+
         /// <summary>The MD5 hash of the string's UTF-8 bytes, as lower-case hex.</summary>
         public static string GetHashEncodedAsHex(this string value)
         {

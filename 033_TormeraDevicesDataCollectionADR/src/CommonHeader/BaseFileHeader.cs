@@ -147,8 +147,8 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader {
             set {
                 ValidateParameter.IsNotNull(() => value, BaseFileHeaderText.FirmwareVersionNullNotAllowed);
                 var i = value.IndexOf('.');
-                _majorRev = int.Parse(value[..i], CultureInfo.CurrentCulture);
-                _minorRev = int.Parse(value[(i + 1)..], CultureInfo.CurrentCulture);
+                _majorRev = int.Parse(value[..i], NumberStyles.HexNumber, CultureInfo.CurrentCulture);
+                _minorRev = int.Parse(value[(i + 1)..], NumberStyles.HexNumber, CultureInfo.CurrentCulture);
             }
         }
 

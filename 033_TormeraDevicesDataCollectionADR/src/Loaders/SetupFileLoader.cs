@@ -39,6 +39,7 @@ public class SetupFileLoader : IFileLoader, IFileLoader<ADRSetupFile>
                             setupFile = s;
                             break; // success!
                         }
+                        retryCounter = 0; // not a setup file: no use retrying
                     }
                 }
                 catch (FileNotFoundException)

@@ -73,6 +73,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                 // SetupObjectNullValue.
                 if (value.HasValue)
                 {
+                    CreateIfNotPresent(HeadingDetail.HeadingType);
                     (this[HeadingDetail.HeadingType] as SetupObjectEnumeratedValue<BinnedStudyHeadingType>).Value = value.Value;
                 }
                 else

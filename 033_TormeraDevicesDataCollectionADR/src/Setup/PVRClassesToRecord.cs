@@ -24,7 +24,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
     /// Represents an ADR array setting with 32 bits, each corresponding to whether the class is being recorded.
     /// </summary>
     /// <seealso cref="IAdrObjectBlock" />
-    public class PVRClassesToRecord : IAdrObjectBlock
+    public class PVRClassesToRecord : IAdrObjectBlock, IXmlConvertible
     {
         /// <summary>
         /// The record
@@ -233,6 +233,15 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         /// <param name="inputData">The input data.</param>
         /// <param name="maximumLength">The maximum length.</param>
         /// <returns>The input data</returns>
+        [Obsolete("Use the alternate Read method taking an IEnumerable<byte> parameter.")]
+        public long Read(Stream input, long maximumLength)
+        {
+            var data = new byte[maximumLength];
+            input.ReadExactly(data, 0, data.Length);
+            Read(data, data.Length);
+            return maximumLength;
+        }
+
         public IEnumerable<byte> Read(IEnumerable<byte> inputData, int maximumLength)
         {
             // The first four bytes are reversed so that the last byte, which Write uses for

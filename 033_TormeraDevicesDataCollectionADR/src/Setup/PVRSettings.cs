@@ -11,12 +11,6 @@ using Tormera.Devices.DataCollection.ADR.Common;
 
 namespace Tormera.Devices.DataCollection.ADR.Setup
 {
-	public enum PVRSettingDetail
-		{
-		RecordPvrFiles,
-		ArraySettings,
-        Filters
-		}
 
 	public class PVRSettings : SetupObjectCollection<PVRSettingDetail>
 		{

@@ -15,12 +15,6 @@ using Tormera.Extensions;
 
 namespace Tormera.Devices.DataCollection.ADR.Setup
 {
-	public enum RecorderSettingsIdentifier
-	{
-		VehicleMonitorFilters = 1,
-		UnitTimeAndDate = 2,
-		SabreVehicleMonitorHeaders = 3
-	}
 
 	public class RecorderSettings : SetupObjectCollection<RecorderSettingsIdentifier>, IRecorderSettings
 	{

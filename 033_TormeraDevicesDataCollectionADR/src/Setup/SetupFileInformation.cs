@@ -13,14 +13,6 @@ using Tormera.Devices.DataCollection.ADR.Common;
 
 namespace Tormera.Devices.DataCollection.ADR.Setup
 {
-    public enum SetupDetail
-    {
-        VersionNumber,
-        Level,
-        FileCreator,
-        LongDescription,
-        ShortDescription,
-    }
 
     [TypeConverter( typeof( GenericExpandableObjectConverter<SetupFileInformation> ) )]
     public class SetupFileInformation : SetupObjectCollection<SetupDetail>

@@ -18,7 +18,7 @@ using Tormera.Devices.DataCollection.ADR.Common;
 
 namespace Tormera.Devices.DataCollection.ADR.Setup
 {
-    internal class SetupObjectBooleanValue : IAdrObjectBlock, IAdrObjectEntry<bool>, IRaisesChanged
+    internal class SetupObjectBooleanValue : IAdrObjectBlock, IAdrObjectEntry<bool>, IRaisesChanged, IXmlConvertible
     {
         private bool value;
 

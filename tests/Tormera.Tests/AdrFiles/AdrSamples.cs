@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using DorriVia.Binary;
 using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.CommonHeader;
+using Tormera.Devices.DataCollection.ADR.Setup;
 
 namespace Tormera.Tests.AdrFiles
 {
@@ -14,6 +15,9 @@ namespace Tormera.Tests.AdrFiles
     /// </summary>
     internal static class AdrSamples
     {
+        /// <summary>The loaders open files for themselves alone, so the tests that read the samples run one after another.</summary>
+        public const string Collection = "ADR sample files";
+
         public const string Site = "0000000SITE1";
         public const string Station = "000000000001";
 
@@ -76,7 +80,7 @@ namespace Tormera.Tests.AdrFiles
             header.Started = started;
             header.Finished = finished;
             header.ESN = "0011223344556677";
-            header.FirmwareVersion = "32.1";
+            header.FirmwareVersion = "20.01";
             header.CommID = 7;
             header.StationID = Station;
             header.SiteID = Site;
@@ -126,6 +130,47 @@ namespace Tormera.Tests.AdrFiles
             output.WriteByte(0x08);                                 // extension: gross weight
             output.WriteByte((byte)(2 + weight.Length));
             output.Write(weight.ToArray());
+        }
+
+        /// <summary>
+        /// A setup of two two-tube arrays at the sample site recording 15-minute binned data of
+        /// one study, speed (the default speed limits) by channel (the default four channels).
+        /// </summary>
+        public static ADRSetupFile SetupFile()
+        {
+            var setup = new ADRSetupFile();
+            setup.CreateIfNotPresent(SetupFileBaseIdentifier.SetupFileInformation);
+            setup.SetupDetails.FileCreator = "Tormera.Tests";
+            setup.SetupDetails.ShortDescription = "Two lanes";
+
+            setup.CreateIfNotPresent(SetupFileBaseIdentifier.SiteDetails);
+            setup.SiteDetails.SiteId = Site;
+            setup.SiteDetails.StationNumber = Station;
+
+            setup.CreateIfNotPresent(SetupFileBaseIdentifier.ArraySettings);
+            setup.ArraySettings.CreateIfNotPresent(ArraySettingsIdentifier.ArrayDetails);
+            for (var array = 1; array <= 2; array++)
+            {
+                setup.ArraySettings.ArrayDetails.CreateIfNotPresent(array);
+                setup.ArraySettings.ArrayDetails[array].ArrayType = ADRSensorArrayType.AT_2TUBE;
+                setup.ArraySettings.ArrayDetails[array].PrimaryDirection = array == 1 ? 0 : 180;
+            }
+
+            setup.ArraySettings.ActiveArrayCount = 2;
+
+            setup.CreateIfNotPresent(SetupFileBaseIdentifier.BinnedData);
+            setup.BinnedData.RecordBinnedData = true;
+            setup.BinnedData.Interval = 15;
+            setup.BinnedData.StudyDetails = new StudyTable();
+            var study = new StudySettings();
+            study.CreateIfNotPresent(StudySettingDetail.Headings);
+            study.Headings.CreateIfNotPresent(1);
+            study.Headings.CreateIfNotPresent(2);
+            study.Headings[2].HeadingType = BinnedStudyHeadingType.Speed;
+            study.Headings[2].Limits = DefaultHeadingSettings.For(BinnedStudyHeadingType.Speed).Limits;
+            study.FlowMapping = new FlowMappingDetails(new[] { 0, 1, 2, 3 });
+            setup.BinnedData.StudyDetails.Add(1, study);
+            return setup;
         }
     }
 }

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tormera.Tests.AdrFiles
 {
+    [Collection(AdrSamples.Collection)]
     public class BinnedFileTests : IDisposable
     {
         private readonly string _folder = Directory.CreateTempSubdirectory("adr-binned-").FullName;

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tormera.Tests.AdrFiles
 {
+    [Collection(AdrSamples.Collection)]
     public class LoaderTests
     {
         [Fact]
@@ -20,6 +21,19 @@ namespace Tormera.Tests.AdrFiles
             Assert.IsType<AdrBinnedDataFile>(loaded[0]);
             Assert.IsType<PvrDataFile>(loaded[1]);
             Assert.Equal("ADR binned data file (*.bin)|*.bin|ADR PVR data file (*.pvr)|*.pvr", loader.FilterString);
+        }
+
+        [Fact]
+        public void SupportedFileLoaderTriesEachReaderInTurn()
+        {
+            var loader = new SupportedFileLoader();
+            var types = new List<string>();
+            foreach (var sample in new[] { "site1_morning.bin", "site1.pvr", "site1.stp", "site1.xmlsetup", "site1.6000cfg" })
+            {
+                Assert.True(loader.Load(AdrSamples.Path(sample), f => { types.Add(f.GetType().Name); return true; }), sample);
+            }
+
+            Assert.Equal(new[] { "AdrBinnedDataFile", "PvrDataFile", "ADRSetupFile", "ADRSetupFile", "ADR6000ConfigurationPackage" }, types);
         }
     }
 }

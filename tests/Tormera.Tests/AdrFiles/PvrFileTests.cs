@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tormera.Tests.AdrFiles
 {
+    [Collection(AdrSamples.Collection)]
     public class PvrFileTests : IDisposable
     {
         private readonly string _folder = Directory.CreateTempSubdirectory("adr-pvr-").FullName;
