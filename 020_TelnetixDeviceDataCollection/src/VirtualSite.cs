@@ -346,6 +346,7 @@ namespace Telnetix.Device.DataCollection
             mergedFile.NumberOfFlows = GetFlowMapping(arrayType).Length;
             mergedFile.BasicArrayInfo = new ADRSensorArrayBlock(_outputArrays, arrayType);
             mergedFile.Studies.Clear();
+            mergedFile.Data.Clear();
             // Per-array values fill slots 0 to Arrays-1 of each merged interval, so study blocks
             // start after them.
             _outputValues = _outputArrays;

@@ -31,12 +31,15 @@ namespace Tormera.Tests.AdrFiles
 
         /// <summary>
         /// A binned file of one two-tube array: one study of speed (3 bins) by channel (2), so each
-        /// interval holds 1 array counter and 6 bins. Interval n (from 0) holds counters n*10+1 to n*10+7.
+        /// interval holds 1 array counter and 6 bins. Interval n (from 0) holds counters
+        /// valueBase + n*10 + 1 to valueBase + n*10 + 7.
         /// </summary>
-        public static AdrBinnedDataFile BinnedFile(DateTime start, int intervals, int mainInterval = 15)
+        public static AdrBinnedDataFile BinnedFile(DateTime start, int intervals, int mainInterval = 60, string site = Site, string station = Station, int valueBase = 0)
         {
             var file = new AdrBinnedDataFile();
             FillBaseHeader(file, start, start.AddMinutes(intervals * mainInterval), DataFileTypeCode.Binned);
+            file.SiteID = site;
+            file.StationID = station;
             file.MainInterval = mainInterval;
             file.RecordedSpeedUnits = FileSpeedUnit.MPH;
             file.RecordedLengthUnits = FileLengthUnit.FEET;
@@ -60,7 +63,7 @@ namespace Tormera.Tests.AdrFiles
                 };
                 for (var v = 0; v < interval.Values.Length; v++)
                 {
-                    interval.Values[v] = (i * 10) + v + 1;
+                    interval.Values[v] = valueBase + (i * 10) + v + 1;
                 }
 
                 file.Data.Add(interval);

@@ -21,11 +21,11 @@ namespace Tormera.Tests.AdrFiles
             Assert.True(new BinnedDataFileLoader().TryLoadFile(AdrSamples.Path("site1_morning.bin"), out var file));
 
             Assert.Equal(AdrSamples.Site, file.SiteID);
-            Assert.Equal(15, file.MainInterval);
+            Assert.Equal(60, file.MainInterval);
             Assert.Equal(AdrSamples.SpeedLimits, file.Studies.Single().Headings[0].Limits);
-            Assert.Equal(4, file.Data.Count);
-            Assert.Equal(new DateTime(2024, 3, 15, 11, 0, 0), file.Data[3].FullEndTime);
-            Assert.Equal(new[] { 31, 32, 33, 34, 35, 36, 37 }, file.Data[3].Values);
+            Assert.Equal(12, file.Data.Count);
+            Assert.Equal(new DateTime(2024, 3, 15, 12, 0, 0), file.Data[11].FullEndTime);
+            Assert.Equal(new[] { 111, 112, 113, 114, 115, 116, 117 }, file.Data[11].Values);
             Assert.True(file.PerformValidation((s, f) => false, null));
 
             var text = Path.Combine(_folder, "site1.txt");
@@ -33,9 +33,9 @@ namespace Tormera.Tests.AdrFiles
             var lines = File.ReadAllLines(text);
             Assert.Equal("001, \"[BINOUT VERSION]\",", lines[0]);
             Assert.Contains("Site ID: " + AdrSamples.Site, lines);
-            Assert.Contains("15, \"MAIN INTERVAL\",", lines);
-            Assert.Contains("15/03/24 10:15:00, 1, 2, 3, 4, 5, 6, 7,", lines);
-            Assert.Equal("15/03/24 11:00:00, 31, 32, 33, 34, 35, 36, 37,", lines.Last());
+            Assert.Contains("60, \"MAIN INTERVAL\",", lines);
+            Assert.Contains("15/03/24 01:00:00, 1, 2, 3, 4, 5, 6, 7,", lines);
+            Assert.Equal("15/03/24 12:00:00, 111, 112, 113, 114, 115, 116, 117,", lines.Last());
         }
 
         [Fact]
@@ -46,7 +46,7 @@ namespace Tormera.Tests.AdrFiles
             File.WriteAllBytes(cut, bytes.Take(bytes.Length - 10).ToArray());
 
             Assert.True(new BinnedDataFileLoader().TryLoadFile(cut, out var file));
-            Assert.Equal(3, file.Data.Count);
+            Assert.Equal(11, file.Data.Count);
             Assert.False(file.PerformValidation((s, f) => false, null));
         }
 

@@ -56,8 +56,8 @@ namespace Tormera.Tests.AdrFiles
         [Fact]
         public void KeptSamplesAreWhatTheirMakersWrite()
         {
-            Check("site1_morning.bin", Bytes(AdrSamples.BinnedFile(new DateTime(2024, 3, 15, 10, 0, 0), 4)));
-            Check("site1_noon.bin", Bytes(AdrSamples.BinnedFile(new DateTime(2024, 3, 15, 11, 0, 0), 4)));
+            Check("site1_morning.bin", Bytes(AdrSamples.BinnedFile(new DateTime(2024, 3, 15, 0, 0, 0), 12)));
+            Check("site1_afternoon.bin", Bytes(AdrSamples.BinnedFile(new DateTime(2024, 3, 15, 12, 0, 0), 12, valueBase: 1000)));
             Check("site1.pvr", AdrSamples.PvrFile());
 
             var setup = new MemoryStream();
