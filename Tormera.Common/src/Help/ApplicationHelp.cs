@@ -11,8 +11,8 @@ namespace Tormera.Common.Help
     public class ApplicationHelp : IApplicationHelp
     {
         private readonly object _padlock = new object();
-        private readonly Dictionary<string, string> _exactTopics = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        private readonly Dictionary<string, string> _startingTopics = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, Func<string>> _exactTopics = new Dictionary<string, Func<string>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, Func<string>> _startingTopics = new Dictionary<string, Func<string>>(StringComparer.OrdinalIgnoreCase);
         private readonly string _defaultTopicId;
 
         public ApplicationHelp(string defaultFile, string defaultTopicId)
@@ -41,7 +41,7 @@ namespace Tormera.Common.Help
                 {
                     if (_exactTopics.TryGetValue(location, out var topic))
                     {
-                        return topic;
+                        return topic();
                     }
 
                     var start = _startingTopics.Keys
@@ -50,7 +50,7 @@ namespace Tormera.Common.Help
                         .FirstOrDefault();
                     if (start != null)
                     {
-                        return _startingTopics[start];
+                        return _startingTopics[start]();
                     }
                 }
 
@@ -61,10 +61,10 @@ namespace Tormera.Common.Help
         private sealed class TopicRegistration : IHelpTopicRegistration
         {
             private readonly ApplicationHelp _help;
-            private readonly Dictionary<string, string> _topics;
+            private readonly Dictionary<string, Func<string>> _topics;
             private readonly string _location;
 
-            public TopicRegistration(ApplicationHelp help, Dictionary<string, string> topics, string location)
+            public TopicRegistration(ApplicationHelp help, Dictionary<string, Func<string>> topics, string location)
             {
                 _help = help;
                 _topics = topics;
@@ -75,7 +75,15 @@ namespace Tormera.Common.Help
             {
                 lock (_help._padlock)
                 {
-                    _topics[_location] = topicId;
+                    _topics[_location] = () => topicId;
+                }
+            }
+
+            public void UseTopicProvider(ITopicProvider provider)
+            {
+                lock (_help._padlock)
+                {
+                    _topics[_location] = provider.GetTopicId;
                 }
             }
         }
