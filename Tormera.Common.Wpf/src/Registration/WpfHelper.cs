@@ -16,6 +16,8 @@ using Tormera.Common.Gui;
 using Tormera.Common.Gui.Services;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Licensing;
+using Tormera.Common.WPF.ViewModel;
+using Tormera.Common.WPF.Views;
 
 namespace Tormera.Common.Registration
 {
@@ -31,6 +33,7 @@ namespace Tormera.Common.Registration
 
             var container = ObjectFactory.Container;
             var dialogService = container.GetInstance<IDialogService>();
+            dialogService.ForViewModel<DualProgressFormViewModel>().Use<DualProgressForm>();
             foreach (var registration in container.GetAllInstances<IWpfDialogRegistration>())
             {
                 registration.RegisterDialogsWith(dialogService);
