@@ -32,6 +32,11 @@ namespace Tormera.Common.Gui
         public void RegisterAddIn(IGuiAddInObserver addIn)
         {
             _addIns.Add(addIn);
+            if (addIn is IStatusProvider statusProvider)
+            {
+                statusProvider.OnStatusUpdate += (sender, e) => FrontEndViewModel.ProgressAndStatus.Primary.Description = e.Message;
+            }
+
             addIn.Register(this);
             Logger.InfoFormat("Add-in {0} {1} registered.", addIn.Name, addIn.Version);
         }
@@ -87,12 +92,12 @@ namespace Tormera.Common.Gui
             });
         }
 
-        public void AddMenu(MenuDetails menu)
+        public void AddMenu(IMenuDetails menu)
         {
             UiThread.Run(() => FrontEndViewModel.Menus.Add(menu));
         }
 
-        public MenuDetails FindMenu(string id)
+        public IMenuDetails FindMenu(string id)
         {
             return FrontEndViewModel.Menus.Select(menu => menu.Find(id)).FirstOrDefault(found => found != null);
         }

@@ -15,8 +15,8 @@ namespace Tormera.Common.Gui
 
         void SelectTool(ToolDetails tool, bool selectOnly);
 
-        void AddMenu(MenuDetails menu);
+        void AddMenu(IMenuDetails menu);
 
-        MenuDetails FindMenu(string id);
+        IMenuDetails FindMenu(string id);
     }
 }

@@ -7,44 +7,47 @@ namespace Tormera.Common.Gui
 {
     /// <summary>
     /// A menu entry of the front end: a heading with children, or an item that starts a command
-    /// (with the given parameter); an item takes its text and tool tip from its command.
+    /// (with the given parameter); an item without its own text takes text and tool tip from its command.
     /// </summary>
-    public class MenuDetails
+    public class MenuDetails : IMenuDetails
     {
         public MenuDetails(string id, string text)
+            : this(id, text, null, null)
         {
-            Id = id;
-            Text = text;
         }
 
         public MenuDetails(string id, ICommand command, object commandParameter = null)
+            : this(id, (command as IWpfUiCommand)?.Text, command, commandParameter)
+        {
+            ToolTip = (command as IWpfUiCommand)?.ToolTip;
+        }
+
+        public MenuDetails(string id, string text, ICommand command, object commandParameter)
         {
             Id = id;
+            Text = text;
             Command = command;
             CommandParameter = commandParameter;
-            Text = (command as IWpfUiCommand)?.Text;
-            ToolTip = (command as IWpfUiCommand)?.ToolTip;
         }
 
         public string Id { get; }
 
         public string Text { get; }
 
-        public string ToolTip { get; }
+        public string ToolTip { get; set; }
 
         public ICommand Command { get; }
 
         public object CommandParameter { get; }
 
-        public ObservableCollection<MenuDetails> Children { get; } = new ObservableCollection<MenuDetails>();
+        public ObservableCollection<IMenuDetails> Children { get; } = new ObservableCollection<IMenuDetails>();
 
-        public void AddChild(MenuDetails child)
+        public void AddChild(IMenuDetails child)
         {
             UiThread.Run(() => Children.Add(child));
         }
 
-        /// <summary>This entry or the first below it with the given id.</summary>
-        public MenuDetails Find(string id)
+        public IMenuDetails Find(string id)
         {
             return Id == id ? this : Children.Select(child => child.Find(id)).FirstOrDefault(found => found != null);
         }

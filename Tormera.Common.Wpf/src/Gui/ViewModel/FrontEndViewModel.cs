@@ -28,7 +28,7 @@ namespace Tormera.Common.Gui.ViewModel
 
         public NavigationViewModel Navigation { get; } = new NavigationViewModel();
 
-        public ObservableCollection<MenuDetails> Menus { get; } = new ObservableCollection<MenuDetails>();
+        public ObservableCollection<IMenuDetails> Menus { get; } = new ObservableCollection<IMenuDetails>();
 
         public ObservableCollection<ToolDetails> Tools { get; } = new ObservableCollection<ToolDetails>();
     }
