@@ -4,5 +4,7 @@ namespace Tormera.Common.Gui.ViewModel
     public interface ISelectableItem
     {
         bool Selected { get; set; }
+
+        object Item { get; }
     }
 }

@@ -13,6 +13,8 @@ namespace Tormera.Common.Gui.ViewModel
 
         public T Item { get; }
 
+        object ISelectableItem.Item => Item;
+
         public bool Selected
         {
             get => _selected;
