@@ -17,7 +17,6 @@ namespace Tormera.Common.Gui.ViewModel
                     if (e.PropertyName == nameof(ISelectableItem.Selected))
                     {
                         OnPropertyChanged(nameof(SelectedItems));
-                        OnPropertyChanged(nameof(Text));
                     }
                 };
             }
@@ -26,8 +25,5 @@ namespace Tormera.Common.Gui.ViewModel
         public IReadOnlyList<ISelectableItem> Items { get; }
 
         public IEnumerable<ISelectableItem> SelectedItems => Items.Where(item => item.Selected);
-
-        /// <summary>What the closed list shows: the items ticked.</summary>
-        public string Text => string.Join(", ", SelectedItems.Select(item => item.Item));
     }
 }
