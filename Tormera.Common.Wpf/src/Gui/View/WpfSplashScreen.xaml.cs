@@ -20,9 +20,10 @@ namespace Tormera.Common.Gui.View
             Dispatcher.Invoke(Show);
         }
 
+        /// <summary>The splash screen is done with once hidden: it closes, so that it does not keep the application open.</summary>
         void ISplashScreen.Hide()
         {
-            Dispatcher.Invoke(Hide);
+            Dispatcher.Invoke(Close);
         }
 
         public void BindToProgressProvider<T>(T provider) where T : IProgressProvider
