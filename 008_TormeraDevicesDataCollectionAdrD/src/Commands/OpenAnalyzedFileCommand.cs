@@ -24,7 +24,7 @@ internal class OpenAnalyzedFileCommand : WpfUiCommandBase<FileAnalysisResult>
 
     protected override void ExecuteInternal(FileAnalysisResult parameter)
     {
-        var vm = new DataInvestigatorFileViewModel(parameter.FullPath, checkForNewerAdrVersion: false);
+        var vm = new DataInvestigatorFileViewModel(parameter.FullPath, readOnly: false);
         var backdropWindow = _dialogService.GetTopLevelDialogFor(vm);
         backdropWindow.Show();
 

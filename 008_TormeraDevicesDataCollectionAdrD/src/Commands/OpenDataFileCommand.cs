@@ -108,7 +108,7 @@ internal class OpenDataFileCommand: WpfUiCommandBase<DataInvestigatorFileViewMod
 
 		private void PopulateMeasurementUnitPreferencesFromRegistry(DataInvestigatorFileViewModel parameter)
 		{
-			var registryValue = UnitsOperations.GetUnitsFromRegistry(Registration.RegistryKey.Speed);
+			var registryValue = UnitsOperations.GetUnitsFromRegistry(RegistryKey.Speed);
 			if (Enum.TryParse(registryValue, out FileSpeedUnit speedUnit))
 			{
 				switch (speedUnit)
@@ -124,7 +124,7 @@ internal class OpenDataFileCommand: WpfUiCommandBase<DataInvestigatorFileViewMod
 				UnitsOperations.SetSpeedSelectedValues(speedUnit);
 			}
 
-			registryValue = UnitsOperations.GetUnitsFromRegistry(Registration.RegistryKey.Length);
+			registryValue = UnitsOperations.GetUnitsFromRegistry(RegistryKey.Length);
 			if (Enum.TryParse(registryValue, out FileLengthUnit lengthUnit))
 			{
 				switch (lengthUnit)
@@ -140,7 +140,7 @@ internal class OpenDataFileCommand: WpfUiCommandBase<DataInvestigatorFileViewMod
 				UnitsOperations.SetLengthSelectedValues(lengthUnit);
 			}
 
-			registryValue = UnitsOperations.GetUnitsFromRegistry(Registration.RegistryKey.Weight);
+			registryValue = UnitsOperations.GetUnitsFromRegistry(RegistryKey.Weight);
 			if (Enum.TryParse(registryValue, out FileWeightUnit weightUnit))
 			{
 				switch (weightUnit)

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using Tormera.Common;
+using Tormera.Common.Registration;
 using Tormera.Core.Converters;
 using Tormera.Devices.DataCollection.ADR.Binned;
 

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Tormera.Common.Commands;
 using Tormera.Common.Gui.ViewModel;
 
-namespace Tormera.Common.WPF
+namespace Tormera.Common.WPF.Views
 {
     /// <summary>Lets the user pick the folder of a BrowsableFolderViewModel in the folder dialog.</summary>
     public class BrowseForFolder : WpfUiCommandBase<BrowsableFolderViewModel>
