@@ -33,8 +33,8 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
             catch (Exception)
             {
                 MessageBox.Show(this,
-                                Resources.DataInvestigatorFileWindow_OnDrop_FileNotSupported,
-                                Resources.DataInvestigatorFileWindow_OnDrop_FileNotSupportedCaption,
+                                Properties.Resources.DataInvestigatorFileWindow_OnDrop_FileNotSupported,
+                                Properties.Resources.DataInvestigatorFileWindow_OnDrop_FileNotSupportedCaption,
                                 MessageBoxButton.OK,
                                 MessageBoxImage.Error);
             }
