@@ -22,13 +22,9 @@ namespace TormeraCommandLine.Commands
 			For<ITextCommand>().Add<Archive>();
 			For<ITextCommand>().Add<GetProperty>();
 			For<ITextCommand>().Add<ListTextCommands>();
-			For<ITextCommand>().Add<MigrateSettings>();
-			For<ITextCommand>().Add<ModifyPhonePrefix>();
 			For<ITextCommand>().Add<Quit>();
-			For<ITextCommand>().Add<ReadFile>();
 			For<ITextCommand>().Add<Restore>();
 			For<ITextCommand>().Add<SetProperty>();
-			For<ITextCommand>().Add<WritePrn>();
 			For<ITextCommand>().Add<WriteXml>();
 		}
 

@@ -34,7 +34,7 @@ namespace TormeraCommandLine.Commands
 			}
 
 			var propertyToUpdate = matchingProperties.First();
-			propertyToUpdate.ValueAsString = Parameters[1];
+			_properties.SetValue(propertyToUpdate.Key, Parameters[1]);
 		}
 	}
 }
