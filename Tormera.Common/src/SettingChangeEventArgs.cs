@@ -16,5 +16,9 @@ namespace Tormera.Common
         public string Name { get; }
 
         public object PreviousValue { get; }
+
+        /// <summary>The same change under the given name followed by this one's, e.g. "Limits[2].Value", so a container can pass on a child's change.</summary>
+        public SettingChangeEventArgs PrependName(string name)
+            => new SettingChangeEventArgs(string.IsNullOrEmpty(Name) ? name : name + "." + Name, PreviousValue);
     }
 }
