@@ -4,6 +4,7 @@ namespace TormeraCommandLine.Commands
 
 	using Tormera.Common;
 	using Tormera.Common.Services;
+	using Tormera.Devices.DataCollection.ADR.Loaders;
 
 	using StructureMap;
 
@@ -23,6 +24,7 @@ namespace TormeraCommandLine.Commands
 			For<ITextCommand>().Add<GetProperty>();
 			For<ITextCommand>().Add<ListTextCommands>();
 			For<ITextCommand>().Add<Quit>();
+			For<ITextCommand>().Add<ReadFile>().Ctor<IFileLoader>().Is<DataFileLoader>();
 			For<ITextCommand>().Add<Restore>();
 			For<ITextCommand>().Add<SetProperty>();
 			For<ITextCommand>().Add<WriteXml>();

@@ -1,6 +1,10 @@
 namespace TormeraCommandLine.Commands
 {
+	using System.Globalization;
+
 	using Tormera.Common;
+	using Tormera.Devices.DataCollection.ADR.Binned;
+	using Tormera.Devices.DataCollection.ADR.CommonHeader;
 
 	internal class ReadFile : ITextCommand
 	{
@@ -36,7 +40,33 @@ namespace TormeraCommandLine.Commands
 				context.SetValue("File", data);
 			}
 
-			context.GetValue("DataStart");
+			var fileName = context.GetValue<string>("File");
+			if (!_loader.Load(fileName, file => LoadContextFromFile(context, file)))
+			{
+				processor.AppendToError("Unable to read {0} as a data file.", fileName);
+			}
+		}
+
+		private static bool LoadContextFromFile(IContext context, object file)
+		{
+			var dataFile = file as BaseFileHeader;
+			if (dataFile == null)
+			{
+				return false;
+			}
+
+			dataFile.PopulateContextFromFile(context);
+			var binnedDataFile = file as AdrBinnedDataFile;
+			if (binnedDataFile == null)
+			{
+				context.SetValue("PvrData", file);
+				return true;
+			}
+
+			context.SetValue("BinnedData", binnedDataFile);
+			context.SetValue("DataStart", binnedDataFile.Started.ToString(CultureInfo.InvariantCulture));
+			context.SetValue("DataEnd", binnedDataFile.Finished.ToString(CultureInfo.InvariantCulture));
+			return true;
 		}
 	}
 }
