@@ -4,6 +4,7 @@ namespace TormeraCommandLine.Commands
 
 	using Tormera.Common;
 	using Tormera.Common.Services;
+	using Tormera.Devices.DataCollection.ADR.Loaders;
 
 	using StructureMap;
 
@@ -22,13 +23,10 @@ namespace TormeraCommandLine.Commands
 			For<ITextCommand>().Add<Archive>();
 			For<ITextCommand>().Add<GetProperty>();
 			For<ITextCommand>().Add<ListTextCommands>();
-			For<ITextCommand>().Add<MigrateSettings>();
-			For<ITextCommand>().Add<ModifyPhonePrefix>();
 			For<ITextCommand>().Add<Quit>();
-			For<ITextCommand>().Add<ReadFile>();
+			For<ITextCommand>().Add<ReadFile>().Ctor<IFileLoader>().Is<DataFileLoader>();
 			For<ITextCommand>().Add<Restore>();
 			For<ITextCommand>().Add<SetProperty>();
-			For<ITextCommand>().Add<WritePrn>();
 			For<ITextCommand>().Add<WriteXml>();
 		}
 
