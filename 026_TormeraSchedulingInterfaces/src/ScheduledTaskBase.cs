@@ -89,6 +89,8 @@ namespace Tormera.Scheduling.Interfaces
 
         public CancellationTokenSource CancellationTokenSource { get; set; }
 
+        public Tormera.Communications.TaskInfo Info { get; set; }
+
         public virtual void Execute(object commandParameters)
         {
             ExecutionContext = commandParameters as IScheduledTaskExecutionContext;

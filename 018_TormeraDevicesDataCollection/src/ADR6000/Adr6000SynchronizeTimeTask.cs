@@ -48,7 +48,7 @@ internal class Adr6000SynchronizeTimeTask : TaskBase, ISynchronizeTimeTask
     protected override void InternalTrigger(object commandParameters)
     {
         var response = _transferUsing.PostToRelativeUrlByHttp("/CurrentDateTime", GetPostContent);
-        if (response.IsSuccessStatusCode && response.Content is StreamContent content)
+        if (response.IsSuccessStatusCode && response.Content is HttpContent content)
         {
             try
             {

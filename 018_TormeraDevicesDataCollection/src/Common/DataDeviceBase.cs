@@ -1,0 +1,174 @@
+/*
+ * Base of the data collection devices: identity and settings (kept as the XML of SettingsAsString),
+ * the channel and the connection opened over it, and the tasks the device offers. A device type
+ * registers its tasks with Add in its constructor; GetTask makes a new one each time (null when
+ * the device has none for that interface), after DecorateNewTask has adjusted it.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using Tormera.Common;
+using Tormera.Communications;
+using Tormera.Devices.DataCollection.ADR.Setup;
+
+namespace Tormera.Devices.DataCollection.Common
+{
+    public abstract class DataDeviceBase : IDevice
+    {
+        private readonly CommandFactory _commands;
+        private IChannel _channel;
+
+        protected DataDeviceBase(IDeviceSettings deviceSettings, CommandFactory commands)
+        {
+            DeviceSettings = deviceSettings;
+            _commands = commands ?? new CommandFactory();
+        }
+
+        public int DeviceIndex { get; set; }
+
+        public IDeviceSettings DeviceSettings { get; protected set; }
+
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public string SettingsAsString
+        {
+            get
+            {
+                if (DeviceSettings == null)
+                {
+                    return string.Empty;
+                }
+
+                var document = new XmlDocument();
+                return DeviceSettings.ToXmlElement(document).OuterXml;
+            }
+            set
+            {
+                if (DeviceSettings == null || string.IsNullOrWhiteSpace(value))
+                {
+                    return;
+                }
+
+                var document = new XmlDocument();
+                document.LoadXml(value);
+                DeviceSettings.FromXmlElement(document.DocumentElement);
+            }
+        }
+
+        public DateTime LastConnected { get; set; }
+
+        public IChannel Channel
+        {
+            get => _channel;
+            set
+            {
+                if (_channel != null)
+                {
+                    _channel.ConnectionStateChanged -= ForwardConnectionStateChanged;
+                }
+
+                _channel = value;
+                if (_channel != null)
+                {
+                    _channel.ConnectionStateChanged += ForwardConnectionStateChanged;
+                }
+            }
+        }
+
+        [Obsolete("Use ChannelIdV2 instead. This property is only here for backwards compatibility.")]
+        public string ChannelId { get; set; }
+
+        public int ChannelIdV2 { get; set; }
+
+        public string ConnectionParameters { get; set; }
+
+        public TimeZoneInfo TimeZone { get; set; } = TimeZoneInfo.Local;
+
+        public abstract IAdrSetupFile StudyConfiguration { get; }
+
+        public CommunicationsConnectionContext CurrentConnectionContext { get; private set; }
+
+        public ChannelState ConnectionState => Channel?.ConnectionState ?? ChannelState.Closed;
+
+        public event EventHandler<EventArgs<ChannelState>> ConnectionStateChanged;
+
+        /// <summary>
+        /// The firmware version the device reported when it was last asked.
+        /// </summary>
+        public string FirmwareVersionString { get; set; }
+
+        public T GetTask<T>() where T : class
+        {
+            var task = _commands.Create<T>();
+            if (task is ITormeraCommand command)
+            {
+                DecorateNewTask(command);
+            }
+
+            return task;
+        }
+
+        public virtual IDeviceController GetGuiController(string guiElementName)
+        {
+            return null;
+        }
+
+        public bool Open(CommunicationsConnectionContext context)
+        {
+            CurrentConnectionContext = context ?? new CommunicationsConnectionContext();
+            if (Channel == null || !Channel.Open(CurrentConnectionContext, ConnectionParameters))
+            {
+                return false;
+            }
+
+            LastConnected = DateTime.UtcNow;
+            AfterConnectionOpen();
+            return true;
+        }
+
+        public bool Close()
+        {
+            return Channel == null || Channel.Close();
+        }
+
+        protected void Add<T>(Func<T> create) where T : class, ITormeraCommand
+        {
+            _commands.Add(create);
+        }
+
+        /// <summary>
+        /// Adjusts each new task before it is handed out (e.g. to the channel's retry settings).
+        /// </summary>
+        protected virtual void DecorateNewTask(ITormeraCommand task)
+        {
+        }
+
+        /// <summary>
+        /// Called once the channel has opened.
+        /// </summary>
+        protected virtual void AfterConnectionOpen()
+        {
+        }
+
+        /// <summary>
+        /// The sensor arrays of the device's study configuration, by array number.
+        /// </summary>
+        protected internal virtual IEnumerable<KeyValuePair<int, ArrayDetails>> ArrayDetails()
+        {
+            return Enumerable.Empty<KeyValuePair<int, ArrayDetails>>();
+        }
+
+        protected internal virtual ArrayDetails DetailsForArray(int index)
+        {
+            return null;
+        }
+
+        private void ForwardConnectionStateChanged(object sender, EventArgs<ChannelState> e)
+        {
+            ConnectionStateChanged?.Invoke(this, e);
+        }
+    }
+}
