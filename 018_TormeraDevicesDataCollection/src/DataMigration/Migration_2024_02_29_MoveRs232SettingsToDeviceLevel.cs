@@ -89,7 +89,7 @@ namespace Tormera.Devices.DataCollection.DataMigration
 				query.ExecuteUpdate();
 			}
 
-			query = session.CreateSQLQuery(@"UPDATE DeviceDetail SET IgnoreConnectionAttemptsBeforeUtc = :defaultTimestamp WHERE FirmwareVersionLastChangedUtc IS NULL");
+			query = session.CreateSQLQuery(@"UPDATE DeviceDetail SET FirmwareVersionLastChangedUtc = :defaultTimestamp WHERE FirmwareVersionLastChangedUtc IS NULL");
 			query.SetParameter("defaultTimestamp", new DateTime(1, 1, 1, 0, 0, 0, DateTimeKind.Utc));
 			query.ExecuteUpdate();
 		}

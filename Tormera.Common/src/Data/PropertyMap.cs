@@ -18,7 +18,7 @@ namespace Tormera.Common.Data
             Discriminator(d => d.Column("Type"));
             Property(x => x.Key, map =>
             {
-                map.Column("PropertyKey");
+                map.Column("Key");
                 map.Unique(true);
                 map.NotNullable(true);
             });
