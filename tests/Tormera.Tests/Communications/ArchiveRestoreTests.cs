@@ -3,13 +3,8 @@
  * replaced and reads every channel again afterwards.
  */
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using DorriVia;
 using Tormera.Common;
-using Tormera.Common.Data;
 using Tormera.Communications;
 using Tormera.Tests.Core;
 using Xunit;
@@ -31,9 +26,7 @@ namespace Tormera.Tests.Communications
         {
             var store = ObjectFactory.GetInstance<ICommChannelData>();
             // A restored archive brings back rows older than those the store has read.
-            var assemblies = ObjectFactory.GetNamedInstance<List<Assembly>>("Application");
-            var restored = new DataPersistence(NHibernateHelper.GetFluentlyConfiguredSessionFactory(assemblies, false, Path.Combine(_fixture.SettingsFolder, "Settings.db"), null));
-            restored.Save(new NullChannel { Name = "From the archive", LastUpdate = new DateTime(2001, 1, 1, 0, 0, 0, DateTimeKind.Utc) });
+            TestSupport.OpenSettingsAgain(_fixture).Save(new NullChannel { Name = "From the archive", LastUpdate = new DateTime(2001, 1, 1, 0, 0, 0, DateTimeKind.Utc) });
             Assert.False(store.ContainsKey("From the archive"));
 
             var manager = new ArchiveManager { CurrentContext = new ArchiveContext(_fixture.SettingsFolder) };

@@ -20,7 +20,7 @@ namespace Tormera.Tests.Communications
     [Collection(CommonStartupCollection.Name)]
     public class DeviceConnectionTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private static readonly TimeSpan Wait = TestSupport.Wait;
 
         [Fact]
         public void TcpChannelCarriesBytesToAPeerOnLocalhost()
@@ -43,7 +43,7 @@ namespace Tormera.Tests.Communications
                 channel.Write(Encoding.ASCII.GetBytes("ping"), 0, 4);
                 Assert.Equal("ping", ReadText(peerStream, 4));
                 peerStream.Write(Encoding.ASCII.GetBytes("pong"));
-                Assert.Equal("pong", ReadText(channel, 4));
+                Assert.Equal("pong", TestSupport.ReadText(channel, 4));
 
                 helper.Close();
                 Assert.Equal(ChannelState.Closed, channel.ConnectionState);
@@ -69,7 +69,7 @@ namespace Tormera.Tests.Communications
             channel.Write(Encoding.ASCII.GetBytes("ping"), 0, 4);
             Assert.Equal("ping", Encoding.ASCII.GetString(line.Read(Wait)));
             line.Write(Encoding.ASCII.GetBytes("pong"));
-            Assert.Equal("pong", ReadText(channel, 4));
+            Assert.Equal("pong", TestSupport.ReadText(channel, 4));
 
             helper.Close();
             Assert.Equal(ChannelState.Closed, channel.ConnectionState);
@@ -128,20 +128,6 @@ namespace Tormera.Tests.Communications
             return Encoding.ASCII.GetString(buffer, 0, read);
         }
 
-        private static string ReadText(IStreamBasedChannel channel, int count)
-        {
-            var text = new StringBuilder();
-            var buffer = new byte[64];
-            var until = DateTime.UtcNow + Wait;
-            while (text.Length < count && DateTime.UtcNow < until)
-            {
-                using var timeout = new CancellationTokenSource(Wait);
-                var read = channel.ReadAsync(buffer, timeout.Token).GetAwaiter().GetResult();
-                text.Append(Encoding.ASCII.GetString(buffer, 0, read));
-            }
-
-            return text.ToString();
-        }
 
         /// <summary>
         /// A stand-in for a counter's device class (the device classes are not part of this

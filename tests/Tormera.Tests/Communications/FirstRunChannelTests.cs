@@ -2,13 +2,8 @@
  * The first run of the program: the channel store the start-up registers adds the default
  * channels to the settings database, once.
  */
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using DorriVia;
 using Tormera.Common;
-using Tormera.Common.Data;
 using Tormera.Common.Services;
 using Tormera.Communications;
 using Tormera.Communications.Sabre;
@@ -33,9 +28,7 @@ namespace Tormera.Tests.Communications
             var store = ObjectFactory.GetInstance<ICommChannelData>();
 
             // Read back through a session of its own, as the next start of the program would.
-            var assemblies = ObjectFactory.GetNamedInstance<List<Assembly>>("Application");
-            var sessionFactory = NHibernateHelper.GetFluentlyConfiguredSessionFactory(assemblies, false, Path.Combine(_fixture.SettingsFolder, "Settings.db"), null);
-            var stored = new DataPersistence(sessionFactory).Query<IChannel>(q => q).ToList();
+            var stored = TestSupport.OpenSettingsAgain(_fixture).Query<IChannel>(q => q).ToList();
 
             Assert.Contains(stored, c => c is NullChannel && c.Name == "[Null]");
             Assert.Contains(stored, c => c is PermanentNetworkConnection && c.Name == "Permanent IP");

@@ -14,7 +14,7 @@ namespace Tormera.Tests.Communications
 {
     public class ModemChannelTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private static readonly TimeSpan Wait = TestSupport.Wait;
 
         [Fact]
         public void ModemChannelDialsTheModemAndCarriesDataUntilItHangsUp()
@@ -29,7 +29,7 @@ namespace Tormera.Tests.Communications
             Assert.Contains("CONNECT 9600", channel.StatusText);
 
             channel.Write(Encoding.ASCII.GetBytes("ping"), 0, 4);
-            Assert.Equal("ping", ReadText(channel, 4));
+            Assert.Equal("ping", TestSupport.ReadText(channel, 4));
 
             Assert.True(channel.Close());
             Assert.Equal(ChannelState.Closed, channel.ConnectionState);
@@ -97,20 +97,6 @@ namespace Tormera.Tests.Communications
             Assert.Equal("CONNECT 2400", responses[0].FullResponse);
         }
 
-        private static string ReadText(IStreamBasedChannel channel, int count)
-        {
-            var text = new StringBuilder();
-            var buffer = new byte[64];
-            var until = DateTime.UtcNow + Wait;
-            while (text.Length < count && DateTime.UtcNow < until)
-            {
-                using var timeout = new CancellationTokenSource(Wait);
-                var read = channel.ReadAsync(buffer, timeout.Token).GetAwaiter().GetResult();
-                text.Append(Encoding.ASCII.GetString(buffer, 0, read));
-            }
-
-            return text.ToString();
-        }
 
         private sealed class BlockingQueue
         {

@@ -3,10 +3,8 @@
  * location, read back by a later start; its problem records; the deletion step that removes its
  * data folder; and the repair step that drops device details no site uses.
  */
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using DorriVia;
 using Tormera.Common;
 using Tormera.Common.Data;
@@ -27,15 +25,7 @@ namespace Tormera.Tests.Communications
             _fixture = fixture;
         }
 
-        /// <summary>
-        /// The persistence a new start of the program gets: a new session factory on the same
-        /// settings database.
-        /// </summary>
-        private DataPersistence Restart()
-        {
-            var assemblies = ObjectFactory.GetNamedInstance<List<Assembly>>("Application");
-            return new DataPersistence(NHibernateHelper.GetFluentlyConfiguredSessionFactory(assemblies, false, Path.Combine(_fixture.SettingsFolder, "Settings.db"), null));
-        }
+        private DataPersistence Restart() => TestSupport.OpenSettingsAgain(_fixture);
 
         private static Site NewSite(string name, string siteId) => new Site
         {
