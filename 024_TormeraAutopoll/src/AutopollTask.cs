@@ -700,6 +700,12 @@ namespace Tormera.Autopoll
         private void ResetCounters()
         {
             this.GroupEntry.FilesDownloaded = 0;
+            this.GroupEntry.Start = DateTime.Now;
+            this.GroupEntry.TimeConnected = new DateTime(0L);
+            this._successes.Clear();
+            this._warnings.Clear();
+            this._errors.Clear();
+            this._polled.Clear();
         }
 
         private void RaisePollSummaryUpdate()

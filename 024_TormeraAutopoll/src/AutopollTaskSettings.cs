@@ -83,7 +83,7 @@ namespace Tormera.Autopoll
         {
             _enabled = true;
             _getFiles = true;
-            m_eFileTypes = FileTypeFlag.Deliquesced;
+            m_eFileTypes = FileTypeFlag.Bin;
             m_eFileAttribs = FileAttributeSelection.New;
             m_eStatusSelection = StatusSelectOptions.BatteryVoltage |
                                  StatusSelectOptions.SystemCurrent |
@@ -227,28 +227,30 @@ namespace Tormera.Autopoll
                             break;
                         case "FileTypes":
                             FileTypeFlag fileType = FileTypeFlag.None;
-                            // Tokens are matched lowercased. For example, "BIN,evt" gives
-                            // Deliquesced | Event, while empty text gives one empty token, which
-                            // logs a warning and leaves FileTypeFlag.None.
+                            // Tokens are matched lowercased, as ToString writes them or in their short
+                            // form. For example, "BIN,evt" gives Bin | Event, while empty text gives
+                            // one empty token, which logs a warning and leaves FileTypeFlag.None.
                             String[] typeArray = node.InnerText.Split(StationSplitCharacter);
                             foreach (string strType in typeArray)
                             {
                                 switch (strType.ToLowerInvariant())
                                 {
                                     case "bin":
-                                        fileType = fileType | FileTypeFlag.Deliquesced;
+                                        fileType = fileType | FileTypeFlag.Bin;
                                         break;
                                     case "pvr":
-                                        fileType = fileType | FileTypeFlag.Voicerecorder;
+                                        fileType = fileType | FileTypeFlag.PVR;
                                         break;
                                     case "evt":
+                                    case "event":
                                         fileType = fileType | FileTypeFlag.Event;
                                         break;
                                     case "stp":
+                                    case "setup":
                                         fileType = fileType | FileTypeFlag.Setup;
                                         break;
                                     case "log":
-                                        fileType = fileType | FileTypeFlag.Debug;
+                                        fileType = fileType | FileTypeFlag.Log;
                                         break;
                                     default:
                                         logger.WarnFormat("FileTypes includes unknown value \"{0}\"", strType);
@@ -482,7 +484,7 @@ namespace Tormera.Autopoll
         /// </summary>
         [LocalizedCategory(typeof(AutopollTaskSettings), "FileCategory")]
         [Editor(typeof(EnumFlagsEditor), typeof(UITypeEditor))]
-        [DefaultValue(FileTypeFlag.Deliquesced)]
+        [DefaultValue(FileTypeFlag.Bin)]
         public FileTypeFlag FileTypes
         {
             get { return m_eFileTypes; }
@@ -667,29 +669,27 @@ namespace Tormera.Autopoll
         private string GetFileTypeString()
         {
             // Tests each flag in a fixed order and adds the separator only once text exists, so
-            // there is never a leading or trailing comma. For example, Deliquesced | Event gives
-            // "Deliquesced,Event" and None gives an empty string.
+            // there is never a leading or trailing comma. For example, Bin | Event gives
+            // "Bin,Event" and None gives an empty string.
             String strRet = "";
-            if ((m_eFileTypes & FileTypeFlag.Deliquesced) > 0)
+            if ((m_eFileTypes & FileTypeFlag.Bin) > 0)
             {
-                strRet += FileTypeFlag.Deliquesced.ToString();
+                strRet += FileTypeFlag.Bin.ToString();
             }
-            // The flag is tested and named as VoicerecorderOrJob, so any value sharing its bits is
-            // written under that name.
-            if ((m_eFileTypes & FileTypeFlag.VoicerecorderOrJob) > 0)
+            if ((m_eFileTypes & FileTypeFlag.PVR) > 0)
             {
                 if (strRet.Length > 0) strRet += StationSplitCharacter;
-                strRet += FileTypeFlag.VoicerecorderOrJob.ToString();
+                strRet += FileTypeFlag.PVR.ToString();
             }
             if ((m_eFileTypes & FileTypeFlag.Event) > 0)
             {
                 if (strRet.Length > 0) strRet += StationSplitCharacter;
                 strRet += FileTypeFlag.Event.ToString();
             }
-            if ((m_eFileTypes & FileTypeFlag.Debug) > 0)
+            if ((m_eFileTypes & FileTypeFlag.Log) > 0)
             {
                 if (strRet.Length > 0) strRet += StationSplitCharacter;
-                strRet += FileTypeFlag.Debug.ToString();
+                strRet += FileTypeFlag.Log.ToString();
             }
             if ((m_eFileTypes & FileTypeFlag.Setup) > 0)
             {

@@ -255,9 +255,17 @@ namespace DevExpress.XtraReports.UI
     {
     }
 
-    public class XRTable : XRControl
+    public class XRTable : XRControl, ISupportInitialize
     {
         public XRControlCollection Rows => Controls;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class XRTableRow : XRControl

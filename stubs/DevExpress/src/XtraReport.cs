@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (stubs/DevExpress): the report. It asks for its data when it is printed
 // (DataSourceDemanded), runs its BeforePrint handlers, lays its bands out on pages (ReportRenderer)
-// and exports the laid-out text and values as PDF, XLSX or plain text.
+// and exports the laid-out text and values as PDF, XLSX, DOCX or plain text.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -124,6 +124,8 @@ namespace DevExpress.XtraReports.UI
         public void ExportToText(string path) => TextExport.Write(CreateReportDocument(), path);
 
         public void ExportToXlsx(string path) => XlsxExport.Write(CreateReportDocument(), path);
+
+        public void ExportToDocx(string path) => DocxExport.Write(CreateReportDocument(), path);
 
         public void BeginInit()
         {
