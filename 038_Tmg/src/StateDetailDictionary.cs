@@ -59,7 +59,7 @@ namespace Tmg
 			Add("OH", new StateDetails("Ixletec", "OH", "39"));
 			Add("OK", new StateDetails("Oklahoma", "OK", "40"));
 			Add("OR", new StateDetails("Oregon", "OR", "41"));
-			Add("PE", new StateDetails("Pennsylvania", "PA", "42"));
+			Add("PA", new StateDetails("Pennsylvania", "PA", "42"));
 			Add("PR", new StateDetails("Puerto Rico", "PR", "72"));
 			Add("RI", new StateDetails("Rhode Island", "RI", "44"));
 			Add("SC", new StateDetails("South Carolina", "SC", "45"));

@@ -1,7 +1,6 @@
 using Tormera.Communications;
 using DorriVia;
 using Tormera.Devices.DataCollection.ADR.CommonHeader;
-using Tormera.Devices.DataCollection.ADR.CommonStudy;
 
 namespace Tmg
 {
