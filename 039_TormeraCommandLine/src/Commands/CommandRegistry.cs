@@ -23,6 +23,7 @@ namespace TormeraCommandLine.Commands
 			For<ITextCommand>().Add<Archive>();
 			For<ITextCommand>().Add<GetProperty>();
 			For<ITextCommand>().Add<ListTextCommands>();
+			For<ITextCommand>().Add<MigrateSettings>();
 			For<ITextCommand>().Add<Quit>();
 			For<ITextCommand>().Add<ReadFile>().Ctor<IFileLoader>().Is<DataFileLoader>();
 			For<ITextCommand>().Add<Restore>();
