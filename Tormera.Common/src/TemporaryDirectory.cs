@@ -1,17 +1,17 @@
-/*
- * A new empty folder under the system's temporary folder, deleted with what it holds when
- * disposed.
- */
 using System;
 using System.IO;
 
 namespace Tormera.Common
 {
+    /// <summary>
+    /// A new, empty folder under the system's temporary folder, deleted with its contents when
+    /// disposed.
+    /// </summary>
     public sealed class TemporaryDirectory : IDisposable
     {
         public TemporaryDirectory()
         {
-            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Tormera-" + Guid.NewGuid().ToString("N"));
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
             Directory.CreateDirectory(Path);
         }
 
@@ -19,19 +19,9 @@ namespace Tormera.Common
 
         public void Dispose()
         {
-            try
+            if (Directory.Exists(Path))
             {
-                if (Directory.Exists(Path))
-                {
-                    Directory.Delete(Path, true);
-                }
-            }
-            catch (IOException)
-            {
-                // A file in it is still open; the system's temporary folder keeps it.
-            }
-            catch (UnauthorizedAccessException)
-            {
+                Directory.Delete(Path, true);
             }
         }
     }
