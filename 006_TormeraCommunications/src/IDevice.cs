@@ -18,7 +18,7 @@ namespace Tormera.Communications
 
         string Description { get; set; }
 
-        string SettingsAsString { get; }
+        string SettingsAsString { get; set; }
 
         DateTime LastConnected { get; set; }
 

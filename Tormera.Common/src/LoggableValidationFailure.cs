@@ -23,6 +23,16 @@ namespace Tormera.Common
 
         public ValidationFailureSeverity Severity { get; private set; }
 
+        /// <summary>The level the failure is logged at, from its severity.</summary>
+        public StatusLevel Level
+            => Severity switch
+            {
+                ValidationFailureSeverity.Fatal => StatusLevel.Fatal,
+                ValidationFailureSeverity.Error => StatusLevel.Error,
+                ValidationFailureSeverity.Warning => StatusLevel.Warning,
+                _ => StatusLevel.Info
+            };
+
         /// <summary>Comma-separated values for the placeholders of the message.</summary>
         public string Parameters { get; set; }
 

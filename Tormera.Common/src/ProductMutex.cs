@@ -12,8 +12,11 @@ namespace Tormera.Common
 
         internal ProductMutex(string name)
         {
+            Name = name;
             _mutex = new Mutex(false, name);
         }
+
+        public string Name { get; }
 
         public bool WaitOne(TimeSpan timeout, bool exitContext)
         {

@@ -22,6 +22,11 @@ namespace Tormera.Common
 			Level = level;
 		}
 
+		public ProgressEventArgs(string processName, int stepsInProcess, int stepsCompleted, ProgressLevel level)
+			: this(processName, stepsInProcess, stepsCompleted, (int)level)
+		{
+		}
+
 		public string ProcessName { get; }
 
 		public int StepsInProcess { get; }

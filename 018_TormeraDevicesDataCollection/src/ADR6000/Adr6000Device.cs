@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Tormera.Common;
 using Tormera.Communications;
 using Tormera.Communications.Tasks;
@@ -57,12 +58,18 @@ namespace Tormera.Devices.DataCollection.ADR6000
 
         protected internal override IEnumerable<KeyValuePair<int, ArrayDetails>> ArrayDetails()
         {
-            return StudyConfiguration.ArraySettings.ArrayDetails;
+            var arrays = StudyConfiguration.ArraySettings?.ArrayDetails;
+            if (arrays == null)
+            {
+                return Enumerable.Empty<KeyValuePair<int, ArrayDetails>>();
+            }
+
+            return arrays.Keys.OrderBy(k => k).Select(k => new KeyValuePair<int, ArrayDetails>(k, arrays[k])).ToList();
         }
 
         protected internal override ArrayDetails DetailsForArray(int index)
         {
-            var arrays = StudyConfiguration.ArraySettings.ArrayDetails;
+            var arrays = StudyConfiguration.ArraySettings?.ArrayDetails;
             return arrays != null ? arrays[index] : null;
         }
 

@@ -8,6 +8,7 @@
  */
 using System;
 using System.Globalization;
+using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Tormera.Communications;
@@ -75,7 +76,9 @@ namespace Tormera.Devices.DataCollection.ADR6000
             JArray entries;
             try
             {
-                entries = JArray.Parse(response.Content.ReadAsStringAsync().Result);
+                // The times are read as the text the device sent, not as the JSON reader's dates.
+                using var reader = new JsonTextReader(new StringReader(response.Content.ReadAsStringAsync().Result)) { DateParseHandling = DateParseHandling.None };
+                entries = JArray.Load(reader);
             }
             catch (JsonException)
             {

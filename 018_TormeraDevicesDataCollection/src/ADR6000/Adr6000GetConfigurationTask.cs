@@ -66,7 +66,9 @@ internal class Adr6000GetConfigurationTask : TaskBase, IGetConfiguration
 
                         foreach (var studySetting in configurationPackage.StudyConfiguration.BinnedData.StudyDetails)
                         {
-                            if (studySetting.ContainsKey(StudySettingDetail.StudyMapping)) continue;
+                            if (studySetting.ContainsKey(StudySettingDetail.FlowToChannelMapping)) continue;
+
+                            studySetting.CreateIfNotPresent(StudySettingDetail.FlowToChannelMapping);
 
                             studySetting.FlowMapping.Data = SensorArray.GetFlowMappingForArrays(arrayTypes, FlowToChannelMapping.Upstream)
                                                                        .Select(s => (byte)s)

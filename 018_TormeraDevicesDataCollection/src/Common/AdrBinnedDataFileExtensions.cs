@@ -16,6 +16,8 @@ namespace Tormera.Devices.DataCollection.Common
 		{
 			binnedData.UpdateSetupFileArraySettings(deviceSettings, metadata);
 
+			deviceSettings.CreateIfNotPresent(SetupFileBaseIdentifier.BinnedData);
+			deviceSettings.BinnedData.CreateIfNotPresent(BinnedSetupDetail.StudyDetails);
 			deviceSettings.BinnedData.RecordBinnedData = true;
 			deviceSettings.BinnedData.Interval = binnedData.MainInterval;
 
@@ -25,7 +27,10 @@ namespace Tormera.Devices.DataCollection.Common
 			foreach (BinnedStudy study in binnedData.Studies)  // We don't expect more than 3 additional entries... ever.
 			{
 				++studyIndex;
+				if (studyTable[studyIndex] == null) studyTable.Add(studyIndex, new StudySettings());
 				StudySettings ss = studyTable[studyIndex];
+				ss.CreateIfNotPresent(StudySettingDetail.Headings);
+				for (int h = 1; h <= 3; h++) if (ss.Headings[h] == null) ss.Headings.Add(h, new HeadingSettings());
 
 				// Note the older RNET code never changed the main header, so only update entries 1-3 for now.
 				UpdateStudyHeading(ss.Headings[1], study.Headings[0]);

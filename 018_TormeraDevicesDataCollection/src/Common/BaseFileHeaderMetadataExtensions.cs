@@ -65,6 +65,8 @@ namespace Tormera.Devices.DataCollection.Common
         public static void UpdateSetupFileArraySettings(this BaseFileHeader header, IAdrSetupFile setupFile, JObject metadata)
         {
             var arrayTypes = header.BasicArrayInfo?.Entries ?? Array.Empty<ADRSensorArrayType>();
+            setupFile.CreateIfNotPresent(SetupFileBaseIdentifier.ArraySettings);
+            setupFile.ArraySettings.CreateIfNotPresent(ArraySettingsIdentifier.ArrayDetails);
             setupFile.ArraySettings.ActiveArrayCount = Convert.ToByte(arrayTypes.Length);
 
             List<int> directions = null;
@@ -80,6 +82,12 @@ namespace Tormera.Devices.DataCollection.Common
             for (var i = 0; i < arrayTypes.Length; i++)
             {
                 var arrayDetails = setupFile.ArraySettings.ArrayDetails[i + 1];
+                if (arrayDetails == null)
+                {
+                    arrayDetails = new ArrayDetails();
+                    setupFile.ArraySettings.ArrayDetails.Add(i + 1, arrayDetails);
+                }
+
                 arrayDetails.ArrayType = arrayTypes[i];
                 if (directions != null)
                 {

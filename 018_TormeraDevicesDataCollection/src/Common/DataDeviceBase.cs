@@ -58,7 +58,10 @@ namespace Tormera.Devices.DataCollection.Common
             }
         }
 
-        public DateTime LastConnected { get; set; }
+        /// <summary>
+        /// When the device was last connected (UTC); never, until it is.
+        /// </summary>
+        public DateTime LastConnected { get; set; } = DateTime.SpecifyKind(DateTime.MinValue, DateTimeKind.Utc);
 
         public IChannel Channel
         {

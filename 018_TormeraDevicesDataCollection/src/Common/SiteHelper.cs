@@ -53,7 +53,7 @@ namespace Tormera.Devices.DataCollection.Common
             var location = new Tormera.Common.Location();
 
             // Initialize the location to the GPS coordinates, if they are present in the file.
-            if (baseFileHeader.OptionalDataPresent(OptionalBaseFileData.GPSData))
+            if (baseFileHeader.OptionalDataPresent(OptionalBaseFileData.LocationInfo))
             {
                 var gpsEntry = baseFileHeader.LocationInfo.Entries.First();
                 var lat = Math.Round(Convert.ToDouble(gpsEntry.DegreesLatitude + gpsEntry.MinutesLatitude / 60), 6);

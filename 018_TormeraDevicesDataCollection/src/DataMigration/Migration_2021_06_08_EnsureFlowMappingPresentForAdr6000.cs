@@ -22,7 +22,7 @@ namespace Tormera.Devices.DataCollection.DataMigration
 				IDevice d = s.Device;
 				if (d is Adr6000Device adr6000)
 				{
-					if (!adr6000.StudyConfiguration.ContainsKey(SetupFileBaseIdentifier.ArraySetup))
+					if (!adr6000.StudyConfiguration.ContainsKey(SetupFileBaseIdentifier.ArraySettings))
 						continue;
 
 					if (!adr6000.StudyConfiguration.ContainsKey(SetupFileBaseIdentifier.BinnedData))
@@ -33,10 +33,11 @@ namespace Tormera.Devices.DataCollection.DataMigration
 																	  .ToArray();
 					foreach (StudySettings ss in adr6000.StudyConfiguration.BinnedData.StudyDetails)
 					{
-						if (ss.ContainsKey(StudySettingDetail.FlowMapping))
+						if (ss.ContainsKey(StudySettingDetail.FlowToChannelMapping))
 							continue;
 
 						// The code accessing the setup file expects this value to be in the setup file, update it here.
+						ss.CreateIfNotPresent(StudySettingDetail.FlowToChannelMapping);
 						ss.FlowMapping.Data = SensorArray.GetFlowMappingForArrays(concentrationArrays, FlowToChannelMapping.Linear)
 														 .Select(s => (byte)s)
 														 .ToArray();

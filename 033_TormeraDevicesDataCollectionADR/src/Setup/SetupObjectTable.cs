@@ -29,6 +29,9 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
             set => base[index] = value;
         }
 
+        /// <summary>The entries in number order.</summary>
+        public IEnumerable<T> Values => Keys.OrderBy(k => k).Select(k => this[k]).ToList();
+
         public void Add(int index, T entry)
         {
             base[index] = entry;
