@@ -97,8 +97,7 @@ namespace Tormera.Tests.Import
                 Sql(session, "CREATE TABLE Sabre (DeviceId INTEGER)");
                 Sql(session, "CREATE TABLE Adr6000 (DeviceId INTEGER)");
                 Sql(session, "CREATE TABLE Channels (Id TEXT, Type TEXT, Settings TEXT, LastUpdate TEXT)");
-                Sql(session, "CREATE TABLE DevicePollData (Id INTEGER PRIMARY KEY, Devices_Id INTEGER, Timestamp TEXT, Status INTEGER)");
-                Sql(session, "CREATE TABLE DeviceLogMessage (Id INTEGER PRIMARY KEY, Devices_Id INTEGER, Device INTEGER, MessageId TEXT)");
+                Sql(session, "ALTER TABLE DeviceLogMessage ADD COLUMN Device INTEGER");
                 Sql(session, "CREATE TABLE SystemLogMessage (Key INTEGER PRIMARY KEY, LoggedAt TEXT)");
                 Sql(session, "ALTER TABLE Site ADD COLUMN DeviceId INTEGER");
 
@@ -115,7 +114,8 @@ namespace Tormera.Tests.Import
                 Sql(session, "INSERT INTO Channels VALUES ('Dialer', 'DialUp', '', '2024-01-02 03:04:05')");
                 Sql(session, "INSERT INTO Channels VALUES ('COM3 line', 'RS232', :settings, '2024-01-02 03:04:05')", ("settings", rs232.ToString()));
                 Sql(session, "INSERT INTO DevicePollData (Id, Devices_Id, Timestamp, Status) VALUES (1, 5, '2024-01-02 03:04:05', 1), (2, 99, '2024-01-02 03:04:05', 1)");
-                Sql(session, "INSERT INTO DeviceLogMessage (Id, Devices_Id, Device, MessageId) VALUES (1, NULL, 5, 'Polled')");
+                Sql(session, "INSERT INTO SystemLogMessages (Id, LoggedAt, Level, Source, MessageId, Flags) VALUES (1, '2024-01-02 03:04:05', 1, 'Autopoll', 'Polled', 0)");
+                Sql(session, "INSERT INTO DeviceLogMessage (Id, Devices_Id, Device) VALUES (1, NULL, 5)");
                 Sql(session, "INSERT INTO Properties (Type, Key, Value) VALUES ('StringProperty', 'SiteDataRoot', 'SiteData')");
             }
 
@@ -127,7 +127,10 @@ namespace Tormera.Tests.Import
 
             using (var session = sessionFactory.OpenSession())
             {
-                Assert.Equal("16", Scalar(session, "SELECT Value FROM Properties WHERE Key = 'SchemaVersion.Data'"));
+                // The product's steps end at 16 (other tests of the collection may register steps of their own).
+                var migrations = ObjectFactory.GetAllInstances<IDataMigration>();
+                Assert.Equal(16, migrations.Where(m => m.GetType().Assembly != typeof(DataMigrationTests).Assembly).Max(m => m.StepNumber));
+                Assert.Equal(migrations.Max(m => m.StepNumber).ToString(), Scalar(session, "SELECT Value FROM Properties WHERE Key = 'SchemaVersion.Data'"));
 
                 // The legacy devices became device details (same ids) of their sites.
                 Assert.Equal("Adr6000Device", Scalar(session, "SELECT Type FROM DeviceDetail WHERE Id = 5"));
