@@ -2,31 +2,27 @@
  * The tasks a device offers, by the task interface callers ask for: Add registers how to make a
  * task (a later Add for the same interface replaces an earlier one, so a device's own tasks
  * replace the fallbacks a derived factory installs), Create makes a new one (null when the
- * interface has none).
+ * interface has none). The makers are kept by the interface's full name.
  */
-using System;
 using System.Collections.Generic;
 using Tormera.Common;
 
 namespace Tormera.Devices.DataCollection.Common
 {
-    public class CommandFactory
+    public class CommandFactory : ICommandFactoryInternal
     {
-        private readonly Dictionary<Type, Func<ITormeraCommand>> _creators = new Dictionary<Type, Func<ITormeraCommand>>();
+        private readonly Dictionary<string, CreateCommand> _tasks = new Dictionary<string, CreateCommand>();
 
-        public void Add<T>(Func<T> create) where T : class, ITormeraCommand
-        {
-            _creators[typeof(T)] = create;
-        }
+        public Dictionary<string, CreateCommand> TaskDictionary => _tasks;
 
-        public bool Supports<T>() where T : class
+        public void Add<TType>(CreateCommand method) where TType : ITormeraCommand
         {
-            return _creators.ContainsKey(typeof(T));
+            _tasks[typeof(TType).FullName] = method;
         }
 
         public T Create<T>() where T : class
         {
-            return _creators.TryGetValue(typeof(T), out var create) ? create() as T : null;
+            return _tasks.TryGetValue(typeof(T).FullName, out var create) ? create() as T : null;
         }
     }
 }

@@ -137,9 +137,9 @@ namespace Tormera.Devices.DataCollection.Common
             return Channel == null || Channel.Close();
         }
 
-        protected void Add<T>(Func<T> create) where T : class, ITormeraCommand
+        protected void Add<T>(CreateCommand create) where T : class, ITormeraCommand
         {
-            _commands.Add(create);
+            _commands.Add<T>(create);
         }
 
         /// <summary>
