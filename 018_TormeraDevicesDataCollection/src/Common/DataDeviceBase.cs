@@ -58,7 +58,10 @@ namespace Tormera.Devices.DataCollection.Common
             }
         }
 
-        public DateTime LastConnected { get; set; }
+        /// <summary>
+        /// When the device was last connected (UTC); never, until it is.
+        /// </summary>
+        public DateTime LastConnected { get; set; } = DateTime.SpecifyKind(DateTime.MinValue, DateTimeKind.Utc);
 
         public IChannel Channel
         {
@@ -134,9 +137,9 @@ namespace Tormera.Devices.DataCollection.Common
             return Channel == null || Channel.Close();
         }
 
-        protected void Add<T>(Func<T> create) where T : class, ITormeraCommand
+        protected void Add<T>(CreateCommand create) where T : class, ITormeraCommand
         {
-            _commands.Add(create);
+            _commands.Add<T>(create);
         }
 
         /// <summary>
