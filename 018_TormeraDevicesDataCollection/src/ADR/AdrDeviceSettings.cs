@@ -30,14 +30,14 @@ namespace Tormera.Devices.DataCollection.ADR
             // Ensure the basic studyconfiguration.xml contains the required
             // file base setups. These will eventually be replaced when
             // the correct meter file is loaded.
-            _studyConfiguration.CreateIfNotPresent (SetupFileBaseIdentifier.Recorder);
-            _studyConfiguration.SiteDetails.CreateIfNotPresent (SiteSetting.Site1);
-            _studyConfiguration.SiteDetails.CreateIfNotPresent (SiteSetting.Site2);
-            _studyConfiguration.CreateIfNotPresent (SetupFileBaseIdentifier.ChargeController);
+            _studyConfiguration.CreateIfNotPresent (SetupFileBaseIdentifier.SiteDetails);
+            _studyConfiguration.SiteDetails.CreateIfNotPresent (SiteSetting.SiteId);
+            _studyConfiguration.SiteDetails.CreateIfNotPresent (SiteSetting.StationNumber);
+            _studyConfiguration.CreateIfNotPresent (SetupFileBaseIdentifier.ArraySettings);
 
             // The same for array subgroups.
-            _studyConfiguration.ArraySettings.CreateIfNotPresent (ArraySettingsIdentifier.ArrayGroup1);
-            _studyConfiguration.ArraySettings.CreateIfNotPresent (ArraySettingsIdentifier.ArrayGroup2);
+            _studyConfiguration.ArraySettings.CreateIfNotPresent (ArraySettingsIdentifier.ArrayDetails);
+            _studyConfiguration.ArraySettings.CreateIfNotPresent (ArraySettingsIdentifier.ArraySensorIdMapping);
             _studyConfiguration.ArraySettings.ActiveArrayCount = 1;
 
             _studyConfigurationInitialized = true;

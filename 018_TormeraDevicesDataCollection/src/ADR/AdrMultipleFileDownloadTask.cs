@@ -93,7 +93,7 @@ namespace Tormera.Devices.DataCollection.ADR
                 }
                 RaiseProgressUpdate();
                 _currentFile++;
-                Info.StatusText = string.Format(CultureInfo.CurrentCulture, Properties.Resources.Downloading, entry.FileName);
+                Info.StatusText = string.Format(CultureInfo.CurrentCulture, DataCollection.Properties.Resources.Downloading, entry.FileName);
                 // update task with this file
                 subTask.MediaNumber = (byte)entry.MediumIndex;
                 subTask.FileName = entry.FileName;
@@ -170,7 +170,7 @@ namespace Tormera.Devices.DataCollection.ADR
         private void RaiseProgressUpdate()
         {
             int currentFileNumber = _currentFile >= Files.Count ? Files.Count : _currentFile + 1;
-            var progress = string.Format(CultureInfo.CurrentCulture, Properties.Resources.DownloadFileProgress, currentFileNumber, Files.Count);
+            var progress = string.Format(CultureInfo.CurrentCulture, DataCollection.Properties.Resources.DownloadFileProgress, currentFileNumber, Files.Count);
             RaiseProgressUpdate(this, new ProgressEventArgs(progress, Files.Count, _currentFile, 1));
         }
 

@@ -14,7 +14,7 @@ namespace Tormera.Devices.DataCollection.ADR
         public AdrPingTask(IAdrListener listener, IAdrSend sendUsing, CommunicationsConnectionContext context)
             : base(listener, sendUsing, context)
         {
-            Setting = _data.WithIdentifier(SetupFileBaseIdentifier.Generic, SetupDetail.ProductClass);
+            Setting = _data.WithIdentifier(SetupFileBaseIdentifier.SetupFileInformation, SetupDetail.FileCreator);
         }
 
         protected override void InternalTrigger(object commandParameters)

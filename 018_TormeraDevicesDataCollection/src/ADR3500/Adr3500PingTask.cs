@@ -15,7 +15,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
 		public Adr3500PingTask(IAdrListener listener, IAdrSend sendUsing, CommunicationsConnectionContext context)
 			: base(listener, sendUsing, context)
 		{
-			Setting = _data.WithIdentifier<FirmwareSettingsIdentifier>(SetupFileBaseIdentifier.FirmwareUpgrade, FirmwareSettingsIdentifier.Type);
+			Setting = _data.WithIdentifier<FirmwareSettingsIdentifier>(SetupFileBaseIdentifier.Firmware, FirmwareSettingsIdentifier.UnitType);
 		}
 
 		protected override void InternalTrigger(object commandParameters)
@@ -24,7 +24,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
 
 			if (_data != null && _data.Data != null && _data.Data.Length > 0)
 			{
-				PingResult = _data.EnumeratedValue == UnitTypeDetails.SensorUnit;
+				PingResult = _data.EnumeratedValue == UnitTypeDetails.Adr3500;
 			}
 		}
 	}

@@ -22,7 +22,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
 		public AdrX500FirmwareUpdateTriggerObject()
 		{
 			_data = new AdrByteArray();
-			_innerObject = _data.WithIdentifier<AdrX500SetupIdentifier>(SetupFileBaseIdentifier.Manufacturing, AdrX500SetupIdentifier.FirmwareUpdate);
+			_innerObject = _data.WithIdentifier<AdrX500SetupIdentifier>(SetupFileBaseIdentifier.AdrX500, AdrX500SetupIdentifier.FirmwareUpdate);
 		}
 
 		/// <summary>

@@ -21,7 +21,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
         public RtcCalibrationDetailsObject(bool enableLseToMco1)
         {
             _data = new AdrByteArray();
-            _innerObject = _data.WithIdentifier<AdrX500SetupIdentifier>(SetupFileBaseIdentifier.Manufacturing,
+            _innerObject = _data.WithIdentifier<AdrX500SetupIdentifier>(SetupFileBaseIdentifier.AdrX500,
                                                                         AdrX500SetupIdentifier.RtcFrequencyCalibration);
             _enableLseToMco1 = enableLseToMco1 ? (byte)1 : (byte)0;
         }
@@ -33,7 +33,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
         public RtcCalibrationDetailsObject(double newCalibrationFactor)
         {
             _data = new AdrByteArray();
-            _innerObject = _data.WithIdentifier<AdrX500SetupIdentifier>(SetupFileBaseIdentifier.Manufacturing,
+            _innerObject = _data.WithIdentifier<AdrX500SetupIdentifier>(SetupFileBaseIdentifier.AdrX500,
                                                                         AdrX500SetupIdentifier.RtcFrequencyCalibration);
             CurrentRtcCalibrationDetails = new CurrentRtcCalibrationDetails(newCalibrationFactor, 0, 0);
         }

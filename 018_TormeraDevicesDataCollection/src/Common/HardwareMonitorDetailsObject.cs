@@ -15,7 +15,7 @@ namespace Tormera.Devices.DataCollection.Common
         public HardwareMonitorDetailsObject()
         {
             _data = new AdrByteArray();
-            _innerObject = _data.WithIdentifier(SetupFileBaseIdentifier.X500Dialogs, AdrX500SetupIdentifier.HardwareStatus);
+            _innerObject = _data.WithIdentifier(SetupFileBaseIdentifier.AdrX500, AdrX500SetupIdentifier.HardwareStatus);
         }
 
         public HardwareMonitor Details { get; private set; }
@@ -147,7 +147,7 @@ namespace Tormera.Devices.DataCollection.Common
 
             if (arrayValue > Int32.MaxValue)
             {
-                arrayValue = -(arrayValue & 0x7FFFFFF);
+                arrayValue = -(arrayValue & 0x7FFFFFFF);
 
             }
 

@@ -16,7 +16,7 @@ namespace Tormera.Devices.DataCollection.Common
         public LoopBoardStatusObject()
         {
             _data = new AdrByteArray();
-            _innerObject = _data.WithIdentifier(SetupFileBaseIdentifier.X500Dialogs, AdrX500SetupIdentifier.LoopBoardStatus);
+            _innerObject = _data.WithIdentifier(SetupFileBaseIdentifier.AdrX500, AdrX500SetupIdentifier.LoopBoardStatus);
         }
 
         public List<LoopBoardStatus> Details { get; private set; }

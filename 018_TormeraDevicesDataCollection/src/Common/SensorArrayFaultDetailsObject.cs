@@ -20,7 +20,7 @@ namespace Tormera.Devices.DataCollection.Common
         {
             _array = Convert.ToByte(array);
             _data = new AdrByteArray();
-            _innerObject = _data.WithIdentifier(SetupFileBaseIdentifier.SensorSettings, ArraySettingsIdentifier.FaultDetails);
+            _innerObject = _data.WithIdentifier(SetupFileBaseIdentifier.ArraySettings, ArraySettingsIdentifier.ArrayFaultInformation);
         }
 
         public SensorArrayFaultDetails Details { get; private set; }

@@ -12,7 +12,7 @@ namespace Tormera.Devices.DataCollection.EventRecorder
         private readonly AdrTimeObject _deviceTime = new AdrTimeObject();
         public EventRecorderGetTimeTask(IAdrListener listener, IAdrSend sendUsing) : base(listener, sendUsing)
         {
-            Setting = _deviceTime.WithIdentifier(SetupFileBaseIdentifier.Unit, RecorderSettingsIdentifier.Time);
+            Setting = _deviceTime.WithIdentifier(SetupFileBaseIdentifier.RecorderData, RecorderSettingsIdentifier.UnitTimeAndDate);
         }
 
         public DateTime Time

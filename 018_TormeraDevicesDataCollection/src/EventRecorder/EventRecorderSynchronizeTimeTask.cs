@@ -23,7 +23,7 @@ namespace Tormera.Devices.DataCollection.EventRecorder
             : base(listener, sendUsing)
         {
             _dateTime = dateTimeProvider;
-            _settingObject = _myTime.WithIdentifier(SetupFileBaseIdentifier.Unit, RecorderSettingsIdentifier.Time);
+            _settingObject = _myTime.WithIdentifier(SetupFileBaseIdentifier.RecorderData, RecorderSettingsIdentifier.UnitTimeAndDate);
         }
 
         protected override void InternalTrigger(object commandParameters)

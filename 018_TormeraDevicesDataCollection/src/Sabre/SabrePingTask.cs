@@ -24,8 +24,8 @@ namespace Tormera.Devices.DataCollection.Sabre
             : base(listener, sendUsing, currentConnectionContext)
         {
             _objectTask = new AdrGetObjectTask(listener, sendUsing, currentConnectionContext);
-            deviceTypeId = _deviceType.WithIdentifier(SetupFileId.Firmware, FirmwareSettingsIdentifier.DeviceType);
-            firmwareId = _data.WithIdentifier(SetupFileId.Setup, SetupDetail.FirmwareId);
+            deviceTypeId = _deviceType.WithIdentifier(SetupFileBaseIdentifier.Firmware, FirmwareSettingsIdentifier.UnitType);
+            firmwareId = _data.WithIdentifier(SetupFileBaseIdentifier.SetupFileInformation, SetupDetail.FileCreator);
         }
         protected override void InternalTrigger(object commandParameters)
         {
@@ -47,7 +47,7 @@ namespace Tormera.Devices.DataCollection.Sabre
             else
             {
                 if (_deviceType != null && _deviceType.Data != null && _deviceType.Data.Length != 0)
-                    PingResult = (_deviceType.EnumeratedValue == UnitTypeDetails.SabreEthernetUniversityGateway);
+                    PingResult = (_deviceType.EnumeratedValue == UnitTypeDetails.Sabre);
             }
         }
     }

@@ -25,15 +25,36 @@ namespace Tormera.Devices.DataCollection.Sabre
         public SabreScreenAndKeyboardTask(IAdrListener listener, IAdrSend sendUsing, CommunicationsConnectionContext connectionContext)
             : base(listener, sendUsing, connectionContext)
         {
-            listener.SabreUiLineUpdate += (s, e) => SabreUiLineUpdate.Raise(this, e, true);
-            listener.SabreUiCursorUpdate += (s, e) => SabreUiCursorUpdate.Raise(this, e, true);
-            listener.OnUIOff += (s, e) =>
-                {
-                    OnUiOff.Raise(this, e, true);
-                    keepAwakeCancellationTokenSource.Cancel();
-                    waitForResponse.Set();
-                };
-            listener.OnVirtualKeyResponse += (s, e) => waitForResponse.Set();
+        }
+
+        private void HandleLineUpdate(object s, SabreUiEventArgs e) => SabreUiLineUpdate.Raise(this, e, true);
+
+        private void HandleCursorUpdate(object s, SabreCursorEventArgs e) => SabreUiCursorUpdate.Raise(this, e, true);
+
+        private void HandleUiOff(object s, CommunicationEventArgs e)
+        {
+            OnUiOff.Raise(this, e, true);
+            keepAwakeCancellationTokenSource.Cancel();
+            waitForResponse.Set();
+        }
+
+        private void HandleKeyResponse(object s, CommunicationEventArgs e) => waitForResponse.Set();
+
+        // The handlers are attached while the interface is on, so that a task got anew for each use
+        // does not leave its handlers on the device's shared listener.
+        private void AttachHandlers(bool attach)
+        {
+            Listener.SabreUiLineUpdate -= HandleLineUpdate;
+            Listener.SabreUiCursorUpdate -= HandleCursorUpdate;
+            Listener.OnUIOff -= HandleUiOff;
+            Listener.OnVirtualKeyResponse -= HandleKeyResponse;
+            if (attach)
+            {
+                Listener.SabreUiLineUpdate += HandleLineUpdate;
+                Listener.SabreUiCursorUpdate += HandleCursorUpdate;
+                Listener.OnUIOff += HandleUiOff;
+                Listener.OnVirtualKeyResponse += HandleKeyResponse;
+            }
         }
 
         protected override void InternalTrigger(object commandParameters)
@@ -44,6 +65,7 @@ namespace Tormera.Devices.DataCollection.Sabre
         public void StartInterface()
         {
             _keepAwakeUntil = DateTime.UtcNow.AddMinutes(15);
+            AttachHandlers(true);
             Listener.Start(_listenerLockObject);
             Send.SendVirtualKey(VirtualKey.StartUi, ShiftState.None);
             RestartKeepAlive();
@@ -54,6 +76,7 @@ namespace Tormera.Devices.DataCollection.Sabre
             keepAwakeCancellationTokenSource.Cancel();
             Send.SendVirtualKey(VirtualKey.Timeout, ShiftState.None);
             Listener.Stop(_listenerLockObject);
+            AttachHandlers(false);
         }
 
         public void SendKey(char expectedCharacter, ShiftState shift = ShiftState.None)

@@ -35,22 +35,27 @@ namespace Tormera.Devices.DataCollection.Sabre
         public SabreVehicleMonitorTask(IAdrListener listener, IAdrSend sendUsing) : base (listener, sendUsing)
         {
             _vehicleListener = new SabreVehicleListener();
+            _sensorListener.UnprocessedData += (s, e) => _vehicleListener.ProcessData(e.Value);
+        }
 
-            if (Listener != null)
+        private void PassToSensorListener(object s, Tormera.Common.EventArgs<byte[]> e) => _sensorListener.ProcessData(e.Value);
+
+        private void HandleMonitorResponse(object s, CommunicationEventArgs e) => MonitorOn?.Invoke();
+
+        private void HandleKeyResponse(object s, CommunicationEventArgs e) => MonitorOff?.Invoke();
+
+        // The handlers are attached while monitoring, so that a task got anew for each use does not
+        // leave its handlers on the device's shared listener.
+        private void AttachHandlers(bool attach)
+        {
+            Listener.UnprocessedData -= PassToSensorListener;
+            Listener.OnMonitorResponse -= HandleMonitorResponse;
+            Listener.OnVirtualKeyResponse -= HandleKeyResponse;
+            if (attach)
             {
-                Listener.UnprocessedData += (s, e) => _sensorListener.ProcessData(e.Value);
-                _sensorListener.UnprocessedData += (s, e) => _vehicleListener.ProcessData(e.Value);
-                Listener.OnMonitorResponse += (s, e) =>
-                {
-                    if (MonitorOn != null)
-                        MonitorOn();
-                };
-
-                Listener.OnVirtualKeyResponse += (s, e) =>
-                {
-                    if (MonitorOff != null)
-                        MonitorOff();
-                };
+                Listener.UnprocessedData += PassToSensorListener;
+                Listener.OnMonitorResponse += HandleMonitorResponse;
+                Listener.OnVirtualKeyResponse += HandleKeyResponse;
             }
         }
 
@@ -61,7 +66,9 @@ namespace Tormera.Devices.DataCollection.Sabre
 
         public void StartMonitoring()
         {
-            Listener?.Start(_listenerLock);
+            if (Listener == null) return;
+            AttachHandlers(true);
+            Listener.Start(_listenerLock);
         }
 
         public void StopMonitoring()
@@ -76,7 +83,9 @@ namespace Tormera.Devices.DataCollection.Sabre
                 _logger.Debug("InvalidOperationException while stopping monitoring ignored. It is possible that the communication channel was closed unexpectedly.",ex);
             }
 
-            Listener?.Stop(_listenerLock);
+            if (Listener == null) return;
+            Listener.Stop(_listenerLock);
+            AttachHandlers(false);
         }
 
         public void MonitorVehiclesOnArray(int array, bool enable)

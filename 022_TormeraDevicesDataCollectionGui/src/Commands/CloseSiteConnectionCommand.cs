@@ -55,7 +55,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 DeviceConnectionHelper.RemoveCachedHelperFor( device );
                 
                 _logger.Debug( $"Updating site information" );
-                siteData.ConnectionStatusEnum = SiteConnectionStatus.NotYetConnected;
+                siteData.ConnectionStatusEnum = SiteConnectionStatus.ConnectionClosed;
                 siteData.CurrentConnectionDetails = null;
                 parameter.SitesSelectable.AvailableItems.ToList()
                     .ForEach( entry => entry.Item.IsEnabled = true );

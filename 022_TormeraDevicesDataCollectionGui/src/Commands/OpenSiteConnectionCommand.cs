@@ -97,7 +97,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     if (!success)
                     {
                         device.Close();
-                        newSiteConnectionStatus = SiteConnectionStatus.NoCommunications;
+                        newSiteConnectionStatus = SiteConnectionStatus.FailedToConnect;
 
                         if (!string.IsNullOrEmpty(context.CommunicationChannelErrorCode))
                         {
@@ -148,7 +148,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                             }
                         }
 
-                        newSiteConnectionStatus = SiteConnectionStatus.CommunicationsEstablished;
+                        newSiteConnectionStatus = SiteConnectionStatus.Connected;
                         currentSiteViewModel.CurrentConnectionDetails = context;
 
                         parameter.SitesSelectable.AvailableItems.Where(y => y.Item.Site != site).ToList().ForEach(x => x.Item.IsEnabled = false);
@@ -157,7 +157,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     site.UpdateDeviceDetail((details) =>
                     {
                         details.ConnectionStatus = newSiteConnectionStatus;
-                        if (newSiteConnectionStatus == SiteConnectionStatus.CommunicationsEstablished)
+                        if (newSiteConnectionStatus == SiteConnectionStatus.Connected)
                         {
                             details.LastConnected = DateTime.UtcNow;
                             details.Status = device.DeviceStatus;

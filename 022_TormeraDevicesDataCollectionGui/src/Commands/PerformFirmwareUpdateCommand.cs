@@ -27,7 +27,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 task.RemoteFileName = "0000000000000000000000" + "ADR3500_50";
                 task.LocalFileStream = new FileStream(parameter.SelectedFile, FileMode.Open, FileAccess.Read);
                 task.Media = (byte)parameter.DeviceMedia!.SelectedValue;
-                task.FileType = Devices.DataCollection.Common.FileTypeFlag.ApplicationFirmware;
+                task.FileType = Devices.DataCollection.Common.FileTypeFlag.Firmware;
 
                 ProgressFormViewModel progressVm = new(parameter.ProgressWithCancel);
                 task.Execute(progressVm);

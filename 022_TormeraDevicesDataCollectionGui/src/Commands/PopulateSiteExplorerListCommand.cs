@@ -61,7 +61,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
                     cannotConnect++;
                 }
-                else if (deviceDetail.ConnectionStatus == SiteConnectionStatus.NoCommunications)
+                else if (deviceDetail.ConnectionStatus == SiteConnectionStatus.FailedToConnect)
                 {
                     hasProblems++;
                 }

@@ -24,7 +24,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
             return base.CanExecuteInternal(parameter)
                    && selectedSite is not null
-                   && selectedSite.ConnectionStatusEnum != SiteConnectionStatus.Offline
+                   && selectedSite.ConnectionStatusEnum != SiteConnectionStatus.ConnectionClosed
                    && selectedSite.Site.HasFullDevice
                    && selectedSite.Site.Device.CurrentConnectionContext is null;
         }
@@ -43,7 +43,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
                                    if(selectedSite != null)
                                    {
-                                       selectedSite.UpdateDeviceDetail((DeviceDetail detail) => { detail.ConnectionStatus = SiteConnectionStatus.Offline; });
+                                       selectedSite.UpdateDeviceDetail((DeviceDetail detail) => { detail.ConnectionStatus = SiteConnectionStatus.ConnectionClosed; });
                                    }
                                });
             }

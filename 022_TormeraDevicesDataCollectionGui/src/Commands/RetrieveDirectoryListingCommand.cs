@@ -49,12 +49,12 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
                     retrieve.OnDirectoryEntry += (s, e) =>
                                                  {
-                                                     if (e.IsCurrent && (parameter.SelectedFileAttributes & FileAttributeFlag.CurrentDirectory) == 0)
+                                                     if (e.IsCurrent && (parameter.SelectedFileAttributes & FileAttributeFlag.Current) == 0)
                                                      {
                                                          return;
                                                      }
 
-                                                     if (!e.IsCurrent && (parameter.SelectedFileAttributes & (FileAttributeFlag.Directory | FileAttributeFlag.CurrentDirectory)) == FileAttributeFlag.CurrentDirectory)
+                                                     if (!e.IsCurrent && (parameter.SelectedFileAttributes & (FileAttributeFlag.New | FileAttributeFlag.Current)) == FileAttributeFlag.Current)
                                                      {
                                                          return;
                                                      }

@@ -19,7 +19,7 @@ public class SiteExplorerDownloadAllFilesCommand : WpfUiAsyncCommandBase<SiteExp
 
     protected override bool CanExecuteInternal(SiteExplorerViewModel parameter)
     {
-        return base.CanExecuteInternal(parameter) && parameter.CurrentSelectedSite?.ConnectionStatusEnum == SiteConnectionStatus.Open;
+        return base.CanExecuteInternal(parameter) && parameter.CurrentSelectedSite?.ConnectionStatusEnum == SiteConnectionStatus.Connected;
     }
 
     protected override async Task InternalExecuteAsync(SiteExplorerViewModel parameter)
@@ -33,8 +33,8 @@ public class SiteExplorerDownloadAllFilesCommand : WpfUiAsyncCommandBase<SiteExp
             if (currentDevice != null)
             {
                 // Get the Directory Information
-                GetDirectoryContext getDirectoryContext = new(FileTypeFlag.AdrMessages | FileTypeFlag.AdrLogs,
-                                                              FileAttributeFlag.Normal | FileAttributeFlag.Archived,
+                GetDirectoryContext getDirectoryContext = new(FileTypeFlag.PVR | FileTypeFlag.Bin,
+                                                              FileAttributeFlag.New | FileAttributeFlag.Old,
                                                               parameter.DeviceCommandParameters.Progress.Secondary,
                                                               cancellationTokenSource);
                 await RetrieveDirectoryDetails(currentSite, getDirectoryContext, parameter.RemoteFileTabViewModel);
@@ -76,7 +76,7 @@ public class SiteExplorerDownloadAllFilesCommand : WpfUiAsyncCommandBase<SiteExp
                                                                                             return;
                                                                                         }
 
-                                                                                        if (!e.IsCurrent && (context.SelectedFileAttributes & (FileAttributeFlag.Normal | FileAttributeFlag.Current)) == FileAttributeFlag.Current)
+                                                                                        if (!e.IsCurrent && (context.SelectedFileAttributes & (FileAttributeFlag.New | FileAttributeFlag.Current)) == FileAttributeFlag.Current)
                                                                                         {
                                                                                             return;
                                                                                         }

@@ -17,7 +17,7 @@ public class SiteExplorerDownloadNewFilesCommand : WpfUiAsyncCommandBase<SiteExp
     protected override bool CanExecuteInternal(SiteExplorerViewModel parameter)
     {
         return base.CanExecuteInternal(parameter) && 
-               parameter.CurrentSelectedSite?.ConnectionStatusEnum == Communications.SiteConnectionStatus.Open;
+               parameter.CurrentSelectedSite?.ConnectionStatusEnum == Communications.SiteConnectionStatus.Connected;
     }
 
     protected override async Task InternalExecuteAsync(SiteExplorerViewModel parameter)
@@ -31,8 +31,8 @@ public class SiteExplorerDownloadNewFilesCommand : WpfUiAsyncCommandBase<SiteExp
             if (currentDevice != null)
             {
                 // Get the Directory Information
-                GetDirectoryContext getDirectoryContext = new(FileTypeFlag.AdrMessages | FileTypeFlag.AdrLogs,
-                                                              FileAttributeFlag.Normal,
+                GetDirectoryContext getDirectoryContext = new(FileTypeFlag.PVR | FileTypeFlag.Bin,
+                                                              FileAttributeFlag.New,
                                                               parameter.DeviceCommandParameters.Progress.Secondary,
                                                               cancellationTokenSource);
                 await SiteExplorerDownloadAllFilesCommand.RetrieveDirectoryDetails(currentSite, getDirectoryContext, parameter.RemoteFileTabViewModel);

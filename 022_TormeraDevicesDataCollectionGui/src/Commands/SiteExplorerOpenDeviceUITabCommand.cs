@@ -29,7 +29,7 @@ public class SiteExplorerOpenDeviceUITabCommand : WpfUiCommandBase<SiteExplorerV
             return false;
         }
 
-        return parameter.CurrentSelectedSite.Site.DeviceDetail.ConnectionStatus == SiteConnectionStatus.Open;
+        return parameter.CurrentSelectedSite.Site.DeviceDetail.ConnectionStatus == SiteConnectionStatus.Connected;
     }
 
     protected override void ExecuteInternal(SiteExplorerViewModel parameter)

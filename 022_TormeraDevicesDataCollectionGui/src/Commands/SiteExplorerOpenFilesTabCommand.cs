@@ -24,7 +24,7 @@ public class SiteExplorerOpenFilesTabCommand : WpfUiCommandBase<SiteExplorerView
     {
         if (parameter is null) return false;
         if (parameter.CurrentSelectedSite is null) return false;
-        return parameter.CurrentSelectedSite.Site.DeviceDetail.ConnectionStatus == SiteConnectionStatus.Open;
+        return parameter.CurrentSelectedSite.Site.DeviceDetail.ConnectionStatus == SiteConnectionStatus.Connected;
     }
 
     protected override void ExecuteInternal(SiteExplorerViewModel parameter)

@@ -26,7 +26,7 @@ public class SiteExplorerOpenMonitorTabCommand : WpfUiCommandBase<SiteExplorerVi
             return false;
         }
 
-        return parameter.CurrentSelectedSite.Site.DeviceDetail.ConnectionStatus == SiteConnectionStatus.Open;
+        return parameter.CurrentSelectedSite.Site.DeviceDetail.ConnectionStatus == SiteConnectionStatus.Connected;
     }
 
     protected override void ExecuteInternal(SiteExplorerViewModel parameter)

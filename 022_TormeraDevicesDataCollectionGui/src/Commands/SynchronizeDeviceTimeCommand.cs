@@ -63,15 +63,15 @@ public class SynchronizeDeviceTimeCommand : WpfUiCommandBase<DeviceTimeCommandPa
                 command.Execute(this);
                 switch (command.SynchronizationResult)
                 {
-                    case TimeSynchronizationResult.Rejected:
+                    case TimeSynchronizationResult.TimeAdjustmentDenied:
                         _showQueryUsing.ShowMessageBox(MessageText.TimeUpdateRejected, MessageText.TimeNotUpdated, icon: System.Windows.MessageBoxImage.Error);
                         break;
 
-                    case TimeSynchronizationResult.Synchronized:
+                    case TimeSynchronizationResult.TimeAdjustmentAccepted:
                         _showQueryUsing.ShowMessageBox(MessageText.DeviceTimeCorrect, MessageText.DeviceTimeCorrectCaption, icon: System.Windows.MessageBoxImage.Information);
                         break;
 
-                    case TimeSynchronizationResult.Aborted:
+                    case TimeSynchronizationResult.TimeAdjustmentAcceptedButDeferred:
                         _showQueryUsing.ShowMessageBox(MessageText.TimeAdjustmentDeferred, MessageText.TimeNotUpdated);
                         break;
                 }

@@ -1,8 +1,9 @@
 /*
- * Closes a given list of files on a device. It opens the connection, runs the device's own
- * close-file task on the list, and re-raises that task's per-file and completion events with this
- * object as sender. The device is closed in every case, and the handlers are detached even if the
- * task throws.
+ * Closes a given list of files on a device. It opens the connection when it is not open already,
+ * runs the device's own close-file task on the list, and re-raises that task's per-file and
+ * completion events with this object as sender. A connection it opened is closed in every case (one
+ * already open, as during a download, stays open), and the handlers are detached even if the task
+ * throws.
  */
 using System;
 using System.Collections.Generic;
@@ -35,12 +36,13 @@ namespace Tormera.Devices.DataCollectionGui.Common
 
         public override void Execute(object commandParameters)
         {
+            var openedHere = _device.ConnectionState != ChannelState.Open;
             try
             {
                 // On a failed connection the user is warned and completion is still raised, so
                 // callers are not left waiting; the outer finally closes the device on this path
                 // too.
-                if (!_device.Open(new CommunicationsConnectionContext()))
+                if (openedHere && !_device.Open(new CommunicationsConnectionContext()))
                 {
                     RequestResponse(MessageText.CannotConnectDetails, MessageText.CannotConnect, MessageBoxButtons.OK, DialogResult.OK, MessageBoxIcon.Warning);
                     RaiseComplete();
@@ -67,7 +69,10 @@ namespace Tormera.Devices.DataCollectionGui.Common
             }
             finally
             {
-                _device.Close();
+                if (openedHere)
+                {
+                    _device.Close();
+                }
             }
 
             // Reached only when no exception escaped; an exception propagates after the device is

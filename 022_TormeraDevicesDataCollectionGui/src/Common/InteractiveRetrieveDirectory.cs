@@ -29,7 +29,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
         /// <summary>
         /// By default every file type is listed, but only entries with the ValidFile attribute.
         /// </summary>
-        public InteractiveRetrieveDirectory(ISite site, FileTypeFlag fileTypes = FileTypeFlag.All, FileAttributeFlag attributes = FileAttributeFlag.ValidFile)
+        public InteractiveRetrieveDirectory(ISite site, FileTypeFlag fileTypes = FileTypeFlag.AllFiles, FileAttributeFlag attributes = FileAttributeFlag.Old | FileAttributeFlag.New | FileAttributeFlag.Current)
         {
             _site = site;
             _device = site.Device;

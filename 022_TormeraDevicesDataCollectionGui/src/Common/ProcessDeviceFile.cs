@@ -71,12 +71,12 @@ namespace Tormera.Devices.DataCollectionGui.Common
 
             if (!processedData)
             {
-                processedData = this.TryProcessFileAs<AdrBinnedDataFile>(loadedData, FileTypeFlag.AdrBinned);
+                processedData = this.TryProcessFileAs<AdrBinnedDataFile>(loadedData, FileTypeFlag.Bin);
             }
 
             if (!processedData)
             {
-                processedData = this.TryProcessFileAs<PvrDataFile>(loadedData, FileTypeFlag.PvrRaw);
+                processedData = this.TryProcessFileAs<PvrDataFile>(loadedData, FileTypeFlag.PVR);
             }
 
             if (!processedData)

@@ -19,8 +19,8 @@ namespace Tormera.Devices.DataCollectionGui.Common
 
         public RemoteFiles()
         {
-            VisibleFileTypes = FileTypeFlag.All;
-            VisibleFileAttributes = FileAttributeFlag.All;
+            VisibleFileTypes = FileTypeFlag.AllFiles;
+            VisibleFileAttributes = FileAttributeFlag.Old | FileAttributeFlag.New | FileAttributeFlag.Current;
         }
 
         public new void Add(RemoteFileListViewItem item)

@@ -18,8 +18,8 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             container.SetDefaultValue("ManualDownloadDirectory", Properties.Resources.ManualDownloadDefaultFolder);
             container.SetDefaultValue("ImportAfterManualDownload", true);
             container.SetDefaultValue("AddConfiguredDevice.PreferredConnection", typeof(Tormera.Communications.TcpChannel).FullName);
-            container.SetDefaultValue("FileTypeFlag", FileTypeFlag.AllDataExceptSerial);
-            container.SetDefaultValue("FileAttributeFlag", FileAttributeFlag.NotNull);
+            container.SetDefaultValue("FileTypeFlag", FileTypeFlag.PVR | FileTypeFlag.Bin | FileTypeFlag.Event | FileTypeFlag.Log);
+            container.SetDefaultValue("FileAttributeFlag", FileAttributeFlag.New);
             container.SetDefaultValue("LogFilesSort", string.Empty);
             container.SetDefaultValue("SiteExplorerVisibleGridColumns", string.Join(',', Enumerable.Range(0, 10).Select(s => s.ToString(System.Globalization.CultureInfo.InvariantCulture))));
         }

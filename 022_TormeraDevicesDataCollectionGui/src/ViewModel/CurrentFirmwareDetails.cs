@@ -82,7 +82,7 @@ public class CurrentFirmwareDetails
     {
         if (currentVersions.TryGetValue(deviceType, out var results))
         {
-            currentVersionRegex = results.GetLatestVersion(ReleaseType.Unknown);
+            currentVersionRegex = results.GetLatestVersion(ReleaseType.Beta);
             return true;
         }
         currentVersionRegex = string.Empty;

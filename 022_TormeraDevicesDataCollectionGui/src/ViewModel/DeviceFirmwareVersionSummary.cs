@@ -53,16 +53,16 @@ public class DeviceFirmwareVersionSummary
         // Groups are tried in the order Production, Rc, Alpha. For example, with no production
         // release and an Rc group whose Current is "2.1", "2.1" is returned even if an Alpha
         // release has a later date. With all three groups empty, the result is null.
-        var release = releases[ReleaseType.Production].Current ??
-                      releases[ReleaseType.Rc].Current ??
-                      releases[ReleaseType.Alpha].Current;
+        var release = releases[ReleaseType.Release].Current ??
+                      releases[ReleaseType.ReleaseCandidate].Current ??
+                      releases[ReleaseType.Beta].Current;
 
         return release?.VersionText;
     }
 
     public override string ToString()
     {
-        return $@"{{DeviceFirmwareVersionSummary Device:{Key}, {releases[ReleaseType.Production]}, {releases[ReleaseType.Rc]}, {releases[ReleaseType.Alpha]}}}";
+        return $@"{{DeviceFirmwareVersionSummary Device:{Key}, {releases[ReleaseType.Release]}, {releases[ReleaseType.ReleaseCandidate]}, {releases[ReleaseType.Beta]}}}";
     }
 
     /// <summary>

@@ -84,9 +84,9 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         private static readonly List<ListOption<FileTypeFlag>> FileTypeOptions = new List<ListOption<FileTypeFlag>>(5)
         {
-            new ListOption<FileTypeFlag>(FileTypeFlag.ProductiveVerificationData,  Resources.FileTypeFlag_PVR),
-            new ListOption<FileTypeFlag>(FileTypeFlag.BinnedData, Resources.FileTypeFlag_Binned),
-            new ListOption<FileTypeFlag>(FileTypeFlag.EventData, Resources.FileTypeFlag_Event),
+            new ListOption<FileTypeFlag>(FileTypeFlag.PVR,  Resources.FileTypeFlag_PVR),
+            new ListOption<FileTypeFlag>(FileTypeFlag.Bin, Resources.FileTypeFlag_Binned),
+            new ListOption<FileTypeFlag>(FileTypeFlag.Event, Resources.FileTypeFlag_Event),
             new ListOption<FileTypeFlag>(FileTypeFlag.Log, Resources.FileTypeFlag_Log),
             new ListOption<FileTypeFlag>(FileTypeFlag.Setup, Resources.FileTypeFlag_Setup),
         };

@@ -72,8 +72,8 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
                 {
                     DeviceFirmwareVersionDetail defaultValue = null;
 
-                    for (var rt = ReleaseType.Development;
-                        rt <= ReleaseType.Production;
+                    for (var rt = ReleaseType.Beta;
+                        rt <= ReleaseType.Release;
                         rt++)
                     {
                         var v = _knownVersions[rt];
@@ -86,7 +86,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
                                     CultureInfo.CurrentCulture,
                                     "{0} ({1}{2})",
                                     string.IsNullOrEmpty(version.DisplayText) ? version.VersionText : version.DisplayText,
-                                    version.ReleaseType == ReleaseType.Production ? string.Empty : string.Format(CultureInfo.CurrentCulture, "{0} - ", version.ReleaseType),
+                                    version.ReleaseType == ReleaseType.Release ? string.Empty : string.Format(CultureInfo.CurrentCulture, "{0} - ", version.ReleaseType),
                                     version.ReleaseDate));
                         }
 

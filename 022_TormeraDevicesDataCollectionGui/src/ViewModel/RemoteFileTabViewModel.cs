@@ -80,7 +80,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             AvailableFileAttributes = new CheckedComboBoxViewModel(new[]
             {
                 new SelectableItem<FileAttributeFlag>(FileAttributeFlag.New,true),
-                new SelectableItem<FileAttributeFlag>(FileAttributeFlag.Modified,false),
+                new SelectableItem<FileAttributeFlag>(FileAttributeFlag.Current,false),
                 new SelectableItem<FileAttributeFlag>(FileAttributeFlag.Old,false)
             });
             var currentAttributes = _propertyService.GetValue<FileAttributeFlag>("FileAttributeFlag");
@@ -95,12 +95,12 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
         {
             AvailableFileTypes = new CheckedComboBoxViewModel(new[]
             {
-                new SelectableItem<FileTypeFlag>(FileTypeFlag.Tst,true),
-                new SelectableItem<FileTypeFlag>(FileTypeFlag.Cfg,true),
-                new SelectableItem<FileTypeFlag>(FileTypeFlag.Adx,false),
-                new SelectableItem<FileTypeFlag>(FileTypeFlag.Abb,false),
+                new SelectableItem<FileTypeFlag>(FileTypeFlag.PVR,true),
+                new SelectableItem<FileTypeFlag>(FileTypeFlag.Bin,true),
+                new SelectableItem<FileTypeFlag>(FileTypeFlag.Event,false),
+                new SelectableItem<FileTypeFlag>(FileTypeFlag.AsciiEventFile,false),
                 new SelectableItem<FileTypeFlag>(FileTypeFlag.Log,false),
-                new SelectableItem<FileTypeFlag>(FileTypeFlag.Upe,false),
+                new SelectableItem<FileTypeFlag>(FileTypeFlag.Setup,false),
                 new SelectableItem<FileTypeFlag>(FileTypeFlag.Other,false) 
             });
             var currentTypes = _propertyService.GetValue<FileTypeFlag>("FileTypeFlag");

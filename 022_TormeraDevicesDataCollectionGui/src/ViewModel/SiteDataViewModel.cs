@@ -126,7 +126,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             }
         }
 
-        private void UpdateCanConnectFlag() => CanConnect = ConnectionStatusEnum is (SiteConnectionStatus.NeverConnected or SiteConnectionStatus.Error) &&
+        private void UpdateCanConnectFlag() => CanConnect = ConnectionStatusEnum is (SiteConnectionStatus.ConnectionClosed or SiteConnectionStatus.FailedToConnect) &&
                                                              !string.Equals(Site.DeviceDetail.ChannelId, "[Null]", StringComparison.Ordinal);
 
         public string LocalizedConnectionStatus
@@ -370,7 +370,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             if (updatedSite.Id != Site.Id) return;
 
             var updatedDeviceDetail = updatedSite.DeviceDetail;
-            if (updatedDeviceDetail.ConnectionStatus == SiteConnectionStatus.CommunicationInProgress)
+            if (updatedDeviceDetail.ConnectionStatus == SiteConnectionStatus.Connecting)
                 updatedDeviceDetail.LastConnected = DateTime.UtcNow;
 
             if (Site is Site concreteSite)

@@ -5,9 +5,9 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
 
     /// <summary>
     /// A setup collection of like entries (arrays, studies, headings) numbered from 1. It
-    /// enumerates its entries in number order.
+    /// enumerates its entries in number order, alone or with their numbers.
     /// </summary>
-    public abstract class SetupObjectTable<T> : SetupObjectCollection<int>, IEnumerable<T>
+    public abstract class SetupObjectTable<T> : SetupObjectCollection<int>, IEnumerable<T>, IEnumerable<KeyValuePair<int, T>>
         where T : class, IAdrObjectBlock, new()
     {
         protected SetupObjectTable(T[] entries)
@@ -60,5 +60,8 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         public new IEnumerator<T> GetEnumerator() => Keys.Select(k => this[k]).ToList().GetEnumerator();
 
         IEnumerator<T> IEnumerable<T>.GetEnumerator() => GetEnumerator();
+
+        IEnumerator<KeyValuePair<int, T>> IEnumerable<KeyValuePair<int, T>>.GetEnumerator()
+            => Keys.Select(k => new KeyValuePair<int, T>(k, this[k])).ToList().GetEnumerator();
     }
 }
