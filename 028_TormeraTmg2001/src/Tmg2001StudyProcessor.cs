@@ -26,7 +26,6 @@ using DorriVia;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Tmg2001.Properties;
 using Tmg;
-using Tmg.Binned;
 using Tmg.Common;
 using Tmg.PerVehicle;
 

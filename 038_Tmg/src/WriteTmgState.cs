@@ -18,6 +18,7 @@ namespace Tmg
     {
         private readonly TmgBasedExportSet _tmgBasedExportSet;
         private readonly ILog _logger = LogManager.GetLogger(typeof(WriteTmgState));
+        private readonly InMemoryPropertyService _stateProperties = new InMemoryPropertyService();
         
         internal ExportOptionsViewModel Options { get; }
 
@@ -25,11 +26,13 @@ namespace Tmg
         {
         }
         
-        public WriteTmgState(IContainer container) : base("WriteTmg", "", "")
+        public WriteTmgState(StructureMap.IContainer container) : base("WriteTmg", "", "")
         {
             var propertyService = container.TryGetInstance<IPropertyService>()
                 ?? new InMemoryPropertyService().InitializedWith(new TmgPropertyInitializer());
             Options = new ExportOptionsViewModel(propertyService);
+            Folder = Options.Folder;
+            ExportPeriod = Options.ExportPeriodCurrent;
 
             var allAvailableExports = container.GetAllInstances<ITmgExport>() ?? new List<ITmgExport>();
             var qualifyingTmgExports = allAvailableExports
@@ -39,7 +42,7 @@ namespace Tmg
             _tmgBasedExportSet = new TmgBasedExportSet(
                 container.TryGetInstance<ITmgDetailFactory>(), 
                 qualifyingTmgExports, 
-                container.TryGetInstance<ITmgNaming>());
+                new TmgNaming(_stateProperties));
             _logger.Debug("TMG 2013 processing state created");
         }
 
@@ -54,7 +57,7 @@ namespace Tmg
         public string Folder
         {
             get => Options.Folder;
-            set => Options.Folder = value;
+            set => _stateProperties.SetValue(TmgPropertyInitializer.OutputFolderPropertyName, Options.Folder = value);
         }
 
         [ReflectorProperty("FolderDuration", Required = false)]
@@ -62,7 +65,7 @@ namespace Tmg
         public TmgExportPeriod ExportPeriod
         {
             get => Options.ExportPeriodCurrent;
-            set => Options.ExportPeriodCurrent = value;
+            set => _stateProperties.SetValue(TmgPropertyInitializer.ExportPeriodPropertyName, Options.ExportPeriodCurrent = value);
         }
     }
 }

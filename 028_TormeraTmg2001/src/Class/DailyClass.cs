@@ -10,7 +10,7 @@ using DataCollection.Reporting.Abstractions;
 
 namespace Tormera.Tmg2001.Class
 {
-    public class DailyClass : ITmgExportFromBinned
+    public class DailyClass : ITmgExportFromBinned, IConversionProcess<AdrBinnedDataFile, bool>
     {
         private readonly ClassWriter _writer;
 
@@ -26,6 +26,11 @@ namespace Tormera.Tmg2001.Class
 
         public string ExportFilenameFormat { get; private set; }
         public bool AppendsToExisting { get; private set; }
+
+        public void ReadFrom(System.IO.TextReader reader)
+        {
+            throw new NotSupportedException();
+        }
 
         public void WriteTo(IWriter writer)
         {
@@ -43,7 +48,7 @@ namespace Tormera.Tmg2001.Class
                 BinnedStudyHeadingType.Number,
                 BinnedStudyHeadingType.Date,
                 intervalInMinutes,
-                numberOfBinsToInclude: -1,
+                sourceStudyIndex: -1,
                 site: Site);
 
             return ConvertFromReportableBinnedData(reportableBinnedData, intervalInMinutes);

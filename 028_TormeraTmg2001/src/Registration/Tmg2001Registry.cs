@@ -30,6 +30,7 @@ namespace Tormera.Tmg2001.Registration
             For<ITmgExport>().Add<DailyClass>().Named(typeof(DailyClass).FullName);
             For<ITmgExport>().Add<DailySpeed>().Named(typeof(DailySpeed).FullName);
             For<ITmgExport>().Add<WeightExport>().Named(typeof(WeightExport).FullName);
+            For<ITmgExport>().Add<Tmg2001SiteExport>().Named(typeof(Tmg2001SiteExport).FullName);
             
             // The study processor is registered by its short name, and its ITmgNaming constructor
             // argument is fixed to Tmg2001Naming so it uses the TMG 2001 folder default.

@@ -20,7 +20,7 @@ namespace Tormera.Tmg2001.Speed
     /// <summary>
     /// Represents the business rules for data in the daily speed export.
     /// </summary>
-    public class DailySpeed : ITmgExportFromBinned
+    public class DailySpeed : ITmgExportFromBinned, IConversionProcess<AdrBinnedDataFile, bool>
     {
         private readonly SpeedWriter _writer;
 

@@ -23,7 +23,7 @@ namespace Tormera.Tmg2001.States
     ///     Represents a state used to write TMG2001 export files.
     /// </summary>
     [ReflectorType("Tmg2001")]
-    [StateGUID("4c882edc-226d-4e9f-936b-92cb56d615cd")]
+    [StateGUI("4c882edc-226d-4e9f-936b-92cb56d615cd")]
     public class WriteTmg2001State : SuccessFailureStateBase
     {
         private readonly ILog _logger = LogManager.GetLogger(typeof(WriteTmg2001State));

@@ -10,12 +10,11 @@ using Tormera.Core;
 using DorriVia;
 using Tormera.Devices.DataCollection.ADR.Binned;
 using Tmg;
-using Tmg.Binned;
 using Tmg.Common;
 
 namespace Tormera.Tmg2001.Volume
 {
-    public class DailyVolume : ITmgExportFromBinned
+    public class DailyVolume : ITmgExportFromBinned, IConversionProcess<AdrBinnedDataFile, bool>
     {
         private readonly VolumeWriter _writer;
 

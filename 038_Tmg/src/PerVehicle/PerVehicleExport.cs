@@ -3,9 +3,7 @@ namespace Tmg.PerVehicle
 	using Tormera.Common.IO;
 	using Common;
 	using Tormera.Communications;
-	using Tormera.Core.Exceptions;
 	using DorriVia;
-	using DorriVia.Filters;
 	using Tormera.Devices.DataCollection.ADR.PVR;
 	using System;
 	using System.IO;

@@ -3,7 +3,6 @@ namespace Tmg.PerVehicle
 	using Tormera.Common.IO;
 	using Tormera.Common.Text;
 	using Common;
-	using Tormera.Core.Exceptions;
 	using DorriVia;
 	using Tormera.Devices;
 	using Tormera.Devices.DataCollection.ADR.PVR;

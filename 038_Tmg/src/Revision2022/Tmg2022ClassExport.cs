@@ -9,7 +9,7 @@ using static DataCollection.Reporting.Abstractions.AdrBinnedDataFileExtensions;
 
 namespace Tmg.Revision2022
 {
-	internal class Tmg2022ClassExport : ITmgExportFromBinned
+	internal class Tmg2022ClassExport : ITmgExportFromBinned, IConversionProcess<AdrBinnedDataFile, bool>
 	{
 		#region Fields
 		private readonly RecordWriterBase<ClassRecord> _writer;
@@ -23,7 +23,7 @@ namespace Tmg.Revision2022
 			AppendsToExisting = true;
 			ExportFilenameFormat = "{ShortState}{ShortYear}.cla";
 			_options = options;
-			_writer = _options.OutputFormat == RevisionOutputFormat.PipeDelimited ? (RecordWriterBase<ClassRecord>)new Tmg2022PipeDelimitedClassWriter(dataPersistence) : new Tmg2022FixedFormatClassWriter(dataPersistence);
+			_writer = _options.OutputFormat == Tmg2022OutputFormat.PipeDelimited ? (RecordWriterBase<ClassRecord>)new Tmg2022PipeDelimitedClassWriter(dataPersistence) : new Tmg2022FixedFormatClassWriter(dataPersistence);
 		}
 
 		public ITmgStationDetails Station { get; set; }
@@ -46,7 +46,7 @@ namespace Tmg.Revision2022
 			_writer.Write(writer);
 		}
 
-		public string LocalizedExportName => _options.OutputFormat == RevisionOutputFormat.PipeDelimited ? Properties.Resources.Tmg2022ClassExport_PipeDelimited : Properties.Resources.Tmg2022ClassExport_FixedFormat;
+		public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.PipeDelimited ? Properties.Resources.Tmg2022ClassExport_PipeDelimited : Properties.Resources.Tmg2022ClassExport_FixedFormat;
 
 		#endregion
 

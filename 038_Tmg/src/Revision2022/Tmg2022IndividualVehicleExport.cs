@@ -32,7 +32,7 @@ internal class Tmg2022IndividualVehicleExport : ITmgExport, IConversionProcess<P
         ExportFilenameFormat = "{ShortState}{ShortYear}.ivr";
         // The format is read only here, so changing the option after construction does not switch
         // the layout this instance writes.
-        _writer = options.OutputFormat == Tmg2022OutputFormat.Fixed ? new Tmg2022FixedFormatIndividualVehicleWriter(persistUsing): new Tmg2022PipeDelimitedIndividualVehicleWriter(persistUsing);
+        _writer = options.OutputFormat == Tmg2022OutputFormat.FixedFormat ? new Tmg2022FixedFormatIndividualVehicleWriter(persistUsing): new Tmg2022PipeDelimitedIndividualVehicleWriter(persistUsing);
     }
     public ITmgStationDetails Station { get; set; }
 
@@ -52,7 +52,7 @@ internal class Tmg2022IndividualVehicleExport : ITmgExport, IConversionProcess<P
         _writer.WriteTo(writer);
     }
 
-    public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.Fixed ? Resources.Tmg2022IndividualVehicleExport_FixedFormat : Resources.Tmg2022IndividualVehicleExport_PipeDelimited;
+    public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.FixedFormat ? Resources.Tmg2022IndividualVehicleExport_FixedFormat : Resources.Tmg2022IndividualVehicleExport_PipeDelimited;
 
     public bool Convert(PvrDataFile source)
     {

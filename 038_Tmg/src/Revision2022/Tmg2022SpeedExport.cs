@@ -19,7 +19,7 @@ using Tmg.ViewModel;
 
 namespace Tmg.Revision2022;
 
-internal class Tmg2022SpeedExport : ITmgExportFromBinned
+internal class Tmg2022SpeedExport : ITmgExportFromBinned, IConversionProcess<AdrBinnedDataFile, bool>
 {
     private readonly RecordWriterBase<SpeedRecord> _writer;
     private readonly Tmg2022OptionsViewModel _options;
@@ -29,7 +29,7 @@ internal class Tmg2022SpeedExport : ITmgExportFromBinned
         AppendsToExisting = true;
         _options = options;
         ExportFilenameFormat = "{ShortState}{ShortYear}.spd";
-        _writer = options.OutputFormat == Tmg2022OutputFormat.Fixed ? new Tmg2022FixedFormatSpeedWriter(dataPersistence) : new Tmg2022PipeDelimitedSpeedWriter(dataPersistence);
+        _writer = options.OutputFormat == Tmg2022OutputFormat.FixedFormat ? new Tmg2022FixedFormatSpeedWriter(dataPersistence) : new Tmg2022PipeDelimitedSpeedWriter(dataPersistence);
     }
 
     public ITmgStationDetails Station { get; set; }
@@ -50,7 +50,7 @@ internal class Tmg2022SpeedExport : ITmgExportFromBinned
         _writer.Write(writer);
     }
 
-    public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.Fixed ? Resources.Tmg2022SpeedExport_FixedFormat : Resources.Tmg2022SpeedExport_PipeDelimited;
+    public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.FixedFormat ? Resources.Tmg2022SpeedExport_FixedFormat : Resources.Tmg2022SpeedExport_PipeDelimited;
 
     public bool Convert(AdrBinnedDataFile source)
     {

@@ -26,7 +26,7 @@ namespace Tmg.Revision2022
             AppendsToExisting  = true;
             _options           = options;
             ExportFilenameFormat = "{ShortState}{ShortYear}.vol";
-            _writer            = options.OutputFormat == Tmg2022Format.PipeDelimited
+            _writer            = options.OutputFormat == Tmg2022OutputFormat.PipeDelimited
                                      ? new Tmg2022PipeDelimitedVolumeWriter(dataPersistence)
                                      : (RecordWriterBase<VolumeRecord>)new Tmg2022FixedFormatVolumeWriter(dataPersistence);
         }
@@ -40,7 +40,7 @@ namespace Tmg.Revision2022
         public void ReadFrom(TextReader reader) => throw new NotImplementedException();
         public void WriteTo(IWriter writer)     => _writer.Write(writer);
 
-        public string LocalizedExportName => _options.OutputFormat == Tmg2022Format.PipeDelimited
+        public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.PipeDelimited
                                                  ? Resources.Tmg2022VolumeExport_PipeDelimited
                                                  : Resources.Tmg2022VolumeExport_FixedFormat;
 

@@ -26,7 +26,7 @@ namespace Tmg.Revision2022
             AppendsToExisting    = true;
             _options             = options;
             ExportFilenameFormat = "{ShortState}{ShortYear}.wgt";
-            _writer              = options.OutputFormat == Tmg2022Format.PipeDelimited
+            _writer              = options.OutputFormat == Tmg2022OutputFormat.PipeDelimited
                                        ? new Tmg2022PipeDelimitedWeightWriter(persistUsing)
                                        : (WeightRecordWriterBase)new Tmg2022FixedFormatWeightWriter(persistUsing);
         }
@@ -39,7 +39,7 @@ namespace Tmg.Revision2022
         public void ReadFrom(System.IO.TextReader reader) => throw new NotImplementedException();
         public void WriteTo(IWriter writer)               => _writer.WriteTo(writer);
 
-        public string LocalizedExportName => _options.OutputFormat == Tmg2022Format.PipeDelimited
+        public string LocalizedExportName => _options.OutputFormat == Tmg2022OutputFormat.PipeDelimited
                                                  ? Resources.Tmg2022WeightExport_PipeDelimited
                                                  : Resources.Tmg2022WeightExport_FixedFormat;
 

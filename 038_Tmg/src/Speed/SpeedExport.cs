@@ -88,7 +88,7 @@ namespace Tmg.Speed
 				var recordStarted = dataRow.Started;
 				var key = string.Format(CultureInfo.InvariantCulture, "{0}_{1:02}:{2:02}_{3:02}", dataRow.StartDay, recordStarted.Hour, recordStarted.Minute, array);
 
-				var existingRecord = records.GetValueOrDefault(key, () => new SpeedRecord(Site, recordStarted, array, currentRow.ColumnValues.Length, intervalInMinutes));
+				var existingRecord = records.GetValueOrDefault(key, () => new SpeedRecord(Site, recordStarted, array, currentRow.ColumnValues.Length, intervalInMinutes), true);
 				for (int index = 0; index < dataRow.ColumnValues.Length; index++)
 				{
 					if (dataRow.ColumnValues[index].HasValue)

@@ -10,7 +10,6 @@ using Tormera.Core;
 using System;
 using System.IO;
 using Tormera.Devices.DataCollection.ADR.Binned;
-using Tormera.Devices.DataCollector;
 
 namespace Tmg.StationDescription
 {

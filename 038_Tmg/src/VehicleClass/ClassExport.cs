@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.IO;
 using DataCollection.Reporting.Abstractions;
 using Tormera.Devices.DataCollection.ADR.Binned;
-using Tormera.Devices.DataCollector;
 
 namespace Tmg.VehicleClass
 {

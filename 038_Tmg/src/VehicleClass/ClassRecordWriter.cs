@@ -35,7 +35,7 @@ namespace Tmg.VehicleClass
             builder.AppendField(record.TotalVolume, 5);
             // Writes a blank when no restriction is reported and the enum's numeric value
             // otherwise.
-            builder.Append((record.Restrictions == VehicleRestrictionCode.NoneReported) ? " " : record.Restrictions.ToString("D"));
+            builder.Append((record.Restrictions == TmgRestrictionType.NoRestriction) ? " " : record.Restrictions.ToString("D"));
             // The number of count fields follows the record's class count, so a 15-class record
             // adds fifteen 5-wide fields.
             foreach (int? count in record.CountData)

@@ -76,7 +76,7 @@ namespace Tmg.Volume
                     var key = string.Format(CultureInfo.InvariantCulture, "{0}_{1:02}", row.StartDay, column);
 
                     VolumeRecord record = byDayByArrayRecords.GetValueOrDefault(
-                        key, new VolumeRecord(Site, data.Start, column, 60), true);
+                        key, new VolumeRecord(Site, row.StartDay, column, 60), true);
 
 
                     // The hour of the row's start time picks the slot, from 0 to 23. A later row

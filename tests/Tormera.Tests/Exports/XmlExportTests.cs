@@ -11,18 +11,17 @@ using Tormera.Core.FiniteStateMachine.States;
 using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.Loaders;
 using Tormera.Tests.AdrFiles;
-using Tormera.Tests.StateMachine;
 using Xunit;
 
 namespace Tormera.Tests.Exports
 {
-    [Collection(DataFolderCollection.Name)]
+    [Collection(AdrSamples.Collection)]
     public class XmlExportTests
     {
         [Fact]
         public void WriteXmlWritesTheCountsOfEachBinAndArrayOfTheBinnedFile()
         {
-            using var data = new DataFolder();
+            using var folder = new TemporaryFolder();
             AdrBinnedDataFile file = null;
             new DataFileLoader().Load(AdrSamples.Path("site1_morning.bin"), f => (file = f as AdrBinnedDataFile) != null);
             var dataSet = new DataSet();
@@ -31,7 +30,7 @@ namespace Tormera.Tests.Exports
             StateMachineHelper.LoadKnownStateLibraries();
             var machine = NetReflectorSerializationHelper.Deserialize<Tormera.Core.FiniteStateMachine.StateMachine>(
                 @"<StateMachine><States><WriteXML Id=""Xml"" Next=""Written"" Fail=""NotWritten"">
-      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Output\XML""><InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""xml""><InnerHandler Type=""LongNameHandler"" /></InnerHandler></NameHandler>
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName=""" + folder.Path + @"""><InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""xml""><InnerHandler Type=""LongNameHandler"" /></InnerHandler></NameHandler>
     </WriteXML></States><Triggers /></StateMachine>");
             var state = (WriteXmlState)machine.States["Xml"];
             var context = new StateWalkerContext(machine, null);
@@ -43,14 +42,14 @@ namespace Tormera.Tests.Exports
 
             Assert.Equal("Written", state.NextStateId);
             var written = new DataSet();
-            written.ReadXml(data.File(@"Output\XML\0000000SITE1_000000000001_20240315_1000.xml"));
+            written.ReadXml(System.IO.Path.Combine(folder.Path, "0000000SITE1_000000000001_20240315_0000.xml"));
             Assert.Equal(AdrSamples.Site, written.Tables["Device"].Rows[0]["SiteId"]);
-            // Interval n (from 0) holds its array counter n*10+1, then the six bins n*10+2 to n*10+7.
+            // Hourly interval n (from 0) holds its array counter n*10+1, then the six bins n*10+2 to n*10+7.
             var arrays = written.Tables["ArrayCount"].Rows.Cast<DataRow>().Select(r => r["Count"].ToString());
-            Assert.Equal(new[] { "1", "11", "21", "31" }, arrays);
-            var lastInterval = written.Tables["BinnedData"].Rows.Cast<DataRow>().Skip(18).Select(r => r["Count"].ToString());
-            Assert.Equal(new[] { "32", "33", "34", "35", "36", "37" }, lastInterval);
-            Assert.Equal(4 * 6, written.Tables["BinnedData"].Rows.Count);
+            Assert.Equal(Enumerable.Range(0, 12).Select(n => (n * 10 + 1).ToString()), arrays);
+            var lastInterval = written.Tables["BinnedData"].Rows.Cast<DataRow>().Skip(66).Select(r => r["Count"].ToString());
+            Assert.Equal(new[] { "112", "113", "114", "115", "116", "117" }, lastInterval);
+            Assert.Equal(12 * 6, written.Tables["BinnedData"].Rows.Count);
         }
     }
 }

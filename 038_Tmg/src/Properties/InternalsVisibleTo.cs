@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The TMG 2001 exports implement the export-from-binned-data interface of this assembly.
+[assembly: InternalsVisibleTo("Tmg2001")]
