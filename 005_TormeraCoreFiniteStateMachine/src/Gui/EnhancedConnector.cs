@@ -16,7 +16,21 @@ namespace Tormera.Core.FiniteStateMachine.Gui
         Next              = PreviousRequired * 2,
         NextRequired      = Next * 2,
         Fail              = NextRequired * 2,
-        FailRequired      = Fail * 2
+        FailRequired      = Fail * 2,
+
+        // Other names the shapes use: the input, output and failure connectors by role or by the
+        // side of the shape they sit on, and the required forms.
+        Input             = Previous,
+        EntryPoint        = Previous,
+        Left              = Previous,
+        Top               = Previous,
+        Output            = Next,
+        Pass              = Next,
+        Right             = Next,
+        Bottom            = Fail,
+        PassFailExit      = Next | Fail,
+        Next2             = NextRequired,
+        Fail2             = FailRequired
     }
 
     #endregion

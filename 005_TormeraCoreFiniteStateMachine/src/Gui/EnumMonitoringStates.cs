@@ -5,6 +5,10 @@ namespace Tormera.Core.FiniteStateMachine.Gui
     public enum ConfigureResponse 
     {
         NotChanged=0, Changed=1, 
+
+        // Other names the configure dialogs use for the two outcomes.
+        NoChange = NotChanged, NoChanges = NotChanged, Unchanged = NotChanged, Cancel = NotChanged, CANCEL = NotChanged, Aborted = NotChanged,
+        OK = Changed, SettingsChanged = Changed, ConfigureChanges = Changed, Modified = Changed,
     }
 
     public interface IConfigureStateBehavior

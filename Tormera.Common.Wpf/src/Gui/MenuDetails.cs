@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
 using Tormera.Common.Commands;
@@ -9,7 +10,7 @@ namespace Tormera.Common.Gui
     /// A menu entry of the front end: a heading with children, or an item that starts a command
     /// (with the given parameter); an item without its own text takes text and tool tip from its command.
     /// </summary>
-    public class MenuDetails : IMenuDetails
+    public class MenuDetails : IMenuDetails, INotifyPropertyChanged
     {
         public MenuDetails(string id, string text)
             : this(id, text, null, null)
@@ -32,7 +33,22 @@ namespace Tormera.Common.Gui
 
         public string Id { get; }
 
-        public string Text { get; }
+        public string Text { get; private set; }
+
+        /// <summary>
+        /// The text shown, changed while the menu is in use (e.g. a Save entry naming its file).
+        /// </summary>
+        public string Caption
+        {
+            get => Text;
+            set
+            {
+                Text = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Text)));
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public string ToolTip { get; set; }
 

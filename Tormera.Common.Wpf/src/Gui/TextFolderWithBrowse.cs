@@ -1,7 +1,7 @@
 /*
  * A WinForms folder field: a text box with a Browse button that opens the folder dialog. With
  * ValidateAutomatically the field marks a folder that does not exist; IsValid tells whether the
- * folder exists. OnFolderChanged is raised whenever the folder text changes.
+ * folder exists (a relative one below the data folder). OnFolderChanged is raised whenever the folder text changes.
  */
 using System;
 using System.ComponentModel;
@@ -48,11 +48,12 @@ namespace Tormera.Common.Gui
         [DefaultValue(false)]
         public bool ValidateAutomatically { get; set; }
 
-        public bool IsValid => !string.IsNullOrWhiteSpace(Folder) && Directory.Exists(Folder);
+        /// <summary>Whether the folder exists; a relative folder (".\Data") is taken below the data folder, as the states take it.</summary>
+        public bool IsValid() => !string.IsNullOrWhiteSpace(Folder) && Directory.Exists(new FileUtility().GetAbsolutePath(Folder, StandardFolder.Data));
 
         private void ShowValidity()
         {
-            _error.SetError(_folder, ValidateAutomatically && !IsValid ? "The folder does not exist." : string.Empty);
+            _error.SetError(_folder, ValidateAutomatically && !IsValid() ? "The folder does not exist." : string.Empty);
         }
 
         private void Browse(object sender, EventArgs e)

@@ -125,5 +125,76 @@ namespace Tormera.Common.Gui {
                 return ResourceManager.GetString("NotLicensedFormat", resourceCulture);
             }
         }
+            /// <summary>
+        ///   Looks up a localized string similar to Station, date and ESN.
+        /// </summary>
+        public static string StationDateAndESN {
+            get {
+                return ResourceManager.GetString("StationDateAndESN", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Original file name.
+        /// </summary>
+        public static string OriginalFilename {
+            get {
+                return ResourceManager.GetString("OriginalFilename", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Standard long name.
+        /// </summary>
+        public static string StandardLongName {
+            get {
+                return ResourceManager.GetString("StandardLongName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Site ID.
+        /// </summary>
+        public static string SiteId {
+            get {
+                return ResourceManager.GetString("SiteId", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Station ID.
+        /// </summary>
+        public static string StationId {
+            get {
+                return ResourceManager.GetString("StationId", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Start date and time.
+        /// </summary>
+        public static string StartDateAndTime {
+            get {
+                return ResourceManager.GetString("StartDateAndTime", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Start year.
+        /// </summary>
+        public static string StartYear {
+            get {
+                return ResourceManager.GetString("StartYear", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Start month (number and name).
+        /// </summary>
+        public static string StartMonthNumericAndText {
+            get {
+                return ResourceManager.GetString("StartMonthNumericAndText", resourceCulture);
+            }
+        }
     }
 }

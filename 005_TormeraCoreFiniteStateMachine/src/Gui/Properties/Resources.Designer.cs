@@ -230,5 +230,184 @@ namespace Tormera.Core.FiniteStateMachine.Gui.Properties {
                 return ResourceManager.GetString("SavingCurrentSettings", resourceCulture);
             }
         }
+            /// <summary>
+        ///   Looks up a localized string similar to Blank plan.
+        /// </summary>
+        public static string BlankTemplateDisplayName {
+            get {
+                return ResourceManager.GetString("BlankTemplateDisplayName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to An empty plan: add the processing steps from the palette and connect them..
+        /// </summary>
+        public static string BlankTemplateDescription {
+            get {
+                return ResourceManager.GetString("BlankTemplateDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Generic processing.
+        /// </summary>
+        public static string GenericProcessingTemplateName {
+            get {
+                return ResourceManager.GetString("GenericProcessingTemplateName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sorts the files that arrive in the Incoming folder by type, adjusts binned data for daylight saving time and imports ....
+        /// </summary>
+        public static string GenericProcessingTemplateDescription {
+            get {
+                return ResourceManager.GetString("GenericProcessingTemplateDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Binned data report.
+        /// </summary>
+        public static string BinnedDataTemplateName {
+            get {
+                return ResourceManager.GetString("BinnedDataTemplateName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reads each binned data file that arrives in the Incoming folder, writes a report of it and moves it to the Data folde....
+        /// </summary>
+        public static string BinnedDataTemplateDescription {
+            get {
+                return ResourceManager.GetString("BinnedDataTemplateDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to PRN export.
+        /// </summary>
+        public static string PRNTemplateName {
+            get {
+                return ResourceManager.GetString("PRNTemplateName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reads each binned data file that arrives in the Incoming folder, writes a PRN file for each of its studies and moves ....
+        /// </summary>
+        public static string PRNTemplateDescription {
+            get {
+                return ResourceManager.GetString("PRNTemplateDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Binned data merge.
+        /// </summary>
+        public static string BinnedDataMergeName {
+            get {
+                return ResourceManager.GetString("BinnedDataMergeName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reads each binned data file that arrives in the Incoming folder and merges it into the virtual sites set up in the me....
+        /// </summary>
+        public static string BinnedDataMergeDescription {
+            get {
+                return ResourceManager.GetString("BinnedDataMergeDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to XML export.
+        /// </summary>
+        public static string XMLTemplateName {
+            get {
+                return ResourceManager.GetString("XMLTemplateName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reads each binned data file that arrives in the Incoming folder, writes its data as XML and moves it to the Data fold....
+        /// </summary>
+        public static string XMLTemplateDescription {
+            get {
+                return ResourceManager.GetString("XMLTemplateDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to TMG export.
+        /// </summary>
+        public static string TmgTemplateName {
+            get {
+                return ResourceManager.GetString("TmgTemplateName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reads each binned data file that arrives in the Incoming folder, writes the TMG export files of its site and moves it....
+        /// </summary>
+        public static string TmgTemplateDescription {
+            get {
+                return ResourceManager.GetString("TmgTemplateDescription", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the ADR6000_TOPS_Ready_workflow plan.
+        /// </summary>
+        public static string ADR6000_TOPS_Ready_workflow {
+            get {
+                return ResourceManager.GetString("ADR6000_TOPS_Ready_workflow", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the Binned_Data_Report plan.
+        /// </summary>
+        public static string Binned_Data_Report {
+            get {
+                return ResourceManager.GetString("Binned_Data_Report", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the PRN_Export plan.
+        /// </summary>
+        public static string PRN_Export {
+            get {
+                return ResourceManager.GetString("PRN_Export", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the Simple_Binned_Data_Merge plan.
+        /// </summary>
+        public static string Simple_Binned_Data_Merge {
+            get {
+                return ResourceManager.GetString("Simple_Binned_Data_Merge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the XML_Export plan.
+        /// </summary>
+        public static string XML_Export {
+            get {
+                return ResourceManager.GetString("XML_Export", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the TMG_Export plan.
+        /// </summary>
+        public static string TMG_Export {
+            get {
+                return ResourceManager.GetString("TMG_Export", resourceCulture);
+            }
+        }
     }
 }
