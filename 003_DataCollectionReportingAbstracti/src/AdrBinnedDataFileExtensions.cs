@@ -328,9 +328,9 @@ namespace DataCollection.Reporting.Abstractions
             var entireIntervalStudy = file.Studies[sourceStudyIndex];
 
             var parameters = new GetDataAsParameters(
-                column: entireIntervalStudy.Headings[0].Type,
-                row: entireIntervalStudy.Headings[1].Type,
-                section: entireIntervalStudy.Headings[2].Type)
+                columnType: entireIntervalStudy.Headings[0].Type,
+                rowType: entireIntervalStudy.Headings[1].Type,
+                sectionType: entireIntervalStudy.Headings[2].Type)
             {
                 StudyIndex = sourceStudyIndex,
                 Site = site,

@@ -121,5 +121,15 @@ namespace DataCollection.Reporting.Abstractions
         /// Westbound combined direction.
         /// </summary>
         WestboundCombined,
+
+        /// <summary>
+        /// The channels of each travel direction combined, one channel per direction.
+        /// </summary>
+        CombinedByDirection,
+
+        /// <summary>
+        /// All channels combined into a single total.
+        /// </summary>
+        CombinedIntoSingleTotal,
     }
 }

@@ -157,7 +157,7 @@ namespace DataCollection.Reporting.Abstractions
             {
                 FlowDetails lane = pvrFile.GetDetailsForFlow(i);
                 var flowInFile = lane.ArrayNumber + 1;
-                string value = Resources.Lane + " {0}".FormatWith(flowInFile);
+                string value = Properties.Resources.Lane + " {0}".FormatWith(flowInFile);
                 string reportLabel = StandardReportParameter.StandardLabel("Lane", lane.ArrayNumber);
                 if (!returnValue.Parameters.ContainsKey(reportLabel))
                 {

@@ -25,5 +25,11 @@ namespace Tormera.Core
 
             return value;
         }
+
+        /// <summary>The value held for the key, else the default given (stored under the key when add is true).</summary>
+        public static TValue GetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue, bool add)
+        {
+            return dictionary.GetValueOrDefault(key, () => defaultValue, add);
+        }
     }
 }

@@ -16,8 +16,35 @@ namespace Tormera.Common
                 return;
             }
 
-            var name = (parameter.Body as MemberExpression)?.Member.Name ?? parameter.Body.ToString();
+            var name = NameOf(parameter);
             throw message == null ? new ArgumentNullException(name) : new ArgumentNullException(name, message);
         }
+
+        /// <summary>Throws ArgumentException, named after the parameter, when its value does not satisfy the condition.</summary>
+        public static void Matches<T>(Expression<Func<T>> parameter, Func<T, bool> condition, string message = null)
+        {
+            if (condition(parameter.Compile()()))
+            {
+                return;
+            }
+
+            throw new ArgumentException(message ?? "The value does not meet the required condition.", NameOf(parameter));
+        }
+
+        /// <summary>Throws ArgumentOutOfRangeException, named after the parameter, when its value lies outside minimum to maximum (both included).</summary>
+        public static void IsWithinRange<T>(Expression<Func<T>> parameter, T minimum, T maximum, string message = null)
+            where T : IComparable<T>
+        {
+            var value = parameter.Compile()();
+            if (value.CompareTo(minimum) >= 0 && value.CompareTo(maximum) <= 0)
+            {
+                return;
+            }
+
+            throw new ArgumentOutOfRangeException(NameOf(parameter), value, message);
+        }
+
+        private static string NameOf<T>(Expression<Func<T>> parameter)
+            => (parameter.Body as MemberExpression)?.Member.Name ?? parameter.Body.ToString();
     }
 }

@@ -9,7 +9,7 @@ namespace Tormera.Core.Converters
     /// application's unit, with its symbol). The target type decides the result: a string holds
     /// the value with the parameter's decimals, numeric types hold the value itself.
     /// </summary>
-    public abstract class UnitConverterBase
+    public abstract class UnitConverterBase : IValueConverter
     {
         protected abstract ApplicationUnitConverterParameter ApplicationDefaults { get; }
 

@@ -44,9 +44,9 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 
         public List<BinHeadingInfo> Headings { get; private set; }
 
-        /// <summary>The kinds of data the study's headings count by.</summary>
+        /// <summary>The kinds of data the study's headings count by; every study counts volume per time interval.</summary>
         public BinnedStudyHeadingFlags HeadingFlags
-            => Headings.Aggregate(BinnedStudyHeadingFlags.None, (flags, heading) => flags | FlagFor(heading.Type));
+            => Headings.Aggregate(BinnedStudyHeadingFlags.Time | BinnedStudyHeadingFlags.Volume, (flags, heading) => flags | FlagFor(heading.Type));
 
         private static BinnedStudyHeadingFlags FlagFor(BinnedStudyHeadingType type)
         {
@@ -62,6 +62,7 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
                 case BinnedStudyHeadingType.Single: return BinnedStudyHeadingFlags.Single;
                 case BinnedStudyHeadingType.Tandem: return BinnedStudyHeadingFlags.Tandem;
                 case BinnedStudyHeadingType.Triple: return BinnedStudyHeadingFlags.Triple;
+                case BinnedStudyHeadingType.Axle: return BinnedStudyHeadingFlags.Axle;
                 default: return BinnedStudyHeadingFlags.None;
             }
         }

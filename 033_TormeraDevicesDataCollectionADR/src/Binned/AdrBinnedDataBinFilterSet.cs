@@ -71,6 +71,15 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
             }
         }
 
+        /// <summary>
+        /// The middle of each bin that has an upper limit (the catch-all last bin has none): half-way
+        /// from the previous limit (0 for the first bin) to the bin's own limit.
+        /// </summary>
+        public int[] GetMidpoints()
+            => Limits.TakeWhile(limit => limit < CatchAllLimit)
+                     .Select((limit, index) => ((index == 0 ? 0 : Limits[index - 1]) + limit) / 2)
+                     .ToArray();
+
         public BinHeadingInfo Clone()
         {
             return new BinHeadingInfo { Type = Type, Limits = (int[])Limits.Clone() };

@@ -79,10 +79,6 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		Triple,
 
 		// Heading types of other recorders and report layouts, numbered after the ADR ones.
-		Active,
-		Duration,
-		PeakParticleVelocity,
-		TransverseAndVerticalAndMic,
 		TimeInterval,
 		AverageSpeed,
 		Axle,
@@ -114,7 +110,14 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
 		ByChannel = Channel,
 		VehicleClass = Class,
 		VehicleClassification = Class,
-		VehicleSpeed = Speed
+		VehicleSpeed = Speed,
+
+		// The names the reporting providers and the PRN writer use: channels (the default column of the
+		// binned and monthly providers, the direction heading of PRN files) and speeds.
+		Active = Channel,
+		Duration = Channel,
+		PeakParticleVelocity = Channel,
+		TransverseAndVerticalAndMic = Speed
 	}
 
 	public enum FileLengthUnit

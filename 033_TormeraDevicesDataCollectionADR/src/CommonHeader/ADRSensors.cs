@@ -240,7 +240,12 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
 		FileAllocation,
 		LastReboot,
 		HardwareMonitoring,
-		ViolationLimits
+		ViolationLimits,
+
+		/// <summary>
+		/// The location (GPS) block, under the name the site helpers use for it.
+		/// </summary>
+		GPSData = LocationInfo
 	}
 
 	/// <summary>

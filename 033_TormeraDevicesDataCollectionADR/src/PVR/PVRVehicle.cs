@@ -138,7 +138,20 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
         ArrivalDate = 0x00200000,
         ArrivalTime = 0x00400000,
         Flow = 0x00800000,
-        All = 0xffffff
+        All = 0xffffff,
+
+        // The fields under the names reports and exports use for them.
+        ClassID = Class,
+        Axles = NumberOfAxles,
+        Axle = NumberOfAxles,
+        Length = MagneticLength,
+        Length2 = WheelbaseLength,
+        Length3 = InterAxleSpacing,
+        Wheelbase = InterAxleSpacing,
+        Weight1 = GrossWeight,
+        Weight2 = AxleWeights,
+        Weights = AxleWeights,
+        ActualAutomaticCalibrationFactor = Autocalibration
     }
 
     /// <summary>

@@ -10,7 +10,11 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         AutocalibrationType = 3,
         ArraySensorIdMapping = 4,
         NumberOfLanes = 5,
-        ArrayFaultInformation = 6
+        ArrayFaultInformation = 6,
+
+        // The two groups every array block holds (active count and array details), under the names the device settings use.
+        ArrayGroup1 = ActiveArrayCount,
+        ArrayGroup2 = ArrayDetails
     }
 
     /// <summary>
