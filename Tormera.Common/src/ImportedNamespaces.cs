@@ -29,3 +29,8 @@ namespace DorriVia.GIS.Decorated
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Tormera.Common.Extension
+{
+    internal static class NamespaceMarker { }
+}

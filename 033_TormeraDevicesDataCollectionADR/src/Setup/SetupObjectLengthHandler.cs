@@ -55,6 +55,14 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
             return octets;
         }
 
+        /// <summary>The octets of the given length, encoded.</summary>
+        public byte[] Length(int length)
+        {
+            var output = new MemoryStream();
+            WriteLength(output, length);
+            return output.ToArray();
+        }
+
         public void WriteLength(Stream output, int length)
         {
             if (length < 0x80)
