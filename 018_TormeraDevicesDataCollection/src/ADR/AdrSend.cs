@@ -20,11 +20,15 @@
  * Each request is answered by a message with the same letter, or by the negative acknowledgement
  * 'N' (data: the letter refused). A frame with a wrong checksum is a bad message.
  *
- *   'n' firmware version      -                                -> text of the version
+ *   'n' firmware version      -                                -> text of the version (handed on,
+ *                                                                 as the unit's data, through
+ *                                                                 OnSetupObjectData)
  *   'x' setup object          [direction: 0 set, 1 get] then   -> [direction][result (SetObjectResult)]
  *                             for a get the object's ids           then, with SucceededWithData, the
  *                             (IAdrObject.GetEncodedId), for       object encoded (ids, lengths, value)
- *                             a set the object encoded             as IAdrObject.GetEncodedValue
+ *                             a set the object encoded             as IAdrObject.GetEncodedValue;
+ *                                                                 a unit without the object refuses
+ *                                                                 the request ('N')
  *   'M' monitors              [group][who (255 all)][events][enable 0/1]     -> -
  *   'R' read data setting     [setting (ReadDataSetting)]      -> [setting] then for DateTime the
  *                                                                 clock (7 octets, as AdrTimeObject),

@@ -306,5 +306,64 @@ namespace Tormera.Tests.AdrProtocol
             Assert.True(get.OperationNotSupported);
             Assert.Equal(TaskStatus.Failed, get.Info.Status);
         }
+
+        [Fact]
+        public void CurrentFilesAreTheOnesTheCounterStillRecordsAndAMissingTypeIsReported()
+        {
+            _counter.SetAttributes(BinnedFile, AdrCounter.Deletable | AdrCounter.Tagged);
+            var current = OpenDevice().GetTask<ICurrentFilesTask>();
+            var entries = new List<DirectoryEntryBaseEventArgs>();
+            var missing = new List<FileTypeFlag>();
+            current.SelectedFileTypes = FileTypeFlag.Bin | FileTypeFlag.PVR;
+            current.OnDirectoryEntry += (s, e) => entries.Add(e);
+            current.OnFailToGetCurrentFile += (s, type) => missing.Add(type);
+            current.Execute(null);
+
+            Assert.Equal(new[] { BinnedFile }, entries.Select(e => e.FileName));
+            Assert.Equal(new[] { FileTypeFlag.PVR }, missing);
+        }
+
+        [Fact]
+        public void UploadWritesTheFileOnTheCounterBlockByBlock()
+        {
+            var content = Enumerable.Range(0, 1300).Select(i => (byte)i).ToArray();
+            var upload = OpenDevice().GetTask<IUploadFileTask>();
+            upload.FileType = FileTypeFlag.Setup;
+            upload.RemoteFileName = "uploaded.stp";
+            upload.LocalFileStream = new MemoryStream(content);
+            upload.Execute(null);
+
+            Assert.Equal(TaskStatus.Completed, upload.Info.Status);
+            Assert.Equal(content, File.ReadAllBytes(Path.Combine(_folder, "uploaded.stp")));
+        }
+
+        [Fact]
+        public void FullConfigurationIsReadFromTheCounterAndSentBack()
+        {
+            var device = OpenDevice();
+            var get = device.GetTask<IGetConfiguration>();
+            get.Execute(null);
+            Assert.Equal(TaskStatus.Completed, get.Info.Status);
+            var setup = (ADRSetupFile)get.Settings;
+            Assert.Equal("Tormera.Tests", setup.SetupDetails.FileCreator);
+            Assert.Equal(1, setup.BinnedData.StudyDetails.Count);
+            Assert.Equal(AdrSamples.Site, device.DeviceSettings.DeviceGroup);
+
+            setup.SetupDetails.ShortDescription = "One lane";
+            var send = device.GetTask<ISendConfiguration>();
+            send.Execute(null);
+            Assert.Equal(TaskStatus.Completed, send.Info.Status);
+            Assert.Equal("One lane", Encoding.ASCII.GetString(_counter.Setup.GetValue(new[] { (int)SetupFileBaseIdentifier.SetupFileInformation, (int)SetupDetail.ShortDescription })));
+        }
+
+        [Fact]
+        public void CloseLinkSaysGoodbyeAndTheCounterHangsUp()
+        {
+            var close = OpenDevice().GetTask<ICloseConnectionTask>();
+            close.Execute(null);
+
+            Assert.Equal(TaskStatus.Completed, close.Info.Status);
+            Assert.Equal('Q', _counter.Received.Last());
+        }
     }
 }
