@@ -3,7 +3,8 @@
  * service stopped during the file copy. The host calls a prepare step, then Archive or Restore,
  * then a completion step. Prepare stops the service if it is running and records that; completion
  * restarts it only in that case. Archive and Restore resolve the database path from a property
- * setting relative to the application folder and copy it under a fixed entry name.
+ * setting relative to the all-users application-data folder, where the scheduler keeps it, and
+ * copy it under a fixed entry name.
  */
 using System;
 
@@ -51,11 +52,11 @@ namespace Tormera.Scheduling.GUI
         {
             var settings = ObjectFactory.TryGetInstance<IPropertyService>();
             var fileUtility = new FileUtility(null);
-            // GetAbsolutePath resolves the stored setting against the application folder before
-            // the file is added.
+            // GetAbsolutePath resolves the stored setting against the all-users application-data
+            // folder before the file is added.
             var databasePath = fileUtility.GetAbsolutePath(
                 settings.GetValue<string>(GuiDisplaySchedulerText.SchedulerDataPropertyName),
-                StandardFolder.Application);
+                StandardFolder.AllUserApplicationData);
 
             return context.ArchiveFile("ScheduledTasks.mdb", databasePath);
         }
@@ -78,7 +79,7 @@ namespace Tormera.Scheduling.GUI
             var fileUtility = new FileUtility(null);
             var databasePath = fileUtility.GetAbsolutePath(
                 settings.GetValue<string>(GuiDisplaySchedulerText.SchedulerDataPropertyName),
-                StandardFolder.Application);
+                StandardFolder.AllUserApplicationData);
 
             // Uses the same entry name as Archive, so a restore reads back the file an archive
             // wrote.

@@ -2,7 +2,7 @@ namespace Tormera.Communications.Gui
 {
     using System;
 
-    using Common;
+    using Tormera.Common;
 
     public interface IAllChannelsView : IStatusProvider
     {

@@ -4,6 +4,8 @@
  * other implementations of the same interface, while Use makes AllTasksView the default
  * IAllTasksView.
  */
+using Tormera.Common;
+using Tormera.Common.Conditions;
 using Tormera.Common.Gui;
 using StructureMap;
 
@@ -19,10 +21,14 @@ namespace Tormera.Scheduling.GUI.Registration
         /// </summary>
         public SchedulerGuiRegistry()
         {
+            // The add-in keeps its own "settings changed" flag, and works without restore
+            // notifications where the application has none.
             this.For<IGuiAddInObserver>()
                 .ContainerScoped()
                 .Add<GuiDisplayScheduler>()
-                .Named(typeof(GuiDisplayScheduler).FullName);
+                .Named(typeof(GuiDisplayScheduler).FullName)
+                .Ctor<ICondition>().Is(context => new SimpleCondition(false))
+                .Ctor<IArchiveNotification>().Is(context => context.TryGetInstance<IArchiveNotification>());
 
             this.For<IAllTasksView>()
                 .ContainerScoped()

@@ -33,7 +33,7 @@ namespace Tormera.Communications.Gui.Commands
             if (!CanExecuteInternal(parameter)) return;
 
             var queryViewModel = new CustomQueryViewModel{
-                ImageSource = Common.Properties.Resources.dialog_question.ToImageSource()
+                ImageSource = Tormera.Common.Properties.Resources.dialog_question.ToImageSource()
             };
             queryViewModel.Buttons.Add(new CustomQueryViewModel.CustomQueryButtonViewModel(Resources.DeleteSiteAndData, Resources.DeleteSiteAndDataTooltip, true));
             queryViewModel.Buttons.Add(new CustomQueryViewModel.CustomQueryButtonViewModel(Resources.DeleteSiteOnly,Resources.DeleteSiteOnlyTooltip, false));
@@ -60,7 +60,7 @@ namespace Tormera.Communications.Gui.Commands
                     String.Join(Environment.NewLine,parameters.ProblemFolders));
                 queryViewModel = new CustomQueryViewModel
                 {
-                    ImageSource = Common.Properties.Resources.dialog_error.ToImageSource(),
+                    ImageSource = Tormera.Common.Properties.Resources.dialog_error.ToImageSource(),
                     Buttons = { new CustomQueryViewModel.CustomQueryButtonViewModel("OK",null,null)},
                     Caption = Resources.SiteDataDeleteProblemCaption,
                     Message = message

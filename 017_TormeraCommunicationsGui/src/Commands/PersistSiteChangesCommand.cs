@@ -8,7 +8,6 @@ using Tormera.Common.Commands;
 using Tormera.Common.Gui;
 using Tormera.Communications.Gui.Channels;
 using Tormera.Communications.Gui.ViewModel;
-using Tormera.Core.Constants;
 using DorriVia;
 using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.Common;

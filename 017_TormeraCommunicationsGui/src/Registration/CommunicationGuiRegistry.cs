@@ -16,7 +16,7 @@ using StructureMap;
 
 namespace Tormera.Communications.Gui.Registration
 {
-    public class CommunicationGuiRegistry : Registry
+    public class CommunicationGuiRegistry : global::StructureMap.Registry
     {
         public CommunicationGuiRegistry()
         {

@@ -2,18 +2,17 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using Common;
 using log4net;
 using Tormera.Common;
 using Tormera.Common.Commands;
 using Tormera.Common.Gui;
+using Tormera.Common.Services;
 using Tormera.Communications.Gui.Commands;
 using Tormera.Communications.Gui.Properties;
 using Tormera.Communications.Gui.ViewModel;
 using Tormera.Devices.DataCollection.Common;
-using Tormera.Devices.DataCollection.Common.ADR;
 using StructureMap;
-using static Common.ConnectionState;
+using static Tormera.Communications.ChannelState;
 
 namespace Tormera.Communications.Gui.Sites
 {

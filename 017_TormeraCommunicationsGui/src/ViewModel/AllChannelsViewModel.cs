@@ -11,7 +11,6 @@ using Tormera.Common.Gui.ViewModel;
 using Tormera.Communications.DataModel;
 using Tormera.Communications.Gui.Commands;
 using Tormera.Communications.Gui.Properties;
-using Tormera.Communications.Gui.Services;
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -47,12 +46,15 @@ namespace Tormera.Communications.Gui.ViewModel
 
             // The removal command works on the same data source the list was filled from.
             this.RemoveSelectedChannelsCommand = new(channelData);
+            this.AddNewChannelCommand = new(channelData, navigation);
             // The route is the ChannelsType resource formatted with the channel's Name under the
             // current culture, so the command parameter must be a non-null channel.
             this.SelectChannel = new WpfUiRelayCommand<IChannel>("Select channel", "Selects the channel", channel => _navigation.NavigateTo(string.Format(CultureInfo.CurrentCulture, Resources.ChannelsType, channel.Name)));
         }
 
         public RemoveSelectedChannelsCommand RemoveSelectedChannelsCommand { get; }
+
+        public AddNewChannelCommand AddNewChannelCommand { get; }
 
         public WpfUiRelayCommand<IChannel> SelectChannel { get; }
 

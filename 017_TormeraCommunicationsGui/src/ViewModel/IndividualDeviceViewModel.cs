@@ -15,10 +15,8 @@ using Tormera.Common;
 using Tormera.Common.Commands;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Communications.Commands;
-using Tormera.Communications.Gui.Behaviors;
 using Tormera.Communications.Gui.Devices;
 using Tormera.Communications.Gui.Properties;
-using Tormera.Communications.Gui.Services;
 
 namespace Tormera.Communications.Gui.ViewModel
 {

@@ -17,7 +17,7 @@ namespace Tormera.Common.Gui
             Tag = tag;
         }
 
-        public string Name { get; }
+        public string Name { get; set; }
 
         public string Caption { get; }
 

@@ -87,6 +87,26 @@ namespace Tormera.Common.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Byte[] (the error icon of a query).
+        /// </summary>
+        public static byte[] dialog_error {
+            get {
+                object obj = ResourceManager.GetObject("dialog_error", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[] (the question icon of a query).
+        /// </summary>
+        public static byte[] dialog_question {
+            get {
+                object obj = ResourceManager.GetObject("dialog_question", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Event.
         /// </summary>
         public static string Event {

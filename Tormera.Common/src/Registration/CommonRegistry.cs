@@ -1,5 +1,6 @@
 using StructureMap;
 using Tormera.Common.Conditions;
+using Tormera.Common.Gui;
 using Tormera.Common.Services;
 using Tormera.Core.IO;
 
@@ -7,8 +8,9 @@ namespace Tormera.Common.Registration
 {
     /// <summary>
     /// The services of Tormera.Common and Tormera.Core themselves: the settings, the standard
-    /// folders, file operations, the file system, starting programs, and the combined condition
-    /// that controllers collect their changes in.
+    /// folders, file operations, the file system, starting programs, the combined condition
+    /// that controllers collect their changes in, and the one source of the signals that the
+    /// parts of the application raise to each other.
     /// </summary>
     public class CommonRegistry : Registry
     {
@@ -21,6 +23,7 @@ namespace Tormera.Common.Registration
             For<IFileSystem>().Use<FileSystem>();
             For<IProcessRunner>().Use<ProcessRunner>();
             For<ICombinedCondition>().Use(() => new OrCondition());
+            For<IApplicationSignalSource>().Singleton().Use<ApplicationSignalSource>();
         }
     }
 }
