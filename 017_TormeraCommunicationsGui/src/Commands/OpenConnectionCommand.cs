@@ -83,7 +83,7 @@ namespace Tormera.Communications.Gui.Commands
         {
             var device = deviceViewModel?.Device;
             return device != null &&
-                   !string.Equals(device.ChannelId, "[Null]", StringComparison.Ordinal) &&
+                   device.ChannelIdV2 != 0 &&
                    (device.ConnectionState == ChannelState.Closed ||
                     device.ConnectionState == ChannelState.Faulted);
         }

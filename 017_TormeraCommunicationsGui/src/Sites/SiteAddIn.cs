@@ -120,7 +120,7 @@ namespace Tormera.Communications.Gui.Sites
 
                         FrontEndViewModel.MainAreaDataContext = _individualDeviceViewModel;
 
-                        _exclusiveCommunication.ChannelValid = !string.IsNullOrEmpty(selectedSite.DeviceDetail?.ChannelId) && !string.Equals("[Null]", selectedSite.DeviceDetail?.ChannelId);
+                        _exclusiveCommunication.ChannelValid = (selectedSite.DeviceDetail?.ChannelIdV2 ?? 0) != 0;
                     }
                     else
                     {

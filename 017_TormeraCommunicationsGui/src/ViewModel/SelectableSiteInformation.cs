@@ -2,6 +2,7 @@
  * Wraps a site as a selectable item with display text derived from its device detail.
  */
 using System;
+using System.Linq;
 using Tormera.Common;
 using Tormera.Common.Gui.ViewModel;
 
@@ -19,10 +20,20 @@ namespace Tormera.Communications.Gui.ViewModel
         public string DeviceType => this.Item?.DeviceDetail?.Type ?? "Unknown";
 
         /// <summary>
-        /// Both a missing channel id and the literal "[Null]" give an empty string; any other id is
-        /// returned as is.
+        /// A site without a channel, or on the null channel, gives an empty string; any other gives
+        /// its channel's name.
         /// </summary>
-        public string ChannelNameForNonNullChannels => string.Equals("[Null]", this.Item?.DeviceDetail?.ChannelId ?? "[Null]", StringComparison.Ordinal) ? string.Empty : this.Item?.DeviceDetail?.ChannelId;
+        public string ChannelNameForNonNullChannels => ChannelNameOf(this.Item?.DeviceDetail?.ChannelIdV2 ?? 0);
+
+        /// <summary>
+        /// The name of the channel with that id (the live ChannelIdV2; ChannelId is obsolete); empty
+        /// for no channel (0), an unknown one, and the null channel "[Null]".
+        /// </summary>
+        private static string ChannelNameOf(int channelId)
+        {
+            var name = channelId == 0 ? null : ObjectFactory.TryGetInstance<ICommChannelData>()?.FirstOrDefault(c => c.Id == channelId)?.Name;
+            return string.Equals("[Null]", name ?? "[Null]", StringComparison.Ordinal) ? string.Empty : name;
+        }
 
 
     }
