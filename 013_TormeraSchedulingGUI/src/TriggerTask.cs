@@ -158,6 +158,14 @@ namespace Tormera.Scheduling.GUI
 
                         if (!_disposed) //form was closed
                         {
+                            // A failure of the task arrives here, not in the catch blocks below,
+                            // which see only what is thrown while the work is queued.
+                            if (_.Exception?.GetBaseException() is TaskFailedException failed)
+                            {
+                                this._logger.Debug("Received TaskFailedException.", failed);
+                                this.AddToLog(DateTime.Now, string.Format(CultureInfo.CurrentCulture, "Task failed - {0}", failed.Message));
+                            }
+
                             this.UpdateProgressBar(this, ProgressEventArgs.Empty);
                              this.EnableButtons();
                         }
