@@ -11,7 +11,7 @@ namespace Tormera.Communications.Gui.Commands
     /// <summary>
     /// This command is to Send the current configuration to a device.
     /// </summary>
-    public class SendDeviceConfigurationCommand : Common.Commands.WpfUiCommandBase<IndividualDeviceViewModel>
+    public class SendDeviceConfigurationCommand : Tormera.Common.Commands.WpfUiCommandBase<IndividualDeviceViewModel>
     {
         private readonly IExclusiveCommunicationTaskRunner _exclusiveCommunication;
 

@@ -1,8 +1,11 @@
 using log4net;
 using Tormera.Common;
+using Tormera.Common.Commands;
 using Tormera.Common.Gui;
+using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Help;
 using Tormera.Common.Services;
+using Tormera.Communications.Commands;
 using Tormera.Communications.Gui.Channels;
 using Tormera.Communications.Gui.Commands;
 using Tormera.Communications.Gui.Devices;
@@ -32,6 +35,10 @@ namespace Tormera.Communications.Gui.Registration
 
             For<IIndividualDeviceViewModel>().ContainerScoped()
                 .Use(c => GetIndividualViewModelInstance());
+
+            // The device and site screens' progress starts with a cancellation source of its own
+            // (the container would otherwise pick the constructor that takes one).
+            For<DualProgressWithCancelViewModel>().Use(() => new DualProgressWithCancelViewModel());
 
             For<InteractiveMultipleSiteDeleteCommand>().ContainerScoped()
                 .Use<InteractiveMultipleSiteDeleteCommand>()
