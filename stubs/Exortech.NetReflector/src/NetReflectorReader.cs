@@ -5,7 +5,7 @@
  * text; other members are read as nested objects, whose class comes from the instance-type key
  * attribute, the member's InstanceType, the member's own class or, for hash and collection items,
  * the element name. All members found are read before any is set, and a required member that is
- * missing stops the read with a NetReflectorException.
+ * missing stops the read with a NetReflectorException. Text members are set before nested ones.
  */
 using System;
 using System.Collections;
@@ -73,7 +73,10 @@ namespace Exortech.NetReflector
 				values.Add((member, ReadValue(node, member)));
 			}
 
-			foreach (var (member, value) in values)
+			// Set in the order the writer writes them: the text values (attributes) first, then the
+			// nested objects, whose setters may check them (a virtual site's source sites against its
+			// number of channels).
+			foreach (var (member, value) in values.OrderBy(v => ReflectorValues.IsText(v.Member.MemberType) ? 0 : 1))
 			{
 				try
 				{
