@@ -30,7 +30,7 @@ namespace Tormera.Core.FiniteStateMachine.States
             {
                 // When parameters is null, the date from the previous call is reused, or
                 // DateTime's default on the very first call, which gives "D0101001".
-                _date = DateTime.Parse(parameters.GetValue("DateStarted").ToString(), CultureInfo.InvariantCulture);
+                _date = Convert.ToDateTime(parameters.GetValue("DateStarted"), CultureInfo.InvariantCulture);
             }
 
             string result;

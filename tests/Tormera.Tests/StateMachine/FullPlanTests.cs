@@ -83,6 +83,21 @@ namespace Tormera.Tests.StateMachine
   </Triggers>
 </StateMachine>";
 
+		private const string WriteXmlAndImportPlan = @"<StateMachine LastModified=""2024-03-15 10:20:30Z"" LastSavedAs="""">
+  <States>
+    <ReadFile Id=""Read"" Next=""Xml"" Fail="""" />
+    <WriteXML Id=""Xml"" Next=""Import"" Fail="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Output\XML"">
+        <InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""xml""><InnerHandler Type=""LongNameHandler"" /></InnerHandler>
+      </NameHandler>
+    </WriteXML>
+    <ImportFile Id=""Import"" Next="""" />
+  </States>
+  <Triggers>
+    <FileWatcherTrigger Id=""Watch"" Source="".\Incoming"" StateToTrigger=""Read"" />
+  </Triggers>
+</StateMachine>";
+
 		/// <summary>
 		/// The console host's start-up: the container from the application's registries, the
 		/// licence condition of the "StateMachine" feature (not licensed: no licence is present)
@@ -200,6 +215,36 @@ namespace Tormera.Tests.StateMachine
 			Assert.False(File.Exists(data.File(@"Incoming\site1_morning.bin")));
 			var imported = Assert.Single(ImportedStudies());
 			Assert.Equal(new DateTime(2024, 3, 15, 0, 0, 0), imported.DeviceLocalStart);
+		}
+
+		[Fact]
+		public void OnceItsSiteIsImportedTheXmlOfAFileTellsTheDirectionsOfItsLanes()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+			RunPlan(WriteXmlAndImportPlan);
+			try
+			{
+				Directory.CreateDirectory(data.File("Incoming"));
+				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
+				StateMachineHostTests.WaitForFile(data.File(@"0000000SITE1-000000000001\202403\03150000.bin"));
+				for (var waited = 0; waited < 10000 && ImportedStudies().Length == 0; waited += 200) Thread.Sleep(200);
+
+				File.Copy(AdrSamples.Path("site1_afternoon.bin"), data.File(@"Incoming\site1_afternoon.bin"));
+				StateMachineHostTests.WaitForFile(data.File(@"0000000SITE1-000000000001\202403\03151200.bin"));
+			}
+			finally
+			{
+				StateMachineHostService.Stop();
+			}
+
+			var morning = new DataSet();
+			morning.ReadXml(data.File(@"Output\XML\0000000SITE1_000000000001_20240315_0000.xml"));
+			Assert.False(morning.Tables.Contains("ChannelDetails"));
+			var afternoon = new DataSet();
+			afternoon.ReadXml(data.File(@"Output\XML\0000000SITE1_000000000001_20240315_1200.xml"));
+			// One row for the site's one array, from the study configuration of its imported device.
+			Assert.Equal("1", Assert.Single(afternoon.Tables["ChannelDetails"].Rows.Cast<DataRow>())["Lane"]);
 		}
 
 		private static ImportedStudy[] ImportedStudies()

@@ -2,6 +2,7 @@
  * Name handlers make the names states write and move files to, relative to the Data folder.
  */
 using System;
+using System.Globalization;
 using Tormera.Common;
 using Tormera.Common.NameHandling;
 using Tormera.Core.FiniteStateMachine.States;
@@ -63,6 +64,24 @@ namespace Tormera.Tests.StateMachine
 			data.Write(@"Output\PRN-Files\D0315001.prn", "");
 			data.Write(@"Output\PRN-Files\D0315002.prn", "");
 			Assert.Equal(data.File(@"Output\PRN-Files\D0315003.prn"), Absolute(handler, context));
+		}
+
+		[Fact]
+		public void TheShortPrnNameTakesMonthAndDayFromTheStartWhateverTheCulture()
+		{
+			var previous = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+			try
+			{
+				var context = ContextFor(@"C:\Incoming\site.bin");
+				context.SetValue("DateStarted", new DateTime(2024, 3, 5, 9, 30, 0));
+
+				Assert.Equal("D0305001", new PRNShortNameHandler().FileName(context));
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = previous;
+			}
 		}
 	}
 }
