@@ -89,6 +89,38 @@ namespace Tormera.Tests.StateMachine
 			Assert.True(File.Exists(data.File(@"Processing\Bin\After DST Adjustment\site1_morning.bin")));
 			Assert.True(File.Exists(data.File(@"Problem\Cannot adjust for DST\notes.txt")));
 		}
+
+		[Fact]
+		public void DaylightSavingsAdjustSplitsAFileAtTheStartOfSummerTimeAndArchivesTheOriginal()
+		{
+			using var data = new DataFolder();
+			var previousZone = Environment.GetEnvironmentVariable("TZ");
+			Environment.SetEnvironmentVariable("TZ", "America/New_York");
+			TimeZoneInfo.ClearCachedData();
+			try
+			{
+				// Six hours from midnight of 10 March 2024, when the clocks went from 02:00 to 03:00.
+				var arrived = data.File(@"Incoming\site1_dst.bin");
+				Directory.CreateDirectory(Path.GetDirectoryName(arrived));
+				using (var stream = File.Create(arrived))
+				{
+					AdrSamples.BinnedFile(new DateTime(2024, 3, 10, 0, 0, 0), 6).Write(stream);
+				}
+
+				Walk(Plan(@"<DaylightSavingsAdjust Id=""Adjust"" Next="""" />"), "Adjust", arrived);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TZ", previousZone);
+				TimeZoneInfo.ClearCachedData();
+			}
+
+			Assert.True(File.Exists(data.File(@"Archive\Before DST Adjustment\site1_dst.bin")));
+			Assert.True(new BinnedDataFileLoader().TryLoadFile(data.File(@"Processing\Bin\After DST Adjustment\site1_dst.bin"), out var before));
+			Assert.True(new BinnedDataFileLoader().TryLoadFile(data.File(@"Processing\Bin\After DST Adjustment\Copy of site1_dst.bin"), out var after));
+			Assert.Equal((new DateTime(2024, 3, 10, 0, 0, 0), 3), (before.Started, before.Data.Count));
+			Assert.Equal((new DateTime(2024, 3, 10, 3, 0, 0), 3, 31), (after.Started, after.Data.Count, after.Data[0].Values[0]));
+		}
 	
 		[Fact]
 		public void WriteXmlWritesTheWalkedDataSetUnderTheLongNameAndFailsWithoutOne()
