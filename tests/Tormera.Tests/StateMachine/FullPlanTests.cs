@@ -8,11 +8,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using DorriVia;
-using System.Reflection;
 using System.Threading;
-using Tormera.Devices.DataCollection.ADR.Binned;
-using Tormera.Devices.DataCollection.DataModel;
+using DorriVia;
 using StateMachineConsole;
 using Tormera.Common;
 using Tormera.Common.Conditions;
@@ -20,6 +17,8 @@ using Tormera.Common.Registration;
 using Tormera.Core;
 using Tormera.Core.FiniteStateMachine;
 using Tormera.Core.FiniteStateMachine.InterprocessCommunication;
+using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.DataModel;
 using Tormera.Tests.AdrFiles;
 using Xunit;
 
@@ -245,6 +244,29 @@ namespace Tormera.Tests.StateMachine
 			afternoon.ReadXml(data.File(@"Output\XML\0000000SITE1_000000000001_20240315_1200.xml"));
 			// One row for the site's one array, from the study configuration of its imported device.
 			Assert.Equal("1", Assert.Single(afternoon.Tables["ChannelDetails"].Rows.Cast<DataRow>())["Lane"]);
+		}
+
+		[Fact]
+		public void AFileOlderThanTheMergesMaximumAgeIsSetAsideWithAnError()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+			// The samples are from March 2024: older than 14 days.
+			RunPlan(SortMergeWriteXmlPlan.Replace(@"MaximumAge=""5000""", @"MaximumAge=""14"""));
+			try
+			{
+				Directory.CreateDirectory(data.File("Incoming"));
+				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
+				StateMachineHostTests.WaitForFile(data.File(@"Used\site1_morning.bin"));
+			}
+			finally
+			{
+				StateMachineHostService.Stop();
+			}
+
+			Assert.False(File.Exists(data.File(@"Processing\Bin\site1_morning.bin")));
+			var error = Assert.Single(Tormera.Common.ObjectFactory.GetInstance<IDataPersistence>().Query<StateMachineMessage>(q => q.Where(m => m.Level == StatusLevel.Error)));
+			Assert.Equal(("FSM.File", "MergeOutOfDate"), (error.Source, error.MessageId));
 		}
 
 		private static ImportedStudy[] ImportedStudies()
