@@ -196,11 +196,12 @@ namespace Tormera.Tests.StateMachine
 		{
 			using var data = new DataFolder();
 			StartUpAsTheConsoleHost();
+			// A file already waiting in the watched folder is walked when the plan starts.
+			Directory.CreateDirectory(data.File("Incoming"));
+			File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
 			RunPlan(ImportPlan);
 			try
 			{
-				Directory.CreateDirectory(data.File("Incoming"));
-				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
 				StateMachineHostTests.WaitForFile(data.File(@"0000000SITE1-000000000001\202403\03150000.bin"));
 				// The import goes on in the background after the move: its study is stored last.
 				for (var waited = 0; waited < 10000 && ImportedStudies().Length == 0; waited += 200) Thread.Sleep(200);
@@ -267,6 +268,22 @@ namespace Tormera.Tests.StateMachine
 			Assert.False(File.Exists(data.File(@"Processing\Bin\site1_morning.bin")));
 			var error = Assert.Single(Tormera.Common.ObjectFactory.GetInstance<IDataPersistence>().Query<StateMachineMessage>(q => q.Where(m => m.Level == StatusLevel.Error)));
 			Assert.Equal(("FSM.File", "MergeOutOfDate"), (error.Source, error.MessageId));
+		}
+
+		[Fact]
+		public void WithNoPlanFileTheHostWritesTheDefaultPlanAndStartsIt()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+
+			var configurationFile = StateMachineUtil.GetConfigurationFilePath();
+
+			var plan = NetReflectorSerializationHelper.DeserializeFromFile<Tormera.Core.FiniteStateMachine.StateMachine>(configurationFile);
+			Assert.Empty(plan.States);
+			Assert.Empty(plan.Triggers);
+			StateMachineHostService.Initalize(configurationFile, new SimpleCondition(true));
+			Assert.True(StateMachineHostService.Start());
+			StateMachineHostService.Stop();
 		}
 
 		private static ImportedStudy[] ImportedStudies()
