@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 
 namespace Tormera.Common
@@ -6,8 +7,13 @@ namespace Tormera.Common
     /// Path helpers. The suite writes relative paths the Windows way (".\Output\X"); they are
     /// read here with the separators of this platform.
     /// </summary>
-    public class PathUtility
+    public class PathUtility : IPathUtility
     {
+        public IEnumerable<string> EnumerateFiles(string path, string searchPattern, SearchOption searchOption)
+        {
+            return Directory.EnumerateFiles(ToNativeSeparators(path), searchPattern, searchOption);
+        }
+
         /// <summary>
         /// Creates the folder of <paramref name="fileName"/> when it does not exist.
         /// </summary>

@@ -4,6 +4,7 @@ using Tormera.Common.Commands;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.WPF.Views;
 using Tormera.Devices.DataCollection.AdrDataInvestigator.ViewModel;
+using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.Common;
 
 namespace Tormera.Devices.DataCollection.AdrDataInvestigator.Commands;

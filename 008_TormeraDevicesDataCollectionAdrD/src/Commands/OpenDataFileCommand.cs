@@ -70,7 +70,7 @@ internal class OpenDataFileCommand: WpfUiCommandBase<DataInvestigatorFileViewMod
 				case KnownFileType.AdrBinnedData:
 					if (_fileLoader.TryOpenFileAsAdrBinnedData(filename, out var binned))
 					{
-						parameter.SpeedUnits = ((BinnedFileHeader)binned).RecordedSpeedUnits == FileSpeedUnit.MilesPerHour ? Tormera.Common.Conversion.SpeedUnit.MilesPerHour : Tormera.Common.Conversion.SpeedUnit.FeetPerSecond;
+						parameter.SpeedUnits = ((BinnedFileHeader)binned).RecordedSpeedUnits == FileSpeedUnit.MilesPerHour ? Tormera.Common.Conversion.SpeedUnit.MilesPerHour : Tormera.Common.Conversion.SpeedUnit.KilometersPerHour;
 						parameter.LengthUnits = ((BinnedFileHeader)binned).RecordedLengthUnits == FileLengthUnit.Feet ? Tormera.Common.Conversion.LengthUnit.Feet : Tormera.Common.Conversion.LengthUnit.Meters;
 						parameter.WeightUnits = ((BinnedFileHeader)binned).RecordedWeightUnits == FileWeightUnit.Pounds ? Tormera.Common.Conversion.WeightUnit.Pounds : Tormera.Common.Conversion.WeightUnit.Kilograms;
 						parameter.CurrentFile = new BinnedDataViewModel(binned, parameter.ConverterParameters);

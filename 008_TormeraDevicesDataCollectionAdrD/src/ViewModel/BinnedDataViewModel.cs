@@ -42,7 +42,7 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator.ViewModel
 
             binnedData.PerformValidation(
                 (s, e) => AppendFailure(e),
-                context: null);
+                validationContext: null);
 
             SelectedTab = ValidationFailures.Count != 0 ? 0 : 1;
         }

@@ -35,7 +35,7 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator.ViewModel
     
         public void AddValidationDetailsFor(ICanValidate item)
         {
-            item.PerformValidation(AppendToErrors, context: null);
+            item.PerformValidation(AppendToErrors, validationContext: null);
     
             ErrorToolTipText = string.Join(Environment.NewLine, Errors);
         }

@@ -30,21 +30,21 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator.ViewModel
             // Post-increment: the first column gets Id 0, and after the eighth fixed column takes
             // 7 the counter stands at 8.
             Id = id++,
-            DisplayMember = nameof(Vehicle.Date),
+            DisplayMember = nameof(BindableVehicleDetails.Date),
             LocalizedColumnName = "Arrival Date",
             GridViewName = gridViewName
           },
         new ColumnDescriptor
           {
             Id = id++,
-            DisplayMember = nameof(Vehicle.Time),
+            DisplayMember = nameof(BindableVehicleDetails.Time),
             LocalizedColumnName = "Arrival Time",
             GridViewName = gridViewName
           },
         new ColumnDescriptor
           {
             Id = id++,
-            DisplayMember = nameof(Vehicle.Flow),
+            DisplayMember = nameof(BindableVehicleDetails.Flow),
             LocalizedColumnName = "Flow",
             GridViewName = gridViewName
           },

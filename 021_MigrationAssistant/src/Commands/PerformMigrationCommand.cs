@@ -7,6 +7,7 @@ using Galtetia.Windows;
 using Tormera.Common;
 using Tormera.Common.Commands;
 using Tormera.Common.Data;
+using DorriVia;
 using Tormera.Common.Gui;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Registration;

@@ -9,7 +9,7 @@ namespace Tormera.Common.Services
     /// <summary>
     /// Settings kept in memory only (design-time views, tools that need no settings database).
     /// </summary>
-    public class InMemoryPropertyService : IPropertyService
+    public class InMemoryPropertyService : IPropertyService, IContext
     {
         private readonly Dictionary<string, IProperty> _properties = new Dictionary<string, IProperty>(StringComparer.Ordinal);
 
@@ -30,6 +30,19 @@ namespace Tormera.Common.Services
         public void SetValue<T>(string key, T value)
         {
             Store(key, value, true);
+        }
+
+        /// <summary>
+        /// As a context (e.g. of a grid's column settings): the setting's text, null when it is not set.
+        /// </summary>
+        public object GetValue(string parameterName)
+        {
+            return _properties.TryGetValue(parameterName, out var property) ? property.ValueAsString : null;
+        }
+
+        public void SetValue(string parameterName, object theValue)
+        {
+            Store(parameterName, theValue, true);
         }
 
         public void SetDefaultValue<T>(string key, T value)

@@ -36,7 +36,7 @@ namespace Tormera.Tests.Gui
             Assert.False(_licenseManager.GetLicenseCondition("StateMachine").Value);
         }
 
-        [Fact(Skip = "SchemaVersion.Data reaches 16 only once 018's data migrations compile and register (issue 11)")]
+        [Fact]
         public void ANewSettingsDatabaseHasTheSchemaTheShellDemands()
         {
             var properties = ObjectFactory.GetInstance<IPropertyService>();
