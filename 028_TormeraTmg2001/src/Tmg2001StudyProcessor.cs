@@ -6,7 +6,6 @@ using System.Text;
 using Tormera.Communications;
 using Tormera.Core;
 using Tormera.Core.Converters;
-using Tormera.Core.Helpers;
 using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.CommonHeader;
 using Tormera.Devices.DataCollection.ADR.PVR;

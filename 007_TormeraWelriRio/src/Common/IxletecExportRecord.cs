@@ -13,7 +13,6 @@ namespace Tormera.WelriRio.Common
 	using System.Globalization;
 	using System.Linq;
 	using Communications;
-	using Data;
 
 	internal class IxletecExportRecord : SummarizedRecordBase, IIxletecExportRecord
 	{
