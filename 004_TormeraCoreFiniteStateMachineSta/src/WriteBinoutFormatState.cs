@@ -35,7 +35,8 @@ namespace Tormera.Core.FiniteStateMachine.States
             var binnedDataFile = context.GetValue<AdrBinnedDataFile>("BinnedData");
             if (binnedDataFile != null)
             {
-                string fileName = _nameHandler.FileName( context );
+                string fileName = new FileUtility().GetAbsolutePath(_nameHandler.FileName( context ), StandardFolder.Data);
+                new PathUtility().IfNecessaryCreateDirectoryFromFilename(fileName);
                 binnedDataFile.WriteToAbf( fileName, _outputTo );
                 result = true;
             }

@@ -60,7 +60,9 @@ namespace Tormera.Core.FiniteStateMachine.States
                     {
                         context.SetValue("StudyIndex", index + 1);
 
-                        OutputHandler.Open(_nameHandler.FileName(context), false);
+                        var fileName = new FileUtility().GetAbsolutePath(_nameHandler.FileName(context), StandardFolder.Data);
+                        new PathUtility().IfNecessaryCreateDirectoryFromFilename(fileName);
+                        OutputHandler.Open(fileName, false);
                         var reportableData = adrBinnedData.GetReportableDataFromStudy(index, site);
                         var directionOption = _properties.GetValue<PRNDirectionCode>( "PrnDirectionOption" );
                         prnAdapter.DirectionLookup = PrnDirectionLookup.GetLookup( directionOption,

@@ -33,5 +33,11 @@ namespace Tormera.Common
         {
             return Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(value))).ToLowerInvariant();
         }
+
+        /// <summary>The string cut to at most <paramref name="maximumLength"/> characters.</summary>
+        public static string Truncate(this string value, int maximumLength)
+        {
+            return value == null || value.Length <= maximumLength ? value : value.Substring(0, maximumLength);
+        }
     }
 }

@@ -22,8 +22,7 @@ namespace Tormera.Tests.Exports
         public void WriteXmlWritesTheCountsOfEachBinAndArrayOfTheBinnedFile()
         {
             using var folder = new TemporaryFolder();
-            AdrBinnedDataFile file = null;
-            new DataFileLoader().Load(AdrSamples.Path("site1_morning.bin"), f => (file = f as AdrBinnedDataFile) != null);
+            var file = ExportSamples.Morning();
             var dataSet = new DataSet();
             new BinnedDataAdapter(file).Fill(dataSet);
 
