@@ -29,6 +29,12 @@ namespace Tormera.Common
             return PathUtility.Combine(baseFolder, path);
         }
 
+        /// <summary>The absolute path of <paramref name="path"/>, taken relative to the Data folder.</summary>
+        public string GetAbsolutePath(string path)
+        {
+            return GetAbsolutePath(path, StandardFolder.Data);
+        }
+
         public string GetAbsolutePath(string path, StandardFolder folder)
         {
             return GetAbsolutePath(path, folder, _lookup);

@@ -162,6 +162,8 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
     {
         NoProblems                      = 0,
         None                            = NoProblems,
+        Valid                           = NoProblems,   // The names the TMG exports use
+        Success                         = NoProblems,
         UnbalancedAxles                 = 0x0001,   // Those regarded as being violations
         ClassifiedByDefault             = 0x0002,
         VehicleOffScale                 = 0x0004,

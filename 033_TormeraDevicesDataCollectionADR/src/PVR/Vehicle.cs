@@ -153,6 +153,35 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
         /// <summary>Weight on each axle.</summary>
         public VehicleStructure AxleWeight { get; }
 
+        /// <summary>Weight on the first axle.</summary>
+        public int? AxleWeight01 => AxleWeight[0];
+
+        /// <summary>
+        /// Fills the number of axles, the gross weight and the overall wheelbase from the axle
+        /// weights and spacings where the recorder gave none.
+        /// </summary>
+        public void CalculateMissingSummaries()
+        {
+            if (NumberOfAxles == null && AxleWeight.Any(w => w.HasValue))
+            {
+                NumberOfAxles = AxleWeight.Count(w => w.HasValue);
+            }
+            else if (NumberOfAxles == null && Wheelbase.Any(w => w.HasValue))
+            {
+                NumberOfAxles = Wheelbase.Count(w => w.HasValue) + 1;
+            }
+
+            if (GrossWeight == null && AxleWeight.Any(w => w.HasValue))
+            {
+                GrossWeight = AxleWeight.Sum();
+            }
+
+            if (WheelbaseLength == null && Wheelbase.Any(w => w.HasValue))
+            {
+                WheelbaseLength = Wheelbase.Sum();
+            }
+        }
+
         public ADRViolationFlag? ViolationFlags
         {
             get => _violationFlags;
