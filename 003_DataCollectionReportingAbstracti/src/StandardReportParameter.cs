@@ -152,5 +152,11 @@ namespace DataCollection.Reporting.Abstractions
             ValidateParameter.IsWithinRange(() => headingIndex, HeadingPrefixes.GetLowerBound(0), HeadingPrefixes.GetUpperBound(0), null);
             return StandardLabel(HeadingPrefixes[headingIndex], indexIntoHeading);
         }
+
+        /// <summary>
+        /// <see cref="HeadingLabel(int, int)"/> for the heading that <paramref name="orientation"/> names.
+        /// </summary>
+        public static string HeadingLabel(HeadingOrientation orientation, int indexIntoHeading)
+            => HeadingLabel((int)orientation, indexIntoHeading);
     }
 }

@@ -79,7 +79,7 @@ namespace Tormera.Devices.DataCollection.Reporting
 
 		public void ProcessVehicle(Vehicle vehicle)
 		{
-			if (vehicle.Status.HasValue && (vehicle.Status != VehicleStatus.Valid)) return;
+			if (vehicle.Status.HasValue && (vehicle.Status != VehicleStatusFlag.NoProblems)) return;
 
 			vehicle.Channel = Study.FlowMapping[vehicle.FlowNumber];
 			var firstHeadingIndex = vehicle.GetHeadingIndexFor(Study.Headings[0]);

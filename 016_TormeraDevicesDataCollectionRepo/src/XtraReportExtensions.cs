@@ -11,6 +11,7 @@ namespace Tormera.Devices.DataCollection.Reporting;
 
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;

@@ -44,6 +44,17 @@ namespace Tormera.Common
             throw new ArgumentOutOfRangeException(NameOf(parameter), value, message);
         }
 
+        /// <summary>Throws ArgumentException, named after the parameter, when its value is not a <typeparamref name="T"/>.</summary>
+        public static void IsInstanceOfType<T>(Expression<Func<object>> parameter, string message = null)
+        {
+            if (parameter.Compile()() is T)
+            {
+                return;
+            }
+
+            throw new ArgumentException(message ?? $"The value is not of type {typeof(T).Name}.", NameOf(parameter));
+        }
+
         private static string NameOf<T>(Expression<Func<T>> parameter)
             => (parameter.Body as MemberExpression)?.Member.Name ?? parameter.Body.ToString();
     }

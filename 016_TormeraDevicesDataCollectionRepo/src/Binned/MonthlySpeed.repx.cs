@@ -208,7 +208,7 @@ namespace Tormera.Devices.DataCollection.Reporting.Binned
 
         private void CommonHeader_BeforePrint(object sender, CancelEventArgs e)
         {
-            Common.ValidateParameter.IsInstanceOfType<XRSubreport>(() => sender, null);
+            Tormera.Common.ValidateParameter.IsInstanceOfType<XRSubreport>(() => sender, null);
 
             if (sender is XRSubreport subreport)
             {

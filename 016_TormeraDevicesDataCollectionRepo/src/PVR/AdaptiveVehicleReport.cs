@@ -13,6 +13,7 @@ using System.Globalization;
 using DataCollection.Reporting.Abstractions;
 using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraReports.UI;
+using DorriVia;
 using Tormera.Devices.DataCollection.ADR.Operations;
 using Tormera.Devices.DataCollection.ADR.PVR;
 using Tormera.Devices.DataCollection.Reporting.Properties;
@@ -314,7 +315,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
                     var label = Detail.AddBoundLabelToBand(
                         currentLeftLocation,
                         AxleWeightColumnWidth,
-                        $"[{nameof(ADR.PVR.IPvrVehicleData.AxleWeight)}{(axleNumber + 1).ToString("D2")}]",
+                        $"[{nameof(ADR.PVR.IPvrVehicle.AxleWeight)}{(axleNumber + 1).ToString("D2")}]",
                         StyleNameNormal);
                     label.EvaluateBinding += EvaluateWeightBinding;
                     label.TextFormatString = "{0:#.0}";
@@ -340,7 +341,7 @@ public class AdaptiveVehicleReport : ReportTemplateLandscape
                     var label = Detail.AddBoundLabelToBand(
                         currentLeftLocation,
                         AxleSpacingColumnWidth,
-                        $"[{nameof(ADR.PVR.IPvrVehicleData.AxleWeight)}{(axleNumber + 1).ToString("D2")}]",
+                        $"[{nameof(ADR.PVR.IPvrVehicle.AxleWeight)}{(axleNumber + 1).ToString("D2")}]",
                         StyleNameNormal);
                     label.EvaluateBinding += EvaluateLengthBinding;
                     label.TextFormatString = "{0:#.0}";

@@ -988,5 +988,67 @@ namespace Tormera.Devices.DataCollection.Reporting.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+            /// <summary>
+        ///   Looks up a localized string similar to Active From.
+        /// </summary>
+        public static string ActiveFrom {
+            get {
+                return ResourceManager.GetString("ActiveFrom", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Average Weight.
+        /// </summary>
+        public static string AverageWeight {
+            get {
+                return ResourceManager.GetString("AverageWeight", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Calibration Factor.
+        /// </summary>
+        public static string CalibrationFactor {
+            get {
+                return ResourceManager.GetString("CalibrationFactor", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Denominator.
+        /// </summary>
+        public static string Denominator {
+            get {
+                return ResourceManager.GetString("Denominator", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lane.
+        /// </summary>
+        public static string Lane {
+            get {
+                return ResourceManager.GetString("Lane", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Numerator.
+        /// </summary>
+        public static string Numerator {
+            get {
+                return ResourceManager.GetString("Numerator", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Total.
+        /// </summary>
+        public static string Total {
+            get {
+                return ResourceManager.GetString("Total", resourceCulture);
+            }
+        }
     }
 }

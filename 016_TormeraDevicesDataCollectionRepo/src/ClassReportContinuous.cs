@@ -1,0 +1,15 @@
+using Tormera.Devices.DataCollection.Reporting.Properties;
+
+namespace Tormera.Devices.DataCollection.Reporting
+{
+    /// <summary>
+    /// Class summary by 24-hour periods: the counts of each class by interval in the layout of the continuous volume report (data from the "Class" provider).
+    /// </summary>
+    public class ClassReportContinuous : VolumeReportLandscapeContinuous
+    {
+        public ClassReportContinuous()
+        {
+            this.TitleAs(Resources.ReportCaption_ClassSummary24HourChunks);
+        }
+    }
+}
