@@ -3,9 +3,9 @@ using Tormera.Devices.DataCollection.Reporting.Properties;
 namespace Tormera.Devices.DataCollection.Reporting
 {
     /// <summary>
-    /// Class summary by 24-hour periods: the counts of each class by interval in the layout of the continuous volume report (data from the "Class" provider).
+    /// Class summary by 24-hour periods: the counts of each class by interval in the layout of the continuous headway report, which takes the same shape of data (from the "Class" provider).
     /// </summary>
-    public class ClassReportContinuous : VolumeReportLandscapeContinuous
+    public class ClassReportContinuous : HeadwayReportContinuous
     {
         public ClassReportContinuous()
         {

@@ -30,7 +30,6 @@ namespace Tormera.Devices.DataCollection.Reporting.PVR
         {
             CommonHeader.ReportSource.CopyParametersFrom(ReportableData);
             CommonHeader.ReportSource.Parameters["ReportTitle"].Value = Resources.ReportCaption_CalibrationFactor;
-            this.SetDisplayName(ReportableData, Resources.ReportCaption_CalibrationFactor);
         }
 
         private void InitializeComponent()

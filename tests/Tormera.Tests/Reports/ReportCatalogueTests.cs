@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DataCollection.Reporting.Abstractions;
+using DevExpress.XtraReports.UI;
+using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.ADR.Loaders;
+using Tormera.Devices.DataCollection.ADR.PVR;
+using Tormera.Devices.DataCollection.Reporting;
+using Tormera.Tests.AdrFiles;
+using Xunit;
+
+namespace Tormera.Tests.Reports
+{
+    /// <summary>
+    /// Each report of the catalogue (<see cref="StandardReports"/>) made as the report entries make it
+    /// (Create, then data bound at print time through DataSourceDemanded), printed from the ADR sample
+    /// files and exported; the exported text holds the sample's counts. The binned sample is one day of
+    /// hourly speed by channel (see <see cref="AdrSamples.BinnedFile"/>): interval n of the morning
+    /// holds bins 2..4 (lane 1) and 5..7 (lane 2) plus n*10, the afternoon's are 1000 higher; binned
+    /// reports of other headings read the same counts under that heading.
+    /// </summary>
+    [Collection(AdrSamples.Collection)]
+    public class ReportCatalogueTests : IDisposable
+    {
+        private readonly CultureInfo _culture = CultureInfo.CurrentCulture;
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+        public ReportCatalogueTests()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            Directory.CreateDirectory(_folder);
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = _culture;
+            Directory.Delete(_folder, true);
+        }
+
+        /// <summary>The named providers as the reporting registry sets them up.</summary>
+        private static IDeviceBinnedDataProvider Provider(string name) => name switch
+        {
+            "Volume" => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles()) { Column = BinnedStudyHeadingType.Lane },
+            "Speed" => new DeviceBinnedSpeedDataProvider(new CombinedBinnedDataFiles()),
+            "SpeedByClass" => new DeviceBinnedSpeedDataProvider(new CombinedBinnedDataFiles()) { Row = BinnedStudyHeadingType.Class, Section = BinnedStudyHeadingType.Lane },
+            "WeeklySpeed" => new DeviceWeeklyBinnedSpeedDataProvider(new CombinedBinnedDataFiles()),
+            "WeeklyClass" => new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Class),
+            "WeeklyVolume" => new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Lane),
+            "Class" or "Headway" or "Gap" or "Length" => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles())
+            {
+                Column = Enum.Parse<BinnedStudyHeadingType>(name),
+                Row = BinnedStudyHeadingType.Lane,
+                Section = BinnedStudyHeadingType.Time
+            },
+            _ => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles()) { StudyIndex = 0 }
+        };
+
+        /// <summary>The day of the samples, its counts binned by <paramref name="heading"/> and channel.</summary>
+        private static IDeviceBinnedDataProvider WithTheDay(IDeviceBinnedDataProvider provider, BinnedStudyHeadingType heading)
+        {
+            foreach (var (hour, valueBase) in new[] { (0, 0), (12, 1000) })
+            {
+                var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15, hour, 0, 0), 12, valueBase: valueBase);
+                file.Studies[0].Headings[0].Type = heading;
+                provider.AddFile(file);
+            }
+
+            return provider;
+        }
+
+        private static PvrDataFile PvrSample()
+        {
+            Assert.True(new PvrDataFileLoader().TryLoadFile(AdrSamples.Path("site1.pvr"), out var pvr));
+            return pvr;
+        }
+
+        private string Export(XtraReport report, string name, ReportOutputFormat format = ReportOutputFormat.Text)
+        {
+            var path = Path.Combine(_folder, name);
+            switch (format)
+            {
+                case ReportOutputFormat.PortableDocument: report.ExportToPdf(path); break;
+                case ReportOutputFormat.Excel: report.ExportToXlsx(path); break;
+                default: report.ExportToText(path); break;
+            }
+
+            return path;
+        }
+
+        /// <summary>The lines of an exported text file, each with its runs of spaces made one.</summary>
+        private static List<string> Lines(string path) =>
+            File.ReadAllLines(path).Select(l => Regex.Replace(l.Trim(), @"\s+", " ")).ToList();
+
+        private List<string> ExportBinned(ReportId id, string providerName, BinnedStudyHeadingType heading)
+        {
+            var provider = WithTheDay(Provider(providerName), heading);
+            var report = StandardReports.OfType(id).Create(null);
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+            return Lines(Export(report, id + ".txt"));
+        }
+
+        [Fact]
+        public void VolumeByCalendarDayHoldsTheLaneCountsTotalsAndPeakHours()
+        {
+            var lines = ExportBinned(ReportId.VolumeSummaryUsingCalendarDay, "Volume", BinnedStudyHeadingType.Speed);
+
+            Assert.Contains("Volume Report", lines);
+            Assert.Contains("Time Lane 1 Lane 2 Total", lines);
+            Assert.Contains("00:00 9 18 27", lines);
+            Assert.Contains("23:00 3339 3348 6687", lines);
+            Assert.Contains("Total 40176 40392 80568", lines);
+            Assert.Contains("AM Peak Hour 687 at 11:00", lines);
+            Assert.Contains("PM Peak Hour 6687 at 23:00", lines);
+            Assert.Contains("Maximum Interval 3339 3348 6687", lines);
+        }
+
+        /// <summary>
+        /// One case a binned report of the catalogue: the title it prints, a line of the sample's
+        /// counts and the line of its totals.
+        /// </summary>
+        [Theory]
+        [InlineData(ReportId.VolumeSummary24HourChunks, "Volume", BinnedStudyHeadingType.Speed, "Volume Report (24 Hour Periods)", "00:00 9 18 27", "Total 40176 40392 80568")]
+        [InlineData(ReportId.SpeedSummaryUsingCalendarDay, "Speed", BinnedStudyHeadingType.Speed, "Speed Summary by Calendar Day", "03/15/2024 Lane 1 13368 13392 13416 40176", "Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.SpeedSummary24HourChunks, "Speed", BinnedStudyHeadingType.Speed, "Speed Summary by 24 Hour Period", "03/15/2024 Lane 2 13440 13464 13488 40392", "Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.ClassBySpeedUsingCalendarDay, "SpeedByClass", BinnedStudyHeadingType.Speed, "Class by Speed by Calendar Day", "03/15/2024 All Classes 26808 26856 26904 80568", "Percent 33.3% 33.3% 33.4%")]
+        [InlineData(ReportId.ClassBySpeed24HourChunks, "SpeedByClass", BinnedStudyHeadingType.Speed, "Class by Speed by 24 Hour Period", "03/15/2024 All Classes 26808 26856 26904 80568", "Percent 33.3% 33.3% 33.4%")]
+        [InlineData(ReportId.ClassSummaryUsingCalendarDay, "Class", BinnedStudyHeadingType.Class, "Class Summary by Calendar Day", "23:00 1115 1116 1117", "Day Total 13440 13464 13488 40392")]
+        [InlineData(ReportId.ClassSummary24HourChunks, "Class", BinnedStudyHeadingType.Class, "Class Summary by 24 Hour Period", "00:00 7 9 11 27", "Day Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.LengthSummaryUsingCalendarDay, "Length", BinnedStudyHeadingType.Length, "Length Summary by Calendar Day", "00:00 2 3 4", "Day Total 13368 13392 13416 40176")]
+        [InlineData(ReportId.LengthSummary24HourChunks, "Length", BinnedStudyHeadingType.Length, "Length Summary by 24 Hour Period", "23:00 2227 2229 2231 6687", "Day Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.HeadwaySummaryUsingCalendarDay, "Headway", BinnedStudyHeadingType.Headway, "Headway Summary by Calendar Day", "00:00 5 6 7", "Day Total 13440 13464 13488 40392")]
+        [InlineData(ReportId.HeadwaySummary24HourChunks, "Headway", BinnedStudyHeadingType.Headway, "Headway Summary (24 Hour Periods)", "23:00 2227 2229 2231 6687", "Day Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.GapSummaryUsingCalendarDay, "Gap", BinnedStudyHeadingType.Gap, "Gap Summary by Calendar Day", "00:00 7 9 11 27", "Day Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.GapSummary24HourChunks, "Gap", BinnedStudyHeadingType.Gap, "Gap Summary (24 Hour Periods)", "23:00 1112 1113 1114", "Day Total 13368 13392 13416 40176")]
+        [InlineData(ReportId.WeeklyVolumeSummaryV2, "WeeklyVolume", BinnedStudyHeadingType.Speed, "Weekly Volume Summary", "00:00 Lane 2 18 18 18 18", "Week Total 80568 80568 80568 80568")]
+        [InlineData(ReportId.WeeklySpeedSummary, "WeeklySpeed", BinnedStudyHeadingType.Speed, "Weekly Speed Summary", "23:00 20 - 25 2229 2229 2229 2229", "Week Total 80568 80568 80568 80568")]
+        [InlineData(ReportId.WeeklyClassSummary, "WeeklyClass", BinnedStudyHeadingType.Class, "Weekly Class Summary", "00:00 Class 3 11 11 11 11", "Week Total 80568 80568 80568 80568")]
+        [InlineData(ReportId.MonthlySpeed, "Speed", BinnedStudyHeadingType.Speed, "Monthly Speed", "03/15/2024 Lane 1 13368 13392 13416 40176", "Daily Average 26808 26856 26904 80568")]
+        [InlineData(ReportId.MonthlyClass, "Class", BinnedStudyHeadingType.Class, "Monthly Class", "All Lane 2 00:00 5 6 7 18", "Daily Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.MonthlyClassSummary, "Class", BinnedStudyHeadingType.Class, "Monthly Class Summary", "All Interval Total 2227 2229 2231 6687", "Daily Total 26808 26856 26904 80568")]
+        [InlineData(ReportId.DailyAsRecorded, "AsRecorded", BinnedStudyHeadingType.Speed, "Daily As Recorded", "Lane 2 23:00 1115 1116 1117 3348", "Daily Total 26808 26856 26904 80568")]
+        public void BinnedReportHoldsTheSampleCountsAndTotals(ReportId id, string provider, BinnedStudyHeadingType heading, string title, string line, string totals)
+        {
+            var lines = ExportBinned(id, provider, heading);
+
+            Assert.Contains(title, lines);
+            Assert.Contains(line, lines);
+            Assert.Contains(totals, lines);
+        }
+
+        /// <summary>The per-vehicle reports list the two vehicles of the sample with lane, axles, class and speed.</summary>
+        [Theory]
+        [InlineData(ReportId.IndividualVehicleAllChannelsCombined, "Individual Vehicles", "03/15/2024 10:05:30.50 1+ 2 2 50 0000", "03/15/2024 10:20:00.00 1- 3 5 60 0000")]
+        [InlineData(ReportId.IndividualVehicleByChannel, "Individual Vehicles by Channel", "03/15/2024 10:05:30.50 1+ 2 2 50 0000", "03/15/2024 10:20:00.00 1- 3 5 60 0000")]
+        [InlineData(ReportId.WideFormatIndividualVehicle, "Individual Vehicles", "10:05:30 1+ 2 2 50 0000 3.3", "10:20:00 1- 3 5 60 0000 19.8")]
+        [InlineData(ReportId.AdaptiveVehicleReport, "Adaptive Vehicle Report", "03/15/2024 10:05:30.50 1+ 2 50.0 0000", "03/15/2024 10:20:00.00 1- 5 60.0 0000")]
+        public void VehicleReportListsEachVehicleOfTheSample(ReportId id, string title, string first, string second)
+        {
+            var data = PvrSample().GetReportableVehicleData();
+            var report = StandardReports.OfType(id).Create(null);
+            report.BindDataSourceDemandedTo(r => r.DataSource = new[] { data });
+
+            var lines = Lines(Export(report, id + ".txt"));
+
+            Assert.Contains(title, lines);
+            Assert.Contains(first, lines);
+            Assert.Contains(second, lines);
+        }
+
+        /// <summary>
+        /// The gross weight reports bin the sample's vehicles by gross weight for each channel's interval,
+        /// from the weight data the per-vehicle processor makes; both vehicles weigh under the first limit.
+        /// </summary>
+        [Theory]
+        [InlineData(ReportId.GrossWeightByChannel, "Gross Vehicle Weight by Channel")]
+        [InlineData(ReportId.GrossWeightSummary, "Gross Vehicle Weight Summary")]
+        public void GrossWeightReportCountsTheVehiclesOfEachWeightBin(ReportId id, string title)
+        {
+            var study = new BinnedStudy(2) { FlowMapping = new[] { 0, 1 }, Channels = 2 };
+            study.Headings[0].Type = BinnedStudyHeadingType.Gross;
+            study.Headings[0].Limits = new[] { 5000, 65534 };
+            study.Headings[1].Type = BinnedStudyHeadingType.Channel;
+            study.Headings[1].Limits = new[] { 0, 65534 };
+            study.Headings[2].Limits = new[] { 65534 };
+            var context = new PvrFileToReportableWeightProcessingContext(study);
+            new PvrFileToReportableBinnedDataProcessor(60, context).GetProcessedDataContext(new[] { PvrSample() });
+            var data = context.GetFinalizedDataAs<ReportableBinnedWeightData>();
+            var report = StandardReports.OfType(id).Create(null);
+            report.BindDataSourceDemandedTo(r => r.DataSource = new[] { data });
+
+            var lines = Lines(Export(report, id + ".txt"));
+
+            Assert.Contains(title, lines);
+            Assert.Contains("03/15/2024 < 5000 > 5000 Total Average Weight", lines);
+            Assert.Contains("10:00 2 0 2 11.6", lines);
+        }
+
+        /// <summary>The output formats the report steps ask for hold the same values: PDF as text in its page, XLSX as numbers in its sheet.</summary>
+        [Fact]
+        public void PdfAndSpreadsheetExportsHoldTheReportValues()
+        {
+            var provider = WithTheDay(Provider("Volume"), BinnedStudyHeadingType.Speed);
+            var report = StandardReports.OfType(ReportId.VolumeSummaryUsingCalendarDay).Create(null);
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var pdf = File.ReadAllText(Export(report, "volume.pdf", ReportOutputFormat.PortableDocument));
+            using var xlsx = ZipFile.OpenRead(Export(report, "volume.xlsx", ReportOutputFormat.Excel));
+            using var sheet = new StreamReader(xlsx.Entries.First(e => e.FullName.StartsWith("xl/worksheets/", StringComparison.Ordinal)).Open());
+            var cells = sheet.ReadToEnd();
+
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("PM Peak Hour", pdf);
+            Assert.Contains("80568", pdf);
+            Assert.Contains("<v>80568</v>", cells);
+            Assert.Contains("<v>3339</v>", cells);
+        }
+
+        [Fact]
+        public void VolumeReportOfFiveColumnsOrFewerIsTheSameTableOnAPortraitPage()
+        {
+            var provider = WithTheDay(Provider("Volume"), BinnedStudyHeadingType.Speed);
+            var report = StandardReports.OfType(ReportId.VolumeSummaryUsingCalendarDay).Create(provider.GetCurrentDataContext());
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, "portrait.txt"));
+
+            Assert.IsType<VolumeReport>(report);
+            Assert.IsType<VolumeReportLandscape>(StandardReports.OfType(ReportId.VolumeSummaryUsingCalendarDay).Create(null));
+            Assert.Contains("00:00 9 18 27", lines);
+            Assert.Contains("PM Peak Hour 6687 at 23:00", lines);
+        }
+
+        [Fact]
+        public void ReportTheCatalogueDoesNotOfferMakesNoReport()
+        {
+#pragma warning disable CS0618
+            var information = StandardReports.OfType(ReportId.WeeklyVolumeSummary);
+#pragma warning restore CS0618
+
+            Assert.Equal(ReportId.VolumeSummaryUsingCalendarDay, information.Id);
+            Assert.Null(information.Create(null));
+        }
+    }
+}
