@@ -1,5 +1,6 @@
 namespace TormeraCommandLine.Commands
 {
+	using System.Data;
 	using System.Globalization;
 
 	using Tormera.Common;
@@ -64,6 +65,9 @@ namespace TormeraCommandLine.Commands
 			}
 
 			context.SetValue("BinnedData", binnedDataFile);
+			var dataSet = new DataSet { Locale = CultureInfo.CurrentCulture };
+			new BinnedDataAdapter(binnedDataFile).Fill(dataSet);
+			context.SetValue("Data", dataSet);
 			context.SetValue("DataStart", binnedDataFile.Started.ToString(CultureInfo.InvariantCulture));
 			context.SetValue("DataEnd", binnedDataFile.Finished.ToString(CultureInfo.InvariantCulture));
 			return true;

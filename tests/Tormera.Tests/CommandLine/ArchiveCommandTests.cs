@@ -7,8 +7,8 @@ using System.Collections.Generic;
 using System.IO;
 using Tormera.Common;
 using Tormera.Tests.Core;
-using TormeraCommandLine;
 using Xunit;
+using static Tormera.Tests.CommandLine.CommandLineRunner;
 
 namespace Tormera.Tests.CommandLine
 {
@@ -36,11 +36,6 @@ namespace Tormera.Tests.CommandLine
         public void Dispose()
         {
             Directory.Delete(_folder, true);
-        }
-
-        private static void Run(string command)
-        {
-            ObjectFactory.GetInstance<ICommandProcessorInternal>().DoCommand(command);
         }
 
         [Fact]

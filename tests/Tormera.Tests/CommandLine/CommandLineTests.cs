@@ -3,39 +3,18 @@
  * that the console start-up builds, as the program runs them.
  */
 using System;
-using System.IO;
 using Tormera.Common;
 using Tormera.Common.Services;
 using Tormera.Tests.Core;
 using TormeraCommandLine;
 using Xunit;
+using static Tormera.Tests.CommandLine.CommandLineRunner;
 
 namespace Tormera.Tests.CommandLine
 {
     [Collection(CommonStartupCollection.Name)]
     public class CommandLineTests
     {
-        private static string Run(params string[] commands)
-        {
-            var processor = ObjectFactory.GetInstance<ICommandProcessorInternal>();
-            var previous = Console.Out;
-            var output = new StringWriter();
-            Console.SetOut(output);
-            try
-            {
-                foreach (var command in commands)
-                {
-                    processor.DoCommand(command);
-                }
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
-
-            return output.ToString();
-        }
-
         [Fact]
         public void ListCommandsShowsEachCommandAndAlias()
         {

@@ -7,8 +7,8 @@ using System.IO;
 using Tormera.Common;
 using Tormera.Common.Services;
 using Tormera.Tests.Core;
-using TormeraCommandLine;
 using Xunit;
+using static Tormera.Tests.CommandLine.CommandLineRunner;
 
 namespace Tormera.Tests.CommandLine
 {
@@ -27,23 +27,6 @@ namespace Tormera.Tests.CommandLine
         public void Dispose()
         {
             Directory.Delete(_earlierInstall, true);
-        }
-
-        private static string Run(string command)
-        {
-            var previous = Console.Out;
-            var output = new StringWriter();
-            Console.SetOut(output);
-            try
-            {
-                ObjectFactory.GetInstance<ICommandProcessorInternal>().DoCommand(command);
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
-
-            return output.ToString();
         }
 
         [Fact]
