@@ -19,11 +19,13 @@ namespace TormeraCommandLine.Commands
 				.OnCreation("Fill the table of commands", InitializeAvailableCommands);
 			For<ICommandProcessorInternal>().Singleton().Use<CommandProcessor>();
 			For<IArchiveManager>().Use<ArchiveManager>();
+			For<ITimeUpdate>().Singleton().Use<TimeUpdate>();
 
 			For<ITextCommand>().Add<Archive>();
 			For<ITextCommand>().Add<GetProperty>();
 			For<ITextCommand>().Add<ListTextCommands>();
 			For<ITextCommand>().Add<MigrateSettings>();
+			For<ITextCommand>().Add<ModifyPhonePrefix>();
 			For<ITextCommand>().Add<Quit>();
 			For<ITextCommand>().Add<ReadFile>().Ctor<IFileLoader>().Is<DataFileLoader>();
 			For<ITextCommand>().Add<Restore>();

@@ -33,10 +33,10 @@ namespace TormeraCommandLine.Commands
 				return;
 			}
 
-			var devicesThatUseModems = _deviceData.GetAllSites().Select(s => s.Device);
-			foreach (var device in devicesThatUseModems)
+			foreach (var site in _deviceData.GetAllSites())
 			{
-				if (!(_commChannels[device.ChannelId] is ModemChannel))
+				var device = site.Device;
+				if (!(_commChannels.FirstOrDefault(channel => channel.Id == device.ChannelIdV2) is ModemChannel))
 				{
 					continue;
 				}
@@ -46,7 +46,8 @@ namespace TormeraCommandLine.Commands
 					device.ConnectionParameters = Parameters[1] + device.ConnectionParameters.Substring(Parameters[0].Length);
 				}
 
-				_persistUsing.Store(@device);
+				site.DeviceDetail.ConnectionParameters = device.ConnectionParameters;
+				_persistUsing.Store(site.DeviceDetail);
 			}
 		}
 	}
