@@ -1,8 +1,3 @@
-/*
- * Shows the members of an enumeration by the names their Display attributes give (the
- * attribute's resource text where it names one), and reads those names back; members without the
- * attribute go by their own names.
- */
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -12,6 +7,11 @@ using System.Reflection;
 
 namespace Tormera.Common.Converters
 {
+    /// <summary>
+    /// Shows an enum value by the (localized) name of its [Display] attribute, else by its own
+    /// name; a combination of flags is shown flag by flag, joined by ", ". Text converts back the
+    /// same way.
+    /// </summary>
     public class EnumDisplayTypeConverter : EnumConverter
     {
         public EnumDisplayTypeConverter(Type type)
@@ -21,32 +21,44 @@ namespace Tormera.Common.Converters
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
-            if (destinationType == typeof(string) && value != null && value.GetType() == EnumType)
+            if (destinationType != typeof(string) || value == null || !EnumType.IsInstanceOfType(value))
             {
-                var field = EnumType.GetField(Enum.GetName(EnumType, value) ?? string.Empty, BindingFlags.Public | BindingFlags.Static);
-                var name = field?.GetCustomAttribute<DisplayAttribute>()?.GetName();
-                if (!string.IsNullOrEmpty(name))
-                {
-                    return name;
-                }
+                return base.ConvertTo(context, culture, value, destinationType);
             }
 
-            return base.ConvertTo(context, culture, value, destinationType);
+            if (Enum.IsDefined(EnumType, value) || !EnumType.IsDefined(typeof(FlagsAttribute), false))
+            {
+                return DisplayName(value);
+            }
+
+            var bits = Convert.ToInt64(value, CultureInfo.InvariantCulture);
+            return string.Join(", ", Enum.GetValues(EnumType).Cast<object>()
+                .Where(flag => Convert.ToInt64(flag, CultureInfo.InvariantCulture) is var f && f != 0 && (bits & f) == f)
+                .Select(DisplayName));
         }
 
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            if (value is string text)
+            if (value is not string text)
             {
-                var field = EnumType.GetFields(BindingFlags.Public | BindingFlags.Static)
-                    .FirstOrDefault(f => string.Equals(f.GetCustomAttribute<DisplayAttribute>()?.GetName(), text, StringComparison.CurrentCulture));
-                if (field != null)
-                {
-                    return field.GetValue(null);
-                }
+                return base.ConvertFrom(context, culture, value);
             }
 
-            return base.ConvertFrom(context, culture, value);
+            long bits = 0;
+            foreach (var part in text.Split(',').Select(p => p.Trim()).Where(p => p.Length > 0))
+            {
+                var match = Enum.GetValues(EnumType).Cast<object>().FirstOrDefault(v => DisplayName(v) == part);
+                bits |= Convert.ToInt64(match ?? base.ConvertFrom(context, culture, part), CultureInfo.InvariantCulture);
+            }
+
+            return Enum.ToObject(EnumType, bits);
+        }
+
+        private string DisplayName(object value)
+        {
+            var name = Enum.GetName(EnumType, value);
+            var display = name == null ? null : EnumType.GetField(name)?.GetCustomAttribute<DisplayAttribute>();
+            return display?.GetName() ?? value.ToString();
         }
     }
 }

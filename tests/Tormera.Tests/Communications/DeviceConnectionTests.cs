@@ -141,7 +141,7 @@ namespace Tormera.Tests.Communications
             public IDeviceSettings DeviceSettings => _settings;
             public string Name { get; set; }
             public string Description { get; set; }
-            public string SettingsAsString => string.Empty;
+            public string SettingsAsString { get; set; } = string.Empty;
             public DateTime LastConnected { get; set; }
             public IChannel Channel { get; set; }
             public string ChannelId { get; set; }
