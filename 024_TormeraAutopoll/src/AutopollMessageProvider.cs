@@ -9,6 +9,7 @@ namespace Tormera.Autopoll
     using System.Collections.Generic;
     using System.Globalization;
     using Common;
+    using Common.Text;
     using Tormera.Communications.DataModel;
     using Tormera.Devices.DataCollection.Common;
     using Properties;

@@ -745,7 +745,7 @@ namespace Tormera.Autopoll
             {
                 // With 90 days, rows stamped more than 90 days before now are deleted. The cutoff
                 // is passed as a query parameter, not built into the SQL text.
-                var purgeTime = DateTime.Now.Subtract(TimeSpan.FromDays(daysToRetain));
+                var purgeTime = DateTime.UtcNow.Subtract(TimeSpan.FromDays(daysToRetain));
                 this._persistUsing.Execute("DELETE FROM DevicePollData WHERE Timestamp < :purgeBefore", new QueryParameter("purgeBefore", purgeTime));
             }
         }

@@ -1,10 +1,13 @@
 /*
  * StructureMap registrations of the channels: one channel store for the application (seeded by
  * the first-run channel initializers when it is created), the channel lookup and the first-run
- * initializers of the channel assembly. Property initializers and repair steps are found by the
- * start-up itself.
+ * initializers of the channel assembly, and the token replacer of device details ({Site},
+ * {Station}, {Name}) through which texts such as device log messages are filled. Property
+ * initializers and repair steps are found by the start-up itself.
  */
 using StructureMap;
+using Tormera.Common.Text;
+using Tormera.Communications.DataModel;
 using Tormera.Communications.Registry;
 
 namespace Tormera.Communications.Registration
@@ -19,6 +22,8 @@ namespace Tormera.Communications.Registration
 
             For<IFirstTimeChannelInitializer>().Add<SerialChannelInitializer>();
             For<IFirstTimeChannelInitializer>().Add<NetworkChannelInitializer>();
+
+            For<ITokenReplacer<DeviceDetail>>().Use<DeviceDetailTokenReplacer>();
         }
     }
 }

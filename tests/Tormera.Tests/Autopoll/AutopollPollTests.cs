@@ -1,0 +1,223 @@
+/*
+ * A polling group of sites on stand-in ADR counters (stubs/AdrCounter), reached through a TCP
+ * channel of the channel store, polled by the Autopoll task as the scheduler console makes and runs
+ * it once licensed: the task stored in the task store, made again from its row by the task factory
+ * and triggered by the scheduler.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AdrCounterStandIn;
+using DorriVia;
+using StructureMap;
+using Tormera.Autopoll;
+using Tormera.Autopoll.Data;
+using Tormera.Common;
+using Tormera.Common.Services;
+using Tormera.Communications;
+using Tormera.Communications.DataModel;
+using Tormera.Devices.DataCollection.Common;
+using Tormera.Scheduling;
+using Tormera.Scheduling.Data;
+using Tormera.Scheduling.Interfaces;
+using Tormera.Scheduling.Interfaces.Stubs;
+using Tormera.Tests.AdrFiles;
+using Tormera.Tests.Core;
+using Tormera.Tests.Scheduling;
+using Xunit;
+
+namespace Tormera.Tests.Autopoll
+{
+    [Collection(CommonStartupCollection.Name)]
+    public sealed class AutopollPollTests : IDisposable
+    {
+        private const string NewFile = "new_day.bin";
+        private const string ReadFile = "read_day.bin";
+
+        private static int _nextSite = 100;
+
+        private readonly string _root = Directory.CreateTempSubdirectory("autopoll-").FullName;
+        private readonly List<AdrCounter> _counters = new List<AdrCounter>();
+        private readonly IDataPersistence _persistence = ObjectFactory.GetInstance<IDataPersistence>();
+        private readonly IChannel _channel = new TcpChannel { Name = "Autopoll counters " + Guid.NewGuid().ToString("N") };
+
+        public AutopollPollTests()
+        {
+            var properties = ObjectFactory.GetInstance<IPropertyService>();
+            properties.SetValue(AutopollTaskText.AutopollDataDirectory, Downloads);
+            properties.SetValue(Tormera.Autopoll.Properties.Resources.LogDirectoryProperty, Logs);
+            properties.SetValue("Autopoll.ReportDirectory", Path.Combine(_root, "Reports"));
+            properties.SetValue(AutopollTaskText.ChannelPollDelayProperty, 0);
+            ObjectFactory.GetInstance<ICommChannelData>().Add(_channel);
+        }
+
+        private string Downloads => Path.Combine(_root, "Downloads");
+
+        private string Logs => Path.Combine(_root, "Log");
+
+        public void Dispose()
+        {
+            foreach (var counter in _counters)
+            {
+                counter.Dispose();
+            }
+
+            Directory.Delete(_root, true);
+        }
+
+        /// <summary>
+        /// A counter holding a new and an already read binned file, and its site in the settings
+        /// database, named as its station.
+        /// </summary>
+        private (AdrCounter Counter, Site Site) CounterWithSite()
+        {
+            var number = Interlocked.Increment(ref _nextSite);
+            var folder = Directory.CreateDirectory(Path.Combine(_root, "Counter" + number)).FullName;
+            foreach (var (name, day) in new[] { (NewFile, 15), (ReadFile, 14) })
+            {
+                using var file = File.Create(Path.Combine(folder, name));
+                AdrSamples.BinnedFile(new DateTime(2024, 3, day), 24).Write(file);
+            }
+
+            File.Copy(AdrSamples.Path("site1.stp"), Path.Combine(folder, "counter.stp"));
+            var counter = new AdrCounter(folder);
+            counter.SetAttributes(ReadFile, AdrCounter.Deletable);
+            counter.Start();
+            _counters.Add(counter);
+            return (counter, SiteOn(number, "Host:127.0.0.1;Port:" + counter.Port));
+        }
+
+        private Site SiteOn(int number, string connectionParameters)
+        {
+            var site = new Site
+            {
+                DeviceDetail = new DeviceDetail
+                {
+                    Name = "Autopoll station " + number,
+                    SiteId = "0000000AP" + number,
+                    StationNumber = "000000000001",
+                    Type = "AdrDevice",
+                    ChannelId = _channel.Name,
+                    ChannelIdV2 = _channel.Id,
+                    ConnectionParameters = connectionParameters,
+                },
+            };
+            Assert.True(_persistence.Save(site));
+            return site;
+        }
+
+        private static DateTime WallTime(IDevice device) => TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, device.TimeZone ?? TimeZoneInfo.Local);
+
+        private List<DevicePollData> PollData(Site site) => _persistence.Query<DevicePollData>(q => q.Where(p => p.DeviceId == site.Id)).ToList();
+
+        private AutopollLog PollLog(string groupId)
+        {
+            var log = new AutopollLog(ObjectFactory.GetInstance<IPropertyService>());
+            log.ReadXml(Assert.Single(Directory.GetFiles(Logs, "PollingLog " + groupId + " *.xml")));
+            return log;
+        }
+
+        private static List<AutopollEventEntry> Events(AutopollLog log, string siteId) =>
+            log.SiteEventTable.Rows.Cast<System.Data.DataRow>()
+                .Select(row =>
+                {
+                    var entry = new AutopollEventEntry();
+                    entry.PopulateData(row);
+                    return entry;
+                })
+                .Where(entry => entry.SiteID == siteId)
+                .ToList();
+
+        [Fact]
+        public void StoredTaskTriggeredByTheSchedulerPollsItsGroup()
+        {
+            var (onTime, first) = CounterWithSite();
+            var (late, second) = CounterWithSite();
+            onTime.Clock = WallTime(first.Device);
+            late.Clock = WallTime(second.Device).AddHours(1);
+            first.ReleaseFullDevice();
+            second.ReleaseFullDevice();
+            var purged = new DevicePollData { DeviceId = first.Id, Timestamp = DateTime.UtcNow.AddDays(-100), Status = DevicePollStatus.Succeeded };
+            Assert.True(_persistence.Save(purged));
+
+            var clock = new ManualClock();
+            var container = ObjectFactory.Container.CreateChildContainer();
+            container.Configure(c => c.For<ITimeUpdate>().Use(clock));
+            var task = (AutopollTask)container.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
+            task.Settings.GroupID = "Scheduled group";
+            task.Settings.StationList = first.DeviceDetail.Name + "," + second.DeviceDetail.Name;
+            task.Settings.CheckTime = true;
+            task.Settings.MaximumTimeError = TimeSpan.FromMinutes(5);
+            task.NextTimeToRun = new DateTime(DateTime.UtcNow.Ticks - DateTime.UtcNow.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc);
+            var taskIndex = container.GetInstance<IScheduledTaskData>().Add(task);
+
+            var controller = container.GetInstance<ScheduleController>();
+            using var rescheduled = new ManualResetEventSlim();
+            container.GetInstance<IScheduler>().ScheduledTaskRescheduled += (sender, e) =>
+            {
+                if (e.Task.UniqueId == taskIndex) rescheduled.Set();
+            };
+            controller.Start();
+            try
+            {
+                Assert.True(rescheduled.Wait(TimeSpan.FromSeconds(60)), "The stored Autopoll task was not run.");
+            }
+            finally
+            {
+                controller.Stop();
+            }
+
+            foreach (var site in new[] { first, second })
+            {
+                var folder = Path.Combine(Downloads, site.LocalDataManager.DataFolder);
+                Assert.Equal(new[] { NewFile }, Directory.GetFiles(folder).Select(Path.GetFileName));
+                Assert.Equal(DevicePollStatus.Succeeded, Assert.Single(PollData(site)).Status);
+            }
+
+            Assert.InRange((late.Clock - WallTime(second.Device)).Duration().TotalSeconds, 0, 10);
+            var log = PollLog("Scheduled group");
+            Assert.Contains(Events(log, first.DeviceDetail.Name), e => e.EventID == "Poll Complete" && !e.Fail);
+            Assert.Contains(Events(log, second.DeviceDetail.Name), e => e.EventID == "Poll Complete" && !e.Fail);
+            Assert.Contains(Events(log, second.DeviceDetail.Name), e => e.EventID == "Time Updated Successfully");
+            Assert.DoesNotContain(Events(log, first.DeviceDetail.Name), e => e.EventID == "Time Updated Successfully");
+            Assert.Equal(2, log.FileEntryTable.Rows.Count);
+        }
+
+        [Fact]
+        public void StationThatDoesNotAnswerIsRetriedAndLoggedAsFailed()
+        {
+            var (_, answering) = CounterWithSite();
+            var silent = SiteOn(Interlocked.Increment(ref _nextSite), "Host:127.0.0.1;Port:" + FreePort());
+            var task = (AutopollTask)ObjectFactory.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
+            task.Settings.GroupID = "Retried group";
+            task.Settings.StationList = answering.DeviceDetail.Name + "," + silent.DeviceDetail.Name;
+            task.Settings.AttemptsPerDevice = 2;
+            task.Settings.TimeBetweenAttempts = TimeSpan.FromSeconds(2);
+
+            task.Execute(new ScheduledTaskExecutionContextStub());
+
+            Assert.Equal(new[] { DevicePollStatus.Failed, DevicePollStatus.Failed }, PollData(silent).Select(p => p.Status));
+            Assert.Equal(DevicePollStatus.Succeeded, Assert.Single(PollData(answering)).Status);
+            var log = PollLog("Retried group");
+            var silentEvents = Events(log, silent.DeviceDetail.Name);
+            Assert.Equal(2, silentEvents.Count(e => e.EventID == "Connection Failed"));
+            Assert.Contains(silentEvents, e => e.EventID == AutopollMessageProvider.PollingFailedId && e.Fail);
+            var group = new AutopollGroupStatusEntry();
+            group.PopulateData(log.GroupStatusTable.Rows[0]);
+            Assert.Equal(1, group.SitesFailed);
+            Assert.Equal(2, group.TotalSites);
+            Assert.Contains(_persistence.Query<DeviceLogMessage>(q => q.Where(m => m.MessageId == AutopollMessageProvider.PollingFailedId)), m => m.Device?.Id == silent.Id);
+        }
+
+        private static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
