@@ -1,11 +1,14 @@
 /*
  * Turns a polling group's station list (device names parted by commas) into the stored sites of
  * those names, found through the site repository of the container. A name no site has is left out
- * and logged. Each parse first releases the full devices of the sites of the previous one, so that
+ * and logged. The sites found are let go of by the session that read them: the poll stores its
+ * changes to their details from a fresh copy (PollingContext.UpdateDeviceDetail), which the stale
+ * site, still held by that session, would otherwise overwrite on the next write. Each parse first releases the full devices of the sites of the previous one, so that
  * parsing an empty list lets go of a run's devices.
  */
 using System;
 using System.Collections.Generic;
+using DorriVia;
 using log4net;
 using Tormera.Common;
 using Tormera.Communications;
@@ -16,19 +19,21 @@ namespace Tormera.Autopoll
     {
         private readonly ILog _logger = LogManager.GetLogger(typeof(StationNameToStationConverter));
         private readonly ISiteRepository _sites;
+        private readonly IDataPersistence _persistence;
 
         /// <summary>
         /// Finds the sites through the site repository of the container (none when the container
         /// has none, e.g. where settings are only edited).
         /// </summary>
         public StationNameToStationConverter()
-            : this(null)
+            : this(null, null)
         {
         }
 
-        public StationNameToStationConverter(ISiteRepository sites)
+        public StationNameToStationConverter(ISiteRepository sites, IDataPersistence persistence)
         {
             _sites = sites;
+            _persistence = persistence;
             Stations = new SortedDictionary<string, ISite>(StringComparer.Ordinal);
         }
 
@@ -51,6 +56,7 @@ namespace Tormera.Autopoll
             }
 
             var sites = _sites ?? ObjectFactory.TryGetInstance<ISiteRepository>();
+            var persistence = _persistence ?? ObjectFactory.TryGetInstance<IDataPersistence>();
             foreach (var name in strStations.Split(AutopollTaskSettings.StationSplitCharacter))
             {
                 var stationName = name.Trim();
@@ -66,6 +72,7 @@ namespace Tormera.Autopoll
                     continue;
                 }
 
+                persistence?.Evict(site);
                 Stations.Add(stationName, site);
             }
         }

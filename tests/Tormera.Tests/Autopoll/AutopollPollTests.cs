@@ -208,7 +208,82 @@ namespace Tormera.Tests.Autopoll
             group.PopulateData(log.GroupStatusTable.Rows[0]);
             Assert.Equal(1, group.SitesFailed);
             Assert.Equal(2, group.TotalSites);
-            Assert.Contains(_persistence.Query<DeviceLogMessage>(q => q.Where(m => m.MessageId == AutopollMessageProvider.PollingFailedId)), m => m.Device?.Id == silent.Id);
+            var failure = Assert.Single(_persistence.Query<DeviceLogMessage>(q => q.Where(m => m.MessageId == AutopollMessageProvider.PollingFailedId)), m => m.Device?.Id == silent.Id);
+            var text = ObjectFactory.GetNamedInstance<ILocalizedMessageProvider>(AutopollMessageProvider.MessageSource).GetLocalizedMessageFor(failure, string.Empty);
+            Assert.StartsWith("Polling failed for device " + silent.DeviceDetail.Name + " (site " + silent.DeviceDetail.SiteId + ", station 000000000001): ", text);
+        }
+
+        [Fact]
+        public void PollReadsStatusMarksFilesReadAndCollectsAndClosesTheCurrentFile()
+        {
+            const string CurrentFile = "current_day.bin";
+            var (counter, site) = CounterWithSite();
+            using (var file = File.Create(Path.Combine(counter.Folder, CurrentFile)))
+            {
+                AdrSamples.BinnedFile(new DateTime(2024, 3, 16), 24).Write(file);
+            }
+
+            counter.SetAttributes(CurrentFile, AdrCounter.Deletable | AdrCounter.New | AdrCounter.Tagged);
+            counter.Clock = WallTime(site.Device).AddMinutes(-3);
+            site.ReleaseFullDevice();
+            var task = (AutopollTask)ObjectFactory.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
+            task.Settings.GroupID = "Every option";
+            task.Settings.StationList = site.DeviceDetail.Name;
+            task.Settings.GetStatus = true;
+            task.Settings.StatusSelection = StatusSelectOptions.FirmwareVersion;
+            task.Settings.MarkFilesAsRead = true;
+            task.Settings.CollectCurrentFiles = true;
+            task.Settings.CloseCurrentFiles = true;
+            task.Settings.CheckTime = false;
+            task.Settings.UpdateTime = true;
+            task.Settings.MaximumTimeError = TimeSpan.FromMinutes(1);
+
+            task.Execute(new ScheduledTaskExecutionContextStub());
+
+            var folder = Path.Combine(Downloads, site.LocalDataManager.DataFolder);
+            Assert.Equal(new[] { CurrentFile, NewFile }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal(AdrCounter.Deletable, counter.Attributes(NewFile));
+            Assert.Equal(0, counter.Attributes(CurrentFile) & AdrCounter.Tagged);
+            Assert.InRange((counter.Clock - WallTime(site.Device)).Duration().TotalSeconds, 0, 10);
+            var log = PollLog("Every option");
+            var status = new AutopollUnitStatusEntry();
+            status.PopulateData(Assert.Single(log.UnitStatusTable.Rows.Cast<System.Data.DataRow>()));
+            Assert.Equal((nameof(StatusSelectOptions.FirmwareVersion), "5.03"), (status.Field, status.Value));
+            var events = Events(log, site.DeviceDetail.Name);
+            Assert.Contains(events, e => e.EventID == "Time Updated Successfully");
+            Assert.Contains(events, e => e.EventID == "Poll Complete" && !e.Fail);
+            Assert.DoesNotContain(events, e => e.Fail);
+            _persistence.Evict(site.DeviceDetail);
+            Assert.Equal("5.03", _persistence.RetrieveSingleItemById<DeviceDetail>(site.DeviceDetail.Id).CurrentFirmwareVersion);
+        }
+
+        [Fact]
+        public void StationsAreGroupedByChannelAndConnectionAndOneWithoutChannelIsLeftOut()
+        {
+            var (counter, shared) = CounterWithSite();
+            var sameConnection = SiteOn(Interlocked.Increment(ref _nextSite), shared.DeviceDetail.ConnectionParameters);
+            var (_, other) = CounterWithSite();
+            var noChannel = SiteOn(Interlocked.Increment(ref _nextSite), shared.DeviceDetail.ConnectionParameters);
+            noChannel.DeviceDetail.ChannelId = "[Null]";
+            Assert.True(_persistence.Store(noChannel.DeviceDetail));
+            var task = (AutopollTask)ObjectFactory.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
+            task.Settings.GroupID = "Grouped";
+            task.Settings.StationList = string.Join(",", new[] { shared, other, sameConnection, noChannel }.Select(s => s.DeviceDetail.Name));
+
+            task.Execute(new ScheduledTaskExecutionContextStub());
+
+            var log = PollLog("Grouped");
+            Assert.Equal(2, Events(log, "Grouped").Count(e => e.EventID == "Return from Channel poll"));
+            foreach (var site in new[] { shared, sameConnection, other })
+            {
+                Assert.Contains(Events(log, site.DeviceDetail.Name), e => e.EventID == "Poll Complete");
+            }
+
+            Assert.Equal(new[] { "Configuration error. Cannot poll." }, Events(log, noChannel.DeviceDetail.Name).Select(e => e.EventID));
+            Assert.Empty(PollData(noChannel));
+            var group = new AutopollGroupStatusEntry();
+            group.PopulateData(log.GroupStatusTable.Rows[0]);
+            Assert.Equal(3, group.TotalSites);
         }
 
         private static int FreePort()
