@@ -198,7 +198,9 @@ namespace Tormera.Tests.Autopoll
 
             task.Execute(new ScheduledTaskExecutionContextStub());
 
-            Assert.Equal(new[] { DevicePollStatus.Failed, DevicePollStatus.Failed }, PollData(silent).Select(p => p.Status));
+            var attempts = PollData(silent).OrderBy(p => p.Timestamp).ToList();
+            Assert.Equal(new[] { DevicePollStatus.Failed, DevicePollStatus.Failed }, attempts.Select(p => p.Status));
+            Assert.True(attempts[1].Timestamp - attempts[0].Timestamp >= TimeSpan.FromSeconds(1.9), "The second attempt came before the time between attempts.");
             Assert.Equal(DevicePollStatus.Succeeded, Assert.Single(PollData(answering)).Status);
             var log = PollLog("Retried group");
             var silentEvents = Events(log, silent.DeviceDetail.Name);
@@ -284,6 +286,23 @@ namespace Tormera.Tests.Autopoll
             var group = new AutopollGroupStatusEntry();
             group.PopulateData(log.GroupStatusTable.Rows[0]);
             Assert.Equal(3, group.TotalSites);
+        }
+
+        [Fact]
+        public void DeletingASiteRemovesItsPollHistoryOnly()
+        {
+            var deleted = SiteOn(Interlocked.Increment(ref _nextSite), "Host:127.0.0.1;Port:1");
+            var kept = SiteOn(Interlocked.Increment(ref _nextSite), "Host:127.0.0.1;Port:1");
+            foreach (var site in new[] { deleted, deleted, kept })
+            {
+                Assert.True(_persistence.Save(new DevicePollData { DeviceId = site.Id, Timestamp = DateTime.UtcNow, Status = DevicePollStatus.Succeeded }));
+            }
+
+            var deletion = ObjectFactory.GetAllInstances<ISiteDeletionSequenceOperation>().OfType<DeletePollHistoryForSite>().Single();
+            deletion.PerformDeletionOperationForSite(new IndividualSiteDeletionParameters(deleted, false));
+
+            Assert.Empty(PollData(deleted));
+            Assert.Single(PollData(kept));
         }
 
         private static int FreePort()
