@@ -183,6 +183,8 @@ namespace Tormera.Tests.Autopoll
             Assert.Contains(Events(log, second.DeviceDetail.Name), e => e.EventID == "Time Updated Successfully");
             Assert.DoesNotContain(Events(log, first.DeviceDetail.Name), e => e.EventID == "Time Updated Successfully");
             Assert.Equal(2, log.FileEntryTable.Rows.Count);
+            var report = Assert.Single(Directory.GetFiles(Path.Combine(_root, "Reports")));
+            Assert.Equal(Path.GetFileNameWithoutExtension(Assert.Single(Directory.GetFiles(Logs))) + ".docx", Path.GetFileName(report));
         }
 
         [Fact]
