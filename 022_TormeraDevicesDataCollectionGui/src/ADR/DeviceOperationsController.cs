@@ -7,6 +7,7 @@ using Tormera.Devices.DataCollectionGui.Properties;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using System;
 using System.ComponentModel;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tormera.Devices.DataCollectionGui.ADR
 {

@@ -5,6 +5,7 @@ using Tormera.Communications.Gui.Devices;
 using Tormera.Devices.DataCollection.ADR6000;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using System.ComponentModel;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tormera.Devices.DataCollectionGui.ADR6000
 {

@@ -34,7 +34,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             if (parameter.Ui == null || !(parameter.Device.ConnectionState == ChannelState.Established)) return;
             parameter.IsOnBtnEnabled = true;
             parameter.IsOffBtnEnabled = false;
-            parameter.Ui.SendKey(Convert.ToChar(VirtualKey.Esc, CultureInfo.InvariantCulture));
+            parameter.Ui.SendKey(Convert.ToChar(VirtualKey.Escape, CultureInfo.InvariantCulture));
         }
 
         /// <summary>

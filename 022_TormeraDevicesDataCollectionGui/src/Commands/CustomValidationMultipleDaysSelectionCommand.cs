@@ -15,7 +15,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         {
             object[] objArray = (object[])parameter;
 
-            if (objArray[0] == null || objArray[1] == null)
+            if (objArray[0] == null || objArray[1] == null || objArray[2] == null)
                 return;
 
             XamCalendar calendar = (XamCalendar)objArray[2];

@@ -31,8 +31,9 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
                 ProgressFormViewModel progressVm = new(parameter.ProgressWithCancel);
                 task.Execute(progressVm);
+                task.LocalFileStream.Dispose();
 
-                if (task.Info.Status == Common.TaskStatus.Completed)
+                if (task.Info.Status == Tormera.Common.TaskStatus.Completed)
                 {
                     var trigger = dev.GetTask<Tormera.Devices.DataCollection.ADR.IAdrSetObjectTask>();
                     AdrX500FirmwareUpdateTriggerObject triggerObject = new();
@@ -47,7 +48,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                                 byte[] versionBytes = new byte[2];
                                 firmwareFile.ReadExactly(versionBytes);
                                 int firmwareVersion = versionBytes.ToUInt16(0, 2);
-                                _ = triggerObject.AddFirmwareDetail(0, UpdatableBoardType.All, (byte)parameter.DeviceMedia.SelectedValue, firmwareVersion, true);
+                                triggerObject.AddFirmwareDetail(0, UpdatableBoardType.CPU, (byte)parameter.DeviceMedia.SelectedValue, firmwareVersion, true);
                             }
                         }
                     }

@@ -45,7 +45,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     WpfHelper.TriggerOnUiThread(
                         () =>
                         {
-                            IDialogView dialog = _dialogService.GetDialogFor(dialogViewModel);
+                            IDialog dialog = _dialogService.GetDialogFor(dialogViewModel);
 
                             dialog.ShowDialog();
                         });

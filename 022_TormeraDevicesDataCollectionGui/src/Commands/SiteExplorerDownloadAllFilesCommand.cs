@@ -7,6 +7,7 @@ using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollection.Commands;
 using Tormera.Devices.DataCollectionGui.Common;
 using Tormera.Devices.DataCollectionGui.ViewModel;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tormera.Devices.DataCollectionGui.Commands;
 

@@ -12,6 +12,7 @@ using Tormera.Communications.Tasks;
 using Tormera.Core.ExceptionHandling;
 using DorriVia;
 using Tormera.Devices.DataCollectionGui.ViewModel;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tormera.Devices.DataCollectionGui.Commands;
 

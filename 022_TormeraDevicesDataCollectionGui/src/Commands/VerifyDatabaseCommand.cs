@@ -4,6 +4,7 @@ using NHibernate.Linq;
 using Tormera.Common;
 using Tormera.Common.Commands;
 using Tormera.Common.Data;
+using Tormera.Common.Gui.ViewModel;
 using Tormera.Communications;
 using Tormera.Communications.DataModel;
 using Tormera.Core;

@@ -7,6 +7,7 @@ using Tormera.Common;
 using Tormera.Common.Commands;
 using Tormera.Common.Conditions;
 using Tormera.Common.Gui;
+using CommonResources = Tormera.Common.CommonResources;
 using Tormera.Devices.DataCollectionGui.Commands;
 using Tormera.Devices.DataCollectionGui.Properties;
 

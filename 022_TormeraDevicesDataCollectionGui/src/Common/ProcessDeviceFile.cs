@@ -5,7 +5,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
     using System.IO;
     using System.Text.RegularExpressions;
 
-    using Data.Binary;
+    using DorriVia.Binary;
 
     using DataCollection.ADR;
     using DataCollection.ADR.Binned;

@@ -15,6 +15,7 @@ using Tormera.Devices.DataCollection.ADR.Setup;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollectionGui.Common;
 using Tormera.Devices.DataCollectionGui.ViewModel;
+using ISite = Tormera.Communications.ISite;
 
 public class SitePageController : DevicePropertyPageControllerBaseV2
 {

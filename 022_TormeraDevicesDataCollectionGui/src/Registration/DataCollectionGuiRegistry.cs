@@ -40,6 +40,27 @@ namespace Tormera.Devices.DataCollectionGui.Registration
     {
         private static readonly TimeSpan MaximumDelayWaitingForUiThread = TimeSpan.FromSeconds(2);
 
+        public DataCollectionGuiRegistry()
+        {
+            // Device work runs one piece at a time, its progress shown in the front end's main progress.
+            For<Tormera.Common.Gui.IExclusiveCommunicationTaskRunner>().Singleton().Use<Tormera.Common.Gui.ExclusiveCommunicationTaskRunner>()
+                .Ctor<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>().Is(c => c.GetInstance<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>("MainProgress"));
+
+            For<CurrentFirmwareDetails>().Singleton().Use<CurrentFirmwareDetails>();
+            For<IDeviceImportDialog>().Use<DeviceImportDialog>();
+            For<Tormera.Common.WPF.Interfaces.IOpenFileDialogShim>().Use(c => CreateOpenDialogShimOnUIThread());
+            For<Tormera.Common.WPF.Interfaces.ISaveFileDialogShim>().Use(c => CreateSaveDialogShimOnUIThread());
+
+            // The report data of this add-in's own report entries (ReportSource asks for them by name).
+            For<IDeviceBinnedDataProvider>().ContainerScoped()
+                .Add<SingleHeadingDeviceBinnedDataProvider>().Named("FirstHeading");
+            For<IDeviceBinnedDataProvider>().ContainerScoped()
+                .Add<TwoHeadingDeviceBinnedDataProvider>().Named("FirstTwoHeadings");
+
+            // Services and extensions
+            For<IPropertyInitializer>().Add<DataCollectionGuiPropertyInitializer>();
+        }
+
         private OpenFileDialogShim CreateOpenDialogShimOnUIThread()
         {
             OpenFileDialogShim shim = null;

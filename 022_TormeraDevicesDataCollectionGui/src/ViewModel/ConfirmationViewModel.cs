@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Media;
 using Tormera.Common;
+using Tormera.Common.Gui;
 using Image = System.Drawing.Image;
 using Tormera.Devices.DataCollectionGui.Properties;
 using PropertyChanged.SourceGenerator;

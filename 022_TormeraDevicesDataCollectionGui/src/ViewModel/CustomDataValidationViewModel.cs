@@ -7,6 +7,7 @@ using System.Windows.Media;
 using Infragistics;
 using log4net;
 using Tormera.Common;
+using Tormera.Common.Gui;
 using Tormera.Devices.DataCollection.DataModel;
 using Tormera.Devices.DataCollectionGui.Common;
 using Image = System.Drawing.Image;

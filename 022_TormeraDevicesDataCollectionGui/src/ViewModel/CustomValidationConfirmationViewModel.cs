@@ -5,6 +5,7 @@
  */
 using System;
 using Tormera.Common;
+using Tormera.Common.Gui;
 using Tormera.Devices.DataCollectionGui.Properties;
 
 namespace Tormera.Devices.DataCollectionGui.ViewModel;

@@ -13,6 +13,7 @@ using System.Linq;
 using Tormera.Common;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Communications;
+using ISite = Tormera.Communications.ISite;
 namespace Tormera.Devices.DataCollectionGui.ViewModel;
 
 /// <summary>

@@ -10,6 +10,7 @@ using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Services;
 using Tormera.Common.WPF.Behaviors;
 using Tormera.Communications;
+using ISite = Tormera.Communications.ISite;
 namespace Tormera.Devices.DataCollectionGui.ViewModel;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using Tormera.Common;
 using Tormera.Common.Gui;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.WPF.Commands;
@@ -22,7 +23,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
             BrowseDetails = new BrowsableFileViewModel
             {
-                RelativePathBaseFolder = Common.StandardFolder.Program,
+                RelativePathBaseFolder = Tormera.Common.StandardFolder.Program,
             };
 
             BrowseDetails.PathChanged += (s, e) => OnPropertyChanged(nameof(SelectedFile));

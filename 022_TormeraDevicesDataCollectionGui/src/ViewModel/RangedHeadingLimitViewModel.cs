@@ -104,7 +104,7 @@ public RangedHeadingLimitViewModel(HeadingSettings headingSettings)
                 thisLimit += _increment;
             }
             newHeadingLimits.Add(65534);
-            _headingSettings.Limits = newHeadingLimits.Select(s => new Data.Binary.WORDField(s)).ToArray();
+            _headingSettings.Limits = newHeadingLimits.Select(s => new DorriVia.Binary.WORDField(s)).ToArray();
         }
 
         public decimal Increment

@@ -14,6 +14,7 @@ using Tormera.Communications.DataModel;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollectionGui.Properties;
 using DataCollection.Reporting.Abstractions;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tormera.Devices.DataCollectionGui.ViewModel
 {

@@ -5,6 +5,7 @@ using System.Linq;
 using Tormera.Communications;
 using Tormera.Common;
 using Tormera.Devices.DataCollectionGui.Controller;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tormera.Devices.DataCollectionGui.ViewModel;
 

@@ -23,6 +23,7 @@ using Tormera.Devices.DataCollection.Sabre;
 using DorriVia.Binary;
 using Tormera.Devices.DataCollectionGui.ADR;
 using Tormera.Devices.DataCollectionGui.Properties;
+using ISite = Tormera.Communications.ISite;
 namespace Tormera.Devices.DataCollectionGui.ViewModel;
 public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewModel, IDisposable, IAsyncDisposable, IHasActivationBehavior {
     private const int MaximumEntries = 500;

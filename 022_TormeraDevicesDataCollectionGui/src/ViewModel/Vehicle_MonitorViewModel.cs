@@ -24,6 +24,7 @@ using Tormera.Devices.DataCollectionGui.Properties;
 using System.Collections.Specialized;
 using System.Windows.Controls;
 using Infragistics.Controls.Schedules;
+using ISite = Tormera.Communications.ISite;
 
 #endregion
 

@@ -1,0 +1,14 @@
+/*
+ * View whose layout comes from its markup; the add-in's template registration pairs it with its view model.
+ */
+using System.Windows.Controls;
+
+namespace Tormera.Devices.DataCollectionGui.View;
+
+public partial class SingleStudyView : UserControl
+{
+    public SingleStudyView()
+    {
+        InitializeComponent();
+    }
+}
