@@ -47,6 +47,26 @@ namespace Tormera.Tests.StateMachine
   </Triggers>
 </StateMachine>";
 
+		private const string ReadWritePrnMovePlan = @"<StateMachine LastModified=""2024-03-15 10:20:30Z"" LastSavedAs="""">
+  <States>
+    <ReadFile Id=""Read"" Next=""Prn"" Fail=""Problem"" />
+    <WritePRN Id=""Prn"" Next=""Keep"" Fail=""Problem"">
+      <NameHandler Type=""PRNDuplicateNameResolver""><InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""prn"">
+        <InnerHandler Type=""ConstantEntryNameHandler"" LocalName="".\Output\PRN-Files""><InnerHandler Type=""PrnLongNameWithStudyNameHandler"" /></InnerHandler>
+      </InnerHandler></NameHandler>
+    </WritePRN>
+    <MoveFile Id=""Keep"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Data""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile>
+    <MoveFile Id=""Problem"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Problem""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile>
+  </States>
+  <Triggers>
+    <FileWatcherTrigger Id=""Watch"" Source="".\Incoming"" StateToTrigger=""Read"" />
+  </Triggers>
+</StateMachine>";
+
 		private const string SortMergeWriteXmlPlan = @"<StateMachine LastModified=""2024-03-15 10:20:30Z"" LastSavedAs="""">
   <States>
     <SortFileByType Id=""Sort"" Next=""Merge"" />
@@ -151,6 +171,34 @@ namespace Tormera.Tests.StateMachine
 			// the walker's warning is stored with the file.
 			var warning = Assert.Single(Tormera.Common.ObjectFactory.GetInstance<IDataPersistence>().Query<StateMachineMessage>(q => q.Where(m => m.MessageId == "NoDirection")));
 			Assert.Equal((AdrSamples.Site + "," + AdrSamples.Station, StatusLevel.Warning), (warning.Parameters, warning.Level));
+		}
+
+		[Fact]
+		public void ABinnedFileDroppedIntoTheWatchedFolderIsReadWrittenAsPrnAndMovedToTheDataFolder()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+			RunPlan(ReadWritePrnMovePlan);
+			try
+			{
+				Directory.CreateDirectory(data.File("Incoming"));
+				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
+
+				StateMachineHostTests.WaitForFile(data.File(@"Data\site1_morning.bin"));
+			}
+			finally
+			{
+				StateMachineHostService.Stop();
+			}
+
+			var written = Directory.GetFiles(data.File(@"Output\PRN-Files"));
+			Assert.True(File.Exists(data.File(@"Data\site1_morning.bin")));
+			Assert.False(File.Exists(data.File(@"Incoming\site1_morning.bin")));
+			// One PRN file for the file's one study: its header, its headings, then a line a channel each hour.
+			var lines = File.ReadAllLines(Assert.Single(written));
+			Assert.Equal(data.File(@"Output\PRN-Files\0000000SITE1_000000000001_20240315_0000_Study_1.prn"), written[0]);
+			Assert.StartsWith("000000000001 0000000SITE1 24/03/15 000000 24/03/15 120000", lines[0]);
+			Assert.Equal(6 + 12 * 2, lines.Length);
 		}
 
 		[Fact]
