@@ -2,6 +2,9 @@ namespace TormeraCommandLine.Commands
 {
 	using TormeraCommandLine;
 
+	using DataCollection.Reporting.Abstractions;
+	using DataCollection.Reporting.Abstractions.PRNFormat;
+
 	using Tormera.Common;
 	using Tormera.Common.Services;
 	using Tormera.Devices.DataCollection.ADR.Loaders;
@@ -31,6 +34,9 @@ namespace TormeraCommandLine.Commands
 			For<ITextCommand>().Add<Restore>();
 			For<ITextCommand>().Add<SetProperty>();
 			For<ITextCommand>().Add<WriteXml>();
+			For<ITextCommand>().Add<WritePrn>()
+				.Ctor<IDeviceBinnedDataProvider>().Is<DeviceBinnedDataProvider>()
+				.Ctor<IPrnReportableBinnedDataAdapter>().Is<PrnReportableBinnedDataAdapter>();
 		}
 
 		private static void InitializeAvailableCommands(StructureMap.IContext context, AvailableTextCommands commands)

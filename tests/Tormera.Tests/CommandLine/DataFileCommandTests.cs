@@ -1,6 +1,8 @@
 /*
- * read-file puts a data file into the command line's context, and the next command (write-xml)
- * writes its data. write-xml writes under the working folder, so these tests run alone.
+ * The commands on data files: read-file puts a data file into the command line's context, and the
+ * next command (write-xml) writes its data; write-prn writes the ADR binned files named (or
+ * matched by a pattern) as PRN files named after site, station and start. They write under the
+ * working folder, so these tests run alone.
  */
 using System;
 using System.Data;
@@ -19,12 +21,12 @@ namespace Tormera.Tests.CommandLine
     }
 
     [Collection(WorkingFolderCollection.Name)]
-    public sealed class ReadFileCommandTests : IDisposable
+    public sealed class DataFileCommandTests : IDisposable
     {
         private readonly string _previousFolder = Environment.CurrentDirectory;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "TormeraWorkingFolder-" + Guid.NewGuid().ToString("N"));
 
-        public ReadFileCommandTests()
+        public DataFileCommandTests()
         {
             Directory.CreateDirectory(_folder);
             Environment.CurrentDirectory = _folder;
@@ -55,6 +57,30 @@ namespace Tormera.Tests.CommandLine
             File.WriteAllText(Path.Combine(_folder, "notes.txt"), "not an ADR file");
 
             Assert.Contains("Unable to read notes.txt as a data file.", Run("read-file notes.txt"));
+        }
+
+        [Fact]
+        public void TheBinnedFilesMatchedAreWrittenInPrnFormat()
+        {
+            File.Copy(AdrSamples.Path("site1_morning.bin"), Path.Combine(_folder, "site1_morning.bin"));
+            var prnFile = AdrSamples.Site + "_" + AdrSamples.Station + "_20240315_0000.prn";
+
+            var output = Run("write-prn /PrnDirectionCode:TMG site1_*.bin");
+
+            Assert.Contains("Writing data from " + AdrSamples.Site + "/" + AdrSamples.Station, output);
+            var lines = File.ReadAllLines(Path.Combine(_folder, prnFile));
+            Assert.StartsWith(AdrSamples.Station + " " + AdrSamples.Site + " 24/03/15 000000", lines[0]);
+            Assert.StartsWith("01 02 X 0100 0005 0006 0007", lines[7]);
+        }
+
+        [Fact]
+        public void AnUnknownCodeOrNoFileIsReported()
+        {
+            var output = Run("write-prn /PrnDirectionCode:Sideways");
+
+            Assert.Contains("Sideways is not a valid option for the PrnDirectionCode parameter.", output);
+            Assert.Contains("You must specify at least one file", output);
+            Assert.Empty(Directory.GetFiles(_folder));
         }
     }
 }
