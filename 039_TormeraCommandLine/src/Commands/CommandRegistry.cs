@@ -35,7 +35,7 @@ namespace TormeraCommandLine.Commands
 			For<ITextCommand>().Add<SetProperty>();
 			For<ITextCommand>().Add<WriteXml>();
 			For<ITextCommand>().Add<WritePrn>()
-				.Ctor<IDeviceBinnedDataProvider>().Is<DeviceBinnedDataProvider>()
+				.Ctor<IDeviceBinnedDataProvider>().Is<DeviceBinnedDataProvider>(asRecorded => asRecorded.SetProperty(provider => provider.StudyIndex = 0))
 				.Ctor<IPrnReportableBinnedDataAdapter>().Is<PrnReportableBinnedDataAdapter>();
 		}
 
