@@ -1,10 +1,11 @@
 /*
  * Turns a polling group's station list (device names parted by commas) into the stored sites of
  * those names, found through the site repository of the container. A name no site has is left out
- * and logged. The sites found are let go of by the session that read them: the poll stores its
- * changes to their details from a fresh copy (PollingContext.UpdateDeviceDetail), which the stale
- * site, still held by that session, would otherwise overwrite on the next write. Each parse first releases the full devices of the sites of the previous one, so that
- * parsing an empty list lets go of a run's devices.
+ * and logged. A converter given the persistence (the poll's, from the container) lets the session
+ * go of the sites it found: the poll stores its changes to their details from a fresh copy
+ * (PollingContext.UpdateDeviceDetail), which the stale site, still held by that session, would
+ * otherwise overwrite on the next write. Each parse first releases the full devices of the sites
+ * of the previous one, so that parsing an empty list lets go of a run's devices.
  */
 using System;
 using System.Collections.Generic;
@@ -23,7 +24,7 @@ namespace Tormera.Autopoll
 
         /// <summary>
         /// Finds the sites through the site repository of the container (none when the container
-        /// has none, e.g. where settings are only edited).
+        /// has none, e.g. where settings are only edited), and leaves them in its session.
         /// </summary>
         public StationNameToStationConverter()
             : this(null, null)
@@ -56,7 +57,6 @@ namespace Tormera.Autopoll
             }
 
             var sites = _sites ?? ObjectFactory.TryGetInstance<ISiteRepository>();
-            var persistence = _persistence ?? ObjectFactory.TryGetInstance<IDataPersistence>();
             foreach (var name in strStations.Split(AutopollTaskSettings.StationSplitCharacter))
             {
                 var stationName = name.Trim();
@@ -72,7 +72,7 @@ namespace Tormera.Autopoll
                     continue;
                 }
 
-                persistence?.Evict(site);
+                _persistence?.Evict(site);
                 Stations.Add(stationName, site);
             }
         }
