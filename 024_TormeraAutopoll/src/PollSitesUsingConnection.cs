@@ -154,14 +154,6 @@ namespace Tormera.Autopoll
             bool opened;
             try
             {
-                // A device made from its site carries only its channel's id; the channel itself is
-                // looked up through a connection helper, as the site screens do.
-                if (device.Channel == null)
-                {
-                    DeviceConnectionHelper.GetHelperFor(device).SetChannel();
-                    DeviceConnectionHelper.RemoveCachedHelperFor(device);
-                }
-
                 opened = device.Open(connection);
             }
             catch (Exception e)

@@ -1,8 +1,9 @@
 /*
  * Base of the data collection devices: identity and settings (kept as the XML of SettingsAsString),
- * the channel and the connection opened over it, and the tasks the device offers. A device type
- * registers its tasks with Add in its constructor; GetTask makes a new one each time (null when
- * the device has none for that interface), after DecorateNewTask has adjusted it.
+ * the channel (looked up by its id when the device is opened without one) and the connection
+ * opened over it, and the tasks the device offers. A device type registers its tasks with Add in
+ * its constructor; GetTask makes a new one each time (null when the device has none for that
+ * interface), after DecorateNewTask has adjusted it.
  */
 using System;
 using System.Collections.Generic;
@@ -122,6 +123,14 @@ namespace Tormera.Devices.DataCollection.Common
         public bool Open(CommunicationsConnectionContext context)
         {
             CurrentConnectionContext = context ?? new CommunicationsConnectionContext();
+            if (Channel == null)
+            {
+                // A device made from its stored details carries only its channel's id; the channel
+                // is looked up by it (through a connection helper, dropped again at once).
+                DeviceConnectionHelper.GetHelperFor(this).SetChannel();
+                DeviceConnectionHelper.RemoveCachedHelperFor(this);
+            }
+
             if (Channel == null || !Channel.Open(CurrentConnectionContext, ConnectionParameters))
             {
                 return false;
