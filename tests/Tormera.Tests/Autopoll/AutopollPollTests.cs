@@ -127,7 +127,7 @@ namespace Tormera.Tests.Autopoll
                     entry.PopulateData(row);
                     return entry;
                 })
-                .Where(entry => entry.SiteID == siteId)
+                .Where(entry => siteId == null || entry.SiteID == siteId)
                 .ToList();
 
         [Fact]
@@ -262,7 +262,7 @@ namespace Tormera.Tests.Autopoll
         }
 
         [Fact]
-        public void StationsAreGroupedByChannelAndConnectionAndOneWithoutChannelIsLeftOut()
+        public void StationsArePolledGroupedByChannelAndConnectionAChannelDelayApart()
         {
             var (counter, shared) = CounterWithSite();
             var sameConnection = SiteOn(Interlocked.Increment(ref _nextSite), shared.DeviceDetail.ConnectionParameters);
@@ -273,11 +273,23 @@ namespace Tormera.Tests.Autopoll
             var task = (AutopollTask)ObjectFactory.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
             task.Settings.GroupID = "Grouped";
             task.Settings.StationList = string.Join(",", new[] { shared, other, sameConnection, noChannel }.Select(s => s.DeviceDetail.Name));
-
-            task.Execute(new ScheduledTaskExecutionContextStub());
+            var properties = ObjectFactory.GetInstance<IPropertyService>();
+            properties.SetValue(AutopollTaskText.ChannelPollDelayProperty, 1500);
+            try
+            {
+                task.Execute(new ScheduledTaskExecutionContextStub());
+            }
+            finally
+            {
+                properties.SetValue(AutopollTaskText.ChannelPollDelayProperty, 0);
+            }
 
             var log = PollLog("Grouped");
             Assert.Equal(2, Events(log, "Grouped").Count(e => e.EventID == "Return from Channel poll"));
+            var all = Events(log, null);
+            var firstChannelDone = all.FindIndex(e => e.EventID == "Return from Channel poll");
+            var nextChannelStarted = all.FindIndex(firstChannelDone, e => e.EventID == "Polling Station Started");
+            Assert.True(all[nextChannelStarted].Time - all[firstChannelDone].Time >= TimeSpan.FromSeconds(1.4), "The next channel was polled before the channel delay.");
             foreach (var site in new[] { shared, sameConnection, other })
             {
                 Assert.Contains(Events(log, site.DeviceDetail.Name), e => e.EventID == "Poll Complete");
