@@ -149,3 +149,8 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Tormera.Devices.DataCollectionGui.Helpers.Printing
+{
+    internal static class NamespaceMarker { }
+}

@@ -47,7 +47,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             var info = string.Empty;
             int studyIndex = 0;
             IEnumerable<ImportedStudy> studies;
-            var studyValidationState = StudyValidationState.Unknown;
+            var studyValidationState = StudyValidationState.NotValidated;
 
             //Validate studies from a different source.
             if (reportVM.ReportableData.Parameters.TryGetValue("SourceStudyNumber", out var sourceStudyNumberParameter))
@@ -69,13 +69,13 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             switch (validationOption)
             {
                 case string option when option == Resources.ValidData:
-                    studyValidationState = StudyValidationState.Ok;
+                    studyValidationState = StudyValidationState.ValidatedGood;
                     info = Resources.ValidInfo;
                     color = "LightGreen";
                     confirmationViewModel.CurrentIcon = confirmationViewModel.ValidIcon;
                     break;
                 case string option when option == Resources.NotValidData:
-                    studyValidationState = StudyValidationState.Error;
+                    studyValidationState = StudyValidationState.ValidatedBad;
                     info = Resources.NotValidInfo;
                     color = "Tomato";
                     confirmationViewModel.CurrentIcon = confirmationViewModel.NotValidIcon;
@@ -111,8 +111,8 @@ namespace Tormera.Devices.DataCollectionGui.Commands
     {
         public static void UpdateValidationCountsForSite(int siteId, IDataPersistence dataPersistence)
         {
-            int validatedCount = dataPersistence.Query<ImportedStudy>(x => x.Where(y => y.ValidationState == StudyValidationState.Ok && y.SiteId == siteId)).Count();
-            int failedCount = dataPersistence.Query<ImportedStudy>(x => x.Where(y => y.ValidationState == StudyValidationState.Error && y.SiteId == siteId)).Count();
+            int validatedCount = dataPersistence.Query<ImportedStudy>(x => x.Where(y => y.ValidationState == StudyValidationState.ValidatedGood && y.SiteId == siteId)).Count();
+            int failedCount = dataPersistence.Query<ImportedStudy>(x => x.Where(y => y.ValidationState == StudyValidationState.ValidatedBad && y.SiteId == siteId)).Count();
             int total = dataPersistence.Query<ImportedStudy>(x => x.Where(y => y.SiteId == siteId)).Count();
 
             var deviceDetail = dataPersistence.RetrieveSingleItemById<Tormera.Communications.Site>(siteId).DeviceDetail;

@@ -21,14 +21,14 @@ public class CalendarBackgroundColorConverter : IMultiValueConverter
         {
             switch (selectedItem.Status)
             {
-                case StudyValidationState.Failed:
-                    selectedItem.Status = StudyValidationState.Pending;
+                case StudyValidationState.ValidatedBad:
+                    selectedItem.Status = StudyValidationState.NotValidated;
                     return new SolidColorBrush(Colors.Tomato);
-                case StudyValidationState.Success:
-                    selectedItem.Status = StudyValidationState.Failed;
+                case StudyValidationState.ValidatedGood:
+                    selectedItem.Status = StudyValidationState.ValidatedBad;
                     return new SolidColorBrush(Colors.LightGreen);
-                case StudyValidationState.Pending:
-                    selectedItem.Status = StudyValidationState.Success;
+                case StudyValidationState.NotValidated:
+                    selectedItem.Status = StudyValidationState.ValidatedGood;
                     return new SolidColorBrush(Colors.LightGray);
                 default:
                     return new SolidColorBrush(Colors.Transparent);

@@ -28,11 +28,11 @@ class CalendarDayBackGroundConverter : IValueConverter
             {
                 switch (selectedItem.Status)
                 {
-                    case StudyValidationState.Failed:
+                    case StudyValidationState.ValidatedBad:
                         return new SolidColorBrush(Colors.Tomato);
-                    case StudyValidationState.Success:
+                    case StudyValidationState.ValidatedGood:
                         return new SolidColorBrush(Colors.LightGreen);
-                    case StudyValidationState.Pending:
+                    case StudyValidationState.NotValidated:
                         return new SolidColorBrush(Colors.LightGray);
                 }
             }

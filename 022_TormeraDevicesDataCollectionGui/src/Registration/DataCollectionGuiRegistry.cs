@@ -42,6 +42,8 @@ namespace Tormera.Devices.DataCollectionGui.Registration
 
         public DataCollectionGuiRegistry()
         {
+            For<Tormera.Common.Gui.IGuiAddInObserver>().ContainerScoped().Add<ImportFilesAddIn>().Named(typeof(ImportFilesAddIn).FullName);
+
             // Device work runs one piece at a time, its progress shown in the front end's main progress.
             For<Tormera.Common.Gui.IExclusiveCommunicationTaskRunner>().Singleton().Use<Tormera.Common.Gui.ExclusiveCommunicationTaskRunner>()
                 .Ctor<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>().Is(c => c.GetInstance<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>("MainProgress"));

@@ -115,11 +115,11 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
         {
             switch (validationState)
             {
-                case StudyValidationState.Invalid:
+                case StudyValidationState.ValidatedBad:
                     return "Tomato";
-                case StudyValidationState.NeedsValidation:
+                case StudyValidationState.NotValidated:
                     return "LightGray";
-                case StudyValidationState.Valid:
+                case StudyValidationState.ValidatedGood:
                     return "LightGreen";
                 default:
                     return "LightGray";

@@ -78,6 +78,9 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Equal("TwoHeadingDeviceBinnedDataProvider", container.GetInstance<IDeviceBinnedDataProvider>("FirstTwoHeadings").GetType().Name);
             Assert.Same(container.GetInstance<CurrentFirmwareDetails>(), container.GetInstance<CurrentFirmwareDetails>());
 
+            // The import add-in (File > Import, File > Verify) is a WPF add-in: registered, not built here.
+            Assert.Contains(container.Model.For<IGuiAddInObserver>().Instances, i => i.Name == "Tormera.Devices.DataCollectionGui.Common.ImportFilesAddIn");
+
             var properties = container.GetInstance<IPropertyService>();
             Assert.True(properties.GetValue<bool>("ImportAfterManualDownload"));
             Assert.Equal(typeof(TcpChannel).FullName, properties.GetValue<string>("AddConfiguredDevice.PreferredConnection"));
