@@ -48,6 +48,9 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             For<Tormera.Common.Gui.IExclusiveCommunicationTaskRunner>().Singleton().Use<Tormera.Common.Gui.ExclusiveCommunicationTaskRunner>()
                 .Ctor<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>().Is(c => c.GetInstance<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>("MainProgress"));
 
+            // The device-specific part of a connection page (the device asks for it as its "ConnectionSettings" controller).
+            For<DeviceControllerBase<Tormera.Devices.DataCollection.ADR6000.Adr6000Device>>().Add<Tormera.Devices.DataCollectionGui.ADR6000.Adr6000ConnectionSettingsController>().Named("ConnectionSettings");
+
             For<CurrentFirmwareDetails>().Singleton().Use<CurrentFirmwareDetails>();
             For<IDeviceImportDialog>().Use<DeviceImportDialog>();
             For<Tormera.Common.WPF.Interfaces.IOpenFileDialogShim>().Use(c => CreateOpenDialogShimOnUIThread());

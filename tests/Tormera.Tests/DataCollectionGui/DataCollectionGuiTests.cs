@@ -19,6 +19,7 @@ using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Services;
 using Tormera.Communications;
 using Tormera.Devices.DataCollection.ADR;
+using Tormera.Devices.DataCollection.ADR6000;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollection.Tasks;
 using Tormera.Devices.DataCollectionGui.Commands;
@@ -106,6 +107,29 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Same(task, done.Task.Wait(TimeSpan.FromSeconds(10)) ? done.Task.Result : null);
             Assert.Equal("Checking", mainProgress.Primary.Description);
             Assert.False(runner.Value);
+        }
+
+        [Fact]
+        public void TheAdr6000ConnectionPageShowsTheDevicesHostAndUserAndCommitsWhatIsChanged()
+        {
+            var device = (Adr6000Device)ObjectFactory.GetInstance<AvailableDeviceTypes>().CreateDevice(nameof(Adr6000Device));
+            device.DeviceSettings.DeviceName = "counter.local";
+            device.DeviceSettings.User = "admin";
+
+            // As the connection page takes it: the device's own "ConnectionSettings" controller.
+            var controller = device.GetGuiController("ConnectionSettings");
+            controller.Device = device;
+            controller.Revert();
+            var settings = Assert.IsType<Adr6000ChannelSettingViewModel>(controller.ViewModel);
+            Assert.Equal("counter.local", settings.DeviceHost);
+            Assert.Equal("admin", settings.UserName);
+            Assert.False(controller.HasChanges.Value);
+
+            settings.DeviceHost = "counter2.local";
+            Assert.True(controller.HasChanges.Value);
+            controller.Commit();
+            Assert.Equal("counter2.local", device.DeviceSettings.DeviceName);
+            Assert.False(controller.HasChanges.Value);
         }
 
         [Fact]
