@@ -10,11 +10,12 @@ namespace Tormera.Devices.DataCollection.ADR.Binned
     {
         /// <summary>
         /// Index of the first study that has a heading of each of the given types (None asks for
-        /// nothing), or -1 when no study has them all.
+        /// nothing, and every study is recorded by time, so DateTime asks for nothing either), or
+        /// -1 when no study has them all.
         /// </summary>
         public int FirstStudyWithDataFor(params BinnedStudyHeadingType[] headingTypes)
         {
-            return FindIndex(study => headingTypes.All(t => t == BinnedStudyHeadingType.None || study.HeadingIndexFor(t) >= 0));
+            return FindIndex(study => headingTypes.All(t => t == BinnedStudyHeadingType.None || t == BinnedStudyHeadingType.DateTime || study.HeadingIndexFor(t) >= 0));
         }
 
         /// <summary>

@@ -115,35 +115,6 @@ namespace Tormera.Tests.Exports
             Assert.StartsWith("33 0032 0040 ", lines[3]);
         }
 
-        /// <summary>
-        /// Two hours of the sample study for the arrays given, repeated <paramref name="studies"/>
-        /// times; every counter of an interval holds the hour (from 1).
-        /// </summary>
-        private static AdrBinnedDataFile BinnedFile(ADRSensorArrayType[] arrays, int studies = 1)
-        {
-            var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 0);
-            file.NumberOfArrays = arrays.Length;
-            file.BasicArrayInfo = new ADRSensorArrayBlock { Entries = arrays };
-            while (file.Studies.Count < studies)
-            {
-                file.Studies.Add(file.Studies[0]);
-            }
-
-            for (var hour = 0; hour < 2; hour++)
-            {
-                var interval = new BinnedDataInterval(arrays.Length + file.Studies.Sum(s => s.ValuesThisStudy()))
-                {
-                    FullStartTime = file.Started.AddHours(hour),
-                    FullEndTime = file.Started.AddHours(hour + 1)
-                };
-                Array.Fill(interval.Values, hour + 1);
-                file.Data.Add(interval);
-            }
-
-            file.Finished = file.Started.AddHours(2);
-            return file;
-        }
-
         [Theory]
         [InlineData(ADRSensorArrayType.DualPrimary, ADRSensorArrayType.DualPrimary, "2")]
         [InlineData(ADRSensorArrayType.DualPrimary, ADRSensorArrayType.SinglePresence, "0")]
@@ -151,7 +122,7 @@ namespace Tormera.Tests.Exports
         public void TheLaneLayoutIsThatOfTheArraysWhenTheyAllShareIt(ADRSensorArrayType first, ADRSensorArrayType second, string layout)
         {
             using var data = new DataFolder();
-            var lines = File.ReadAllLines(Assert.Single(WritePrn(data, PRNDirectionCode.PRNDefault, file: BinnedFile(new[] { first, second }))));
+            var lines = File.ReadAllLines(Assert.Single(WritePrn(data, PRNDirectionCode.PRNDefault, file: ExportSamples.Binned(new[] { first, second }))));
 
             // After the interval: the layout code, then the number of lanes.
             var fields = lines[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -162,7 +133,7 @@ namespace Tormera.Tests.Exports
         public void EachStudyGetsAFileOfItsOwn()
         {
             using var data = new DataFolder();
-            var written = WritePrn(data, PRNDirectionCode.PRNDefault, file: BinnedFile(new[] { ADRSensorArrayType.AT_2TUBE }, studies: 2));
+            var written = WritePrn(data, PRNDirectionCode.PRNDefault, file: ExportSamples.Binned(new[] { ADRSensorArrayType.AT_2TUBE }, studies: 2));
 
             Assert.Equal(2, written.Length);
             Assert.All(written, f => Assert.StartsWith("01 02 2 0200 0002 0002 0002 ", File.ReadAllLines(f).Last()));
