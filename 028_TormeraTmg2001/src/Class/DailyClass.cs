@@ -7,6 +7,7 @@ using DorriVia;
 using Tormera.Tmg2001.Common;
 using Tormera.Tmg2001.Properties;
 using DataCollection.Reporting.Abstractions;
+using AdrBinnedDataFileExtensions = DataCollection.Reporting.Abstractions.AdrBinnedDataFileExtensions;
 
 namespace Tormera.Tmg2001.Class
 {

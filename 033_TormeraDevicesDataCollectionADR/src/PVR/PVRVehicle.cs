@@ -164,6 +164,7 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
         None                            = NoProblems,
         Valid                           = NoProblems,   // The names the TMG exports use
         Success                         = NoProblems,
+        VehicleHasDataValidFlagSet      = NoProblems,   // and the TMG 2001 weight export
         UnbalancedAxles                 = 0x0001,   // Those regarded as being violations
         ClassifiedByDefault             = 0x0002,
         VehicleOffScale                 = 0x0004,

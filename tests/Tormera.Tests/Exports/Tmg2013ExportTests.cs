@@ -39,42 +39,6 @@ namespace Tormera.Tests.Exports
             _fixture = fixture;
         }
 
-        /// <summary>
-        /// The site of the binned file, made and stored as the file operations make it for a file of
-        /// a new site, in the county given, with its TMG station and lane details stored.
-        /// </summary>
-        private static ISite StoreSite(AdrBinnedDataFile file, string state, string county)
-        {
-            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
-            var siteHelper = ObjectFactory.GetInstance<ISiteHelper>();
-            var site = siteHelper.GetSiteAssociatedWith(file);
-            if (site == null)
-            {
-                var metadata = file.GetApplicableMetadata();
-                var device = siteHelper.CreateDeviceBasedOn(file, metadata);
-                file.UpdateSetupFileStudySettings(device.StudyConfiguration, metadata);
-                site = siteHelper.CreateSiteBasedOn(file, metadata, device, true);
-            }
-
-            site.Location.State = state;
-            site.Location.County = county;
-            Assert.True(persistence.Store(site));
-
-            var station = TmgLookup.TmgStationDetails(site, persistence);
-            station.LegacyTmgStationIdentification = "123456";
-            station.FunctionalClassificationCode = "1R";
-            Assert.True(persistence.Store(station));
-            foreach (var channel in new[] { 0, 1, 2 })
-            {
-                if (!site.TmgArrayInformation(persistence).ContainsKey(channel))
-                {
-                    Assert.True(persistence.Save(new TmgArrayDetails { DeviceId = site.DeviceDetail.Id, Channel = channel, Lane = channel, Volume = true, Class = true, Speed = true }, false));
-                }
-            }
-
-            return site;
-        }
-
         private static WriteTmgState TheState(string folder)
         {
             var container = ObjectFactory.Container.CreateChildContainer();
@@ -93,27 +57,14 @@ namespace Tormera.Tests.Exports
             return new WriteTmgState(container) { Folder = folder, ExportPeriod = TmgExportPeriod.Annually, SuccessStateId = "Written", FailureStateId = "NotWritten" };
         }
 
-        private static (string Next, List<string> Statuses) Walk(WriteTmgState state, AdrBinnedDataFile file)
-        {
-            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
-            var before = persistence.Query<StateMachineMessage>(q => q).Select(m => m.Id).DefaultIfEmpty(0).Max();
-            var machine = new Tormera.Core.FiniteStateMachine.StateMachine();
-            machine.States.Add(state.Id, state);
-            var context = new StateWalkerContext(machine, persistence);
-            context.SetValue("BinnedData", file);
-            new StateWalker(context).CurrentState = state;
-            var statuses = persistence.Query<StateMachineMessage>(q => q.Where(m => m.Source == "FSM.TMG" && m.Id > before)).OrderBy(m => m.Id).Select(m => m.MessageId).ToList();
-            return (state.NextStateId, statuses);
-        }
-
         [Fact]
         public void WriteTmgWritesTheStationAndVolumeFilesOfTheBinnedFile()
         {
             using var folder = new TemporaryFolder();
             var file = ExportSamples.Morning();
-            StoreSite(file, "OR", "Lane County");
+            TmgSites.Store(file, "OR", "Lane County");
 
-            var (next, statuses) = Walk(TheState(folder.Path), file);
+            var (next, statuses) = TmgSites.Walk(TheState(folder.Path), file);
 
             Assert.Equal("Written", next);
             Assert.Empty(statuses);
@@ -136,9 +87,9 @@ namespace Tormera.Tests.Exports
             // 20 to 85 mph in steps of 5, in millimetres per second, then the catch-all.
             var limits = Enumerable.Range(0, 14).Select(i => (int)Math.Round((20 + (5 * i)) * 447.04)).Append(65534).ToArray();
             var file = ExportSamples.Binned(new[] { ADRSensorArrayType.AT_2TUBE }, hours: 2, speedLimits: limits);
-            StoreSite(file, "OR", "Lane County");
+            TmgSites.Store(file, "OR", "Lane County");
 
-            var (next, statuses) = Walk(TheState(folder.Path), file);
+            var (next, statuses) = TmgSites.Walk(TheState(folder.Path), file);
 
             Assert.Equal("Written", next);
             Assert.Empty(statuses);
@@ -160,9 +111,9 @@ namespace Tormera.Tests.Exports
         {
             using var folder = new TemporaryFolder();
             var file = ExportSamples.Morning();
-            StoreSite(file, state, county);
+            TmgSites.Store(file, state, county);
 
-            var (next, statuses) = Walk(TheState(folder.Path), file);
+            var (next, statuses) = TmgSites.Walk(TheState(folder.Path), file);
 
             Assert.Equal("Written", next);
             Assert.Equal(expected, statuses);
