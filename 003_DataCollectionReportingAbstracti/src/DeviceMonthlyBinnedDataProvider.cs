@@ -523,6 +523,23 @@ namespace DataCollection.Reporting.Abstractions
         }
 
         /// <summary>
+        /// One entry an hour of a line: the values of the hour's intervals and of its rows (channels)
+        /// added up, so that each hour of the day line holds the hour's whole count.
+        /// </summary>
+        private static List<HourlyLineData> HourTotals(List<HourlyLineData> line) =>
+            line.GroupBy(d => d.Started.Date.AddHours(d.Hour))
+                .Select(hour => new HourlyLineData
+                {
+                    Started = hour.Min(d => d.Started),
+                    Finished = hour.Max(d => d.Finished),
+                    IntervalLabel = hour.First().IntervalLabel,
+                    Hour = hour.First().Hour,
+                    Label = hour.First().Label,
+                    HourlyValue = hour.Sum(d => d.HourlyValue),
+                })
+                .ToList();
+
+        /// <summary>
         /// Method that transform HourlyLineData list to ReportableBinnedDataRow list grouping HourlyLineData items at least one day.
         /// Complete 24 item/hours array from HourlyLineData values and ColumnValues empty indexes.
         /// </summary>
@@ -742,7 +759,7 @@ namespace DataCollection.Reporting.Abstractions
 
                 foreach (var list in listByLine)
                 {
-                    CreateReportableBinnedDataRowPerLine(list, ReportbinnedDataRow);
+                    CreateReportableBinnedDataRowPerLine(HourTotals(list), ReportbinnedDataRow);
                 }
             }
             catch (Exception ex)

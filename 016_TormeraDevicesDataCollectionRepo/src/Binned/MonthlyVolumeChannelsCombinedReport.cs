@@ -3,13 +3,13 @@ using Tormera.Devices.DataCollection.Reporting.Properties;
 namespace Tormera.Devices.DataCollection.Reporting.Binned
 {
     /// <summary>
-    /// Monthly volume with the channels combined: one line a day with the 24 hourly counts and the day's total, in the as-recorded table layout (data from the "MonthlyVolumeB" provider).
+    /// Monthly volume with the channels combined: the monthly volume table (24 hourly counts a line
+    /// and day, with the day's sums) of the "MonthlyVolumeB" provider's lines, under its own title.
     /// </summary>
-    public class MonthlyVolumeChannelsCombinedReport : DailyAsRecordedReport
+    public class MonthlyVolumeChannelsCombinedReport : MonthlyVolumeDefaultOptionsReport
     {
-        public MonthlyVolumeChannelsCombinedReport()
+        public MonthlyVolumeChannelsCombinedReport() : base(Resources.ReportCaption_MonthlyVolumeB)
         {
-            this.TitleAs(Resources.ReportCaption_MonthlyVolumeB);
         }
     }
 }

@@ -245,5 +245,65 @@ namespace Tormera.Tests.Reports
             Assert.Equal(ReportId.VolumeSummaryUsingCalendarDay, information.Id);
             Assert.Null(information.Create(null));
         }
+
+        /// <summary>
+        /// The monthly volume reports give each bin a line a day with its 24 hourly counts, both channels
+        /// (and every interval of the hour) added up, and the day's sums.
+        /// </summary>
+        [Theory]
+        [InlineData(ReportId.MonthlyVolumeA, "Monthly Volume (A)")]
+        [InlineData(ReportId.MonthlyVolumeB, "Monthly Volume (B)")]
+        public void MonthlyVolumeReportHoldsTheHourlyCountsOfEachDay(ReportId id, string title)
+        {
+            var provider = WithTheDay(new DeviceMonthlyBinnedDataProvider(new CombinedBinnedDataFiles()), BinnedStudyHeadingType.Speed);
+            var report = StandardReports.OfType(id).Create(null);
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, id + ".txt"));
+
+            Assert.Contains(title, lines);
+            Assert.Contains(lines, l => l.StartsWith("03/15/2024 00 01 02", StringComparison.Ordinal) && l.EndsWith("22 23 Total", StringComparison.Ordinal));
+            Assert.Contains(lines, l => l.StartsWith("< 20 7 27 47", StringComparison.Ordinal) && l.EndsWith(" 2207 2227 26808", StringComparison.Ordinal));
+            Assert.Contains(lines, l => l.StartsWith("Total 27 87 147", StringComparison.Ordinal) && l.EndsWith(" 6627 6687 80568", StringComparison.Ordinal));
+        }
+
+        /// <summary>An hour of the monthly lines holds all of its intervals: here four quarter-hours of both channels.</summary>
+        [Fact]
+        public void MonthlyProviderAddsUpTheIntervalsOfEachHour()
+        {
+            var provider = new DeviceMonthlyBinnedDataProvider(new CombinedBinnedDataFiles()) { Column = BinnedStudyHeadingType.Speed };
+            provider.AddFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 8, mainInterval: 15));
+
+            var firstBin = provider.GetData<ReportableBinnedData>().Single().DataRows.First();
+
+            Assert.Equal(7 + 27 + 47 + 67, firstBin.ColumnValues[0]);
+            Assert.Equal(87 + 107 + 127 + 147, firstBin.ColumnValues[1]);
+        }
+
+        private sealed class Options : IReportOptionSource
+        {
+            public IEnumerable<KeyValuePair<string, object>> Parameters()
+            {
+                yield return new KeyValuePair<string, object>("SummateChannels", true);
+                yield return new KeyValuePair<string, object>("NoSuchParameter", 1);
+            }
+        }
+
+        /// <summary>The options the user picks reach the report's parameters: with the channels summed, the weekly report prints no lane lines.</summary>
+        [Fact]
+        public void WeeklyVolumeWithChannelsSummedPrintsOnlyTheLanesTogether()
+        {
+            var provider = WithTheDay(Provider("WeeklyVolume"), BinnedStudyHeadingType.Speed);
+            var report = StandardReports.OfType(ReportId.WeeklyVolumeSummaryV2).Create(null);
+            report.CopyParametersFrom(new Options());
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, "weekly.txt"));
+
+            Assert.Equal(true, report.Parameters["SummateChannels"].Value);
+            Assert.Contains("00:00 All Lanes 27 27 27 27", lines);
+            Assert.DoesNotContain(lines, l => l.Contains("Lane 1", StringComparison.Ordinal));
+            Assert.Contains("Week Total 80568 80568 80568 80568", lines);
+        }
     }
 }
