@@ -47,7 +47,8 @@ namespace Tormera.Devices.DataCollection.Reporting.Registration
             For<IDeviceBinnedDataProvider>().ContainerScoped()
                 .Add<DeviceWeeklyBinnedSpeedDataProvider>().Named("WeeklySpeed");
             For<IDeviceBinnedDataProvider>().ContainerScoped()
-                .Add<DeviceWeeklyBinnedClassDataProvider>().Named("WeeklyClass"); 
+                .Add<DeviceWeeklyBinnedClassDataProvider>().Named("WeeklyClass")
+                .Ctor<BinnedStudyHeadingType>().Is(BinnedStudyHeadingType.Class);
             For<IDeviceBinnedDataProvider>().ContainerScoped()
                 .Add<DeviceMonthlyBinnedDataProvider>().Named("MonthlyVolumeA");
             For<IDeviceBinnedDataProvider>().ContainerScoped()

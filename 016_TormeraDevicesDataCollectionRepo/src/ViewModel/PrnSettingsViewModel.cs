@@ -52,8 +52,8 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
             propertyService.SetDefaultValue("PrnCustomDirection45", "X");
             propertyService.SetDefaultValue("PrnCustomDirection0", "1");
             propertyService.SetDefaultValue("PrnUseMetricUnits", true);
-            propertyService.SetDefaultValue("PrnDirectionOption", PRNDirectionCode.custom);
-            propertyService.SetDefaultValue("PrnNamingConvention", PRNNamingConvention.device);
+            propertyService.SetDefaultValue("PrnDirectionOption", PRNDirectionCode.UserDefined);
+            propertyService.SetDefaultValue("PrnNamingConvention", PRNNamingConvention.StandardLong);
             return propertyService;
         }
 
@@ -219,17 +219,17 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
         {
             switch (value)
             {
-                case PRNDirectionCode.standard:
+                case PRNDirectionCode.PRNDefault:
                     UseCustomCodes = false;
                     UseTmgStandardCodes = false;
                     UsePrnStandardCodes = true;
                     break;
-                case PRNDirectionCode.tmg:
+                case PRNDirectionCode.TMG:
                     UseCustomCodes = false;
                     UsePrnStandardCodes = false;
                     UseTmgStandardCodes = true;
                     break;
-                case PRNDirectionCode.custom:
+                case PRNDirectionCode.UserDefined:
                     UsePrnStandardCodes = false;
                     UseTmgStandardCodes = false;
                     UseCustomCodes = true;
@@ -251,7 +251,7 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
                 {
                     if (value)
                     {
-                        PrnDirectionOption = PRNDirectionCode.standard;
+                        PrnDirectionOption = PRNDirectionCode.PRNDefault;
                     }
                 }
             }
@@ -269,7 +269,7 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
                 {
                     if (value)
                     {
-                        PrnDirectionOption = PRNDirectionCode.tmg;
+                        PrnDirectionOption = PRNDirectionCode.TMG;
                     }
                 }
             }
@@ -288,7 +288,7 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
                 {
                     if (value)
                     {
-                        PrnDirectionOption = PRNDirectionCode.custom;
+                        PrnDirectionOption = PRNDirectionCode.UserDefined;
                     }
                 }
             }

@@ -11,7 +11,10 @@ using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.Loaders;
 using Tormera.Devices.DataCollection.ADR.PVR;
 using Tormera.Devices.DataCollection.Reporting;
+using StructureMap;
+using Tormera.Common;
 using Tormera.Tests.AdrFiles;
+using Tormera.Tests.Core;
 using Xunit;
 
 namespace Tormera.Tests.Reports
@@ -22,16 +25,19 @@ namespace Tormera.Tests.Reports
     /// files and exported; the exported text holds the sample's counts. The binned sample is one day of
     /// hourly speed by channel (see <see cref="AdrSamples.BinnedFile"/>): interval n of the morning
     /// holds bins 2..4 (lane 1) and 5..7 (lane 2) plus n*10, the afternoon's are 1000 higher; binned
-    /// reports of other headings read the same counts under that heading.
+    /// reports of other headings read the same counts under that heading. The binned data comes from the
+    /// named providers of the reporting registry, as the report entries take it.
     /// </summary>
-    [Collection(AdrSamples.Collection)]
+    [Collection(CommonStartupCollection.Name)]
     public class ReportCatalogueTests : IDisposable
     {
         private readonly CultureInfo _culture = CultureInfo.CurrentCulture;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly IContainer _container = ObjectFactory.Container.GetNestedContainer();
 
-        public ReportCatalogueTests()
+        public ReportCatalogueTests(CommonStartupFixture startup)
         {
+            Assert.NotNull(startup);
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             Directory.CreateDirectory(_folder);
         }
@@ -39,26 +45,17 @@ namespace Tormera.Tests.Reports
         public void Dispose()
         {
             CultureInfo.CurrentCulture = _culture;
+            _container.Dispose();
             Directory.Delete(_folder, true);
         }
 
-        /// <summary>The named providers as the reporting registry sets them up.</summary>
-        private static IDeviceBinnedDataProvider Provider(string name) => name switch
-        {
-            "Volume" => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles()) { Column = BinnedStudyHeadingType.Lane },
-            "Speed" => new DeviceBinnedSpeedDataProvider(new CombinedBinnedDataFiles()),
-            "SpeedByClass" => new DeviceBinnedSpeedDataProvider(new CombinedBinnedDataFiles()) { Row = BinnedStudyHeadingType.Class, Section = BinnedStudyHeadingType.Lane },
-            "WeeklySpeed" => new DeviceWeeklyBinnedSpeedDataProvider(new CombinedBinnedDataFiles()),
-            "WeeklyClass" => new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Class),
-            "WeeklyVolume" => new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Lane),
-            "Class" or "Headway" or "Gap" or "Length" => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles())
-            {
-                Column = Enum.Parse<BinnedStudyHeadingType>(name),
-                Row = BinnedStudyHeadingType.Lane,
-                Section = BinnedStudyHeadingType.Time
-            },
-            _ => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles()) { StudyIndex = 0 }
-        };
+        /// <summary>
+        /// The named provider of the registry, from the container the start-up builds; the weekly volume
+        /// report, for which no provider is named, takes the weekly provider of lanes.
+        /// </summary>
+        private IDeviceBinnedDataProvider Provider(string name) => name == "WeeklyVolume"
+            ? new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Lane)
+            : _container.GetInstance<IDeviceBinnedDataProvider>(name);
 
         /// <summary>The day of the samples, its counts binned by <paramref name="heading"/> and channel.</summary>
         private static IDeviceBinnedDataProvider WithTheDay(IDeviceBinnedDataProvider provider, BinnedStudyHeadingType heading)
@@ -75,7 +72,7 @@ namespace Tormera.Tests.Reports
 
         private static PvrDataFile PvrSample()
         {
-            Assert.True(new PvrDataFileLoader().TryLoadFile(AdrSamples.Path("site1.pvr"), out var pvr));
+            Assert.True(new PvrDataFileLoader().TryLoadFromStream(new MemoryStream(AdrSamples.PvrFile()), out var pvr));
             return pvr;
         }
 
@@ -255,7 +252,7 @@ namespace Tormera.Tests.Reports
         [InlineData(ReportId.MonthlyVolumeB, "Monthly Volume (B)")]
         public void MonthlyVolumeReportHoldsTheHourlyCountsOfEachDay(ReportId id, string title)
         {
-            var provider = WithTheDay(new DeviceMonthlyBinnedDataProvider(new CombinedBinnedDataFiles()), BinnedStudyHeadingType.Speed);
+            var provider = WithTheDay(Provider(id.ToString()), BinnedStudyHeadingType.Speed);
             var report = StandardReports.OfType(id).Create(null);
             report.BindDataSourceDemandedToBinnedDataProvider(provider);
 
@@ -304,6 +301,16 @@ namespace Tormera.Tests.Reports
             Assert.Contains("00:00 All Lanes 27 27 27 27", lines);
             Assert.DoesNotContain(lines, l => l.Contains("Lane 1", StringComparison.Ordinal));
             Assert.Contains("Week Total 80568 80568 80568 80568", lines);
+        }
+
+        [Theory]
+        [InlineData("WeeklyClass", typeof(DeviceWeeklyBinnedClassDataProvider))]
+        [InlineData("WeeklySpeed", typeof(DeviceWeeklyBinnedSpeedDataProvider))]
+        [InlineData("MonthlyVolumeB", typeof(DeviceMonthlyBinnedDataProvider))]
+        [InlineData("NoSuchProvider", typeof(DeviceBinnedDataProvider))]
+        public void EachProviderNameGivesItsProviderAndAnUnknownNameTheAsRecordedOne(string name, Type type)
+        {
+            Assert.IsType(type, Provider(name));
         }
     }
 }
