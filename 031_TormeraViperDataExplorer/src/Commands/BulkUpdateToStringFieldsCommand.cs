@@ -97,8 +97,8 @@ namespace Tormera.Viper.DataExplorer.Commands
 
         /// <summary>
         /// Writes the value to storage and mirrors it onto the site row, so the grid shows it
-        /// without a requery. Location fields go to the Location records whose Id matches the Id of
-        /// the first DeviceDetail for the site. Custom fields go to every DeviceDetail with that
+        /// without a requery. Location fields go to the location of every site whose device detail
+        /// has that site ID. Custom fields go to every DeviceDetail with that
         /// site ID.
         /// </summary>
         public void Update_CustomFilds_For_Site(string siteId, string value, StringFieldToBulkUpdate selectedOption, SiteEntryViewModel site)
@@ -106,9 +106,8 @@ namespace Tormera.Viper.DataExplorer.Commands
             var deviceDetail = _persistUsing
                 .Query<DeviceDetail>(
                     x => x.Where(y => y.SiteId == siteId));
-            var locationID = deviceDetail.FirstOrDefault().Id;
             var locations = _persistUsing
-                .Query<Tormera.Common.Location>(x => x.Where(y => y.Id == locationID));
+                .Query<Tormera.Communications.Site>(x => x.Where(y => y.DeviceDetail.SiteId == siteId));
 
             switch (selectedOption)
             {
@@ -117,7 +116,7 @@ namespace Tormera.Viper.DataExplorer.Commands
                     {
                         // The stored record, the row's Location object and the row's own City are
                         // all set, so the grid and the row's location agree with storage.
-                        location.City = value;
+                        location.Location.City = value;
                         site.Location.City = value;
                         site.City = value;
                         _persistUsing.Store(location, true);
@@ -128,7 +127,7 @@ namespace Tormera.Viper.DataExplorer.Commands
                 case StringFieldToBulkUpdate.County:
                     foreach (var location in locations)
                     {
-                        location.County = value;
+                        location.Location.County = value;
                         site.Location.County = value;
                         site.County = value;
                         _persistUsing.Store(location, true);
@@ -139,7 +138,7 @@ namespace Tormera.Viper.DataExplorer.Commands
                 case StringFieldToBulkUpdate.State:
                     foreach (var location in locations)
                     {
-                        location.State = value;
+                        location.Location.State = value;
                         site.Location.State = value;
                         site.State = value;
                         _persistUsing.Store(location, true);

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 
 using Tormera.Common.Commands;
-using Tormera.Core.Helpers;
 using Tormera.Core.IO;
 using Tormera.Core.IO.Arguments;
 using Tormera.Viper.DataExplorer.Properties;

@@ -109,7 +109,7 @@ namespace Tormera.Viper.DataExplorer.Models
 						EndDate = study.DeviceLocalFinish,
 						ImportedDateUtc = study.ImportedUtc,
 						ProcessedDateUtc = study.ProcessedUtc,
-						StudyValidationState = study.ValidationState,
+						StudyValidationState = (ValidationState)study.ValidationState,
 					};
 				}
 				else
@@ -126,7 +126,7 @@ namespace Tormera.Viper.DataExplorer.Models
 						EndDate = study.DeviceLocalFinish,
 						ImportedDateUtc = study.ImportedUtc,
 						ProcessedDateUtc = study.ProcessedUtc,
-						StudyValidationState = study.ValidationState,
+						StudyValidationState = (ValidationState)study.ValidationState,
 					};
 				}
 

@@ -1106,5 +1106,29 @@ namespace Tormera.Viper.DataExplorer.Properties {
                 return ResourceManager.GetString("Weight", resourceCulture);
             }
         }
+        
+        public static string ApplyColumnSelectionCommand_Text {
+            get {
+                return ResourceManager.GetString("ApplyColumnSelectionCommand_Text", resourceCulture);
+            }
+        }
+        
+        public static string ApplyColumnSelectionCommand_ToolTip {
+            get {
+                return ResourceManager.GetString("ApplyColumnSelectionCommand_ToolTip", resourceCulture);
+            }
+        }
+        
+        public static string ShowColumnSelectorCommand_Text {
+            get {
+                return ResourceManager.GetString("ShowColumnSelectorCommand_Text", resourceCulture);
+            }
+        }
+        
+        public static string ShowColumnSelectorCommand_ToolTip {
+            get {
+                return ResourceManager.GetString("ShowColumnSelectorCommand_ToolTip", resourceCulture);
+            }
+        }
     }
 }

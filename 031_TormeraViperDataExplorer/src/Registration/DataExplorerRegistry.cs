@@ -7,6 +7,7 @@ using Tormera.Viper.DataExplorer.Common;
 using Tormera.Viper.DataExplorer.Models;
 using Tormera.Viper.DataExplorer.ViewModel;
 using StructureMap;
+using IContext = Tormera.Common.IContext;
 
 namespace Tormera.Viper.DataExplorer.Registration
 {
@@ -22,10 +23,14 @@ namespace Tormera.Viper.DataExplorer.Registration
             For<IPropertyInitializer>().Add<PropertyDefaults>();
             For<IWpfDialogRegistration>().Add<RegisterDataExplorerDialogs>();
             For<IContextHelpRegistration>().Add<DataExplorerContextHelp>();
+            foreach (string contextName in new[] { "Filters", "Preferences", "Columns" })
+            {
+                For<IContext>().Add(c => new PropertyServiceContext(c.GetInstance<IPropertyService>(), contextName)).Named(contextName);
+            }
             For<FiltersChangeManager>().Singleton().Use<FiltersChangeManager>().Ctor<IContext>().IsNamedInstance("Filters");
             For<ISiteDeletionSequenceOperation>().Add<DeleteOperationDetected>();
             For<StudyListViewModel>().Singleton().Use<StudyListViewModel>().Ctor<IContext>().IsNamedInstance("Preferences");
-            For<SiteListViewModel>().Singleton().Use<SiteListViewModel>().Ctor<IContext>().IsNamedInstance("Preferences");
+            For<SiteListViewModel>().Singleton().Use<SiteListViewModel>();
         }
     }
 }

@@ -7,7 +7,6 @@ using log4net;
 using Tormera.Viper.DataExplorer.Models;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using Tormera.Viper.DataExplorer.Delegates;
 using Tormera.Viper.DataExplorer.Commands;
 using System.Windows.Input;
 using Tormera.Viper.DataExplorer.Enum;

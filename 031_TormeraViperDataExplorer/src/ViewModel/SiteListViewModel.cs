@@ -72,7 +72,7 @@ public class SiteListViewModel : NotifyPropertyChangedBase
         ColumnSource = SiteListColumnSource.Default;
 
         SetInitialColumnOrder();
-        ColumnsDetails = new ColumnsSelectorDetails(ColumnSource, _properties) { LegacyOrderPropertyName = OrderPropertyName, ColumnOrderArray = ColumnOrderArray };
+        ColumnsDetails = new ColumnsSelectorDetails(_properties) { ColumnSource = ColumnSource, OrderPropertyName = OrderPropertyName, ColumnOrderArray = ColumnOrderArray };
         
         FiltersChangeManager = ObjectFactory.TryGetInstance<FiltersChangeManager>();
 
@@ -128,5 +128,5 @@ public class SiteListViewModel : NotifyPropertyChangedBase
     }
 
     public static ObservableCollection<ListOption<StringFieldToBulkUpdate>> ContextSubMenus { get; set; } =
-        OptionSet.BuildFromEnumeration(Resources.ResourceManager, (StringFieldToBulkUpdate p) => p != StringFieldToBulkUpdate.None).ItemsSource;
+        OptionSet.BuildFromEnumeration<StringFieldToBulkUpdate, StringFieldToBulkUpdate>(Resources.ResourceManager, p => p != StringFieldToBulkUpdate.None).ItemsSource;
 }

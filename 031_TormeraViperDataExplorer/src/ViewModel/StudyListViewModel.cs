@@ -309,9 +309,10 @@ namespace Tormera.Viper.DataExplorer.ViewModel
             AvailableDates = new List<DateTime>();
             ColumnSource = StudyListColumnSource.Default;
             SetInitialColumnOrder();
-            ColumnsDetails = new ColumnsSelectorDetails(ColumnSource, _properties)
+            ColumnsDetails = new ColumnsSelectorDetails(_properties)
             {
-                LegacyOrderPropertyName = OrderPropertyName,
+                ColumnSource = ColumnSource,
+                OrderPropertyName = OrderPropertyName,
                 ColumnOrderArray = ColumnOrderArray
             };
             ColumnSortManager = new GridSortManager(ColumnSource);

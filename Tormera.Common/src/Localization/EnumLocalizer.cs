@@ -15,10 +15,10 @@ namespace Tormera.Common.Localization
         private readonly ResourceManager _resources;
         private readonly bool _prefixWithTypeName;
 
-        public EnumLocalizer(ResourceManager resources, bool prefixWithTypeName)
+        public EnumLocalizer(ResourceManager resources, bool masking)
         {
             _resources = resources;
-            _prefixWithTypeName = prefixWithTypeName;
+            _prefixWithTypeName = masking;
         }
 
         public string GetLocalName(T value)

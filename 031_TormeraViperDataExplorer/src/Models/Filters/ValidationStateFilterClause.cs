@@ -78,13 +78,13 @@ namespace Tormera.Viper.DataExplorer.Models.Filters
 			switch (ValidationState)
 			{
 				case ValidationState.NotValidated:
-					return queryable.Where(p => p.ValidationState == Tormera.Devices.DataCollection.DataModel.ValidationState.WaitingForUserReview);
+					return queryable.Where(p => p.ValidationState == Tormera.Devices.DataCollection.DataModel.StudyValidationState.NotValidated);
 
 				case ValidationState.ValidatedOK:
-					return queryable.Where(p => p.ValidationState == Tormera.Devices.DataCollection.DataModel.ValidationState.ValidatedAndOk);
+					return queryable.Where(p => p.ValidationState == Tormera.Devices.DataCollection.DataModel.StudyValidationState.ValidatedGood);
 
 				case ValidationState.ValidatedBad:
-					return queryable.Where(p => p.ValidationState == Tormera.Devices.DataCollection.DataModel.ValidationState.ValidatedAndBad);
+					return queryable.Where(p => p.ValidationState == Tormera.Devices.DataCollection.DataModel.StudyValidationState.ValidatedBad);
 			}
 
 			return queryable;

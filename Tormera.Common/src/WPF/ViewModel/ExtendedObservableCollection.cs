@@ -11,6 +11,16 @@ namespace Tormera.Common.WPF.ViewModel
     {
         private readonly List<T> _watched = new List<T>();
 
+        public ExtendedObservableCollection()
+        {
+        }
+
+        public ExtendedObservableCollection(IEnumerable<T> items)
+            : base(items)
+        {
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+        }
+
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
         {
             foreach (var item in _watched)
