@@ -312,5 +312,25 @@ namespace Tormera.Tests.Reports
         {
             Assert.IsType(type, Provider(name));
         }
+
+        /// <summary>
+        /// With quarter-hour counts the peak hour is the busiest four intervals together and its factor
+        /// the hour's count over four times its busiest quarter. Interval n (from midnight) holds
+        /// 60n + 27 vehicles: the morning's peak hour is 11:00-12:00 with 11028, its busiest quarter
+        /// 2847, so the factor is 11028 / 11388.
+        /// </summary>
+        [Fact]
+        public void VolumeReportFindsThePeakHourAndItsFactorFromQuarterHours()
+        {
+            var provider = Provider("Volume");
+            provider.AddFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 48, mainInterval: 15));
+            var report = StandardReports.OfType(ReportId.VolumeSummaryUsingCalendarDay).Create(null);
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, "quarters.txt"));
+
+            Assert.Contains("AM Peak Hour 11028 at 11:00", lines);
+            Assert.Contains("AM Peak Hour Factor 0.968", lines);
+        }
     }
 }
