@@ -11,7 +11,10 @@ using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.Loaders;
 using Tormera.Devices.DataCollection.ADR.PVR;
 using Tormera.Devices.DataCollection.Reporting;
+using StructureMap;
+using Tormera.Common;
 using Tormera.Tests.AdrFiles;
+using Tormera.Tests.Core;
 using Xunit;
 
 namespace Tormera.Tests.Reports
@@ -22,16 +25,19 @@ namespace Tormera.Tests.Reports
     /// files and exported; the exported text holds the sample's counts. The binned sample is one day of
     /// hourly speed by channel (see <see cref="AdrSamples.BinnedFile"/>): interval n of the morning
     /// holds bins 2..4 (lane 1) and 5..7 (lane 2) plus n*10, the afternoon's are 1000 higher; binned
-    /// reports of other headings read the same counts under that heading.
+    /// reports of other headings read the same counts under that heading. The binned data comes from the
+    /// named providers of the reporting registry, as the report entries take it.
     /// </summary>
-    [Collection(AdrSamples.Collection)]
+    [Collection(CommonStartupCollection.Name)]
     public class ReportCatalogueTests : IDisposable
     {
         private readonly CultureInfo _culture = CultureInfo.CurrentCulture;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly IContainer _container = ObjectFactory.Container.GetNestedContainer();
 
-        public ReportCatalogueTests()
+        public ReportCatalogueTests(CommonStartupFixture startup)
         {
+            Assert.NotNull(startup);
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             Directory.CreateDirectory(_folder);
         }
@@ -39,26 +45,17 @@ namespace Tormera.Tests.Reports
         public void Dispose()
         {
             CultureInfo.CurrentCulture = _culture;
+            _container.Dispose();
             Directory.Delete(_folder, true);
         }
 
-        /// <summary>The named providers as the reporting registry sets them up.</summary>
-        private static IDeviceBinnedDataProvider Provider(string name) => name switch
-        {
-            "Volume" => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles()) { Column = BinnedStudyHeadingType.Lane },
-            "Speed" => new DeviceBinnedSpeedDataProvider(new CombinedBinnedDataFiles()),
-            "SpeedByClass" => new DeviceBinnedSpeedDataProvider(new CombinedBinnedDataFiles()) { Row = BinnedStudyHeadingType.Class, Section = BinnedStudyHeadingType.Lane },
-            "WeeklySpeed" => new DeviceWeeklyBinnedSpeedDataProvider(new CombinedBinnedDataFiles()),
-            "WeeklyClass" => new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Class),
-            "WeeklyVolume" => new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Lane),
-            "Class" or "Headway" or "Gap" or "Length" => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles())
-            {
-                Column = Enum.Parse<BinnedStudyHeadingType>(name),
-                Row = BinnedStudyHeadingType.Lane,
-                Section = BinnedStudyHeadingType.Time
-            },
-            _ => new DeviceBinnedDataProvider(new CombinedBinnedDataFiles()) { StudyIndex = 0 }
-        };
+        /// <summary>
+        /// The named provider of the registry, from the container the start-up builds; the weekly volume
+        /// report, for which no provider is named, takes the weekly provider of lanes.
+        /// </summary>
+        private IDeviceBinnedDataProvider Provider(string name) => name == "WeeklyVolume"
+            ? new DeviceWeeklyBinnedClassDataProvider(new CombinedBinnedDataFiles(), BinnedStudyHeadingType.Lane)
+            : _container.GetInstance<IDeviceBinnedDataProvider>(name);
 
         /// <summary>The day of the samples, its counts binned by <paramref name="heading"/> and channel.</summary>
         private static IDeviceBinnedDataProvider WithTheDay(IDeviceBinnedDataProvider provider, BinnedStudyHeadingType heading)
@@ -75,7 +72,7 @@ namespace Tormera.Tests.Reports
 
         private static PvrDataFile PvrSample()
         {
-            Assert.True(new PvrDataFileLoader().TryLoadFile(AdrSamples.Path("site1.pvr"), out var pvr));
+            Assert.True(new PvrDataFileLoader().TryLoadFromStream(new MemoryStream(AdrSamples.PvrFile()), out var pvr));
             return pvr;
         }
 
@@ -244,6 +241,96 @@ namespace Tormera.Tests.Reports
 
             Assert.Equal(ReportId.VolumeSummaryUsingCalendarDay, information.Id);
             Assert.Null(information.Create(null));
+        }
+
+        /// <summary>
+        /// The monthly volume reports give each bin a line a day with its 24 hourly counts, both channels
+        /// (and every interval of the hour) added up, and the day's sums.
+        /// </summary>
+        [Theory]
+        [InlineData(ReportId.MonthlyVolumeA, "Monthly Volume (A)")]
+        [InlineData(ReportId.MonthlyVolumeB, "Monthly Volume (B)")]
+        public void MonthlyVolumeReportHoldsTheHourlyCountsOfEachDay(ReportId id, string title)
+        {
+            var provider = WithTheDay(Provider(id.ToString()), BinnedStudyHeadingType.Speed);
+            var report = StandardReports.OfType(id).Create(null);
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, id + ".txt"));
+
+            Assert.Contains(title, lines);
+            Assert.Contains(lines, l => l.StartsWith("03/15/2024 00 01 02", StringComparison.Ordinal) && l.EndsWith("22 23 Total", StringComparison.Ordinal));
+            Assert.Contains(lines, l => l.StartsWith("< 20 7 27 47", StringComparison.Ordinal) && l.EndsWith(" 2207 2227 26808", StringComparison.Ordinal));
+            Assert.Contains(lines, l => l.StartsWith("Total 27 87 147", StringComparison.Ordinal) && l.EndsWith(" 6627 6687 80568", StringComparison.Ordinal));
+        }
+
+        /// <summary>An hour of the monthly lines holds all of its intervals: here four quarter-hours of both channels.</summary>
+        [Fact]
+        public void MonthlyProviderAddsUpTheIntervalsOfEachHour()
+        {
+            var provider = new DeviceMonthlyBinnedDataProvider(new CombinedBinnedDataFiles()) { Column = BinnedStudyHeadingType.Speed };
+            provider.AddFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 8, mainInterval: 15));
+
+            var firstBin = provider.GetData<ReportableBinnedData>().Single().DataRows.First();
+
+            Assert.Equal(7 + 27 + 47 + 67, firstBin.ColumnValues[0]);
+            Assert.Equal(87 + 107 + 127 + 147, firstBin.ColumnValues[1]);
+        }
+
+        private sealed class Options : IReportOptionSource
+        {
+            public IEnumerable<KeyValuePair<string, object>> Parameters()
+            {
+                yield return new KeyValuePair<string, object>("SummateChannels", true);
+                yield return new KeyValuePair<string, object>("NoSuchParameter", 1);
+            }
+        }
+
+        /// <summary>The options the user picks reach the report's parameters: with the channels summed, the weekly report prints no lane lines.</summary>
+        [Fact]
+        public void WeeklyVolumeWithChannelsSummedPrintsOnlyTheLanesTogether()
+        {
+            var provider = WithTheDay(Provider("WeeklyVolume"), BinnedStudyHeadingType.Speed);
+            var report = StandardReports.OfType(ReportId.WeeklyVolumeSummaryV2).Create(null);
+            report.CopyParametersFrom(new Options());
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, "weekly.txt"));
+
+            Assert.Equal(true, report.Parameters["SummateChannels"].Value);
+            Assert.Contains("00:00 All Lanes 27 27 27 27", lines);
+            Assert.DoesNotContain(lines, l => l.Contains("Lane 1", StringComparison.Ordinal));
+            Assert.Contains("Week Total 80568 80568 80568 80568", lines);
+        }
+
+        [Theory]
+        [InlineData("WeeklyClass", typeof(DeviceWeeklyBinnedClassDataProvider))]
+        [InlineData("WeeklySpeed", typeof(DeviceWeeklyBinnedSpeedDataProvider))]
+        [InlineData("MonthlyVolumeB", typeof(DeviceMonthlyBinnedDataProvider))]
+        [InlineData("NoSuchProvider", typeof(DeviceBinnedDataProvider))]
+        public void EachProviderNameGivesItsProviderAndAnUnknownNameTheAsRecordedOne(string name, Type type)
+        {
+            Assert.IsType(type, Provider(name));
+        }
+
+        /// <summary>
+        /// With quarter-hour counts the peak hour is the busiest four intervals together and its factor
+        /// the hour's count over four times its busiest quarter. Interval n (from midnight) holds
+        /// 60n + 27 vehicles: the morning's peak hour is 11:00-12:00 with 11028, its busiest quarter
+        /// 2847, so the factor is 11028 / 11388.
+        /// </summary>
+        [Fact]
+        public void VolumeReportFindsThePeakHourAndItsFactorFromQuarterHours()
+        {
+            var provider = Provider("Volume");
+            provider.AddFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 48, mainInterval: 15));
+            var report = StandardReports.OfType(ReportId.VolumeSummaryUsingCalendarDay).Create(null);
+            report.BindDataSourceDemandedToBinnedDataProvider(provider);
+
+            var lines = Lines(Export(report, "quarters.txt"));
+
+            Assert.Contains("AM Peak Hour 11028 at 11:00", lines);
+            Assert.Contains("AM Peak Hour Factor 0.968", lines);
         }
     }
 }
