@@ -34,6 +34,12 @@ namespace Tormera.Common
             return Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(value))).ToLowerInvariant();
         }
 
+        /// <summary>The lines of the text, whatever their line ends, without the empty ones.</summary>
+        public static string[] SplitOnNewlineRemovingEmptyEntries(this string text)
+        {
+            return text.Split(new[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         /// <summary>The string cut to at most <paramref name="maximumLength"/> characters.</summary>
         public static string Truncate(this string value, int maximumLength)
         {

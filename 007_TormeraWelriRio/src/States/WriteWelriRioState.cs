@@ -9,6 +9,7 @@ using System.Linq;
 using Exortech.NetReflector;
 using System.ComponentModel;
 using Tmg;
+using IContainer = StructureMap.IContainer;
 
 namespace Tormera.WelriRio.States
 {

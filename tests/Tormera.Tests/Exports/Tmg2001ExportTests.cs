@@ -53,7 +53,7 @@ namespace Tormera.Tests.Exports
             Assert.Equal("Written", next);
             Assert.Empty(statuses);
             // Files named by the state's short name and the year.
-            Assert.Equal(new[] { "OR24.cla", "OR24.spd", "OR24.sta", "OR24.vol" }, Directory.GetFiles(folder.Path).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "OR24.cla", "OR24.spd", "OR24.sta", "OR24.vol" }, Directory.GetFiles(folder.Path).Select(Path.GetFileName).OrderBy(n => n, System.StringComparer.Ordinal));
             // "3", state, legacy functional class (1R: 01), station, lane direction (none set: X)
             // and lane, the day and its weekday (Friday: 6), then the counts of each hour: the sum
             // of hour n's six bins.
