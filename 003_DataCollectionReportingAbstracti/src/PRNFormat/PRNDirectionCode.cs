@@ -8,6 +8,11 @@ namespace DataCollection.Reporting.Abstractions.PRNFormat
     {
         PRNDefault,
         TMG,
-        UserDefined
+        UserDefined,
+
+        // The names the PRN settings page uses for them.
+        standard = PRNDefault,
+        tmg = TMG,
+        custom = UserDefined
     }
 }

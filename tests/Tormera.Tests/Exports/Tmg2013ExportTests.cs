@@ -22,6 +22,8 @@ using Tormera.Common.Services;
 using Tormera.Communications;
 using Tormera.Core.FiniteStateMachine;
 using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.ADR.Loaders;
+using Tormera.Devices.DataCollection.ADR.PVR;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Tests.AdrFiles;
 using Tormera.Tests.Core;
@@ -101,6 +103,31 @@ namespace Tormera.Tests.Exports
                 "T" + "41" + "123456X1" + "20240315" + "00" + "  " + "  " + "00015" + string.Concat(Enumerable.Repeat("00001", 15)),
                 "T" + "41" + "123456X1" + "20240315" + "01" + "  " + "  " + "00030" + string.Concat(Enumerable.Repeat("00002", 15))
             }, speed);
+        }
+
+        [Fact]
+        public void WriteTmgWritesTheWeightAndPerVehicleFilesOfAPerVehicleFile()
+        {
+            using var folder = new TemporaryFolder();
+            PvrDataFile file = null;
+            new DataFileLoader().Load(AdrSamples.Path("site1.pvr"), f => (file = f as PvrDataFile) != null);
+            TmgSites.Store(file, "OR", "Lane County");
+
+            var (next, statuses) = TmgSites.Walk(TheState(folder.Path), file);
+
+            Assert.Equal("Written", next);
+            Assert.Empty(statuses);
+            // One "I" record a vehicle: station and lane, day, time to the hundredth of a second,
+            // then a "T" record (the sample has no axle weights or spacings) of the speed in
+            // tenths of mph, the class and the number of axles.
+            var vehicles = File.ReadAllLines(Path.Combine(folder.Path, "2024", "41123456032024.pvf")).Select(l => l.TrimEnd());
+            Assert.Equal(new[]
+            {
+                "I" + "41" + "123456X1" + "20240315" + "10053050" + "T    " + " 500" + " 2" + " 2",
+                "I" + "41" + "123456X1" + "20240315" + "10200000" + "T    " + " 600" + " 5" + " 3"
+            }, vehicles);
+            // Without axle weights no vehicle has a weight record.
+            Assert.Empty(File.ReadAllLines(Path.Combine(folder.Path, "2024", "41123456032024.wgt")));
         }
 
         [Theory]

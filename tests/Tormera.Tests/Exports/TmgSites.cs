@@ -12,6 +12,7 @@ using Tormera.Common;
 using Tormera.Communications;
 using Tormera.Core.FiniteStateMachine;
 using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.ADR.CommonHeader;
 using Tormera.Devices.DataCollection.Common;
 using Xunit;
 
@@ -23,7 +24,7 @@ namespace Tormera.Tests.Exports
         /// The site of the binned file, made and stored as the file operations make it for a file of
         /// a new site, in the county given, with its TMG station and lane details stored.
         /// </summary>
-        public static ISite Store(AdrBinnedDataFile file, string state, string county)
+        public static ISite Store(BaseFileHeader file, string state, string county)
         {
             var persistence = ObjectFactory.GetInstance<IDataPersistence>();
             var siteHelper = ObjectFactory.GetInstance<ISiteHelper>();
@@ -32,7 +33,15 @@ namespace Tormera.Tests.Exports
             {
                 var metadata = file.GetApplicableMetadata();
                 var device = siteHelper.CreateDeviceBasedOn(file, metadata);
-                file.UpdateSetupFileStudySettings(device.StudyConfiguration, metadata);
+                if (file is AdrBinnedDataFile binned)
+                {
+                    binned.UpdateSetupFileStudySettings(device.StudyConfiguration, metadata);
+                }
+                else
+                {
+                    file.UpdateSetupFileArraySettings(device.StudyConfiguration, metadata);
+                }
+
                 site = siteHelper.CreateSiteBasedOn(file, metadata, device, true);
             }
 
@@ -48,21 +57,21 @@ namespace Tormera.Tests.Exports
             {
                 if (!site.TmgArrayInformation(persistence).ContainsKey(channel))
                 {
-                    Assert.True(persistence.Save(new TmgArrayDetails { DeviceId = site.DeviceDetail.Id, Channel = channel, Lane = channel, Volume = true, Class = true, Speed = true }, false));
+                    Assert.True(persistence.Save(new TmgArrayDetails { DeviceId = site.DeviceDetail.Id, Channel = channel, Lane = channel, Volume = true, Class = true, Speed = true, Weight = true, PerVehicle = true }, false));
                 }
             }
 
             return site;
         }
 
-        public static (string Next, List<string> Statuses) Walk(SuccessFailureStateBase state, AdrBinnedDataFile file)
+        public static (string Next, List<string> Statuses) Walk(SuccessFailureStateBase state, BaseFileHeader file)
         {
             var persistence = ObjectFactory.GetInstance<IDataPersistence>();
             var before = persistence.Query<StateMachineMessage>(q => q).Select(m => m.Id).DefaultIfEmpty(0).Max();
             var machine = new Tormera.Core.FiniteStateMachine.StateMachine();
             machine.States.Add(state.Id, state);
             var context = new StateWalkerContext(machine, persistence);
-            context.SetValue("BinnedData", file);
+            context.SetValue(file is AdrBinnedDataFile ? "BinnedData" : "PvrData", file);
             new StateWalker(context).CurrentState = state;
             var statuses = persistence.Query<StateMachineMessage>(q => q.Where(m => m.Source == "FSM.TMG" && m.Id > before)).OrderBy(m => m.Id).Select(m => m.MessageId).ToList();
             return (state.NextStateId, statuses);
