@@ -247,9 +247,11 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                     break;
 
                 default:
-                    // Any array type not listed throws, so a new sensor array type must be added
-                    // to one of the groups above.
-                    throw new ArgumentOutOfRangeException();
+                    // The recorder's own array codes (AT_) follow their rule for flows within an
+                    // array; any other type not listed throws, so a new sensor array type must be
+                    // added to one of the groups above.
+                    returnDirection = arrayDetails.ArrayType.GetValueOrDefault().DirectionForFlowWithinArray(flowNumber, result);
+                    break;
             }
 
             return returnDirection;

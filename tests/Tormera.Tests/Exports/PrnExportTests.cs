@@ -45,12 +45,8 @@ namespace Tormera.Tests.Exports
             ObjectFactory.Initialize(c => c.For<IPropertyService>().Use(properties));
 
             file ??= ExportSamples.Morning();
-            // The direction of each flow (the one array counts north on flow 1, south on flow 2) is read
-            // from the array types of the reporting side
-            // (ArrayDetailsExtensions.DirectionForFlow knows no AT_ recorder code).
+            // The sample's setup: its first array counts north on flow 1 and south on flow 2.
             var setup = AdrSamples.SetupFile();
-            setup.ArraySettings.ArrayDetails[1].ArrayType = ADRSensorArrayType.A1Sensors;
-            setup.ArraySettings.ArrayDetails[2].ArrayType = ADRSensorArrayType.A1Sensors;
             var site = new Site
             {
                 DeviceDetail = new DeviceDetail { Name = "Site 1", SiteId = AdrSamples.Site, StationNumber = AdrSamples.Station },
