@@ -37,9 +37,9 @@ namespace Tmg.Volume
             line.AppendFormat(CultureInfo.InvariantCulture, "{0}", Convert.ToInt32(record.Date.DayOfWeek, CultureInfo.InvariantCulture) + 1);  // 6  Day of Week
             for (var i = 0; i < 24; i++)
             {                                                               // 7-30  Hourly Volume Data
-                // Negative counts are written as five blanks. Other counts are zero-padded to five
-                // digits; for example, 42 becomes 00042.
-                if (record[i].GetValueOrDefault(0) < 0 && record[i].HasValue)
+                // Missing and negative counts are written as five blanks, so each hour keeps its
+                // columns. Other counts are zero-padded to five digits; for example, 42 becomes 00042.
+                if (record[i].GetValueOrDefault(-1) < 0)
                 {
                     line.Append("     ");
                 }

@@ -74,9 +74,10 @@ namespace Tormera.Tests.Exports
             var year = Path.Combine(folder.Path, "2024");
             var volume = File.ReadAllLines(Path.Combine(year, "41123456032024.vol"));
             // "3", state, functional class, station, lane direction (none set: X) and lane, the
-            // day and its weekday (Friday: 6), then the hours' counts: the sum of hour n's six bins.
+            // day and its weekday (Friday: 6), then the hours' counts: the sum of hour n's six bins,
+            // the afternoon's hours (not in the file) left blank.
             var hours = string.Concat(Enumerable.Range(0, 12).Select(n => (60 * n + 27).ToString("00000")));
-            Assert.Equal("3" + "41" + "1R" + "123456" + "X1" + "20240315" + "6" + hours + "0", Assert.Single(volume));
+            Assert.Equal("3" + "41" + "1R" + "123456" + "X1" + "20240315" + "6" + hours + new string(' ', 12 * 5) + "0", Assert.Single(volume));
             var station = Assert.Single(File.ReadAllLines(Path.Combine(year, "41123456032024.sta")));
             Assert.Equal(213, station.Length);
             Assert.StartsWith("S41123456X1", station);
