@@ -8,11 +8,6 @@ namespace DataCollection.Reporting.Abstractions.PRNFormat
     {
         PRNDefault,
         TMG,
-        UserDefined,
-
-        // The names the PRN settings page uses for them.
-        standard = PRNDefault,
-        tmg = TMG,
-        custom = UserDefined
+        UserDefined
     }
 }
