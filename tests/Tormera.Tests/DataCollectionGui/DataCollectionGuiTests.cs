@@ -132,6 +132,24 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.False(controller.HasChanges.Value);
         }
 
+        [Fact(Skip = "018: AdrScreenAndKeyboardTask.SendKey formats UI_KEY_DESCRIPTION (\"KEY: {0} STATE: {1}\") with one argument, so every key throws a FormatException")]
+        public void TheAdrUiTabTurnsTheDisplayOnAndSendsItsKeysToTheDevice()
+        {
+            var ui = new AdrUiViewModel { Site = new Site { Device = OpenDevice() } };
+            ui.SetUiTaskFromDevice();
+
+            var on = new AdrUiOnCommand();
+            Assert.True(on.CanExecute(ui));
+            on.Execute(ui);
+            Assert.False(ui.IsOnBtnEnabled);
+            Assert.True(ui.IsOffBtnEnabled);
+
+            var sent = _counter.Received.Count;
+            new AdrSendKeyCommand().Execute(ui.buttonF3);
+            Assert.Equal(new[] { 'V' }, _counter.Received.Skip(sent));
+            Assert.Equal(Tormera.Common.TaskStatus.Completed, ui.Ui.Info.Status);
+        }
+
         [Fact]
         public void MarkingAFileAsNotNewClearsTheAttributeOnTheCounterAndTheListedEntry()
         {
