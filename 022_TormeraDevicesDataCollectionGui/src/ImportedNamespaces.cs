@@ -110,11 +110,6 @@ namespace Tormera.Common.Logging
     internal static class NamespaceMarker { }
 }
 
-namespace Tormera.Globalization
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace DataCollection.Reporting.AdrReport
 {
     internal static class NamespaceMarker { }
