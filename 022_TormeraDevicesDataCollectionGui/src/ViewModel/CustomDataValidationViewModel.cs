@@ -7,6 +7,7 @@ using System.Windows.Media;
 using Infragistics;
 using log4net;
 using Tormera.Common;
+using Tormera.Common.Gui;
 using Tormera.Devices.DataCollection.DataModel;
 using Tormera.Devices.DataCollectionGui.Common;
 using Image = System.Drawing.Image;
@@ -114,11 +115,11 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
         {
             switch (validationState)
             {
-                case StudyValidationState.Invalid:
+                case StudyValidationState.ValidatedBad:
                     return "Tomato";
-                case StudyValidationState.NeedsValidation:
+                case StudyValidationState.NotValidated:
                     return "LightGray";
-                case StudyValidationState.Valid:
+                case StudyValidationState.ValidatedGood:
                     return "LightGreen";
                 default:
                     return "LightGray";
