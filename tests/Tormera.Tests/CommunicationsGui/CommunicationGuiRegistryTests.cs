@@ -1,8 +1,9 @@
 /*
  * The communications GUI's registry in the container the start-up builds: what it registers and
- * resolves here. It is off the build until the exclusive communication runner of the data
- * collection GUI (IExclusiveCommunicationTaskRunner, InteractiveTaskBase) lands, so the test is
- * skipped until then; its types are named by string for that reason.
+ * resolves here. It is off the build until two members of the shared GUI library are there (the
+ * current location's elements of a navigation about to happen, and the parameter names
+ * commandParameter and updateMethod of the exclusive runner's RunCommand), so the test is skipped
+ * until then; its types are named by string for that reason.
  * What cannot be resolved here: the Site add-in, the interactive site deletions, persisting a
  * site's changes and adding a site by hand need the WPF front end's registrations (the custom
  * query, the dialog service); opening a connection and reading or sending a configuration need
@@ -32,7 +33,7 @@ namespace Tormera.Tests.CommunicationsGui
 
         private static Type GuiType(string name) => typeof(Tormera.Communications.Gui.ViewModel.WpfSettingWrapperViewModel).Assembly.GetType(Gui + name, true);
 
-        [Fact(Skip = "CommunicationGuiRegistry is off the build until IExclusiveCommunicationTaskRunner (the data collection GUI's runner) lands.")]
+        [Fact(Skip = "CommunicationGuiRegistry is off the build until NavigationCancelEventArgs has CurrentLocationElements and IExclusiveCommunicationTaskRunner.RunCommand names its parameters as 017 calls them.")]
         public void TheRegistryRegistersTheAddInsCommandsAndPagesItsCodeResolves()
         {
             var container = ObjectFactory.Container;
