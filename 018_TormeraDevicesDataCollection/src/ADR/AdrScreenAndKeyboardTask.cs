@@ -76,7 +76,7 @@ namespace Tormera.Devices.DataCollection.ADR
         public void SendKey(char expectedCharacter)
         {
             VerifyRequiredProperties();
-            Info.Description = string.Format(CultureInfo.CurrentCulture, Resource.UI_KEY_DESCRIPTION, expectedCharacter);
+            Info.Description = string.Format(CultureInfo.CurrentCulture, Resource.UI_KEY_DESCRIPTION, expectedCharacter, ShiftState.None);
             var keyLock = new object();
             Listener.Start(keyLock);
             if (!_monitoring)

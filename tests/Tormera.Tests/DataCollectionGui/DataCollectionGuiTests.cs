@@ -132,7 +132,7 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.False(controller.HasChanges.Value);
         }
 
-        [Fact(Skip = "018: AdrScreenAndKeyboardTask.SendKey formats UI_KEY_DESCRIPTION (\"KEY: {0} STATE: {1}\") with one argument, so every key throws a FormatException")]
+        [Fact]
         public void TheAdrUiTabTurnsTheDisplayOnAndSendsItsKeysToTheDevice()
         {
             var ui = new AdrUiViewModel { Site = new Site { Device = OpenDevice() } };
