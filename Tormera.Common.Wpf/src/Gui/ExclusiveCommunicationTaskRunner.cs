@@ -31,19 +31,19 @@ namespace Tormera.Common.Gui
 
         public InteractiveTaskBase RunningTask { get; private set; }
 
-        public void RunCommand(ICommand command, object parameter, ICommand onDone = null)
+        public void RunCommand(ICommand command, object commandParameter, ICommand updateMethod = null)
         {
             if (command is InteractiveTaskBase task && task.Parent != null && ReferenceEquals(task.Parent, RunningTask))
             {
-                command.Execute(parameter);
-                onDone?.Execute(parameter);
+                command.Execute(commandParameter);
+                updateMethod?.Execute(commandParameter);
                 return;
             }
 
             Enqueue(() =>
             {
-                command.Execute(parameter);
-                onDone?.Execute(parameter);
+                command.Execute(commandParameter);
+                updateMethod?.Execute(commandParameter);
             }, null);
         }
 

@@ -19,7 +19,7 @@ namespace Tormera.Common.Gui
 
         InteractiveTaskBase RunningTask { get; }
 
-        void RunCommand(ICommand command, object parameter, ICommand onDone = null);
+        void RunCommand(ICommand command, object commandParameter, ICommand updateMethod = null);
 
         void RunInteractiveTask(InteractiveTaskRunner command, object commandParameter, Action<InteractiveTaskBase> updateMethod);
     }

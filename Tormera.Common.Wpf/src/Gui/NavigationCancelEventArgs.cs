@@ -7,12 +7,15 @@ namespace Tormera.Common.Gui
     {
         public NavigationCancelEventArgs(string currentLocation, string newLocation)
         {
-            CurrentLocation = currentLocation;
+            CurrentLocation = currentLocation ?? string.Empty;
+            CurrentLocationElements = CurrentLocation.Split(':');
             NewLocation = newLocation ?? string.Empty;
             NewLocationElements = NewLocation.Split(':');
         }
 
         public string CurrentLocation { get; }
+
+        public string[] CurrentLocationElements { get; }
 
         public string NewLocation { get; }
 

@@ -33,7 +33,7 @@ namespace Tormera.Tests.CommunicationsGui
 
         private static Type GuiType(string name) => typeof(Tormera.Communications.Gui.ViewModel.WpfSettingWrapperViewModel).Assembly.GetType(Gui + name, true);
 
-        [Fact(Skip = "CommunicationGuiRegistry is off the build until NavigationCancelEventArgs has CurrentLocationElements and IExclusiveCommunicationTaskRunner.RunCommand names its parameters as 017 calls them.")]
+        [Fact]
         public void TheRegistryRegistersTheAddInsCommandsAndPagesItsCodeResolves()
         {
             var container = ObjectFactory.Container;
