@@ -6,7 +6,6 @@ using System.Text;
 using Tormera.Communications;
 using Tormera.Core;
 using Tormera.Core.Converters;
-using Tormera.Core.Helpers;
 using Tormera.Devices.DataCollection.ADR.Binned;
 using Tormera.Devices.DataCollection.ADR.CommonHeader;
 using Tormera.Devices.DataCollection.ADR.PVR;
@@ -26,7 +25,6 @@ using DorriVia;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Tmg2001.Properties;
 using Tmg;
-using Tmg.Binned;
 using Tmg.Common;
 using Tmg.PerVehicle;
 

@@ -138,7 +138,20 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
         ArrivalDate = 0x00200000,
         ArrivalTime = 0x00400000,
         Flow = 0x00800000,
-        All = 0xffffff
+        All = 0xffffff,
+
+        // The fields under the names reports and exports use for them.
+        ClassID = Class,
+        Axles = NumberOfAxles,
+        Axle = NumberOfAxles,
+        Length = MagneticLength,
+        Length2 = WheelbaseLength,
+        Length3 = InterAxleSpacing,
+        Wheelbase = InterAxleSpacing,
+        Weight1 = GrossWeight,
+        Weight2 = AxleWeights,
+        Weights = AxleWeights,
+        ActualAutomaticCalibrationFactor = Autocalibration
     }
 
     /// <summary>
@@ -149,6 +162,9 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
     {
         NoProblems                      = 0,
         None                            = NoProblems,
+        Valid                           = NoProblems,   // The names the TMG exports use
+        Success                         = NoProblems,
+        VehicleHasDataValidFlagSet      = NoProblems,   // and the TMG 2001 weight export
         UnbalancedAxles                 = 0x0001,   // Those regarded as being violations
         ClassifiedByDefault             = 0x0002,
         VehicleOffScale                 = 0x0004,

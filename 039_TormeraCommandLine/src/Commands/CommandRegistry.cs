@@ -2,6 +2,9 @@ namespace TormeraCommandLine.Commands
 {
 	using TormeraCommandLine;
 
+	using DataCollection.Reporting.Abstractions;
+	using DataCollection.Reporting.Abstractions.PRNFormat;
+
 	using Tormera.Common;
 	using Tormera.Common.Services;
 	using Tormera.Devices.DataCollection.ADR.Loaders;
@@ -19,15 +22,21 @@ namespace TormeraCommandLine.Commands
 				.OnCreation("Fill the table of commands", InitializeAvailableCommands);
 			For<ICommandProcessorInternal>().Singleton().Use<CommandProcessor>();
 			For<IArchiveManager>().Use<ArchiveManager>();
+			For<ITimeUpdate>().Singleton().Use<TimeUpdate>();
 
 			For<ITextCommand>().Add<Archive>();
 			For<ITextCommand>().Add<GetProperty>();
 			For<ITextCommand>().Add<ListTextCommands>();
+			For<ITextCommand>().Add<MigrateSettings>();
+			For<ITextCommand>().Add<ModifyPhonePrefix>();
 			For<ITextCommand>().Add<Quit>();
 			For<ITextCommand>().Add<ReadFile>().Ctor<IFileLoader>().Is<DataFileLoader>();
 			For<ITextCommand>().Add<Restore>();
 			For<ITextCommand>().Add<SetProperty>();
 			For<ITextCommand>().Add<WriteXml>();
+			For<ITextCommand>().Add<WritePrn>()
+				.Ctor<IDeviceBinnedDataProvider>().Is<DeviceBinnedDataProvider>(asRecorded => asRecorded.SetProperty(provider => provider.StudyIndex = 0))
+				.Ctor<IPrnReportableBinnedDataAdapter>().Is<PrnReportableBinnedDataAdapter>();
 		}
 
 		private static void InitializeAvailableCommands(StructureMap.IContext context, AvailableTextCommands commands)
