@@ -133,6 +133,24 @@ namespace Tormera.Tests.DataCollectionGui
         }
 
         [Fact]
+        public void TheAdrUiTabTurnsTheDisplayOnAndSendsItsKeysToTheDevice()
+        {
+            var ui = new AdrUiViewModel { Site = new Site { Device = OpenDevice() } };
+            ui.SetUiTaskFromDevice();
+
+            var on = new AdrUiOnCommand();
+            Assert.True(on.CanExecute(ui));
+            on.Execute(ui);
+            Assert.False(ui.IsOnBtnEnabled);
+            Assert.True(ui.IsOffBtnEnabled);
+
+            var sent = _counter.Received.Count;
+            new AdrSendKeyCommand().Execute(ui.buttonF3);
+            Assert.Equal(new[] { 'V' }, _counter.Received.Skip(sent));
+            Assert.Equal(Tormera.Common.TaskStatus.Completed, ui.Ui.Info.Status);
+        }
+
+        [Fact]
         public void MarkingAFileAsNotNewClearsTheAttributeOnTheCounterAndTheListedEntry()
         {
             var device = OpenDevice();

@@ -8,11 +8,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using DorriVia;
-using System.Reflection;
 using System.Threading;
-using Tormera.Devices.DataCollection.ADR.Binned;
-using Tormera.Devices.DataCollection.DataModel;
+using DorriVia;
 using StateMachineConsole;
 using Tormera.Common;
 using Tormera.Common.Conditions;
@@ -20,6 +17,8 @@ using Tormera.Common.Registration;
 using Tormera.Core;
 using Tormera.Core.FiniteStateMachine;
 using Tormera.Core.FiniteStateMachine.InterprocessCommunication;
+using Tormera.Devices.DataCollection.ADR.Binned;
+using Tormera.Devices.DataCollection.DataModel;
 using Tormera.Tests.AdrFiles;
 using Xunit;
 
@@ -36,6 +35,26 @@ namespace Tormera.Tests.StateMachine
         <InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""xml""><InnerHandler Type=""LongNameHandler"" /></InnerHandler>
       </NameHandler>
     </WriteXML>
+    <MoveFile Id=""Keep"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Data""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile>
+    <MoveFile Id=""Problem"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Problem""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile>
+  </States>
+  <Triggers>
+    <FileWatcherTrigger Id=""Watch"" Source="".\Incoming"" StateToTrigger=""Read"" />
+  </Triggers>
+</StateMachine>";
+
+		private const string ReadWritePrnMovePlan = @"<StateMachine LastModified=""2024-03-15 10:20:30Z"" LastSavedAs="""">
+  <States>
+    <ReadFile Id=""Read"" Next=""Prn"" Fail=""Problem"" />
+    <WritePRN Id=""Prn"" Next=""Keep"" Fail=""Problem"">
+      <NameHandler Type=""PRNDuplicateNameResolver""><InnerHandler Type=""ConstantExtensionNameHandler"" Extension=""prn"">
+        <InnerHandler Type=""ConstantEntryNameHandler"" LocalName="".\Output\PRN-Files""><InnerHandler Type=""PrnLongNameWithStudyNameHandler"" /></InnerHandler>
+      </InnerHandler></NameHandler>
+    </WritePRN>
     <MoveFile Id=""Keep"" Next="""">
       <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Data""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
     </MoveFile>
@@ -155,6 +174,34 @@ namespace Tormera.Tests.StateMachine
 		}
 
 		[Fact]
+		public void ABinnedFileDroppedIntoTheWatchedFolderIsReadWrittenAsPrnAndMovedToTheDataFolder()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+			RunPlan(ReadWritePrnMovePlan);
+			try
+			{
+				Directory.CreateDirectory(data.File("Incoming"));
+				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
+
+				StateMachineHostTests.WaitForFile(data.File(@"Data\site1_morning.bin"));
+			}
+			finally
+			{
+				StateMachineHostService.Stop();
+			}
+
+			var written = Directory.GetFiles(data.File(@"Output\PRN-Files"));
+			Assert.True(File.Exists(data.File(@"Data\site1_morning.bin")));
+			Assert.False(File.Exists(data.File(@"Incoming\site1_morning.bin")));
+			// One PRN file for the file's one study: its header, its headings, then a line a channel each hour.
+			var lines = File.ReadAllLines(Assert.Single(written));
+			Assert.Equal(data.File(@"Output\PRN-Files\0000000SITE1_000000000001_20240315_0000_Study_1.prn"), written[0]);
+			Assert.StartsWith("000000000001 0000000SITE1 24/03/15 000000 24/03/15 120000", lines[0]);
+			Assert.Equal(6 + 12 * 2, lines.Length);
+		}
+
+		[Fact]
 		public void TheDaysOfTwoSitesAreSortedMergedIntoTheirVirtualSiteAndTheMergedDayIsWrittenAsXml()
 		{
 			using var data = new DataFolder();
@@ -197,11 +244,12 @@ namespace Tormera.Tests.StateMachine
 		{
 			using var data = new DataFolder();
 			StartUpAsTheConsoleHost();
+			// A file already waiting in the watched folder is walked when the plan starts.
+			Directory.CreateDirectory(data.File("Incoming"));
+			File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
 			RunPlan(ImportPlan);
 			try
 			{
-				Directory.CreateDirectory(data.File("Incoming"));
-				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
 				StateMachineHostTests.WaitForFile(data.File(@"0000000SITE1-000000000001\202403\03150000.bin"));
 				// The import goes on in the background after the move: its study is stored last.
 				for (var waited = 0; waited < 10000 && ImportedStudies().Length == 0; waited += 200) Thread.Sleep(200);
@@ -245,6 +293,45 @@ namespace Tormera.Tests.StateMachine
 			afternoon.ReadXml(data.File(@"Output\XML\0000000SITE1_000000000001_20240315_1200.xml"));
 			// One row for the site's one array, from the study configuration of its imported device.
 			Assert.Equal("1", Assert.Single(afternoon.Tables["ChannelDetails"].Rows.Cast<DataRow>())["Lane"]);
+		}
+
+		[Fact]
+		public void AFileOlderThanTheMergesMaximumAgeIsSetAsideWithAnError()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+			// The samples are from March 2024: older than 14 days.
+			RunPlan(SortMergeWriteXmlPlan.Replace(@"MaximumAge=""5000""", @"MaximumAge=""14"""));
+			try
+			{
+				Directory.CreateDirectory(data.File("Incoming"));
+				File.Copy(AdrSamples.Path("site1_morning.bin"), data.File(@"Incoming\site1_morning.bin"));
+				StateMachineHostTests.WaitForFile(data.File(@"Used\site1_morning.bin"));
+			}
+			finally
+			{
+				StateMachineHostService.Stop();
+			}
+
+			Assert.False(File.Exists(data.File(@"Processing\Bin\site1_morning.bin")));
+			var error = Assert.Single(Tormera.Common.ObjectFactory.GetInstance<IDataPersistence>().Query<StateMachineMessage>(q => q.Where(m => m.Level == StatusLevel.Error)));
+			Assert.Equal(("FSM.File", "MergeOutOfDate"), (error.Source, error.MessageId));
+		}
+
+		[Fact]
+		public void WithNoPlanFileTheHostWritesTheDefaultPlanAndStartsIt()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheConsoleHost();
+
+			var configurationFile = StateMachineUtil.GetConfigurationFilePath();
+
+			var plan = NetReflectorSerializationHelper.DeserializeFromFile<Tormera.Core.FiniteStateMachine.StateMachine>(configurationFile);
+			Assert.Empty(plan.States);
+			Assert.Empty(plan.Triggers);
+			StateMachineHostService.Initalize(configurationFile, new SimpleCondition(true));
+			Assert.True(StateMachineHostService.Start());
+			StateMachineHostService.Stop();
 		}
 
 		private static ImportedStudy[] ImportedStudies()
