@@ -1,0 +1,54 @@
+/*
+ * A report entry over binned data: the report is made by its creation function (the catalogue's for
+ * a ReportId) and, when it asks for data, takes it from the entry's binned data provider, to which
+ * the caller adds the data files.
+ */
+using System;
+using System.Collections;
+using System.Linq;
+using DataCollection.Reporting.Abstractions;
+using DevExpress.XtraReports.UI;
+using Tormera.Devices.DataCollection.Reporting;
+
+namespace Tormera.Devices.DataCollectionGui.Reporting;
+
+public class BinnedReportEntry : ReportEntryBase
+{
+    private readonly IDeviceBinnedDataProvider _dataProvider;
+
+    public BinnedReportEntry(ReportId reportId, IDeviceBinnedDataProvider dataProvider)
+        : this(reportId.ToString(), ReportNameFor(reportId), o => StandardReports.OfType(reportId).Create(o), dataProvider)
+    {
+    }
+
+    public BinnedReportEntry(string key, string name, Func<object, XtraReport> createReportInstance, IDeviceBinnedDataProvider dataProvider)
+    {
+        Key                  = key;
+        Name                 = name;
+        CreateReportInstance = createReportInstance;
+        _dataProvider        = dataProvider;
+    }
+
+    public void AddFile(string fileName) => _dataProvider.AddFile(fileName);
+
+    public void Clear() => _dataProvider.Clear();
+
+    protected override Action<XtraReport> BindDataToInstance => report =>
+    {
+        var reportData = _dataProvider.GetData();
+
+        if (reportData is IEnumerable data)
+        {
+            var reportableData = data.OfType<IReportableData>().FirstOrDefault();
+            if (reportableData is not null) report.CopyParametersFrom(reportableData);
+        }
+
+        var showDateParameter = report.Parameters["ShowDate"];
+        if (showDateParameter is not null)
+        {
+            showDateParameter.Value = !_dataProvider.Earliest.Date.Equals(_dataProvider.MostRecent.Date);
+        }
+
+        report.DataSource = reportData;
+    };
+}
