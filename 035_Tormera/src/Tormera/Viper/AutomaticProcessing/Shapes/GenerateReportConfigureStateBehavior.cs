@@ -15,6 +15,7 @@ using Tormera.Core.FiniteStateMachine.Gui;
 using Tormera.Devices.DataCollection.Reporting;
 using Tormera.Devices.DataCollectionGui.Reporting;
 using Tormera.Viper.AutomaticProcessing.Properties;
+using CommonResources = Tormera.Common.Gui.CommonResources;
 
 namespace Tormera.Viper.AutomaticProcessing.Shapes
 {
