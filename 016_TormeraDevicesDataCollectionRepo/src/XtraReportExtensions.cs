@@ -165,31 +165,37 @@ public static class XtraReportExtensions
 
         // Each time the report asks for data, the provider is queried again, so repeated demands
         // see current data.
-        report.DataSourceDemanded += (_, _) =>
+        report.DataSourceDemanded += (_, _) => report.SetDataSourceFromBinnedDataProvider(dataProvider);
+    }
+
+    /// <summary>
+    /// Set the report's parameters and <see cref="XtraReport.DataSource"/> from the current data
+    /// of the supplied data provider.
+    /// </summary>
+    public static void SetDataSourceFromBinnedDataProvider(this XtraReport report, IDeviceBinnedDataProvider dataProvider)
+    {
+        var reportData = dataProvider.GetData();
+
+        if (reportData is IEnumerable data)
         {
-            var reportData = dataProvider.GetData();
+            // Only the first reportable element of an enumerable result supplies parameters. A
+            // result that is not enumerable, or has no reportable element, leaves the
+            // parameters unchanged.
+            var reportableData = data.OfType<IReportableData>().FirstOrDefault();
+            if (reportableData is not null) report.CopyParametersFrom(reportableData);
+        }
 
-            if (reportData is IEnumerable data)
-            {
-                // Only the first reportable element of an enumerable result supplies parameters. A
-                // result that is not enumerable, or has no reportable element, leaves the
-                // parameters unchanged.
-                var reportableData = data.OfType<IReportableData>().FirstOrDefault();
-                if (reportableData is not null) report.CopyParametersFrom(reportableData);
-            }
+        var showDateParameter = report.Parameters["ShowDate"];
+        if (showDateParameter is not null)
+        {
+            // The date is shown only when the data spans more than one calendar day. The time
+            // of day is ignored, so earliest and most recent readings on the same day hide it.
+            showDateParameter.Value = !dataProvider.Earliest.Date.Equals(dataProvider.MostRecent.Date);
+        }
 
-            var showDateParameter = report.Parameters["ShowDate"];
-            if (showDateParameter is not null)
-            {
-                // The date is shown only when the data spans more than one calendar day. The time
-                // of day is ignored, so earliest and most recent readings on the same day hide it.
-                showDateParameter.Value = !dataProvider.Earliest.Date.Equals(dataProvider.MostRecent.Date);
-            }
-
-            // The data source is assigned last, after the parameters have been set from the same
-            // data.
-            report.DataSource = reportData;
-        };
+        // The data source is assigned last, after the parameters have been set from the same
+        // data.
+        report.DataSource = reportData;
     }
 
 

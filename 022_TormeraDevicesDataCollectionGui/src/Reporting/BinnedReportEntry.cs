@@ -4,8 +4,6 @@
  * the caller adds the data files.
  */
 using System;
-using System.Collections;
-using System.Linq;
 using DataCollection.Reporting.Abstractions;
 using DevExpress.XtraReports.UI;
 using Tormera.Devices.DataCollection.Reporting;
@@ -33,22 +31,5 @@ public class BinnedReportEntry : ReportEntryBase
 
     public void Clear() => _dataProvider.Clear();
 
-    protected override Action<XtraReport> BindDataToInstance => report =>
-    {
-        var reportData = _dataProvider.GetData();
-
-        if (reportData is IEnumerable data)
-        {
-            var reportableData = data.OfType<IReportableData>().FirstOrDefault();
-            if (reportableData is not null) report.CopyParametersFrom(reportableData);
-        }
-
-        var showDateParameter = report.Parameters["ShowDate"];
-        if (showDateParameter is not null)
-        {
-            showDateParameter.Value = !_dataProvider.Earliest.Date.Equals(_dataProvider.MostRecent.Date);
-        }
-
-        report.DataSource = reportData;
-    };
+    protected override Action<XtraReport> BindDataToInstance => report => report.SetDataSourceFromBinnedDataProvider(_dataProvider);
 }
