@@ -19,5 +19,8 @@ namespace Tormera.Common
         SupportedMessageOperationFlags Flags { get; }
 
         DateTime LoggedAt { get; }
+
+        /// <summary>The key of the message's row.</summary>
+        int Key { get; }
     }
 }

@@ -32,6 +32,8 @@ namespace Tormera.Common
         /// </summary>
         public int Id { get; set; }
 
+        public int Key => Id;
+
         public string Source { get; set; }
 
         public string MessageId { get; set; }
