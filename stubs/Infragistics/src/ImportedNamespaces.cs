@@ -14,3 +14,8 @@ namespace Infragistics.Windows.Controls
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Infragistics.Collections
+{
+    internal static class NamespaceMarker { }
+}
