@@ -5,7 +5,7 @@ using System.Windows.Input;
 using DataCollection.Reporting.Abstractions.Commands;
 using Tormera.Common;
 using Tormera.Common.Commands;
-using Tormera.Common.Registration;
+using Tormera.Common.Gui;
 
 namespace DataCollection.Reporting.Abstractions
 {
@@ -79,7 +79,7 @@ namespace DataCollection.Reporting.Abstractions
         /// <param name="result">The result.</param>
         public void Add(IProcessingResult result)
         {
-            WpfHelper.TriggerOnUiThread(
+            UiThread.RunAsync(
                 () =>
                 {
                     result.RequestCloseProcessingResult = closeResultCommand;
@@ -92,7 +92,7 @@ namespace DataCollection.Reporting.Abstractions
         /// </summary>
         public void Clear()
         {
-            WpfHelper.TriggerOnUiThread(
+            UiThread.RunAsync(
                 () => ProcessingResults.Clear());
         }
 

@@ -24,6 +24,7 @@ namespace Tormera.Devices.DataCollection.Registration
             For<ImportNotifier>().Singleton().Use<ImportNotifier>();
             For<IImportNotifier>().Use(c => c.GetInstance<ImportNotifier>());
             For<ISiteHelper>().Use<SiteHelper>();
+            For<IDataPersistenceOperations>().Use<DataPersistenceOperations>();
             For<IWpfCommand<ImportFilesCommandParameters>>().Use<ImportFilesCommand>();
 
             For<ISiteDeletionSequenceOperation>().Add<RemoveImportedStudyDetailsForSite>();

@@ -95,6 +95,7 @@ namespace Tmg.Common
             }
 
             // Process outouts...
+            new Tormera.Common.PathUtility().IfNecessaryCreateDirectoryFromFilename(filename);
             _writeUsing.Open(filename, export.AppendsToExisting);
             export.WriteTo(_writeUsing);
             _writeUsing.Close();

@@ -20,6 +20,7 @@ namespace Tormera.Common.Registration
             For<IPropertyInitializer>().Add<CommonPropertyInitializer>();
             For<IStandardFolderLookup>().Use(() => StandardFolderLookup.GetApplicationFolderLookup());
             For<IFileUtility>().Use<FileUtility>();
+            For<Tormera.Common.IO.IOutputFile>().Use<Tormera.Common.IO.StreamWriterOutputFile>();
             For<IFileSystem>().Use<FileSystem>();
             For<IProcessRunner>().Use<ProcessRunner>();
             For<ICombinedCondition>().Use(() => new OrCondition());

@@ -25,19 +25,12 @@ namespace Tormera.Tests.Exports
     {
         private static WriteTmg2001State TheState(string folder)
         {
-            // The 2001 registry's exports, with the detail factory and the location tokens of the
-            // TMG registry (neither registry builds here: both also register pieces of the GUI).
+            // The 2001 registry's exports (registered at start), with the detail factory and the
+            // location tokens of the TMG registry (which does not build here: it also registers
+            // pieces of the GUI).
             ObjectFactory.Container.Configure(c => c.For<ITokenReplacer<ILocation>>().Use<TmgLocationTokenReplacer>());
             var container = ObjectFactory.Container.CreateChildContainer();
-            container.Configure(c =>
-            {
-                c.For<ITmgDetailFactory>().Use<TmgDetailFactory>();
-                c.For<ITmgExport>().Add<DailyVolume>();
-                c.For<ITmgExport>().Add<DailyClass>();
-                c.For<ITmgExport>().Add<DailySpeed>();
-                c.For<ITmgExport>().Add<WeightExport>();
-                c.For<ITmgExport>().Add<Tmg2001SiteExport>();
-            });
+            container.Configure(c => c.For<ITmgDetailFactory>().Use<TmgDetailFactory>());
             return new WriteTmg2001State(container) { Folder = folder, SuccessStateId = "Written", FailureStateId = "NotWritten" };
         }
 
