@@ -121,7 +121,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             get
             {
                 var hasSensorFault = Site.DeviceDetail.SensorFaultCount != 0;
-                var nonGoodUnitStatus = Site.DeviceDetail.Status is not (DeviceStatus.Good or DeviceStatus.Unknown);
+                var nonGoodUnitStatus = Site.DeviceDetail.Status is not (DeviceStatus.Idle or DeviceStatus.Unknown);
 
                 return hasSensorFault || nonGoodUnitStatus;
             }
@@ -319,7 +319,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         public bool TimeDifferenceTooBig =>
             Site.DeviceDetail.LastTimeCheckUtc != DeviceDetail.Never &&
-            Math.Abs(Site.DeviceDetail.LastTimeDeviation.TotalSeconds) > DeviceDetailExtensions.DefaultMaximumDifference.TotalSeconds;
+            Math.Abs(Site.DeviceDetail.LastTimeDeviation.TotalSeconds) > global::DataCollection.Reporting.Abstractions.DeviceDetailExtensions.DefaultMaximumDifference.TotalSeconds;
 
         public string SensorFault => Site.DeviceDetail.SensorFaultCount > 0 ? Resources.SiteDataViewModel_FaultDetected : string.Empty;
 

@@ -3,9 +3,10 @@ using System.Collections.Generic;
 namespace Tormera.Common.Services
 {
     /// <summary>
-    /// The application's settings, kept in the settings database.
+    /// The application's settings, kept in the settings database; as a context (e.g. of a grid's
+    /// column settings) a setting reads as its text.
     /// </summary>
-    public interface IPropertyService : IEnumerable<IProperty>
+    public interface IPropertyService : IEnumerable<IProperty>, IContext
     {
         /// <summary>
         /// The value of the setting; the default of <typeparamref name="T"/> when it is not set.

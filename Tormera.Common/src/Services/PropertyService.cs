@@ -43,6 +43,16 @@ namespace Tormera.Common.Services
             Store(key, value, false);
         }
 
+        public object GetValue(string parameterName)
+        {
+            return GetValue<string>(parameterName);
+        }
+
+        public void SetValue(string parameterName, object theValue)
+        {
+            Store(parameterName, theValue, true);
+        }
+
         public IEnumerator<IProperty> GetEnumerator()
         {
             using (var session = _sessionFactory.OpenSession())
