@@ -32,7 +32,7 @@ namespace Tormera.Core.FiniteStateMachine
         public override bool Archive(IArchiveContext context)
         {
             var fileUtility = new FileUtility(null);
-            var psmFile = fileUtility.GetAbsolutePath(@".\Configuration\StateMachineService.psm", StandardFolder.Application);
+            var psmFile = fileUtility.GetAbsolutePath(@".\Configuration\StateMachineService.psm", StandardFolder.Configuration);
 
             var succeeded = false;
 
@@ -63,7 +63,7 @@ namespace Tormera.Core.FiniteStateMachine
         public override bool Restore(IArchiveContext context)
         {
             var fileUtility = new FileUtility(null);
-            var psmFile = fileUtility.GetAbsolutePath(@".\Configuration\StateMachineService.psm", StandardFolder.Application);
+            var psmFile = fileUtility.GetAbsolutePath(@".\Configuration\StateMachineService.psm", StandardFolder.Configuration);
 
             var succeeded = context.RestoreFile("StateMachineService.psm", psmFile);
 
