@@ -27,10 +27,11 @@ namespace Tormera.Devices.DataCollection.ADR3500
             this.file = castedTypeFile;
             var steps = new[]
             {
-                GetConfigurationStepFor(SetupFileBaseIdentifier.SiteInformation, SiteSetting.ProjectName),
-                GetConfigurationStepFor(SetupFileBaseIdentifier.SiteInformation, SiteSetting.JobNumber),
-                GetConfigurationStepFor(SetupFileBaseIdentifier.ArrayConfiguration, ArraySettingsIdentifier.ArrayStartTime),
-                GetConfigurationStepFor(SetupFileBaseIdentifier.RecorderConfiguration, RecorderSettingsIdentifier.SiteCodeLocation1),
+                GetConfigurationStepFor(SetupFileBaseIdentifier.SiteDetails, SiteSetting.SiteId),
+                GetConfigurationStepFor(SetupFileBaseIdentifier.SiteDetails, SiteSetting.StationNumber),
+                GetConfigurationStepFor(SetupFileBaseIdentifier.ArraySettings, ArraySettingsIdentifier.ActiveArrayCount),
+                GetConfigurationStepFor(SetupFileBaseIdentifier.ArraySettings, ArraySettingsIdentifier.ArrayDetails),
+                GetConfigurationStepFor(SetupFileBaseIdentifier.ArraySettings, ArraySettingsIdentifier.ArraySensorIdMapping),
             };
 
             this.basicProcessingSteps = new List<AdrConfigurationStep>(steps);
@@ -51,7 +52,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
         {
             var step = new AdrConfigurationStep
             {
-                SetupObject = file[baseIdentifier][innerSetting],
+                SetupObject = ((ISetupObjectCollection)file[baseIdentifier])[innerSetting.ToString()],
             };
 
             step.ObjectId = step.Data.WithIdentifier(baseIdentifier, innerSetting, index);
@@ -63,7 +64,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
         {
             var step = new AdrConfigurationStep
             {
-                SetupObject = file[baseIdentifier][innerSetting],
+                SetupObject = ((ISetupObjectCollection)file[baseIdentifier])[innerSetting.ToString()],
 
             };
             step.ObjectId = step.Data.WithIdentifier(baseIdentifier, innerSetting);

@@ -1,10 +1,13 @@
 /*
  * The sensor arrays of any device: those of its study configuration for the data collection
- * devices, none for the others.
+ * devices, none for the others; and the fault details of one array as the unit reports them
+ * (none when the unit does not answer them).
  */
 using System.Collections.Generic;
 using System.Linq;
+using Tormera.Common;
 using Tormera.Communications;
+using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.ADR.Setup;
 
 namespace Tormera.Devices.DataCollection.Common
@@ -21,6 +24,20 @@ namespace Tormera.Devices.DataCollection.Common
         public static ArrayDetails GetDetailsForArray(this IDevice device, int index)
         {
             return (device as DataDeviceBase)?.DetailsForArray(index);
+        }
+
+        public static SensorArrayFaultDetails GetSensorFaultDetailsForArray(this IDevice device, int array)
+        {
+            var getter = device.GetTask<IAdrGetObjectTask>();
+            if (getter == null)
+            {
+                return null;
+            }
+
+            var faults = new SensorArrayFaultDetailsObject(array);
+            getter.Setting = faults;
+            getter.Execute(null);
+            return getter.Info.Status == TaskStatus.Success ? faults.Details : null;
         }
     }
 }
