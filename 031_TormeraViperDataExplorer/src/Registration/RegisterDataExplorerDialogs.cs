@@ -15,6 +15,7 @@ namespace Tormera.Viper.DataExplorer.Registration
             dialogService.ForViewModel<ArchiveProcessSummaryViewModel>().Use<ArchiveProcessSummaryView>();
             dialogService.ForViewModel<RemoveStudiesViewModel>().Use<RemoveStudiesView>();
             dialogService.ForViewModel<RemoveStudiesProcessViewModel>().Use<RemoveStudiesProcessView>();
+            dialogService.ForViewModel<ColumnsSelectorViewModel>().Use<ColumnsSelectorView>();
         }
     }
 }
