@@ -1,8 +1,10 @@
 using Tormera.Common;
+using Tormera.Common.Commands;
 using Tormera.Common.Gui;
 using Tormera.Common.Help;
 using Tormera.Common.Services;
 using Tormera.Communications;
+using Tormera.Viper.DataExplorer.Commands;
 using Tormera.Viper.DataExplorer.Common;
 using Tormera.Viper.DataExplorer.Models;
 using Tormera.Viper.DataExplorer.ViewModel;
@@ -31,6 +33,7 @@ namespace Tormera.Viper.DataExplorer.Registration
             For<ISiteDeletionSequenceOperation>().Add<DeleteOperationDetected>();
             For<StudyListViewModel>().Singleton().Use<StudyListViewModel>().Ctor<IContext>().IsNamedInstance("Preferences");
             For<SiteListViewModel>().Singleton().Use<SiteListViewModel>();
+            For<IWpfCommand<SiteListViewModel>>().Use<ShowStudyListCommand>();
         }
     }
 }
