@@ -4,28 +4,23 @@
  * deselects it (a day is fully selected only while all of its studies are).
  */
 using System;
-using System.Collections.Generic;
 using Tormera.Common.Gui.ViewModel;
 
 namespace Tormera.Viper.DataExplorer.ViewModel
 {
     public class SelectableStudyEntry : SelectableItem<StudyEntryViewModel>
     {
-        private readonly HashSet<DateTime> _selectedDates = new();
-
         public SelectableStudyEntry(StudyEntryViewModel item)
             : base(item)
         { }
 
         public void SelectDate(DateTime date)
         {
-            _selectedDates.Add(date.Date);
             Selected = true;
         }
 
         public void DeselectDate(DateTime date)
         {
-            _selectedDates.Remove(date.Date);
             Selected = false;
         }
     }
