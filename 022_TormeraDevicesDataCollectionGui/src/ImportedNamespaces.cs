@@ -110,11 +110,6 @@ namespace Tormera.Common.Logging
     internal static class NamespaceMarker { }
 }
 
-namespace Tormera.Globalization
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace DataCollection.Reporting.AdrReport
 {
     internal static class NamespaceMarker { }
@@ -146,6 +141,11 @@ namespace Tormera.Communications.GraphQL
 }
 
 namespace Tormera.Devices.DataCollection.Reporting.ViewModel
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Tormera.Devices.DataCollectionGui.Helpers.Printing
 {
     internal static class NamespaceMarker { }
 }

@@ -43,7 +43,7 @@ namespace DorriVia
         {
             lock (_padlock)
             {
-                Session.Evict(item);
+                EvictWithHolders(item);
                 return true;
             }
         }
@@ -145,6 +145,21 @@ namespace DorriVia
 
         private ISession Session => _session ??= _sessionFactory.OpenSession();
 
+        /// <summary>
+        /// Drops the item from the session with the records of the session that hold it: a record
+        /// left holding it would store the dropped copy again at the next write, beside any copy
+        /// read since.
+        /// </summary>
+        private void EvictWithHolders(object item)
+        {
+            var holders = Session.GetSessionImplementation().PersistenceContext.EntityEntries.Keys.Cast<object>()
+                .Where(entity => entity != item && Session.SessionFactory.GetClassMetadata(Session.GetEntityName(entity))
+                    .GetPropertyValues(entity).Any(value => ReferenceEquals(value, item)))
+                .ToList();
+            holders.ForEach(Session.Evict);
+            Session.Evict(item);
+        }
+
         private IQuery CreateQuery(string query, IEnumerable<QueryParameter> parameters)
         {
             var hqlQuery = Session.CreateQuery(query);
@@ -170,7 +185,7 @@ namespace DorriVia
 
                     if (evictAfterWriting && item != null)
                     {
-                        Session.Evict(item);
+                        EvictWithHolders(item);
                     }
 
                     return true;

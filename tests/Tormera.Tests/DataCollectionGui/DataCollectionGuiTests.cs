@@ -19,6 +19,7 @@ using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Services;
 using Tormera.Communications;
 using Tormera.Devices.DataCollection.ADR;
+using Tormera.Devices.DataCollection.ADR6000;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollection.Tasks;
 using Tormera.Devices.DataCollectionGui.Commands;
@@ -78,6 +79,9 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Equal("TwoHeadingDeviceBinnedDataProvider", container.GetInstance<IDeviceBinnedDataProvider>("FirstTwoHeadings").GetType().Name);
             Assert.Same(container.GetInstance<CurrentFirmwareDetails>(), container.GetInstance<CurrentFirmwareDetails>());
 
+            // The import add-in (File > Import, File > Verify) is a WPF add-in: registered, not built here.
+            Assert.Contains(container.Model.For<IGuiAddInObserver>().Instances, i => i.Name == "Tormera.Devices.DataCollectionGui.Common.ImportFilesAddIn");
+
             var properties = container.GetInstance<IPropertyService>();
             Assert.True(properties.GetValue<bool>("ImportAfterManualDownload"));
             Assert.Equal(typeof(TcpChannel).FullName, properties.GetValue<string>("AddConfiguredDevice.PreferredConnection"));
@@ -103,6 +107,47 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Same(task, done.Task.Wait(TimeSpan.FromSeconds(10)) ? done.Task.Result : null);
             Assert.Equal("Checking", mainProgress.Primary.Description);
             Assert.False(runner.Value);
+        }
+
+        [Fact]
+        public void TheAdr6000ConnectionPageShowsTheDevicesHostAndUserAndCommitsWhatIsChanged()
+        {
+            var device = (Adr6000Device)ObjectFactory.GetInstance<AvailableDeviceTypes>().CreateDevice(nameof(Adr6000Device));
+            device.DeviceSettings.DeviceName = "counter.local";
+            device.DeviceSettings.User = "admin";
+
+            // As the connection page takes it: the device's own "ConnectionSettings" controller.
+            var controller = device.GetGuiController("ConnectionSettings");
+            controller.Device = device;
+            controller.Revert();
+            var settings = Assert.IsType<Adr6000ChannelSettingViewModel>(controller.ViewModel);
+            Assert.Equal("counter.local", settings.DeviceHost);
+            Assert.Equal("admin", settings.UserName);
+            Assert.False(controller.HasChanges.Value);
+
+            settings.DeviceHost = "counter2.local";
+            Assert.True(controller.HasChanges.Value);
+            controller.Commit();
+            Assert.Equal("counter2.local", device.DeviceSettings.DeviceName);
+            Assert.False(controller.HasChanges.Value);
+        }
+
+        [Fact]
+        public void TheAdrUiTabTurnsTheDisplayOnAndSendsItsKeysToTheDevice()
+        {
+            var ui = new AdrUiViewModel { Site = new Site { Device = OpenDevice() } };
+            ui.SetUiTaskFromDevice();
+
+            var on = new AdrUiOnCommand();
+            Assert.True(on.CanExecute(ui));
+            on.Execute(ui);
+            Assert.False(ui.IsOnBtnEnabled);
+            Assert.True(ui.IsOffBtnEnabled);
+
+            var sent = _counter.Received.Count;
+            new AdrSendKeyCommand().Execute(ui.buttonF3);
+            Assert.Equal(new[] { 'V' }, _counter.Received.Skip(sent));
+            Assert.Equal(Tormera.Common.TaskStatus.Completed, ui.Ui.Info.Status);
         }
 
         [Fact]

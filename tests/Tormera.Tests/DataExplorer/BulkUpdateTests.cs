@@ -48,5 +48,20 @@ namespace Tormera.Tests.DataExplorer
             Assert.Equal("Route 9", row.CustomStringField3);
             Assert.Equal("Route 9", _persistence.Query<DeviceDetail>(q => q.Where(d => d.SiteId == "BulkCustom")).Single().CustomStringField3);
         }
+
+        [Fact]
+        public void ASecondUpdateOfASiteHeldInTheSessionIsStoredToo()
+        {
+            // The site stays read, as the site list holds it, while its device details are stored
+            // and dropped after each update.
+            var site = ExplorerData.StoreSite(_persistence, "BulkTwice");
+            var row = SiteEntryViewModel.BuildFromSiteDetails(site);
+            var command = new BulkUpdateToStringFieldsCommand(null, _persistence);
+
+            command.Update_CustomFilds_For_Site(row.SiteID, "First", StringFieldToBulkUpdate.Custom1, row);
+            command.Update_CustomFilds_For_Site(row.SiteID, "Second", StringFieldToBulkUpdate.Custom1, row);
+
+            Assert.Equal("Second", _persistence.Query<DeviceDetail>(q => q.Where(d => d.SiteId == "BulkTwice")).Single().CustomStringField1);
+        }
     }
 }
