@@ -31,7 +31,7 @@ public static class SiteExtensions
     public static System.Collections.Generic.IEnumerable<SiteProblemDetail> GetActiveSiteProblems(this ISite site, DorriVia.IDataPersistence persistUsing)
     {
         var problems = persistUsing.Query<SiteProblemDetail>(q => q
-            .Where(p => p.SiteId == site.DeviceDetail.Id && p.ProblemState != SiteProblemState.Resolved));
+            .Where(p => p.SiteId == site.Id && p.ProblemState != SiteProblemState.Resolved));
 
         return problems.OrderBy(o => o.ProblemObservedUtc);
     }
@@ -64,7 +64,7 @@ public static class SiteExtensions
                         SiteId = site.Id,
                         ProblemCode = faultCode,
                         ProblemSource = sensorSource,
-                        ProblemState = SiteProblemState.Occurring,
+                        ProblemState = SiteProblemState.Active,
                         ProblemObservedUtc = System.DateTime.UtcNow
                     });
                     continue;
@@ -86,7 +86,7 @@ public static class SiteExtensions
                             SiteId = site.Id,
                             ProblemCode = faultCode,
                             ProblemSource = sensorSource,
-                            ProblemState = SiteProblemState.Occurring,
+                            ProblemState = SiteProblemState.Active,
                             ProblemObservedUtc = System.DateTime.UtcNow
                         });
                     }

@@ -5,7 +5,6 @@ using Tormera.Devices.DataCollection.Common;
 using System;
 using System.Threading;
 
-using EventArgs = Tormera.Common.EventArgs;
 
 namespace Tormera.Devices.DataCollection.EventRecorder
 {

@@ -4,7 +4,6 @@ using log4net;
 using Tormera.Common;
 using Tormera.Communications;
 
-using EventArgs = Tormera.Common.EventArgs;
 using System.Text.RegularExpressions;
 using System.Text;
 

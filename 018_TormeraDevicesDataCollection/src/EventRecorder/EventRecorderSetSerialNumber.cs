@@ -3,7 +3,6 @@ using log4net;
 using Tormera.Common;
 using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.Common;
-using EventArgs = Tormera.Common.EventArgs;
 
 namespace Tormera.Devices.DataCollection.EventRecorder
 {
