@@ -212,7 +212,7 @@ namespace Tormera.Tests.Autopoll
             group.PopulateData(log.GroupStatusTable.Rows[0]);
             Assert.Equal(1, group.SitesFailed);
             Assert.Equal(2, group.TotalSites);
-            var failure = Assert.Single(_persistence.Query<DeviceLogMessage>(q => q.Where(m => m.MessageId == AutopollMessageProvider.PollingFailedId)), m => m.Device?.Id == silent.Id);
+            var failure = Assert.Single(_persistence.Query<DeviceLogMessage>(q => q.Where(m => m.MessageId == AutopollMessageProvider.PollingFailedId)), m => m.Device?.Id == silent.DeviceDetail.Id);
             var text = ObjectFactory.GetNamedInstance<ILocalizedMessageProvider>(AutopollMessageProvider.MessageSource).GetLocalizedMessageFor(failure, string.Empty);
             Assert.StartsWith("Polling failed for device " + silent.DeviceDetail.Name + " (site " + silent.DeviceDetail.SiteId + ", station 000000000001): ", text);
         }
