@@ -50,6 +50,7 @@ namespace Tormera.Devices.DataCollectionGui.Registration
 
             // The device-specific part of a connection page (the device asks for it as its "ConnectionSettings" controller).
             For<DeviceControllerBase<Tormera.Devices.DataCollection.ADR6000.Adr6000Device>>().Add<Tormera.Devices.DataCollectionGui.ADR6000.Adr6000ConnectionSettingsController>().Named("ConnectionSettings");
+            For<DeviceControllerBase<Tormera.Devices.DataCollection.ADR3500.Adr3500Device>>().Add<Tormera.Devices.DataCollectionGui.ADR3500.Adr3500ConnectionSettingsController>().Named("ConnectionSettings");
 
             For<CurrentFirmwareDetails>().Singleton().Use<CurrentFirmwareDetails>();
             For<IDeviceImportDialog>().Use<DeviceImportDialog>();
