@@ -62,6 +62,9 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             For<IDeviceBinnedDataProvider>().ContainerScoped()
                 .Add<TwoHeadingDeviceBinnedDataProvider>().Named("FirstTwoHeadings");
 
+            // The typed command of the command line that lists this add-in's reports.
+            For<ITextCommand>().Add<ListReports>();
+
             // Services and extensions
             For<IPropertyInitializer>().Add<DataCollectionGuiPropertyInitializer>();
         }

@@ -15,7 +15,7 @@ namespace Tormera.Devices.DataCollectionGui.Reporting;
 
 public static class ReportSource
 {
-    internal static IEnumerable<IReportEntry> GetReports(IContainer container = null)
+    public static IEnumerable<IReportEntry> GetReports(IContainer container = null)
     {
         container = container ?? ObjectFactory.Container;
         var oneHeading = container.TryGetInstance<IDeviceBinnedDataProvider>("FirstHeading");

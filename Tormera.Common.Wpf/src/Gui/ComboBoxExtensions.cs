@@ -1,0 +1,20 @@
+/*
+ * Binds a WinForms combo box to a dictionary: each entry's key is the text shown, its value the
+ * combo box's SelectedValue.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Tormera.Common.Gui
+{
+    public static class ComboBoxExtensions
+    {
+        public static void BindToDictionary<TKey, TValue>(this ComboBox comboBox, IDictionary<TKey, TValue> items)
+        {
+            comboBox.DataSource = items.ToList();
+            comboBox.DisplayMember = "Key";
+            comboBox.ValueMember = "Value";
+        }
+    }
+}
