@@ -6,7 +6,7 @@ using Tormera.Communications;
 using Tormera.Communications.Gui.Commands;
 using Tormera.Communications.Gui.Properties;
 using Tormera.Communications.Properties;
-using Tormera.Communications.Tormera.Communications.Gui.Devices;
+using Tormera.Communications.Gui.Devices;
 using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.ADR.Setup;
 using Tormera.Devices.DataCollection.Common;

@@ -9,5 +9,14 @@ namespace Tormera.Common
         {
             return (stream as FileStream)?.Name;
         }
+
+        /// <summary>Writes the whole content of the stream to the file, replacing any file of that name.</summary>
+        public static void SaveStreamToFile(this MemoryStream stream, string path)
+        {
+            using (var file = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                stream.WriteTo(file);
+            }
+        }
     }
 }

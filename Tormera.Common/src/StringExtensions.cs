@@ -7,6 +7,25 @@ namespace Tormera.Common
 {
     public static class StringExtensions
     {
+        /// <summary>The extension of the file name, dot included, in lower case; empty when it has none.</summary>
+        public static string GetExtensionLowerCase(this string fileName)
+        {
+            return System.IO.Path.GetExtension(fileName ?? string.Empty).ToLowerInvariant();
+        }
+
+        /// <summary>The string with the part of the given length at the given offset replaced by the replacement.</summary>
+        public static string Replace(this string value, int offset, int length, string replacement)
+        {
+            return value.Remove(offset, length).Insert(offset, replacement);
+        }
+
+        /// <summary>The part of the given length at the given offset, padded on the right with the padding character where the string ends before it.</summary>
+        public static string RightPaddedSubstring(this string value, int offset, int length, char padding)
+        {
+            var available = Math.Max(0, Math.Min(length, value.Length - offset));
+            return value.Substring(Math.Min(offset, value.Length), available).PadRight(length, padding);
+        }
+
         /// <summary>Formats the string with the given arguments in the current culture.</summary>
         public static string FormatWith(this string format, params object[] args)
         {

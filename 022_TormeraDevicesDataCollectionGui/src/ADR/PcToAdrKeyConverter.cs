@@ -82,11 +82,11 @@ namespace Tormera.Devices.DataCollectionGui.ADR
                 { Keys.Escape,    VirtualKey.Escape },
                 { Keys.Enter,     VirtualKey.Enter },
                 { Keys.Back,      VirtualKey.Back },
-                { Keys.Home,      VirtualKey.Dummy },
-                { Keys.End,       VirtualKey.Dummy },
-                { Keys.PageUp,    VirtualKey.Dummy },
-                { Keys.PageDown,  VirtualKey.Dummy },
-                { Keys.Clear,     VirtualKey.Dummy },
+                { Keys.Home,      VirtualKey.Null },
+                { Keys.End,       VirtualKey.Null },
+                { Keys.PageUp,    VirtualKey.Null },
+                { Keys.PageDown,  VirtualKey.Null },
+                { Keys.Clear,     VirtualKey.Null },
             };
 
             _standardKeyLookup = new Dictionary<Keys, char>

@@ -13,6 +13,7 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Input;
+using CommonResources = Tormera.Common.CommonResources;
 
 namespace Tormera.Devices.DataCollectionGui.Commands
 {

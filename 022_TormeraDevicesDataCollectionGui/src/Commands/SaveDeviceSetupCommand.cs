@@ -121,7 +121,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             bool retval = false;
 
             // Start by populating this with base values
-            adrSetupFile.CreateIfNotPresent(SetupFileBaseIdentifier.Study);
+            adrSetupFile.CreateIfNotPresent(SetupFileBaseIdentifier.SetupFileInformation);
             SetupFileInformation setupFileInfo = adrSetupFile.SetupDetails;
             setupFileInfo.FileCreator = Assembly.GetEntryAssembly().GetProductString();
 

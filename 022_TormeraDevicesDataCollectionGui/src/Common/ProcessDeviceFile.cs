@@ -109,7 +109,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
             return true;
         }
 
-        private void UpdateSiteDetails(SiteDetails siteDetails)
+        private void UpdateSiteDetails(ISiteSettings siteDetails)
         {
             this.SiteID = siteDetails.SiteId;
             this.StationID = siteDetails.StationNumber;

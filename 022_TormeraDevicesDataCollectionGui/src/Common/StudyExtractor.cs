@@ -45,7 +45,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
 
             if (setupFile == null) return null;
 
-            setupFile.CreateIfNotPresent(SetupFileBaseIdentifier.FFFF);
+            setupFile.CreateIfNotPresent(SetupFileBaseIdentifier.BinnedData);
             return setupFile.BinnedData;
         }
 
@@ -55,7 +55,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
 
             if (setupFile == null) return null;
 
-            setupFile.CreateIfNotPresent(SetupFileBaseIdentifier._0A);
+            setupFile.CreateIfNotPresent(SetupFileBaseIdentifier.PerVehicleData);
             return setupFile.PerVehicleData;
         }
     }

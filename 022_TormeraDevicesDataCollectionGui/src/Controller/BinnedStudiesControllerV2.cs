@@ -18,7 +18,7 @@ internal class BinnedStudiesControllerV2 : DevicePropertyPageControllerBaseV2
     private BinnedDataSetup _pendingSetup;
 
     public BinnedStudiesControllerV2(IStudyExtractor studyExtractor)
-        : base(Resources.TabCaption_Binned, new BinnedStudiesViewModel(), new SimpleCondition(false))
+        : base(Resources.TabCaption_Binned, new BinnedStudiesViewModel(null), new SimpleCondition(false))
     {
         _studyExtractor = studyExtractor;
     }

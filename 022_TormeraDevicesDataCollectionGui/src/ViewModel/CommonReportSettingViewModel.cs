@@ -7,6 +7,7 @@ using log4net;
 using Image = System.Drawing.Image;
 using PropertyChanged.SourceGenerator;
 using Tormera.Common;
+using Tormera.Common.Gui;
 using Tormera.Common.Gui.ViewModel;
 using Tormera.Common.Services;
 using Tormera.Devices.DataCollectionGui.Properties;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Tormera.Common;
 using Tormera.Communications;
 using Tormera.Communications.ViewModel;
-using Tormera.Globalization;
+using Tormera.Common.Converters;
 
 namespace Tormera.Devices.DataCollectionGui.ViewModel
 {
@@ -27,7 +27,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             }
         }
         [LocalizedCategory(typeof(LocalizedCategoryAttribute), "Serial")]
-        [TypeConverter(typeof(EnumDescriptionConverter))]
+        [TypeConverter(typeof(EnumDisplayTypeConverter))]
         [DefaultValue(Baud.Baud115200)]
         public Baud BaudRate
         {

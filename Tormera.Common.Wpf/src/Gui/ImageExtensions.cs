@@ -8,8 +8,8 @@ namespace Tormera.Common.Gui
 {
     public static class ImageExtensions
     {
-        /// <summary>The bitmap as a WPF image source.</summary>
-        public static ImageSource ToImageSource(this Bitmap bitmap)
+        /// <summary>The image (a bitmap, or one read from a file) as a WPF image source.</summary>
+        public static ImageSource ToImageSource(this Image bitmap)
         {
             if (bitmap == null)
             {

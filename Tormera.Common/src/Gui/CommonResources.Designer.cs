@@ -46,6 +46,15 @@ namespace Tormera.Common.Gui {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to The device is not supported here.
+        /// </summary>
+        public static string DeviceNotSupported {
+            get {
+                return ResourceManager.GetString("DeviceNotSupported", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Show information about this application.
         /// </summary>
         public static string AboutMenuTooltip {

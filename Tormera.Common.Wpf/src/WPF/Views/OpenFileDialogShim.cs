@@ -9,6 +9,8 @@ namespace Tormera.Common.WPF.Views
 
         public string Filter { get => _dialog.Filter; set => _dialog.Filter = value; }
 
+        public int FilterIndex { get => _dialog.FilterIndex; set => _dialog.FilterIndex = value; }
+
         public string FileName { get => _dialog.FileName; set => _dialog.FileName = value; }
 
         public bool Multiselect { get => _dialog.Multiselect; set => _dialog.Multiselect = value; }

@@ -31,6 +31,11 @@ namespace Tormera.Common.Gui.ViewModel
         {
         }
 
+        public OptionSet(Func<T, ListOption<T>> optionBuilder, params T[] values)
+            : this(values, optionBuilder)
+        {
+        }
+
         public OptionSet(IEnumerable<T> values, Func<T, ListOption<T>> optionBuilder)
         {
             _optionBuilder = optionBuilder;
@@ -66,6 +71,15 @@ namespace Tormera.Common.Gui.ViewModel
         {
             get => _selectedItem == null ? default : _selectedItem.Value;
             set => SelectedItem = _itemsSource.FirstOrDefault(option => EqualityComparer<T>.Default.Equals(option.Value, value));
+        }
+
+        /// <summary>The value a caller falls back to when none of the options matches.</summary>
+        public T DefaultOption { get; set; }
+
+        /// <summary>Chooses the first option whose value matches; with no match the choice is cleared.</summary>
+        public void SelectItemMatching(Func<T, bool> match)
+        {
+            SelectedItem = _itemsSource.FirstOrDefault(option => match(option.Value));
         }
 
         public ObservableCollection<ListOption<T>> BuildOptionListFrom(IEnumerable<T> values)
