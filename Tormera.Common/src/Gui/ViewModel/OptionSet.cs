@@ -66,14 +66,17 @@ namespace Tormera.Common.Gui.ViewModel
             }
         }
 
-        /// <summary>The value of the chosen option; setting it chooses the option holding that value.</summary>
+        /// <summary>
+        /// The value of the chosen option (DefaultOption while none is chosen); setting it chooses
+        /// the option holding that value.
+        /// </summary>
         public T SelectedValue
         {
-            get => _selectedItem == null ? default : _selectedItem.Value;
+            get => _selectedItem == null ? DefaultOption : _selectedItem.Value;
             set => SelectedItem = _itemsSource.FirstOrDefault(option => EqualityComparer<T>.Default.Equals(option.Value, value));
         }
 
-        /// <summary>The value a caller falls back to when none of the options matches.</summary>
+        /// <summary>The value while no option is chosen, and the one a caller falls back to when none matches.</summary>
         public T DefaultOption { get; set; }
 
         /// <summary>Chooses the first option whose value matches; with no match the choice is cleared.</summary>
