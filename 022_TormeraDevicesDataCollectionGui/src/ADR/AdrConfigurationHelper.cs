@@ -16,7 +16,7 @@ using Tormera.Devices.DataCollectionGui.Properties;
 
 namespace Tormera.Devices.DataCollectionGui.ADR;
 
-internal class AdrConfigurationHelper : IConfigurationHelper
+public class AdrConfigurationHelper : IConfigurationHelper
 {
     private static readonly ADRSensorArrayType[] ArrayTypes =
     [
