@@ -1,6 +1,5 @@
 /*
- * A progress provider that others report through: each report given to it is raised as its
- * progress update, to whoever shows it.
+ * A progress provider that passes on the progress its owner reports through it.
  */
 using System;
 
@@ -10,9 +9,9 @@ namespace Tormera.Common
     {
         public event EventHandler<ProgressEventArgs> OnProgressUpdate;
 
-        public void Report(ProgressEventArgs progress)
+        public void UpdateProgress(object sender, ProgressEventArgs e)
         {
-            OnProgressUpdate?.Invoke(this, progress);
+            OnProgressUpdate?.Invoke(sender, e);
         }
     }
 }

@@ -1,11 +1,9 @@
 /*
- * Where a site stands, as the site explorer shows it: its coordinates and its city, county and state.
+ * Where a site lies, as the site list shows it: its position and the city, county and state.
  */
-using Tormera.Common;
-
 namespace Tormera.Devices.DataCollectionGui.ViewModel;
 
-public class LocationViewModel : NotifyPropertyChangedBase
+public class LocationViewModel
 {
     public LocationViewModel(double latitude, double longitude)
     {

@@ -1,31 +1,27 @@
 /*
- * The parameter of a binding that shows or hides an element by an enumeration's value: the member
- * to match, the visibility when the value is that member, and the visibility otherwise.
+ * Converter parameter that shows an element one way when an enum value matches a given member and
+ * the other way when it does not.
  */
-using System.Collections.Generic;
+using System;
 using System.Windows;
 
 namespace Tormera.Common.Converters
 {
-    public class EnumMatchToVisibilityConverterParameter<T>
-        where T : struct
+    public class EnumMatchToVisibilityConverterParameter<T> where T : struct, Enum
     {
-        public EnumMatchToVisibilityConverterParameter(T match, Visibility visibilityWhenMatched, Visibility visibilityOtherwise)
+        public EnumMatchToVisibilityConverterParameter(T match, Visibility whenMatched, Visibility otherwise)
         {
             Match = match;
-            VisibilityWhenMatched = visibilityWhenMatched;
-            VisibilityOtherwise = visibilityOtherwise;
+            WhenMatched = whenMatched;
+            Otherwise = otherwise;
         }
 
         public T Match { get; }
 
-        public Visibility VisibilityWhenMatched { get; }
+        public Visibility WhenMatched { get; }
 
-        public Visibility VisibilityOtherwise { get; }
+        public Visibility Otherwise { get; }
 
-        public Visibility VisibilityFor(T value)
-        {
-            return EqualityComparer<T>.Default.Equals(value, Match) ? VisibilityWhenMatched : VisibilityOtherwise;
-        }
+        public Visibility VisibilityFor(T value) => value.Equals(Match) ? WhenMatched : Otherwise;
     }
 }

@@ -31,6 +31,11 @@ namespace Tormera.Common.Gui.ViewModel
         {
         }
 
+        public OptionSet(Func<T, ListOption<T>> optionBuilder, params T[] values)
+            : this(values, optionBuilder)
+        {
+        }
+
         public OptionSet(IEnumerable<T> values, Func<T, ListOption<T>> optionBuilder)
         {
             _optionBuilder = optionBuilder;
@@ -61,11 +66,23 @@ namespace Tormera.Common.Gui.ViewModel
             }
         }
 
-        /// <summary>The value of the chosen option; setting it chooses the option holding that value.</summary>
+        /// <summary>
+        /// The value of the chosen option (DefaultOption while none is chosen); setting it chooses
+        /// the option holding that value.
+        /// </summary>
         public T SelectedValue
         {
-            get => _selectedItem == null ? default : _selectedItem.Value;
+            get => _selectedItem == null ? DefaultOption : _selectedItem.Value;
             set => SelectedItem = _itemsSource.FirstOrDefault(option => EqualityComparer<T>.Default.Equals(option.Value, value));
+        }
+
+        /// <summary>The value while no option is chosen, and the one a caller falls back to when none matches.</summary>
+        public T DefaultOption { get; set; }
+
+        /// <summary>Chooses the first option whose value matches; with no match the choice is cleared.</summary>
+        public void SelectItemMatching(Func<T, bool> match)
+        {
+            SelectedItem = _itemsSource.FirstOrDefault(option => match(option.Value));
         }
 
         public ObservableCollection<ListOption<T>> BuildOptionListFrom(IEnumerable<T> values)
