@@ -61,6 +61,15 @@ namespace Tormera.Devices.DataCollection.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Communication channel error: {0}.
+        /// </summary>
+        internal static string CommunicationChannelErrorConverter_FallbackMessage {
+            get {
+                return ResourceManager.GetString("CommunicationChannelErrorConverter_FallbackMessage", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Delete cancelled after {0} of {1} file(s)..
         /// </summary>
         internal static string DeleteOperationCancelled {
