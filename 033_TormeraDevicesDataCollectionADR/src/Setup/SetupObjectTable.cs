@@ -32,6 +32,8 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         /// <summary>The entries in number order.</summary>
         public IEnumerable<T> Values => Keys.OrderBy(k => k).Select(k => this[k]).ToList();
 
+        public IEnumerable<T> Entries => Values;
+
         public void Add(int index, T entry)
         {
             base[index] = entry;

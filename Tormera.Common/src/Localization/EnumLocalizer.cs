@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Resources;
@@ -42,6 +43,9 @@ namespace Tormera.Common.Localization
 
             return names.FirstOrDefault() ?? value.ToString();
         }
+
+        /// <summary>Every value of the enum with its local name.</summary>
+        public List<LocalizedEnumItem<T>> List => Enum.GetValues<T>().Select(v => new LocalizedEnumItem<T>(v, GetLocalName(v))).ToList();
 
         private string Lookup(string name)
         {
