@@ -52,6 +52,14 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             For<DeviceControllerBase<Tormera.Devices.DataCollection.ADR6000.Adr6000Device>>().Add<Tormera.Devices.DataCollectionGui.ADR6000.Adr6000ConnectionSettingsController>().Named("ConnectionSettings");
             For<DeviceControllerBase<Tormera.Devices.DataCollection.ADR3500.Adr3500Device>>().Add<Tormera.Devices.DataCollectionGui.ADR3500.Adr3500ConnectionSettingsController>().Named("ConnectionSettings");
 
+            // The device pages of each device type (the site page factory asks for them by the device's type name).
+            For<Tormera.Communications.Gui.Devices.IDevicePropertyPageSource>().Add<Tormera.Devices.DataCollectionGui.ADR.AdrDevicePages>().Named(typeof(Tormera.Devices.DataCollection.ADR.AdrDevice).FullName);
+            For<Tormera.Communications.Gui.Devices.IDevicePropertyPageSource>().Add<Tormera.Devices.DataCollectionGui.ADR3500.Adr3500DevicePages>().Named(typeof(Tormera.Devices.DataCollection.ADR3500.Adr3500Device).FullName);
+            For<Tormera.Communications.Gui.Devices.IDevicePropertyPageSource>().Add<Tormera.Devices.DataCollectionGui.ADR6000.Adr6000DevicePages>().Named(typeof(Tormera.Devices.DataCollection.ADR6000.Adr6000Device).FullName);
+
+            For<Tormera.Common.Gui.IWpfDialogRegistration>().Add<RegisterDataCollectionDialogs>();
+
+            For<Tormera.Devices.DataCollection.Tasks.ISaveFile>().Use<SaveFile>();
             For<CurrentFirmwareDetails>().Singleton().Use<CurrentFirmwareDetails>();
             For<IDeviceImportDialog>().Use<DeviceImportDialog>();
             For<Tormera.Common.WPF.Interfaces.IOpenFileDialogShim>().Use(c => CreateOpenDialogShimOnUIThread());

@@ -28,7 +28,7 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             { typeof(Adr3500UiViewModel), "1007" },
             { typeof(VehicleMonitorViewModel), "1011" },
             { typeof(BinnedStudiesViewModel), "1012" },
-            { typeof(Common.PvrPropertyPage), "1013" }
+            { typeof(PvrSettingsViewModel), "1013" }
         };
         /// <summary>
         /// Provide the symbol for the topic to show when asked

@@ -1,9 +1,9 @@
 /*
- * The data-collection add-in (022): its registry, as the start-up applies it and as a container
- * built from it (with the front end's main progress, which the WPF start-up registers) resolves
- * what it registers; and the commands of the files tab and of the ADR 3500 firmware update,
- * run against the stand-in ADR counter (stubs/AdrCounter) through a TCP channel, with the device
- * made as the program makes it.
+ * The data-collection add-in (022): its registry, as the start-up applies it (its dialogs, the
+ * device pages of each device type) and as a container built from it (with the front end's main
+ * progress, which the WPF start-up registers) resolves what it registers; and the commands of the
+ * files tab and of the ADR 3500 firmware update, run against the stand-in ADR counter
+ * (stubs/AdrCounter) through a TCP channel, with the device made as the program makes it.
  */
 using System;
 using System.Collections.Generic;
@@ -22,7 +22,13 @@ using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.ADR6000;
 using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollection.Tasks;
+using Tormera.Communications.Gui.Devices;
+using Tormera.Devices.DataCollection.ADR3500;
+using Tormera.Devices.DataCollectionGui.ADR;
+using Tormera.Devices.DataCollectionGui.ADR3500;
+using Tormera.Devices.DataCollectionGui.ADR6000;
 using Tormera.Devices.DataCollectionGui.Commands;
+using Tormera.Devices.DataCollectionGui.Common;
 using Tormera.Devices.DataCollectionGui.Registration;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.AdrFiles;
@@ -71,7 +77,7 @@ namespace Tormera.Tests.DataCollectionGui
         }
 
         [Fact]
-        public void TheStartUpAppliesTheRegistryWithTheReportProvidersAndSettingDefaultsOfTheAddIn()
+        public void TheStartUpAppliesTheRegistryWithTheDevicePagesReportProvidersAndSettingDefaultsOfTheAddIn()
         {
             var container = ObjectFactory.Container;
 
@@ -81,6 +87,17 @@ namespace Tormera.Tests.DataCollectionGui
 
             // The import add-in (File > Import, File > Verify) is a WPF add-in: registered, not built here.
             Assert.Contains(container.Model.For<IGuiAddInObserver>().Instances, i => i.Name == "Tormera.Devices.DataCollectionGui.Common.ImportFilesAddIn");
+            Assert.Contains(container.GetAllInstances<IWpfDialogRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionDialogs");
+            Assert.IsType<SaveFile>(container.GetInstance<ISaveFile>());
+
+            // The device pages of each device type, as the site page factory asks for them: by the
+            // device's type name. The page sources take the device-work runner, which shows its
+            // progress in the main progress (the WPF start-up registers it); their pages are WPF
+            // view models, not built here.
+            container.Configure(c => c.For<DualProgressWithCancelViewModel>().Add(new DualProgressWithCancelViewModel()).Named("MainProgress"));
+            Assert.IsType<AdrDevicePages>(container.GetInstance<IDevicePropertyPageSource>(typeof(AdrDevice).FullName));
+            Assert.IsType<Adr3500DevicePages>(container.GetInstance<IDevicePropertyPageSource>(typeof(Adr3500Device).FullName));
+            Assert.IsType<Adr6000DevicePages>(container.GetInstance<IDevicePropertyPageSource>(typeof(Adr6000Device).FullName));
 
             var properties = container.GetInstance<IPropertyService>();
             Assert.True(properties.GetValue<bool>("ImportAfterManualDownload"));
