@@ -143,6 +143,7 @@ namespace Tormera.Devices.DataCollection.Common
 
         public bool Close()
         {
+            CurrentConnectionContext = null;
             return Channel == null || Channel.Close();
         }
 

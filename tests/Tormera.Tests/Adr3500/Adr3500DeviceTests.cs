@@ -57,6 +57,15 @@ namespace Tormera.Tests.Adr3500
         [Fact]
         public void BasicConfigurationReadsTheSiteAndTheArraysOfTheUnit()
         {
+            // The unit's sensor ids of each array (site1.stp has none): a step that read another
+            // record than the mapping would leave the device's mapping table empty.
+            var mapping = new ArraySensorMappingTable();
+            mapping.Add(1, new ArraySensorDetails { Data = new byte[] { 3, 4 } });
+            mapping.Add(2, new ArraySensorDetails { Data = new byte[] { 7, 8 } });
+            var records = new MemoryStream();
+            mapping.Write(records);
+            _counter.Setup.SetValue(new[] { (int)SetupFileBaseIdentifier.ArraySettings, (int)ArraySettingsIdentifier.ArraySensorIdMapping }, records.ToArray());
+
             var device = OpenDevice();
             var progress = new List<ProgressEventArgs>();
             var get = device.GetTask<IGetBasicConfiguration>();
@@ -69,8 +78,22 @@ namespace Tormera.Tests.Adr3500
             var arrays = device.StudyConfiguration.ArraySettings;
             Assert.Equal((byte)2, arrays.ActiveArrayCount);
             Assert.Equal(180, arrays.ArrayDetails[2].PrimaryDirection);
+            Assert.Equal(new byte[] { 3, 4 }, arrays.ArraySensorMappingTable[1].Data);
+            Assert.Equal(new byte[] { 7, 8 }, arrays.ArraySensorMappingTable[2].Data);
             // One progress step for each setup object the walker reads.
             Assert.Equal(new[] { 0, 1, 2, 3, 4 }, progress.Where(e => e.StepsInProcess == 5).Select(e => e.StepsCompleted));
+        }
+
+        [Fact]
+        public void ClosedDeviceHoldsNoConnection()
+        {
+            // The site screens take a device with a connection context for one still connected.
+            var device = OpenDevice();
+            Assert.NotNull(device.CurrentConnectionContext);
+
+            device.Close();
+            Assert.Null(device.CurrentConnectionContext);
+            Assert.Equal(ChannelState.Closed, device.ConnectionState);
         }
 
         [Fact]
