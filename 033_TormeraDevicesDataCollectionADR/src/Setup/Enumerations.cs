@@ -201,16 +201,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         SG1000MMU = 0x11,
         Group8Detector = 0x12,
         C5000SystemBoard = 0x13,
-        AdrX500 = 0x14,
-
-        /// <summary>
-        /// The charge controller's block: the device settings name it, the code gives it no number,
-        /// so it takes the next one after the others.
-        /// </summary>
-        ChargeController = 0x15,
-
-        /// <summary>The recorder data block, under the name the device settings use for it.</summary>
-        Recorder = RecorderData
+        AdrX500 = 0x14
     }
 
     public enum SiteSetting
@@ -229,11 +220,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         DataFileHeaderLevel = 10,
         ViolationInfo = 11,
         CommId = 12,
-        StopWatchPlus = 13,
-
-        // The two settings every site block holds (id and station), under the names the device settings use.
-        Site1 = SiteId,
-        Site2 = StationNumber
+        StopWatchPlus = 13
     }
 
     public enum StudySettingDetail

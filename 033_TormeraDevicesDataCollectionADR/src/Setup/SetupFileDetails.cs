@@ -10,11 +10,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         AutocalibrationType = 3,
         ArraySensorIdMapping = 4,
         NumberOfLanes = 5,
-        ArrayFaultInformation = 6,
-
-        // The two groups every array block holds (active count and array details), under the names the device settings use.
-        ArrayGroup1 = ActiveArrayCount,
-        ArrayGroup2 = ArrayDetails
+        ArrayFaultInformation = 6
     }
 
     /// <summary>
