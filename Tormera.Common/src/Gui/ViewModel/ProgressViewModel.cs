@@ -6,6 +6,7 @@ namespace Tormera.Common.Gui.ViewModel
         private string _description = string.Empty;
         private int _currentStep;
         private int _totalSteps;
+        private bool _isIndeterminate;
 
         public string Description
         {
@@ -31,14 +32,22 @@ namespace Tormera.Common.Gui.ViewModel
             }
         }
 
-        /// <summary>True while the number of steps is not known.</summary>
-        public bool IsIndeterminate => _totalSteps <= 0;
+        /// <summary>True while the number of steps is not known, or while set (work that reports no steps).</summary>
+        public bool IsIndeterminate
+        {
+            get => _isIndeterminate || _totalSteps <= 0;
+            set => SetField(ref _isIndeterminate, value);
+        }
 
-        /// <summary>Sets the steps back to zero; the description is cleared too unless told to keep it.</summary>
-        public void Reset(bool clearDescription = true)
+        /// <summary>
+        /// Sets the steps back to zero; the description is cleared too unless told to keep it. With
+        /// isReportingProgress the bar goes back to reporting steps (IsIndeterminate no longer set).
+        /// </summary>
+        public void Reset(bool clearDescription = true, bool isReportingProgress = true)
         {
             CurrentStep = 0;
             TotalSteps = 0;
+            IsIndeterminate = !isReportingProgress;
             if (clearDescription)
             {
                 Description = string.Empty;
