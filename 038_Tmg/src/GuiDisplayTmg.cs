@@ -8,6 +8,7 @@ using System;
 using Tormera.Communications.Gui.Devices;
 using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.Sabre;
+using Tormera.Common;
 using Tormera.Common.Gui;
 using Tormera.Devices.DataCollection.Common;
 using StructureMap;

@@ -6,6 +6,7 @@ using Tormera.Communications.Gui.Commands;
 using Tormera.Communications.Gui.Devices;
 using DorriVia;
 using Tmg.ViewModel;
+using ISite = Tormera.Communications.ISite;
 
 namespace Tmg.Controller
 {

@@ -1,5 +1,4 @@
 using Tormera.Common.Help;
-using Tormera.Common.Lang;
 using Tormera.Devices.DataCollectionGui.Registration;
 using Tmg.ViewModel;
 

@@ -1,4 +1,5 @@
 using System.ComponentModel.Composition;
+using Tormera.Common;
 using Tormera.Common.Gui;
 using Tmg.Common;
 using Tmg.Revision2022;
@@ -16,7 +17,7 @@ namespace Tmg.Registration
         {
             templateManager.RegisterDataTemplate<TmgStationViewModel, TmgStationView>();
             templateManager.RegisterDataTemplate<TmgArrayViewModel, TmgArrayView>();
-            templateManager.RegisterDataTemplate<ExportOptionsViewModel, ExportOptionsView>();
+            templateManager.RegisterDataTemplate<ExportOptionsViewModel, View.ExportOptionsView>();
             templateManager.RegisterDataTemplate<TmgProcessingOutput, TmgProcessingView>();
 
             if (ExperimentalFeatureFlags.Current.TMG2022)

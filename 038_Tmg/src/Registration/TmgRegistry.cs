@@ -4,9 +4,6 @@ using StructureMap;
 namespace Tmg.Registration
 {
     using Controller;
-    using Controller.Exports;
-    using Data;
-    using Gui;
     using Help;
     using Tormera.Common;
     using Tormera.Common.Conditions;
@@ -16,7 +13,6 @@ namespace Tmg.Registration
     using Tormera.Common.Services;
     using DorriVia;
     using Tormera.Devices.DataCollection.Common;
-    using Tormera.Devices.DataCollection.Data;
     using Tormera.Devices.DataCollectionGui.Controller;
     using PerVehicle;
     using Speed;

@@ -1,4 +1,4 @@
-namespace Tormera.Devices.DataCollection.ADR;
+namespace Tormera.Common;
 
 using System.Linq;
 using System.Reflection;
