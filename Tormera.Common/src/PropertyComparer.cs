@@ -1,6 +1,5 @@
 namespace Tormera.Common;
 
-using System.Linq;
 using System.Reflection;
 
 /// <summary>
@@ -23,11 +22,12 @@ public class PropertyComparer<TFirst, TSecond>
     /// </summary>
     public bool IsMatch()
     {
-        foreach (var property in typeof(TFirst).GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                     .Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+        // A property's type is read only once the second has one of the same name.
+        foreach (var property in typeof(TFirst).GetProperties(BindingFlags.Public | BindingFlags.Instance))
         {
             var other = typeof(TSecond).GetProperty(property.Name, BindingFlags.Public | BindingFlags.Instance);
-            if (other?.GetMethod is { IsPublic: true } && !Equals(property.GetValue(_first), other.GetValue(_second)))
+            if (other?.GetMethod is { IsPublic: true } && property.CanRead && property.GetIndexParameters().Length == 0
+                && !Equals(property.GetValue(_first), other.GetValue(_second)))
             {
                 return false;
             }

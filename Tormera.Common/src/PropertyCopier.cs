@@ -1,6 +1,5 @@
 namespace Tormera.Common;
 
-using System.Linq;
 using System.Reflection;
 
 /// <summary>
@@ -20,11 +19,12 @@ public class PropertyCopier<TSource, TDestination>
 
     public void Copy()
     {
-        foreach (var property in typeof(TSource).GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                     .Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+        // A property's type is read only once the destination has one of the same name.
+        foreach (var property in typeof(TSource).GetProperties(BindingFlags.Public | BindingFlags.Instance))
         {
             var target = typeof(TDestination).GetProperty(property.Name, BindingFlags.Public | BindingFlags.Instance);
-            if (target?.SetMethod is { IsPublic: true } && target.PropertyType.IsAssignableFrom(property.PropertyType))
+            if (target?.SetMethod is { IsPublic: true } && property.CanRead && property.GetIndexParameters().Length == 0
+                && target.PropertyType.IsAssignableFrom(property.PropertyType))
             {
                 target.SetValue(_destination, property.GetValue(_source));
             }
