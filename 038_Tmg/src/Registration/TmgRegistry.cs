@@ -37,7 +37,7 @@ namespace Tmg.Registration
 
             For<TmgStationView>().Use<TmgStationView>();
             For<IWpfTemplateRegistration>().Add<RegisterTmgWpfTemplates>();
-            For<IExportOptionsView>().Use<ExportOptionsView>();
+            For<IExportOptionsView>().Use<Tmg.ExportOptionsView>();
             For<IExportOptionsController>().Use<ExportOptionsController>()
                 .Ctor<ICondition>().Is(new SimpleCondition(false));
 

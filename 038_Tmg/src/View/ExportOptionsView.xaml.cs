@@ -1,6 +1,6 @@
 /*
- * Code-behind for the export options control, whose markup holds only the SubFolderCriteria combo
- * box.
+ * Code-behind for the export options control: the folder and the period (the SubFolderCriteria combo
+ * box) of the export options.
  */
 using System.Windows.Controls;
 
