@@ -1,8 +1,11 @@
 /*
- * The TMG page of a device's settings: its controller shows the TMG station details stored for
+ * The TMG pages of a device's settings: the station page shows the TMG station details stored for
  * the site, flags an edit as a change, stores it on commit and puts the stored details back on
- * revert. (The page's lists read the station texts of the assembly's resources.)
+ * revert (its lists read the station texts of the assembly's resources); the lane page does the
+ * same for the TMG lane and records of one array, which the exports read. Each test has a site of
+ * its own, so that the other exports' sites keep their details.
  */
+using System;
 using System.Linq;
 using DorriVia;
 using Tmg;
@@ -11,15 +14,16 @@ using Tmg.ViewModel;
 using Tormera.Common;
 using Tormera.Common.Conditions;
 using Tormera.Communications.Gui.Commands;
+using Tormera.Tests.AdrFiles;
 using Tormera.Tests.Core;
 using Xunit;
 
 namespace Tormera.Tests.Exports
 {
     [Collection(CommonStartupCollection.Name)]
-    public class TmgStationPageTests
+    public class TmgDevicePagesTests
     {
-        public TmgStationPageTests(CommonStartupFixture fixture)
+        public TmgDevicePagesTests(CommonStartupFixture fixture)
         {
             Assert.NotNull(fixture);
         }
@@ -27,7 +31,7 @@ namespace Tormera.Tests.Exports
         [Fact]
         public void TheStationPageShowsStoresAndRevertsTheSiteStationDetails()
         {
-            var site = TmgSites.Store(ExportSamples.Morning(), "OR", "Lane County");
+            var site = TmgSites.Store(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGSTATION"), "OR", "Lane County");
             var persistence = ObjectFactory.GetInstance<IDataPersistence>();
             var changes = new SimpleCondition(false);
             var page = new TmgStationController(persistence, new TmgStationViewModel(), changes) { Site = site };
@@ -52,6 +56,36 @@ namespace Tormera.Tests.Exports
             Assert.True(changes.Value);
             page.Revert();
             Assert.Equal("By the river bridge", station.TmgLocationDescription);
+            Assert.False(changes.Value);
+        }
+
+        [Fact]
+        public void TheLanePageShowsAndStoresTheTmgLaneAndRecordsOfAnArray()
+        {
+            var site = TmgSites.Store(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGLANES"), "OR", "Lane County");
+            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
+            var changes = new SimpleCondition(false);
+            var page = new TmgArrayViewWpfController(site.Device, changes, new TmgArrayViewModel(), persistence) { ChannelNumber = 1 };
+            var array = (TmgArrayViewModel)page.ViewDataContext;
+
+            Assert.Equal(1, array.SelectedLane.Code);
+            Assert.True(array.Weight);
+            Assert.False(changes.Value);
+
+            array.SelectedLane = array.Lanes.Single(l => l.Code == 3);
+            array.Weight = false;
+            Assert.True(changes.Value);
+            page.Commit();
+
+            Assert.False(changes.Value);
+            var stored = site.TmgArrayInformation(persistence)[1];
+            Assert.Equal(3, stored.Lane);
+            Assert.False(stored.Weight);
+            Assert.True(stored.Volume);
+
+            array.Volume = false;
+            page.Revert();
+            Assert.True(array.Volume);
             Assert.False(changes.Value);
         }
     }
