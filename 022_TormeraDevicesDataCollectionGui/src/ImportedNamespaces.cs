@@ -149,3 +149,13 @@ namespace Tormera.Devices.DataCollectionGui.Helpers.Printing
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Tormera.Communications.PollAndSaveFolders
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace DorriVia.Repositories
+{
+    internal static class NamespaceMarker { }
+}

@@ -11,7 +11,10 @@ using System.Linq;
 using System.Xml;
 using Tormera.Common;
 using Tormera.Communications;
+using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.ADR.Setup;
+using Tormera.Devices.DataCollection.DataModel;
+using Tormera.Devices.DataCollection.Tasks;
 
 namespace Tormera.Devices.DataCollection.Common
 {
@@ -19,6 +22,8 @@ namespace Tormera.Devices.DataCollection.Common
     {
         private readonly CommandFactory _commands;
         private IChannel _channel;
+        private HardwareMonitor _hardwareState;
+        private List<LoopBoardStatus> _loopBoardStatus;
 
         protected DataDeviceBase(IDeviceSettings deviceSettings, CommandFactory commands)
         {
@@ -104,6 +109,61 @@ namespace Tormera.Devices.DataCollection.Common
         /// </summary>
         public string FirmwareVersionString { get; set; }
 
+        /// <summary>
+        /// The unit's hardware monitor record, read once per connection; null when the unit gives none.
+        /// </summary>
+        public HardwareMonitor HardwareState => _hardwareState ??= ReadFromDevice(new HardwareMonitorDetailsObject())?.Details;
+
+        /// <summary>
+        /// The state of the unit's loop boards, read once per connection; null when the unit gives none.
+        /// </summary>
+        public List<LoopBoardStatus> LoopBoardStatus => _loopBoardStatus ??= ReadFromDevice(new LoopBoardStatusObject())?.Details;
+
+        /// <summary>
+        /// The unit's recording state as it reports it now; Unknown when it has no such task.
+        /// </summary>
+        public DeviceStatus DeviceStatus
+        {
+            get
+            {
+                var task = GetTask<IGetDeviceStatusTask>();
+                if (task == null)
+                {
+                    return DeviceStatus.Unknown;
+                }
+
+                task.Execute(null);
+                return task.DeviceStatus;
+            }
+        }
+
+        /// <summary>
+        /// The battery voltage of the unit's hardware monitor; 0 when it gives none.
+        /// </summary>
+        public double BatteryVoltage => HardwareState?.BatteryVoltage ?? 0;
+
+        /// <summary>
+        /// The fault details of each sensor array of the study configuration that the unit reports.
+        /// </summary>
+        public List<SensorArrayFaultDetails> ArrayAndFaultDetails =>
+            Enumerable.Range(0, ArrayDetails().Count())
+                .Select(this.GetSensorFaultDetailsForArray)
+                .Where(details => details != null)
+                .ToList();
+
+        private T ReadFromDevice<T>(T setting) where T : class, IAdrObject
+        {
+            var getter = GetTask<IAdrGetObjectTask>();
+            if (getter == null)
+            {
+                return null;
+            }
+
+            getter.Setting = setting;
+            getter.Execute(null);
+            return getter.Info.Status == TaskStatus.Success ? setting : null;
+        }
+
         public T GetTask<T>() where T : class
         {
             var task = _commands.Create<T>();
@@ -137,6 +197,8 @@ namespace Tormera.Devices.DataCollection.Common
             }
 
             LastConnected = DateTime.UtcNow;
+            _hardwareState = null;
+            _loopBoardStatus = null;
             AfterConnectionOpen();
             return true;
         }

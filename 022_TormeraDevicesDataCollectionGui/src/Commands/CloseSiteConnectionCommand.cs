@@ -77,7 +77,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                                        DeviceId = site.Id,
                                        Timestamp = DateTime.UtcNow,
                                        Status = ctx.ResponseCount > 0
-                                           ? DevicePollStatus.Success
+                                           ? DevicePollStatus.Succeeded
                                            : DevicePollStatus.Failed
                                    };
                     _persistUsing.Save( pollItem, true );

@@ -122,7 +122,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                             {
                                 DeviceId = site.Id,
                                 Timestamp = DateTime.UtcNow,
-                                Status = DevicePollStatus.CommFailure
+                                Status = DevicePollStatus.Failed
                             };
                             this._persistUsing.Save(poll, true);
                             currentSiteViewModel.ConnectionSummary = site.GetConnectionSummary(this._persistUsing);
@@ -181,7 +181,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                         {
                             foreach (var sensor in array.SensorDetails!)
                             {
-                                if (sensor.FaultCode != SensorArrayFaultDetails.SensorFaultCode.Normal)
+                                if (sensor.FaultCode != DorriVia.Binary.ADRSensorFaultCode.NoFaults)
                                 {
                                     sensorFaultCount++;
                                 }

@@ -90,7 +90,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     deviceIssueCount++;
                 }
 
-                if (item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.NotUsed)
+                if (item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.None)
                 {
                     batteryProblemCount++;
                     deviceIssueCount++;

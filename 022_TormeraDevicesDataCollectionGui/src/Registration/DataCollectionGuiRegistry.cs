@@ -3,6 +3,7 @@ using Reporting = Tormera.Devices.DataCollection.Reporting;
 
 #region Tormera Using Statements
 using DataCollection;
+using Tormera.Devices.DataCollectionGui.Commands;
 using Tormera.Devices.DataCollectionGui.Reporting;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Devices.DataCollectionGui.View;
@@ -43,6 +44,25 @@ namespace Tormera.Devices.DataCollectionGui.Registration
         public DataCollectionGuiRegistry()
         {
             For<Tormera.Common.Gui.IGuiAddInObserver>().ContainerScoped().Add<ImportFilesAddIn>().Named(typeof(ImportFilesAddIn).FullName);
+            For<Tormera.Common.Gui.IGuiAddInObserver>().ContainerScoped().Add<SiteExplorerAddIn>().Named(typeof(SiteExplorerAddIn).FullName)
+                .Ctor<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>().Is(c => c.GetInstance<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>("MainProgress"));
+            For<Tormera.Common.Gui.IGuiAddInObserver>().ContainerScoped().Add<AddConfiguredDeviceAddIn>().Named(typeof(AddConfiguredDeviceAddIn).FullName);
+
+            // The site explorer's list is filled from the stored sites; its filter settings are kept
+            // in the user's settings (the property service).
+            For<Tormera.Common.Commands.WpfAsyncCommandBase<SiteExplorerViewModel>>().Use(c => c.GetInstance<PopulateSiteExplorerListCommand>());
+            For<PopulateSiteExplorerListCommand>().Singleton().Use<PopulateSiteExplorerListCommand>()
+                .Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowSiteExplorerFilterOptionsCommand>().Use<ShowSiteExplorerFilterOptionsCommand>()
+                .Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowAllDeviceStatesCommand>().Use<ShowAllDeviceStatesCommand>().Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowBatteryIssuesCommand>().Use<ShowBatteryIssuesCommand>().Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowTimeIssuesCommand>().Use<ShowTimeIssuesCommand>().Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowOutdatedFirmwareIssuesCommand>().Use<ShowOutdatedFirmwareIssuesCommand>().Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowSensorFaultsCommand>().Use<ShowSensorFaultsCommand>().Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<ShowNotRecordingCommand>().Use<ShowNotRecordingCommand>().Ctor<Tormera.Common.IContext>().Is(c => c.GetInstance<IPropertyService>());
+            For<SiteExplorerColumnSortCommand>().Use<SiteExplorerColumnSortCommand>()
+                .Ctor<Tormera.Common.WPF.Behaviors.GridColumnSource>().Is(SiteExplorerGridColumnSource.Default);
 
             // Device work runs one piece at a time, its progress shown in the front end's main progress.
             For<Tormera.Common.Gui.IExclusiveCommunicationTaskRunner>().Singleton().Use<Tormera.Common.Gui.ExclusiveCommunicationTaskRunner>()

@@ -30,6 +30,8 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             dialogService.ForViewModel<ExistingLogFilesViewModel>().Use<ExistingLogFilesListView>();
             dialogService.ForViewModel<SiteExplorerSettingsViewModel>().Use<SiteExplorerSettingsView>();
             dialogService.ForViewModel<FirmwareUpdateViewModel>().Use<FirmwareUpdateDialog>();
+            dialogService.ForViewModel<ColumnsSelectorViewModel>().Use<ColumnsSelectorView>();
+            dialogService.ForViewModel<Tormera.Common.WPF.ViewModel.SimpleColumnSortCommandViewModel>().Use<SimpleColumnSortView>();
         }
     }
 }

@@ -20,6 +20,9 @@ namespace Tormera.Common.Gui
 
         protected FrontEndViewModel FrontEndViewModel => Manager?.FrontEndViewModel;
 
+        /// <summary>The front end's current location (empty before registration).</summary>
+        protected string CurrentLocation => Manager?.CurrentLocation ?? string.Empty;
+
         protected ToolCollection Tools { get; } = new ToolCollection();
 
         public virtual bool IsValidForProduct(string productName)

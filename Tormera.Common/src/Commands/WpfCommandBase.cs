@@ -94,6 +94,12 @@ namespace Tormera.Common.Commands
             return timeout >= TimeSpan.FromMilliseconds(int.MaxValue) ? _idle.Wait(Timeout.Infinite) : _idle.Wait(timeout);
         }
 
+        /// <summary>Asks the user interface to requery whether the command can run now.</summary>
+        public void ForceCanExecuteRequery()
+        {
+            CommandRequery.Invalidate();
+        }
+
         protected virtual bool CanExecuteInternal(T parameter)
         {
             return true;

@@ -70,6 +70,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Raised when the report is printed, before BeforePrint: handlers set DataSource.</summary>
         public event EventHandler DataSourceDemanded;
 
+        /// <summary>Raised when the report has been printed (laid out on its pages).</summary>
+        public event EventHandler AfterPrint;
+
         /// <summary>The renderer while the report is being printed, else null.</summary>
         internal ReportRenderer Renderer { get; private set; }
 
@@ -95,7 +98,9 @@ namespace DevExpress.XtraReports.UI
                 if (!RaiseBeforePrint())
                     return new ReportDocument(this);
                 BeforeReportPrint();
-                return Renderer.Render();
+                var document = Renderer.Render();
+                AfterPrint?.Invoke(this, EventArgs.Empty);
+                return document;
             }
             finally
             {
