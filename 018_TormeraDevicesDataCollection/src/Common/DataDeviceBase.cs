@@ -143,10 +143,11 @@ namespace Tormera.Devices.DataCollection.Common
         public double BatteryVoltage => HardwareState?.BatteryVoltage ?? 0;
 
         /// <summary>
-        /// The fault details of each sensor array of the study configuration that the unit reports.
+        /// The fault details of each active sensor array of the study configuration that the unit
+        /// reports (asked by array index from 0, as the basic configuration reads them).
         /// </summary>
         public List<SensorArrayFaultDetails> ArrayAndFaultDetails =>
-            Enumerable.Range(0, ArrayDetails().Count())
+            Enumerable.Range(0, StudyConfiguration?.ArraySettings?.ActiveArrayCount ?? 0)
                 .Select(this.GetSensorFaultDetailsForArray)
                 .Where(details => details != null)
                 .ToList();
