@@ -206,6 +206,7 @@ namespace Tormera.Devices.DataCollection.Common
 
         public bool Close()
         {
+            CurrentConnectionContext = null;
             return Channel == null || Channel.Close();
         }
 
