@@ -100,11 +100,6 @@ namespace Tormera.Devices.DataCollection.ADR.File
     internal static class NamespaceMarker { }
 }
 
-namespace Tormera.Common.Sorting
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace Tormera.Common.Logging
 {
     internal static class NamespaceMarker { }
