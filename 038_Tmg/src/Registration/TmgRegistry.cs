@@ -4,9 +4,6 @@ using StructureMap;
 namespace Tmg.Registration
 {
     using Controller;
-    using Controller.Exports;
-    using Data;
-    using Gui;
     using Help;
     using Tormera.Common;
     using Tormera.Common.Conditions;
@@ -16,7 +13,6 @@ namespace Tmg.Registration
     using Tormera.Common.Services;
     using DorriVia;
     using Tormera.Devices.DataCollection.Common;
-    using Tormera.Devices.DataCollection.Data;
     using Tormera.Devices.DataCollectionGui.Controller;
     using PerVehicle;
     using Speed;
@@ -41,7 +37,7 @@ namespace Tmg.Registration
 
             For<TmgStationView>().Use<TmgStationView>();
             For<IWpfTemplateRegistration>().Add<RegisterTmgWpfTemplates>();
-            For<IExportOptionsView>().Use<ExportOptionsView>();
+            For<IExportOptionsView>().Use<Tmg.ExportOptionsView>();
             For<IExportOptionsController>().Use<ExportOptionsController>()
                 .Ctor<ICondition>().Is(new SimpleCondition(false));
 
