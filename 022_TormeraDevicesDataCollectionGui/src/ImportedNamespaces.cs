@@ -100,11 +100,6 @@ namespace Tormera.Devices.DataCollection.ADR.File
     internal static class NamespaceMarker { }
 }
 
-namespace Tormera.Common.Sorting
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace Tormera.Common.Logging
 {
     internal static class NamespaceMarker { }
@@ -146,6 +141,16 @@ namespace Tormera.Devices.DataCollection.Reporting.ViewModel
 }
 
 namespace Tormera.Devices.DataCollectionGui.Helpers.Printing
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Tormera.Communications.PollAndSaveFolders
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace DorriVia.Repositories
 {
     internal static class NamespaceMarker { }
 }
