@@ -55,7 +55,7 @@ namespace Tormera.Tests.CommunicationsGui
             Assert.Contains(container.GetAllInstances<IWpfTemplateRegistration>(), r => r.GetType().FullName == Gui + "Registration.RegisterCommunicationWpfTemplates");
 
             var help = new ApplicationHelp("Viper.chm", "1000");
-            container.GetAllInstances<IContextHelpRegistration>().Single(r => r.GetType().FullName == Gui + "Registration.CommunicationGuiHelpRegistration").RegisterWith(help);
+            container.Model.For<IContextHelpRegistration>().Instances.Single(i => i.ReturnedType?.FullName == Gui + "Registration.CommunicationGuiHelpRegistration").Get<IContextHelpRegistration>().RegisterWith(help);
             Assert.Equal("1003", help.GetTopicFor("Channels"));
 
             // The defaults of the site list's settings.

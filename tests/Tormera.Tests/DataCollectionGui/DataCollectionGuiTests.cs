@@ -16,6 +16,7 @@ using StructureMap;
 using Tormera.Common;
 using Tormera.Common.Gui;
 using Tormera.Common.Gui.ViewModel;
+using Tormera.Common.Help;
 using Tormera.Common.Services;
 using Tormera.Communications;
 using Tormera.Devices.DataCollection.ADR;
@@ -89,6 +90,8 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Contains(container.Model.For<IGuiAddInObserver>().Instances, i => i.Name == "Tormera.Devices.DataCollectionGui.Common.ImportFilesAddIn");
             Assert.Contains(container.GetAllInstances<IWpfDialogRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionDialogs");
             Assert.IsType<SaveFile>(container.GetInstance<ISaveFile>());
+            // Its context help names the site screens' WPF view models: registered, not built here.
+            Assert.Contains(container.Model.For<IContextHelpRegistration>().Instances, i => i.ReturnedType?.FullName == "Tormera.Devices.DataCollectionGui.Registration.DataCollectionContextHelp");
 
             // The device pages of each device type, as the site page factory asks for them: by the
             // device's type name. The page sources take the device-work runner, which shows its

@@ -61,9 +61,9 @@ namespace Tormera.Tests.Designer
 		[Fact]
 		public void TheShapesRegistryAddsTheFileOperationsHelpTopic()
 		{
-			var registrations = ObjectFactory.GetAllInstances<IContextHelpRegistration>();
+			var registrations = ObjectFactory.Container.Model.For<IContextHelpRegistration>().Instances;
 
-			var help = Assert.Single(registrations, r => r.GetType().FullName == "FileOperationShapes.Help.FileOperationHelpRegistration");
+			var help = Assert.Single(registrations, i => i.ReturnedType?.FullName == "FileOperationShapes.Help.FileOperationHelpRegistration").Get<IContextHelpRegistration>();
 			var applicationHelp = new ApplicationHelp("Viper.chm", "1000");
 			help.RegisterWith(applicationHelp);
 			Assert.Equal("1018", applicationHelp.GetTopicFor("PRN_Export"));

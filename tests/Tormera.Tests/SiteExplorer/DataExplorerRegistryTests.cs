@@ -63,7 +63,7 @@ namespace Tormera.Tests.SiteExplorer
             Assert.True(Session.SiteRequeryNeeded);
 
             var help = new ApplicationHelp("Viper.chm", "1000");
-            container.GetAllInstances<IContextHelpRegistration>().Single(r => r.GetType().FullName == Explorer + "Registration.DataExplorerContextHelp").RegisterWith(help);
+            container.Model.For<IContextHelpRegistration>().Instances.Single(i => i.ReturnedType?.FullName == Explorer + "Registration.DataExplorerContextHelp").Get<IContextHelpRegistration>().RegisterWith(help);
             Assert.Equal("1022", help.GetTopicFor(Resources.DataExplorer));
         }
     }
