@@ -287,7 +287,7 @@ namespace Tormera.Autopoll
             if (Run(deviceStatus))
             {
                 detail.Status = deviceStatus.DeviceStatus;
-                if (deviceStatus.DeviceStatus == DeviceStatus.Idle)
+                if (deviceStatus.DeviceStatus != DeviceStatus.Recording)
                 {
                     context.LogSiteEventEntry(detail, AutopollMessageProvider.PolledDeviceNotRecording, "{DeviceStatus" + (int)deviceStatus.DeviceStatus + "}", PollingEventLevel.Warning, true);
                 }

@@ -104,7 +104,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 ShowDeviceStatusOption.ShowBatteryIssues => item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.None,
                 ShowDeviceStatusOption.ShowTimeIssues => item.TimeDifferenceTooBig,
                 ShowDeviceStatusOption.ShowOutdatedFirmware => item.FirmwareUpdateAvailable,
-                ShowDeviceStatusOption.ShowNotRecording => deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Idle,
+                ShowDeviceStatusOption.ShowNotRecording => deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Recording,
                 ShowDeviceStatusOption.ShowSensorIssues => !string.IsNullOrEmpty(item.SensorFault),
                 _ => true,
             };

@@ -78,7 +78,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 }
 
                 var deviceIssueCount = 0;
-                if (deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Idle)
+                if (deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Recording)
                 {
                     deviceNotRecording++;
                     deviceIssueCount++;

@@ -33,10 +33,10 @@ public static class ReportSource
         entries.Add(new BinnedReportEntry(ReportId.GapSummaryUsingCalendarDay, gapDataProvider));
         entries.Add(new BinnedReportEntry(ReportId.ClassSummaryUsingCalendarDay, classDataProvider));
         entries.Add(new BinnedReportEntry(ReportId.ClassSummary24HourChunks, classDataProvider));
-        entries.Add(new BinnedReportEntry(ReportId.ClassBySpeed24HourChunks, classDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.MonthlyClassSummary, classDataProvider));
         entries.Add(new BinnedReportEntry(ReportId.SpeedSummaryUsingCalendarDay, speedDataProvider));
         entries.Add(new BinnedReportEntry(ReportId.SpeedSummary24HourChunks, speedDataProvider));
-        entries.Add(new BinnedReportEntry(ReportId.ClassBySpeedUsingCalendarDay, speedDataProvider));
+        entries.Add(new BinnedReportEntry(ReportId.MonthlySpeed, speedDataProvider));
         entries.Add(new BinnedReportEntry(ReportId.WeeklyClassSummary, container.TryGetInstance<IDeviceBinnedDataProvider>("WeeklyClass")));
         entries.Add(new BinnedReportEntry(ReportId.WeeklySpeedSummary, speedDataProvider));
         entries.Add(new BinnedReportEntry(ReportId.MonthlyVolumeA, container.TryGetInstance<IDeviceBinnedDataProvider>("MonthlyVolumeA")));

@@ -121,7 +121,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             get
             {
                 var hasSensorFault = Site.DeviceDetail.SensorFaultCount != 0;
-                var nonGoodUnitStatus = Site.DeviceDetail.Status is not (DeviceStatus.Idle or DeviceStatus.Unknown);
+                var nonGoodUnitStatus = Site.DeviceDetail.Status is not (DeviceStatus.Recording or DeviceStatus.Unknown);
 
                 return hasSensorFault || nonGoodUnitStatus;
             }

@@ -261,6 +261,36 @@ namespace Tormera.Tests.Autopoll
             Assert.Equal("5.03", _persistence.RetrieveSingleItemById<DeviceDetail>(site.DeviceDetail.Id).CurrentFirmwareVersion);
         }
 
+        /// <summary>
+        /// The status read of a unit that reports its state (a Sabre) warns that the unit is not
+        /// recording for every state but Recording (the message's status tokens are those of
+        /// Unknown, Idle and Armed).
+        /// </summary>
+        [Theory]
+        [InlineData(DeviceStatus.Armed, true)]
+        [InlineData(DeviceStatus.Recording, false)]
+        public void StatusReadWarnsOfAUnitThatIsNotRecording(DeviceStatus state, bool warned)
+        {
+            var (counter, site) = CounterWithSite();
+            counter.UnitTypeCode = (int)Tormera.Devices.DataCollection.ADR.Setup.UnitTypeDetails.Sabre;
+            counter.UnitStateCode = (int)state;
+            site.DeviceDetail.Type = "SabreDevice";
+            Assert.True(_persistence.Save(site));
+            site.ReleaseFullDevice();
+            var task = (AutopollTask)ObjectFactory.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
+            task.Settings.GroupID = "Unit state " + state;
+            task.Settings.StationList = site.DeviceDetail.Name;
+            task.Settings.GetStatus = true;
+            task.Settings.CheckTime = false;
+
+            task.Execute(new ScheduledTaskExecutionContextStub());
+
+            var events = Events(PollLog("Unit state " + state), site.DeviceDetail.Name);
+            Assert.Equal(warned, events.Any(e => e.EventID == AutopollMessageProvider.PolledDeviceNotRecording));
+            _persistence.Evict(site.DeviceDetail);
+            Assert.Equal(state, _persistence.RetrieveSingleItemById<DeviceDetail>(site.DeviceDetail.Id).Status);
+        }
+
         [Fact]
         public void StationsArePolledGroupedByChannelAndConnectionAChannelDelayApart()
         {
