@@ -164,9 +164,13 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.False(ui.IsOnBtnEnabled);
             Assert.True(ui.IsOffBtnEnabled);
 
-            var sent = _counter.Received.Count;
+            // The frame that turned the display on may reach the counter after the command returns,
+            // but always before the key's frame on the same connection: the key is the last frame.
             new AdrSendKeyCommand().Execute(ui.buttonF3);
-            Assert.Equal(new[] { 'V' }, _counter.Received.Skip(sent));
+            lock (_counter.Received)
+            {
+                Assert.Equal('V', _counter.Received.Last());
+            }
             Assert.Equal(Tormera.Common.TaskStatus.Completed, ui.Ui.Info.Status);
         }
 
