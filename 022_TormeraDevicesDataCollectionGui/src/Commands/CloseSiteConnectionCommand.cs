@@ -27,7 +27,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             var device = site?.Device;
             if ( site != null && site.HasFullDevice
                               && device.CurrentConnectionContext != null
-                              && device.ConnectionState != ChannelState.Open )
+                              && device.ConnectionState != ChannelState.Opening )
             {
                 return true;
             }
@@ -47,7 +47,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
             if ( site.HasFullDevice
                  && device.CurrentConnectionContext != null
-                 && device.ConnectionState != ChannelState.Open )
+                 && device.ConnectionState != ChannelState.Opening )
             {
                 _logger.Debug( $"Closing connection." );
                 var ctx = device.CurrentConnectionContext;
