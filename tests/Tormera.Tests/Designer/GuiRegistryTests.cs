@@ -69,6 +69,29 @@ namespace Tormera.Tests.Designer
 			Assert.Equal("1018", applicationHelp.GetTopicFor("PRN_Export"));
 		}
 
+		[Fact]
+		public void EveryApplicationAssemblyThatHoldsAStateShapeIsAShapeLibraryOfThePalette()
+		{
+			// The page's palette loads the application's assemblies marked StateMachineLibrary.
+			var shapeAssemblies = ObjectFactory.GetNamedInstance<List<Assembly>>("Application")
+				.Where(a => DefinesNetronShape(a.Location))
+				.ToList();
+
+			Assert.Contains(shapeAssemblies, a => a.GetName().Name == "Tmg");
+			Assert.All(shapeAssemblies, a => Assert.True(a.GetCustomAttribute<Tormera.Core.FiniteStateMachine.StateMachineLibraryAttribute>() != null, $"{a.GetName().Name} holds state shapes that the palette never loads."));
+		}
+
+		/// <summary>Whether a type of the assembly carries NetronGraphShape (read without loading its types).</summary>
+		private static bool DefinesNetronShape(string assemblyFile)
+		{
+			using var pe = new PEReader(File.OpenRead(assemblyFile));
+			var reader = pe.GetMetadataReader();
+			return reader.CustomAttributes.Select(reader.GetCustomAttribute)
+				.Where(a => a.Parent.Kind == HandleKind.TypeDefinition && a.Constructor.Kind == HandleKind.MemberReference)
+				.Select(a => reader.GetMemberReference((MemberReferenceHandle)a.Constructor).Parent)
+				.Any(t => t.Kind == HandleKind.TypeReference && reader.GetString(reader.GetTypeReference((TypeReferenceHandle)t).Name) == "NetronGraphShapeAttribute");
+		}
+
 		/// <summary>The (plug-in, concrete) pairs of the For&lt;&gt;() … Add&lt;&gt;()/Use&lt;&gt;() calls in a method.</summary>
 		private static List<(string Plugin, string Concrete)> CompiledRegistrations(string assemblyFile, string typeName, string methodName)
 		{
