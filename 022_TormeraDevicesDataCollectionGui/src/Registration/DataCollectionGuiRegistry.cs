@@ -47,6 +47,8 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             For<Tormera.Common.Gui.IGuiAddInObserver>().ContainerScoped().Add<SiteExplorerAddIn>().Named(typeof(SiteExplorerAddIn).FullName)
                 .Ctor<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>().Is(c => c.GetInstance<Tormera.Common.Gui.ViewModel.DualProgressWithCancelViewModel>("MainProgress"));
             For<Tormera.Common.Gui.IGuiAddInObserver>().ContainerScoped().Add<AddConfiguredDeviceAddIn>().Named(typeof(AddConfiguredDeviceAddIn).FullName);
+            // The legacy Sites screen (017) asks for its "add configured device" button by this name.
+            For<Tormera.Common.Commands.IWpfUiCommand>().Add<AddConfiguredDeviceInteractiveCommand>().Named("Devices.AddConfigured");
 
             // The site explorer's list is filled from the stored sites; its filter settings are kept
             // in the user's settings (the property service).

@@ -90,6 +90,8 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Contains(container.Model.For<IGuiAddInObserver>().Instances, i => i.Name == "Tormera.Devices.DataCollectionGui.Common.ImportFilesAddIn");
             Assert.Contains(container.GetAllInstances<IWpfDialogRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionDialogs");
             Assert.IsType<SaveFile>(container.GetInstance<ISaveFile>());
+            // The legacy Sites screen (017) takes its "add configured device" button by name.
+            Assert.IsType<AddConfiguredDeviceInteractiveCommand>(container.TryGetInstance<Tormera.Common.Commands.IWpfUiCommand>("Devices.AddConfigured"));
             // Its context help names the site screens' WPF view models: registered, not built here.
             Assert.Contains(container.Model.For<IContextHelpRegistration>().Instances, i => i.ReturnedType?.FullName == "Tormera.Devices.DataCollectionGui.Registration.DataCollectionContextHelp");
 
