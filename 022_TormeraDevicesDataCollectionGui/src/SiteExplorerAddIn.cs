@@ -31,7 +31,7 @@ namespace Tormera.Devices.DataCollectionGui
 {
     internal class SiteExplorerAddIn : GuiAddInObserverBase
     {
-        private readonly ILogger _logger = Core.Logging.GetLogger(typeof(SiteExplorerViewModel));
+        private readonly ILogger _logger = Core.Logging.GetLogger(typeof(SiteExplorerAddIn));
         private readonly WpfAsyncCommandBase<SiteExplorerViewModel> _populateViewCommand;
         private readonly IShowCustomQueryCommand _showCustomQuery;
         /// <summary>

@@ -20,7 +20,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
 		private readonly IDevice _device;
 		private readonly IAdrSetupFile _setupFile;
 
-		private readonly ILog _logger = LogManager.GetLogger(typeof(AdrGetBasicConfigurationTask));
+		private readonly ILog _logger = LogManager.GetLogger(typeof(Adr3500GetBasicConfigurationTask));
 
 		/// <summary>
 		/// Retrieve all study information required for 3500

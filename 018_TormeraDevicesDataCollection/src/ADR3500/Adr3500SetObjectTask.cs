@@ -11,7 +11,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
 	{
 		#region Private Members
 
-		private readonly ILog _logger = LogManager.GetLogger(typeof(AdrSetObjectTask));
+		private readonly ILog _logger = LogManager.GetLogger(typeof(Adr3500SetObjectTask));
 
 		#endregion
 

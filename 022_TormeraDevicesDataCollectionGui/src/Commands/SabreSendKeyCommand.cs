@@ -12,7 +12,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         {
             if (parameter?.ScreenAndKeyboardTask == null)
                 return;
-            parameter.ScreenAndKeyboardTask.SendKey(parameter.Character, ShiftState.None);
+            parameter.ScreenAndKeyboardTask.SendKey(parameter.Character, parameter.ShiftState);
         }
 
         public override string Text => "Send Key";
