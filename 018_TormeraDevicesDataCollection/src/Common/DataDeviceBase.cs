@@ -92,7 +92,12 @@ namespace Tormera.Devices.DataCollection.Common
 
         public int ChannelIdV2 { get; set; }
 
-        public string ConnectionParameters { get; set; }
+        // The device's connection parameters are those of its settings, which the site screens read.
+        public string ConnectionParameters
+        {
+            get => DeviceSettings.ConnectionParameters;
+            set => DeviceSettings.ConnectionParameters = value;
+        }
 
         public TimeZoneInfo TimeZone { get; set; } = TimeZoneInfo.Local;
 
