@@ -16,7 +16,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands;
 /// </summary>
 public class SiteExplorerDownloadAllFilesCommand : WpfUiAsyncCommandBase<SiteExplorerViewModel>
 {
-    private readonly ILog logger = LogManager.GetLogger(typeof(SiteExplorerDownloadNewFilesCommand));
+    private readonly ILog logger = LogManager.GetLogger(typeof(SiteExplorerDownloadAllFilesCommand));
 
     protected override bool CanExecuteInternal(SiteExplorerViewModel parameter)
     {
