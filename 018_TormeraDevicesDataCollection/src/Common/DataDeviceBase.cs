@@ -117,12 +117,12 @@ namespace Tormera.Devices.DataCollection.Common
         /// <summary>
         /// The unit's hardware monitor record, read once per connection; null when the unit gives none.
         /// </summary>
-        public HardwareMonitor HardwareState => _hardwareState ??= ReadFromDevice(new HardwareMonitorDetailsObject())?.Details;
+        public HardwareMonitor HardwareState => _hardwareState ??= this.ReadObject(new HardwareMonitorDetailsObject())?.Details;
 
         /// <summary>
         /// The state of the unit's loop boards, read once per connection; null when the unit gives none.
         /// </summary>
-        public List<LoopBoardStatus> LoopBoardStatus => _loopBoardStatus ??= ReadFromDevice(new LoopBoardStatusObject())?.Details;
+        public List<LoopBoardStatus> LoopBoardStatus => _loopBoardStatus ??= this.ReadObject(new LoopBoardStatusObject())?.Details;
 
         /// <summary>
         /// The unit's recording state as it reports it now; Unknown when it has no such task.
@@ -156,19 +156,6 @@ namespace Tormera.Devices.DataCollection.Common
                 .Select(this.GetSensorFaultDetailsForArray)
                 .Where(details => details != null)
                 .ToList();
-
-        private T ReadFromDevice<T>(T setting) where T : class, IAdrObject
-        {
-            var getter = GetTask<IAdrGetObjectTask>();
-            if (getter == null)
-            {
-                return null;
-            }
-
-            getter.Setting = setting;
-            getter.Execute(null);
-            return getter.Info.Status == TaskStatus.Success ? setting : null;
-        }
 
         public T GetTask<T>() where T : class
         {
