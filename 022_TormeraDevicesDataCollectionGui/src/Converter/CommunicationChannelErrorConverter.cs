@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using Tormera.Devices.DataCollection.Properties;
+using Tormera.Devices.DataCollection.Common;
 
 namespace Tormera.Devices.DataCollectionGui.Converter
 {
@@ -23,17 +23,7 @@ namespace Tormera.Devices.DataCollectionGui.Converter
             if (val == null || string.IsNullOrEmpty(val))
                 return null;
 
-            //i need to look up the value in the resources
-
-            string returnVal = Resources.ResourceManager.GetString($"ChannelError_{value}", CultureInfo.CurrentCulture);
-
-            if (string.IsNullOrEmpty(returnVal))
-            {
-                returnVal = string.Format(CultureInfo.CurrentCulture,
-                    Resources.CommunicationChannelErrorConverter_FallbackMessage, value);
-            }
-
-            return returnVal;
+            return CommunicationsConnectionContextExtensions.GetLocalizedMessageForChannelError(val);
 
         }
 
