@@ -1,7 +1,5 @@
 namespace Tormera.Common;
 
-using System.Reflection;
-
 /// <summary>
 /// Compares the public properties of one object with those of the same name on another, e.g. a
 /// settings controller's values with its view's, to tell whether there are changes.
@@ -22,12 +20,9 @@ public class PropertyComparer<TFirst, TSecond>
     /// </summary>
     public bool IsMatch()
     {
-        // A property's type is read only once the second has one of the same name.
-        foreach (var property in typeof(TFirst).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+        foreach (var (property, other) in SameNamedProperties.Of<TFirst, TSecond>())
         {
-            var other = typeof(TSecond).GetProperty(property.Name, BindingFlags.Public | BindingFlags.Instance);
-            if (other?.GetMethod is { IsPublic: true } && property.CanRead && property.GetIndexParameters().Length == 0
-                && !Equals(property.GetValue(_first), other.GetValue(_second)))
+            if (other.GetMethod is { IsPublic: true } && !Equals(property.GetValue(_first), other.GetValue(_second)))
             {
                 return false;
             }

@@ -1,7 +1,5 @@
 namespace Tormera.Common;
 
-using System.Reflection;
-
 /// <summary>
 /// Copies the public properties of a source that the destination can set under the same name and
 /// type, e.g. the header values of one file onto another.
@@ -19,12 +17,9 @@ public class PropertyCopier<TSource, TDestination>
 
     public void Copy()
     {
-        // A property's type is read only once the destination has one of the same name.
-        foreach (var property in typeof(TSource).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+        foreach (var (property, target) in SameNamedProperties.Of<TSource, TDestination>())
         {
-            var target = typeof(TDestination).GetProperty(property.Name, BindingFlags.Public | BindingFlags.Instance);
-            if (target?.SetMethod is { IsPublic: true } && property.CanRead && property.GetIndexParameters().Length == 0
-                && target.PropertyType.IsAssignableFrom(property.PropertyType))
+            if (target.SetMethod is { IsPublic: true } && target.PropertyType.IsAssignableFrom(property.PropertyType))
             {
                 target.SetValue(_destination, property.GetValue(_source));
             }
