@@ -101,15 +101,22 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
             var deviceStatusShown = options.ShowDeviceStatus switch
             {
-                ShowDeviceStatusOption.ShowBatteryIssues => item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.None,
+                ShowDeviceStatusOption.ShowBatteryIssues => HasBatteryIssue(item),
                 ShowDeviceStatusOption.ShowTimeIssues => item.TimeDifferenceTooBig,
                 ShowDeviceStatusOption.ShowOutdatedFirmware => item.FirmwareUpdateAvailable,
-                ShowDeviceStatusOption.ShowNotRecording => deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Recording,
+                ShowDeviceStatusOption.ShowNotRecording => IsNotRecording(deviceDetail),
                 ShowDeviceStatusOption.ShowSensorIssues => !string.IsNullOrEmpty(item.SensorFault),
                 _ => true,
             };
 
             return connectionShown && deviceTypeShown && studyDataShown && deviceStatusShown;
         }
+
+        // The device issues the summary counts and the filter both go by.
+        private static bool IsNotRecording(DeviceDetail deviceDetail) =>
+            deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Recording;
+
+        private static bool HasBatteryIssue(SiteDataViewModel item) =>
+            item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.None;
     }
 }

@@ -78,7 +78,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 }
 
                 var deviceIssueCount = 0;
-                if (deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Recording)
+                if (IsNotRecording(deviceDetail))
                 {
                     deviceNotRecording++;
                     deviceIssueCount++;
@@ -90,7 +90,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     deviceIssueCount++;
                 }
 
-                if (item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.None)
+                if (HasBatteryIssue(item))
                 {
                     batteryProblemCount++;
                     deviceIssueCount++;
