@@ -80,6 +80,7 @@ namespace Tormera.Devices.DataCollectionGui.Registration
             For<Tormera.Communications.Gui.Devices.IDevicePropertyPageSource>().Add<Tormera.Devices.DataCollectionGui.ADR6000.Adr6000DevicePages>().Named(typeof(Tormera.Devices.DataCollection.ADR6000.Adr6000Device).FullName);
 
             For<Tormera.Common.Gui.IWpfDialogRegistration>().Add<RegisterDataCollectionDialogs>();
+            For<Tormera.Common.Gui.IWpfTemplateRegistration>().Add<RegisterDataCollectionWpfTemplates>();
             For<IContextHelpRegistration>().Add<DataCollectionContextHelp>();
 
             For<Tormera.Devices.DataCollection.Tasks.ISaveFile>().Use<SaveFile>();

@@ -6,14 +6,18 @@ namespace Tormera.Core.Converters
     /// <summary>
     /// Converts values from internal units to the unit a parameter names, and back. The parameter
     /// may be a unit parameter, an application unit (shown without its symbol) or null (the
-    /// application's unit, with its symbol). The target type decides the result: a string holds
-    /// the value with the parameter's decimals, numeric types hold the value itself.
+    /// default parameter if one is set, else the application's unit, with its symbol). The target
+    /// type decides the result: a string holds the value with the parameter's decimals, numeric
+    /// types hold the value itself.
     /// </summary>
     public abstract class UnitConverterBase : IValueConverter
     {
         protected abstract ApplicationUnitConverterParameter ApplicationDefaults { get; }
 
-        private UnitConverterParameter Resolve(object parameter) => parameter switch
+        /// <summary>The parameter a call without one converts with.</summary>
+        public object DefaultConverterParameter { get; set; }
+
+        private UnitConverterParameter Resolve(object parameter) => (parameter ?? DefaultConverterParameter) switch
         {
             UnitConverterParameter unit => unit,
             ApplicationUnitConverterParameter application => application.WithoutUnits,
@@ -107,5 +111,15 @@ namespace Tormera.Core.Converters
     public class WeightConverter : UnitConverterBase
     {
         protected override ApplicationUnitConverterParameter ApplicationDefaults => WeightConverterParameter.ApplicationDefaults;
+    }
+
+    /// <summary>
+    /// Durations, from milliseconds. Nothing in the suite fixes the unit the duration headings'
+    /// limits are kept in (no reader or report of binned data shows them), so they are taken in
+    /// milliseconds, the finest unit its times are kept in.
+    /// </summary>
+    public class TimeConverter : UnitConverterBase
+    {
+        protected override ApplicationUnitConverterParameter ApplicationDefaults => TimeConverterParameter.ApplicationDefaults;
     }
 }

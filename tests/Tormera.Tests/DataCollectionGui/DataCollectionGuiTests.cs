@@ -89,6 +89,7 @@ namespace Tormera.Tests.DataCollectionGui
             // The import add-in (File > Import, File > Verify) is a WPF add-in: registered, not built here.
             Assert.Contains(container.Model.For<IGuiAddInObserver>().Instances, i => i.Name == "Tormera.Devices.DataCollectionGui.Common.ImportFilesAddIn");
             Assert.Contains(container.GetAllInstances<IWpfDialogRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionDialogs");
+            Assert.Contains(container.GetAllInstances<IWpfTemplateRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionWpfTemplates");
             Assert.IsType<SaveFile>(container.GetInstance<ISaveFile>());
             // The legacy Sites screen (017) takes its "add configured device" button by name.
             Assert.IsType<AddConfiguredDeviceInteractiveCommand>(container.TryGetInstance<Tormera.Common.Commands.IWpfUiCommand>("Devices.AddConfigured"));
