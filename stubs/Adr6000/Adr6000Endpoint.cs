@@ -11,7 +11,8 @@
  *                                         the answer is the device clock after setting it
  *   GET  /data[?since=yyyy-MM-ddTHH:mm:ssZ]
  *                                         the files under data/ (changed after "since"), as a JSON
- *                                         array of { key, name, type, modified, size }
+ *                                         array of { key, name, type, modified, size } (the
+ *                                         name without its extension, which the type stands for)
  *   GET  /data{key}                       the bytes of data{key}
  *   GET  /configuration/current/details   the active configuration package; 404 when none
  *   POST /configuration/pending           multipart part "file_name": the package, stored as pending
@@ -242,7 +243,7 @@ namespace Adr6000StandIn
                     entries.Add(new Dictionary<string, object>
                     {
                         ["key"] = key,
-                        ["name"] = info.Name,
+                        ["name"] = Path.GetFileNameWithoutExtension(info.Name),
                         ["type"] = TypeOf(info.Extension),
                         ["modified"] = modified.ToString(DateTimeFormat, CultureInfo.InvariantCulture),
                         ["size"] = info.Length,

@@ -4,7 +4,7 @@
  * sets it out, from what it holds:
  *   - the files of a folder, all on medium 0 ("CF"), each with attributes (Deletable | New to
  *     start with; SetAttributes marks one as current, Tagged): directory, open, blocks, attributes,
- *     delete, upload;
+ *     delete, upload; on the link a file is named without its extension, which its type stands for;
  *   - a clock (its own wall time, with no zone): get and set through the setup object of the unit
  *     time and date, and set through the date-time write;
  *   - setup objects, read from the folder's counter.stp when there is one, plus its product id
@@ -531,7 +531,7 @@ namespace AdrCounterStandIn
         private byte[] DirectoryEntry(string file)
         {
             var entry = new byte[DirectoryEntryLength];
-            Encoding.ASCII.GetBytes(file).Take(34).ToArray().CopyTo(entry, 0);
+            Encoding.ASCII.GetBytes(Path.GetFileNameWithoutExtension(file)).Take(34).ToArray().CopyTo(entry, 0);
             entry[34] = 0;
             Encoding.ASCII.GetBytes("CF").CopyTo(entry, 35);
             var type = TypeOf(file);
@@ -588,7 +588,7 @@ namespace AdrCounterStandIn
             var cleared = (data[3] << 8) | data[4];
             var attributes = (Attributes(file) | set) & ~cleared;
             _attributes[file] = attributes;
-            return ('A', new byte[] { 0, (byte)(attributes >> 8), (byte)attributes }.Concat(Encoding.ASCII.GetBytes(file)).ToArray());
+            return ('A', new byte[] { 0, (byte)(attributes >> 8), (byte)attributes }.Concat(Encoding.ASCII.GetBytes(Path.GetFileNameWithoutExtension(file))).ToArray());
         }
 
         private (char, byte[])? Kill(byte[] data)
@@ -657,7 +657,7 @@ namespace AdrCounterStandIn
             }
 
             var name = Encoding.ASCII.GetString(data, offset, data.Length - offset).TrimEnd('\0');
-            return Files().FirstOrDefault(f => string.Equals(f, name, StringComparison.OrdinalIgnoreCase));
+            return Files().FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>The file type (FileTypeFlag) from the name's extension.</summary>

@@ -1,7 +1,7 @@
 /*
  * One file of an ADR 6000's directory listing. UniqueKey is the file's path under the device's
- * /data URL (e.g. /CurrentDaily/0520604J/00000067); FileTimeStamp is when the device last
- * changed it (UTC).
+ * /data URL (e.g. /CurrentDaily/0520604J/00000067.bin), FileName its name without the extension
+ * (the type stands for it); FileTimeStamp is when the device last changed it (UTC).
  */
 using System;
 using Tormera.Devices.DataCollection.Common;

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Xml;
 using Tormera.Common;
 using Tormera.Communications;
+using Tormera.Communications.Tasks;
 using Tormera.Devices.DataCollection.ADR;
 using Tormera.Devices.DataCollection.ADR.Setup;
 using Tormera.Devices.DataCollection.DataModel;
@@ -22,6 +23,7 @@ namespace Tormera.Devices.DataCollection.Common
     {
         private readonly CommandFactory _commands;
         private IChannel _channel;
+        private string _firmwareVersion;
         private HardwareMonitor _hardwareState;
         private List<LoopBoardStatus> _loopBoardStatus;
 
@@ -110,9 +112,10 @@ namespace Tormera.Devices.DataCollection.Common
         public event EventHandler<EventArgs<ChannelState>> ConnectionStateChanged;
 
         /// <summary>
-        /// The firmware version the device reported when it was last asked.
+        /// The firmware version the unit reports (its firmware-version task), read once per
+        /// connection and kept once it is closed; null when the unit gives none.
         /// </summary>
-        public string FirmwareVersionString { get; set; }
+        public string FirmwareVersionString => _firmwareVersion ??= CurrentConnectionContext == null ? null : ReadFirmwareVersion();
 
         /// <summary>
         /// The unit's hardware monitor record, read once per connection; null when the unit gives none.
@@ -190,6 +193,7 @@ namespace Tormera.Devices.DataCollection.Common
             }
 
             LastConnected = DateTime.UtcNow;
+            _firmwareVersion = null;
             _hardwareState = null;
             _loopBoardStatus = null;
             AfterConnectionOpen();
@@ -232,6 +236,18 @@ namespace Tormera.Devices.DataCollection.Common
         protected internal virtual ArrayDetails DetailsForArray(int index)
         {
             return null;
+        }
+
+        private string ReadFirmwareVersion()
+        {
+            var task = GetTask<IGetFirmwareVersion>();
+            if (task == null)
+            {
+                return null;
+            }
+
+            task.Execute(null);
+            return task.Info.Status == TaskStatus.Complete ? task.FirmwareVersion : null;
         }
 
         private void ForwardConnectionStateChanged(object sender, EventArgs<ChannelState> e)

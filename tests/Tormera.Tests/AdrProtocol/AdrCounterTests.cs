@@ -25,8 +25,11 @@ namespace Tormera.Tests.AdrProtocol
     [Collection(CommonStartupCollection.Name)]
     public sealed class AdrCounterTests : IDisposable
     {
-        private const string BinnedFile = "site1_day.bin";
-        private const string PvrFile = "site1.pvr";
+        // The counter names its files without their extensions (their types stand for them).
+        private const string BinnedName = "site1_day";
+        private const string BinnedFile = BinnedName + ".bin";
+        private const string PvrName = "site1";
+        private const string PvrFile = PvrName + ".pvr";
 
         private readonly string _folder = Directory.CreateTempSubdirectory("adr-counter-").FullName;
         private readonly AdrCounter _counter;
@@ -149,11 +152,11 @@ namespace Tormera.Tests.AdrProtocol
             _counter.SetAttributes(PvrFile, AdrCounter.Deletable);
             var entries = ListFiles(OpenDevice());
 
-            var binned = entries.Single(e => e.FileName == BinnedFile);
+            var binned = entries.Single(e => e.FileName == BinnedName);
             Assert.Equal(FileTypeFlag.Bin, binned.FileType);
             Assert.Equal(new FileInfo(Path.Combine(_folder, BinnedFile)).Length, binned.FileSize);
             Assert.True(binned.IsNew);
-            var pvr = entries.Single(e => e.FileName == PvrFile);
+            var pvr = entries.Single(e => e.FileName == PvrName);
             Assert.Equal(FileTypeFlag.PVR, pvr.FileType);
             Assert.False(pvr.IsNew);
         }
@@ -165,7 +168,7 @@ namespace Tormera.Tests.AdrProtocol
 
             var entries = ListFiles(OpenDevice(), FileAttributeFlag.Old);
 
-            Assert.Equal(new[] { PvrFile }, entries.Select(e => e.FileName));
+            Assert.Equal(new[] { PvrName }, entries.Select(e => e.FileName));
         }
 
         [Fact]
@@ -176,7 +179,7 @@ namespace Tormera.Tests.AdrProtocol
             var downloaded = new Dictionary<string, byte[]>();
             var download = device.GetTask<IMultipleFileDownloadTask>();
             download.Files = files;
-            download.OnFileDownloaded += (s, e) => downloaded[e.FileName] = e.TheFile.ToArray();
+            download.OnFileDownloaded += (s, e) => downloaded[e.FileName + e.FileType.GetPreferredExtension()] = e.TheFile.ToArray();
             download.Execute(null);
 
             Assert.Equal(TaskStatus.Successful, download.Info.Status);
@@ -197,7 +200,7 @@ namespace Tormera.Tests.AdrProtocol
         {
             _counter.SetAttributes(BinnedFile, AdrCounter.Deletable | AdrCounter.New | AdrCounter.Tagged);
             var device = OpenDevice();
-            var current = ListFiles(device).Single(e => e.FileName == BinnedFile);
+            var current = ListFiles(device).Single(e => e.FileName == BinnedName);
             Assert.True(current.IsCurrent);
 
             var closed = new List<IDirectoryEntryEventArgs>();
@@ -216,7 +219,7 @@ namespace Tormera.Tests.AdrProtocol
         public void SetAttributesClearsNewOnTheCounterAndTheEntry()
         {
             var device = OpenDevice();
-            var entry = ListFiles(device).Single(e => e.FileName == PvrFile);
+            var entry = ListFiles(device).Single(e => e.FileName == PvrName);
 
             var change = device.GetTask<IChangeAttributeTask>();
             change.FilesToChange = new List<FileAttributeEntry> { new FileAttributeEntry(entry, FileAttribute.None, FileAttribute.New) };
@@ -236,16 +239,16 @@ namespace Tormera.Tests.AdrProtocol
 
             var deleted = new List<IDirectoryEntryEventArgs>();
             var delete = device.GetTask<IDeleteFileTask>();
-            delete.FilesToDelete = entries.Where(e => e.FileName == PvrFile).Cast<IDirectoryEntryEventArgs>().ToList();
+            delete.FilesToDelete = entries.Where(e => e.FileName == PvrName).Cast<IDirectoryEntryEventArgs>().ToList();
             delete.OnFileDeleted += (s, e) => deleted.Add(e);
             delete.Execute(null);
             Assert.Equal(TaskStatus.Completed, delete.Info.Status);
-            Assert.Equal(PvrFile, deleted.Single().FileName);
+            Assert.Equal(PvrName, deleted.Single().FileName);
             Assert.False(File.Exists(Path.Combine(_folder, PvrFile)));
 
             // The counter keeps the file it is still recording into.
             var refused = device.GetTask<IDeleteFileTask>();
-            refused.FilesToDelete = entries.Where(e => e.FileName == BinnedFile).Cast<IDirectoryEntryEventArgs>().ToList();
+            refused.FilesToDelete = entries.Where(e => e.FileName == BinnedName).Cast<IDirectoryEntryEventArgs>().ToList();
             refused.Execute(null);
             Assert.Equal(TaskStatus.Failed, refused.Info.Status);
             Assert.True(File.Exists(Path.Combine(_folder, BinnedFile)));
@@ -319,7 +322,7 @@ namespace Tormera.Tests.AdrProtocol
             current.OnFailToGetCurrentFile += (s, type) => missing.Add(type);
             current.Execute(null);
 
-            Assert.Equal(new[] { BinnedFile }, entries.Select(e => e.FileName));
+            Assert.Equal(new[] { BinnedName }, entries.Select(e => e.FileName));
             Assert.Equal(new[] { FileTypeFlag.PVR }, missing);
         }
 

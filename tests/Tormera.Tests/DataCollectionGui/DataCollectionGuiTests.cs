@@ -180,7 +180,7 @@ namespace Tormera.Tests.DataCollectionGui
         public void MarkingAFileAsNotNewClearsTheAttributeOnTheCounterAndTheListedEntry()
         {
             var device = OpenDevice();
-            var entry = ListFiles(device).Single(e => e.FileName == PvrFile);
+            var entry = ListFiles(device).Single(e => e.FileName == Path.GetFileNameWithoutExtension(PvrFile));
             Assert.True(entry.IsNew);
 
             new ChangeFileAttributesCommand().Execute(new ChangeFileAttributeCommandParameters
@@ -214,7 +214,7 @@ namespace Tormera.Tests.DataCollectionGui
             Directory.Delete(Path.GetDirectoryName(firmwareFile), true);
         }
 
-        private static List<DirectoryEntryBaseEventArgs> ListFiles(IDevice device)
+        internal static List<DirectoryEntryBaseEventArgs> ListFiles(IDevice device)
         {
             var entries = new List<DirectoryEntryBaseEventArgs>();
             var list = device.GetTask<IDirectoryListTask>();

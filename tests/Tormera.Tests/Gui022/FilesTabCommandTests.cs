@@ -92,7 +92,7 @@ namespace Tormera.Tests.Gui022
             list.Execute(null);
 
             var parameters = new RetrieveFilesCommandParameters { Device = _device, Progress = new DualProgressWithCancelViewModel() };
-            parameters.Files.Add(entries.Single(e => e.FileName == fileName));
+            parameters.Files.Add(entries.Single(e => e.FileName == Path.GetFileNameWithoutExtension(fileName)));
             return parameters;
         }
     }
