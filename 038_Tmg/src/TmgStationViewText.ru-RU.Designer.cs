@@ -281,6 +281,12 @@ namespace Tmg {
             }
         }
 
+        public static string Tmg2022StationIdentificationLabel {
+            get {
+                return ResourceManager.GetString("Tmg2022StationIdentificationLabel", resourceCulture);
+            }
+        }
+
         public static string TmgLocationDescriptionLabel {
             get {
                 return ResourceManager.GetString("TmgLocationDescriptionLabel", resourceCulture);

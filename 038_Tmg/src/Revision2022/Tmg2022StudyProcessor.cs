@@ -17,7 +17,7 @@ using Tormera.Devices.DataCollection.Common;
 using Tormera.Devices.DataCollection.ADR.Binned;
 
 [Export(typeof(IHideableStudyProcessor))]
-internal class Tmg2022StudyProcessor : TmgStudyProcessorBase
+internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProcessor
 {
     private readonly        Tmg2022OptionsViewModel              _options;
     private readonly        ILogger                              _logger             = Logging.GetLogger(typeof(Tmg2022StudyProcessor));

@@ -16,7 +16,7 @@ namespace Tmg.StateMachine
         : ConfigureStateBehaviorBase<WriteTmg2022StateShape, WriteTmg2022State>(shape)
     {
         private readonly IDialogService _dialogService = dialogService;
-        private readonly Tmg2022OptionsViewModel _activeOptions = shape.State.Options;
+        private readonly Tmg2022OptionsViewModel _activeOptions = shape.StateObjectAs<WriteTmg2022State>().Options;
 
         public override ConfigureResponse Configure()
         {

@@ -37,7 +37,7 @@ namespace Tmg.ViewModel
 
         public ITmgStationDetails Details { get; set; }
 
-        public void Read()
+        public virtual void Read()
         {
             if (Details is null) return;
 
@@ -68,7 +68,7 @@ namespace Tmg.ViewModel
             CheckForChanges();
         }
 
-        public void Write()
+        public virtual void Write()
         {
             if (Details is null) return;
 
@@ -107,7 +107,7 @@ namespace Tmg.ViewModel
             private set { SetField(ref _hasChanges, value); }
         }
 
-        private void CheckForChanges()
+        protected void CheckForChanges()
         {
             HasChanges =
                 WeightMethodHasChanges() ||
@@ -132,8 +132,14 @@ namespace Tmg.ViewModel
                 PartOfNationalHighwaySystemHasChanges() ||
                 LrsIdentificationHasChanges() ||
                 HpmsIdentificationHasChanges() ||
-                LrsLocationPointHasChanges();
+                LrsLocationPointHasChanges() ||
+                OtherFieldsHaveChanges();
         }
+
+        /// <summary>
+        /// Whether the fields a derived page adds differ from the stored details.
+        /// </summary>
+        protected virtual bool OtherFieldsHaveChanges() => false;
 
         private bool TmgStationIdentificationHasChanges()
         {
