@@ -3,9 +3,10 @@
  * three events that component raises. When a merged file is ready, it is written under the Data
  * folder using MergedDataNameHandler. A file that is out of date or unused is moved to the
  * not-processed or not-used folder. A file whose processing is complete is moved to the archive
- * folder. Enter stores the walker context in _currentContext, and every handler and MoveFile names
- * destinations and records new paths through it, so Enter must have run before the merger raises
- * events. Virtual sites and the maximum age pass straight through to the merge component.
+ * folder. Enter stores the walker context in _currentContext; each moved file is named from the
+ * values of that file, and MoveFile records new paths through _currentContext, so Enter must have
+ * run before the merger raises events. Virtual sites and the maximum age pass straight through to
+ * the merge component.
  */
 using System;
 using System.Globalization;
@@ -224,7 +225,8 @@ namespace Tormera.Core.FiniteStateMachine.States
                                 // straight to the not-processed location.
                                 MoveFile(
                                    NotProcessedNameHandler,
-                                   file.FullName);
+                                   file.FullName,
+                                   _currentContext);
                             }
                     }
                     else
@@ -288,11 +290,11 @@ namespace Tormera.Core.FiniteStateMachine.States
                             "File",
                             MessageText.MergeOutOfDateId,
                             StatusLevel.Error));
-                    MoveFile(NotProcessedNameHandler, e.File.OriginalFileName);
+                    MoveFile(NotProcessedNameHandler, e.File.OriginalFileName, context);
                 }
                 else
                 {
-                    MoveFile(NotUsedNameHandler, e.File.OriginalFileName);
+                    MoveFile(NotUsedNameHandler, e.File.OriginalFileName, context);
                 }
             }
             catch (Exception ex)
@@ -309,17 +311,18 @@ namespace Tormera.Core.FiniteStateMachine.States
         /// </summary>
         /// <param name="handler">The file renamer to use to move the file.</param>
         /// <param name="name">The original name of the file to move.</param>
-        private void MoveFile(INameHandler handler, string name)
+        /// <param name="naming">The values of the file to move, which the handler names it from.</param>
+        private void MoveFile(INameHandler handler, string name, IParameterResolver naming)
         {
-            // The destination name comes from the handler evaluated against _currentContext. It is
-            // made absolute against the Data folder so that the relative names from the handlers
+            // The destination name comes from the handler evaluated against the moved file's values.
+            // It is made absolute against the Data folder so that the relative names from the handlers
             // still resolve correctly after files move.
             try
             {
                 /* Defect #19591: Merge State Name Handlers are Relative but should be Absolute
                  * Convert to absolute name to account for file moving.
                  */
-                string newWriterName = new FileUtility().GetAbsolutePath(handler.FileName(_currentContext), StandardFolder.Data);
+                string newWriterName = new FileUtility().GetAbsolutePath(handler.FileName(naming), StandardFolder.Data);
 
                 FileInfo file = new FileInfo(name);
                 lock (file)
@@ -401,7 +404,7 @@ namespace Tormera.Core.FiniteStateMachine.States
                     toArchive.StationID,
                     toArchive.Started);
 
-                MoveFile(ProcessedNameHandler, e.File.OriginalFileName);
+                MoveFile(ProcessedNameHandler, e.File.OriginalFileName, _currentContext);
             }
             catch (Exception ex)
             {
