@@ -31,7 +31,7 @@ using Xunit;
 namespace Tormera.Tests.Autopoll
 {
     [Collection(CommonStartupCollection.Name)]
-    public sealed class AutopollPollTests : IDisposable
+    public sealed partial class AutopollPollTests : IDisposable
     {
         private const string NewFile = "new_day.bin";
         private const string ReadFile = "read_day.bin";
@@ -130,6 +130,46 @@ namespace Tormera.Tests.Autopoll
                 .Where(entry => siteId == null || entry.SiteID == siteId)
                 .ToList();
 
+        /// <summary>
+        /// Stores a new Autopoll task, set up by <paramref name="setUp"/>, in the task store and lets
+        /// the scheduler engine run it once; <paramref name="watch"/> sees the scheduler first. The
+        /// engine is one of its own, as each scheduler program has one (the controllers of earlier
+        /// runs stay subscribed to the shared one), and the task leaves the store afterwards.
+        /// </summary>
+        private static void RunFromTheScheduler(Action<AutopollTask> setUp, Action<IScheduler> watch = null)
+        {
+            var container = ObjectFactory.Container.CreateChildContainer();
+            container.Configure(c =>
+            {
+                c.For<ITimeUpdate>().Use(new ManualClock());
+                c.For<IScheduler>().Use(new Scheduler());
+            });
+            var task = (AutopollTask)container.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
+            setUp(task);
+            task.NextTimeToRun = new DateTime(DateTime.UtcNow.Ticks - DateTime.UtcNow.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc);
+            var store = container.GetInstance<IScheduledTaskData>();
+            var taskIndex = store.Add(task);
+
+            var controller = container.GetInstance<ScheduleController>();
+            var scheduler = container.GetInstance<IScheduler>();
+            watch?.Invoke(scheduler);
+            using var rescheduled = new ManualResetEventSlim();
+            scheduler.ScheduledTaskRescheduled += (sender, e) =>
+            {
+                if (e.Task.UniqueId == taskIndex) rescheduled.Set();
+            };
+            controller.Start();
+            try
+            {
+                Assert.True(rescheduled.Wait(TimeSpan.FromSeconds(60)), "The stored Autopoll task was not run.");
+            }
+            finally
+            {
+                controller.Stop();
+                store.Delete(task);
+            }
+        }
+
         [Fact]
         public void StoredTaskTriggeredByTheSchedulerPollsItsGroup()
         {
@@ -142,32 +182,13 @@ namespace Tormera.Tests.Autopoll
             var purged = new DevicePollData { DeviceId = first.Id, Timestamp = DateTime.UtcNow.AddDays(-100), Status = DevicePollStatus.Succeeded };
             Assert.True(_persistence.Save(purged));
 
-            var clock = new ManualClock();
-            var container = ObjectFactory.Container.CreateChildContainer();
-            container.Configure(c => c.For<ITimeUpdate>().Use(clock));
-            var task = (AutopollTask)container.GetInstance<IScheduledTaskFactory>().CreateTask(typeof(AutopollTask).FullName);
-            task.Settings.GroupID = "Scheduled group";
-            task.Settings.StationList = first.DeviceDetail.Name + "," + second.DeviceDetail.Name;
-            task.Settings.CheckTime = true;
-            task.Settings.MaximumTimeError = TimeSpan.FromMinutes(5);
-            task.NextTimeToRun = new DateTime(DateTime.UtcNow.Ticks - DateTime.UtcNow.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc);
-            var taskIndex = container.GetInstance<IScheduledTaskData>().Add(task);
-
-            var controller = container.GetInstance<ScheduleController>();
-            using var rescheduled = new ManualResetEventSlim();
-            container.GetInstance<IScheduler>().ScheduledTaskRescheduled += (sender, e) =>
+            RunFromTheScheduler(task =>
             {
-                if (e.Task.UniqueId == taskIndex) rescheduled.Set();
-            };
-            controller.Start();
-            try
-            {
-                Assert.True(rescheduled.Wait(TimeSpan.FromSeconds(60)), "The stored Autopoll task was not run.");
-            }
-            finally
-            {
-                controller.Stop();
-            }
+                task.Settings.GroupID = "Scheduled group";
+                task.Settings.StationList = first.DeviceDetail.Name + "," + second.DeviceDetail.Name;
+                task.Settings.CheckTime = true;
+                task.Settings.MaximumTimeError = TimeSpan.FromMinutes(5);
+            });
 
             foreach (var site in new[] { first, second })
             {
