@@ -547,7 +547,7 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader {
 
             if (returnValue && BasicArrayInfo == null) {
                 returnValue = failureHandler(this,
-                    new LoggableValidationFailure("FileReader", "NoBasicArrayInformation", ValidationFailureSeverity.Information)
+                    new LoggableValidationFailure("FileReader", FileReaderMessageProvider.NoBasicArrayInformation, ValidationFailureSeverity.Information)
                     {
                         Parameters = OriginalFileName ?? ""
                     });
