@@ -1,5 +1,6 @@
 /*
- * The support tool started as a user starts it (README): on a data folder whose Log folder holds
+ * The support tool started as a user starts it (README), with arguments or, as the Viper front end
+ * starts it, with none and its answers on standard input: on a data folder whose Log folder holds
  * scheduler logs, it writes a zip archive of those logs to the folder given.
  */
 using System;
@@ -14,8 +15,10 @@ namespace Tormera.Tests.SupportTool
 {
     public class ProgramTests
     {
-        [Fact]
-        public void TheSchedulerLogsOfTheDataFolderAreArchivedInTheFolderGiven()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TheSchedulerLogsOfTheDataFolderAreArchivedInTheFolderGiven(bool answersOnStandardInput)
         {
             var root = Path.Combine(Path.GetTempPath(), "SupportToolProgram-" + Guid.NewGuid().ToString("N"));
             var log = Path.Combine(root, "Galtetia", "Log");
@@ -26,8 +29,9 @@ namespace Tormera.Tests.SupportTool
             File.WriteAllText(Path.Combine(log, "SchedulerConsole.log.1"), "older");
             File.WriteAllText(Path.Combine(log, "ViperFrontEnd.log"), "front end");
 
-            var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet") { UseShellExecute = false };
-            foreach (var arg in new[] { Path.Combine(AppContext.BaseDirectory, "SupportTool.dll"), target, "--size", "100", "--scheduler" })
+            var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet") { UseShellExecute = false, RedirectStandardInput = true };
+            var arguments = answersOnStandardInput ? new string[0] : new[] { target, "--size", "100", "--scheduler" };
+            foreach (var arg in arguments.Prepend(Path.Combine(AppContext.BaseDirectory, "SupportTool.dll")))
             {
                 start.ArgumentList.Add(arg);
             }
@@ -37,6 +41,12 @@ namespace Tormera.Tests.SupportTool
             {
                 using (var program = Process.Start(start))
                 {
+                    if (answersOnStandardInput)
+                    {
+                        program.StandardInput.Write(target + "\n100\ny\n");
+                    }
+
+                    program.StandardInput.Close();
                     Assert.True(program.WaitForExit(60000), "The support tool did not end.");
                     Assert.Equal(0, program.ExitCode);
                 }
