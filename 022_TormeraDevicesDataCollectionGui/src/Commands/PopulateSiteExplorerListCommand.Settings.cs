@@ -64,23 +64,13 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         {
             var deviceDetail = item.Site.DeviceDetail;
 
-            bool connectionShown;
-            if (deviceDetail.ChannelId == "[Null]")
+            var connectionShown = ConnectionSummaryOf(deviceDetail) switch
             {
-                connectionShown = !options.ExcludeNotConnectable;
-            }
-            else if (deviceDetail.ConnectionStatus == SiteConnectionStatus.FailedToConnect)
-            {
-                connectionShown = options.ShowFailedConnections;
-            }
-            else if (deviceDetail.LastConnected == DeviceDetail.Never)
-            {
-                connectionShown = options.ShowNeverConnected;
-            }
-            else
-            {
-                connectionShown = options.ShowSuccessfulConnections;
-            }
+                SiteConnectionSummary.CannotConnect => !options.ExcludeNotConnectable,
+                SiteConnectionSummary.ConnectionFailure => options.ShowFailedConnections,
+                SiteConnectionSummary.NeverConnected => options.ShowNeverConnected,
+                _ => options.ShowSuccessfulConnections,
+            };
 
             var deviceTypeShown = item.DeviceType switch
             {
@@ -104,7 +94,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 ShowDeviceStatusOption.ShowBatteryIssues => HasBatteryIssue(item),
                 ShowDeviceStatusOption.ShowTimeIssues => item.TimeDifferenceTooBig,
                 ShowDeviceStatusOption.ShowOutdatedFirmware => item.FirmwareUpdateAvailable,
-                ShowDeviceStatusOption.ShowNotRecording => IsNotRecording(deviceDetail),
+                ShowDeviceStatusOption.ShowNotRecording => item.IsNotRecording,
                 ShowDeviceStatusOption.ShowSensorIssues => !string.IsNullOrEmpty(item.SensorFault),
                 _ => true,
             };
@@ -112,9 +102,23 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             return connectionShown && deviceTypeShown && studyDataShown && deviceStatusShown;
         }
 
-        // The device issues the summary counts and the filter both go by.
-        private static bool IsNotRecording(DeviceDetail deviceDetail) =>
-            deviceDetail.Status != DeviceStatus.Unknown && deviceDetail.Status != DeviceStatus.Recording;
+        // The connection state and the battery issue the summary counts and the filter both go by.
+        private static SiteConnectionSummary ConnectionSummaryOf(DeviceDetail deviceDetail)
+        {
+            if (deviceDetail.ChannelId == "[Null]")
+            {
+                return SiteConnectionSummary.CannotConnect;
+            }
+
+            if (deviceDetail.ConnectionStatus == SiteConnectionStatus.FailedToConnect)
+            {
+                return SiteConnectionSummary.ConnectionFailure;
+            }
+
+            return deviceDetail.LastConnected == DeviceDetail.Never
+                ? SiteConnectionSummary.NeverConnected
+                : SiteConnectionSummary.NoConnectionProblems;
+        }
 
         private static bool HasBatteryIssue(SiteDataViewModel item) =>
             item.BatteryState != BatteryState.Good && item.BatteryState != BatteryState.None;

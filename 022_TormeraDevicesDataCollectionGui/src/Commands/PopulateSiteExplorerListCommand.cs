@@ -50,35 +50,30 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             foreach (var site in viewModel.SitesSelectable.AllSites)
             {
                 var item = site.Item;
-                var deviceDetail = item.Site.DeviceDetail;
 
-                if (deviceDetail.ChannelId == "[Null]")
+                switch (ConnectionSummaryOf(item.Site.DeviceDetail))
                 {
-                    if (options.ExcludeNotConnectable)
-                    {
-                        continue;
-                    }
+                    case SiteConnectionSummary.CannotConnect:
+                        if (options.ExcludeNotConnectable)
+                        {
+                            continue;
+                        }
 
-                    cannotConnect++;
-                }
-                else if (deviceDetail.ConnectionStatus == SiteConnectionStatus.FailedToConnect)
-                {
-                    hasProblems++;
-                }
-                else
-                {
-                    if (deviceDetail.LastConnected == DeviceDetail.Never)
-                    {
+                        cannotConnect++;
+                        break;
+                    case SiteConnectionSummary.ConnectionFailure:
+                        hasProblems++;
+                        break;
+                    case SiteConnectionSummary.NeverConnected:
                         neverConnected++;
-                    }
-                    else
-                    {
+                        break;
+                    default:
                         noProblems++;
-                    }
+                        break;
                 }
 
                 var deviceIssueCount = 0;
-                if (IsNotRecording(deviceDetail))
+                if (item.IsNotRecording)
                 {
                     deviceNotRecording++;
                     deviceIssueCount++;

@@ -121,11 +121,13 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             get
             {
                 var hasSensorFault = Site.DeviceDetail.SensorFaultCount != 0;
-                var nonGoodUnitStatus = Site.DeviceDetail.Status is not (DeviceStatus.Recording or DeviceStatus.Unknown);
 
-                return hasSensorFault || nonGoodUnitStatus;
+                return hasSensorFault || IsNotRecording;
             }
         }
+
+        // The unit's state is known and is not recording; the site explorer's counts and filter go by it too.
+        internal bool IsNotRecording => Site.DeviceDetail.Status is not (DeviceStatus.Recording or DeviceStatus.Unknown);
 
         private void UpdateCanConnectFlag() => CanConnect = ConnectionStatusEnum is (SiteConnectionStatus.ConnectionClosed or SiteConnectionStatus.FailedToConnect) &&
                                                              !string.Equals(Site.DeviceDetail.ChannelId, "[Null]", StringComparison.Ordinal);
