@@ -10,7 +10,7 @@ namespace Tormera.Common.Gui
 {
     public static class ComboBoxExtensions
     {
-        public static void BindToDictionary<TKey, TValue>(this ComboBox comboBox, IDictionary<TKey, TValue> items)
+        public static void BindToDictionary<TKey, TValue>(this ComboBox comboBox, IEnumerable<KeyValuePair<TKey, TValue>> items)
         {
             comboBox.DataSource = items.ToList();
             comboBox.DisplayMember = "Key";
@@ -21,9 +21,7 @@ namespace Tormera.Common.Gui
         public static void BindToKeyValuePair<TKey, TValue>(this ComboBox comboBox, IEnumerable<KeyValuePair<TKey, TValue>> items, ComboBoxStyle style)
         {
             comboBox.DropDownStyle = style;
-            comboBox.DataSource = items.ToList();
-            comboBox.DisplayMember = "Key";
-            comboBox.ValueMember = "Value";
+            comboBox.BindToDictionary(items);
         }
     }
 }
