@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Xml;
 using Tormera.Common;
 using Tormera.Communications;
@@ -23,14 +24,15 @@ namespace Tormera.Devices.DataCollection.Common
     {
         private readonly CommandFactory _commands;
         private IChannel _channel;
-        private string _firmwareVersion;
-        private HardwareMonitor _hardwareState;
-        private List<LoopBoardStatus> _loopBoardStatus;
+        private Lazy<string> _firmwareVersion;
+        private Lazy<HardwareMonitor> _hardwareState;
+        private Lazy<List<LoopBoardStatus>> _loopBoardStatus;
 
         protected DataDeviceBase(IDeviceSettings deviceSettings, CommandFactory commands)
         {
             DeviceSettings = deviceSettings;
             _commands = commands ?? new CommandFactory();
+            ForgetConnectionReads();
         }
 
         public int DeviceIndex { get; set; }
@@ -115,17 +117,17 @@ namespace Tormera.Devices.DataCollection.Common
         /// The firmware version the unit reports (its firmware-version task), read once per
         /// connection and kept once it is closed; null when the unit gives none.
         /// </summary>
-        public string FirmwareVersionString => _firmwareVersion ??= CurrentConnectionContext == null ? null : ReadFirmwareVersion();
+        public string FirmwareVersionString => CurrentConnectionContext == null && !_firmwareVersion.IsValueCreated ? null : _firmwareVersion.Value;
 
         /// <summary>
         /// The unit's hardware monitor record, read once per connection; null when the unit gives none.
         /// </summary>
-        public HardwareMonitor HardwareState => _hardwareState ??= this.ReadObject(new HardwareMonitorDetailsObject())?.Details;
+        public HardwareMonitor HardwareState => _hardwareState.Value;
 
         /// <summary>
         /// The state of the unit's loop boards, read once per connection; null when the unit gives none.
         /// </summary>
-        public List<LoopBoardStatus> LoopBoardStatus => _loopBoardStatus ??= this.ReadObject(new LoopBoardStatusObject())?.Details;
+        public List<LoopBoardStatus> LoopBoardStatus => _loopBoardStatus.Value;
 
         /// <summary>
         /// The unit's recording state as it reports it now; Unknown when it has no such task.
@@ -193,9 +195,7 @@ namespace Tormera.Devices.DataCollection.Common
             }
 
             LastConnected = DateTime.UtcNow;
-            _firmwareVersion = null;
-            _hardwareState = null;
-            _loopBoardStatus = null;
+            ForgetConnectionReads();
             AfterConnectionOpen();
             return true;
         }
@@ -236,6 +236,16 @@ namespace Tormera.Devices.DataCollection.Common
         protected internal virtual ArrayDetails DetailsForArray(int index)
         {
             return null;
+        }
+
+        /// <summary>
+        /// Starts the values read once per connection afresh; a null answer is kept like any other.
+        /// </summary>
+        private void ForgetConnectionReads()
+        {
+            _firmwareVersion = new Lazy<string>(ReadFirmwareVersion, LazyThreadSafetyMode.PublicationOnly);
+            _hardwareState = new Lazy<HardwareMonitor>(() => this.ReadObject(new HardwareMonitorDetailsObject())?.Details, LazyThreadSafetyMode.PublicationOnly);
+            _loopBoardStatus = new Lazy<List<LoopBoardStatus>>(() => this.ReadObject(new LoopBoardStatusObject())?.Details, LazyThreadSafetyMode.PublicationOnly);
         }
 
         private string ReadFirmwareVersion()
