@@ -41,7 +41,7 @@ namespace Infragistics.Controls.Charts
 
             int bucketIndex = index / bucketSize;
             int bucketStart = bucketSize * bucketIndex;
-            int stop = Math.Min(bucketStart + bucketSize, valueColumn.Count - 1);
+            int stop = Math.Min(bucketStart + bucketSize - 1, valueColumn.Count - 1);
             Rect unitViewport = target.GetContentViewport(target.View);
 
             ScalerParams scalerParams = new ScalerParams(target.SeriesViewer.WindowRect, target.SeriesViewer.ViewportRect, yAxis.IsInverted, target.SeriesViewer.EffectiveViewport);
