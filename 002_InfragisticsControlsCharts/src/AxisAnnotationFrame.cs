@@ -191,6 +191,10 @@ namespace Infragistics.Controls.Charts
             Frame.Interpolate(this.YAxisAnnotationPaddingsTop, p, minFrame.YAxisAnnotationPaddingsTop, maxFrame.YAxisAnnotationPaddingsTop);
             Frame.Interpolate(this.YAxisAnnotationPaddingsBottom, p, minFrame.YAxisAnnotationPaddingsBottom, maxFrame.YAxisAnnotationPaddingsBottom);
             Frame.Interpolate(this.YAxisAnnotationStrokeThicknesses, p, minFrame.YAxisAnnotationStrokeThicknesses, maxFrame.YAxisAnnotationStrokeThicknesses);
+            Frame.Interpolate(this.XAxisValues, p, minFrame.XAxisValues, maxFrame.XAxisValues);
+            Frame.Interpolate(this.XAxisValuePositions, p, minFrame.XAxisValuePositions, maxFrame.XAxisValuePositions);
+            Frame.Interpolate(this.YAxisValues, p, minFrame.YAxisValues, maxFrame.YAxisValues);
+            Frame.Interpolate(this.YAxisValuePositions, p, minFrame.YAxisValuePositions, maxFrame.YAxisValuePositions);
             InterpolateAxes(this.XAxes, p, minFrame.XAxes, maxFrame.XAxes);
             InterpolateAxes(this.YAxes, p, minFrame.YAxes, maxFrame.YAxes);
         }
