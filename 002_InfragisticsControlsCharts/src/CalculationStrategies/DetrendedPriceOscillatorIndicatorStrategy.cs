@@ -41,9 +41,9 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 				shiftedSMA[i] = 0;
 			}
 			//Fill the undefined region
-			for (int k = 1; k < Math.Min(shiftAmount + 1, indicatorColumn.Count); k++)
+			for (int k = 0; k < Math.Min(shiftAmount, indicatorColumn.Count); k++)
 			{
-				// Positions 1 through shiftAmount are set to zero while the buffer is primed. The
+				// Positions 0 through shiftAmount - 1 are set to zero while the buffer is primed. The
 				// k-th SMA value goes into slot k % shiftAmount.
 				int i = (k) % shiftAmount;
 				indicatorColumn[k] = 0;
@@ -51,11 +51,11 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 				shiftedSMA[i] = currentShiftedSMAP.Current;
 			}
 
-			for (int j = shiftAmount + 1; j < indicatorColumn.Count; j++)
+			for (int j = shiftAmount; j < indicatorColumn.Count; j++)
 			{
 				int i = j % shiftAmount;
 				// The slot is read before it is refilled, so it still holds an older SMA value.
-				// With a shift of 11, row 12 subtracts the first SMA value and row 13 subtracts
+				// With a shift of 11, row 11 subtracts the first SMA value and row 12 subtracts
 				// the second.
 				indicatorColumn[j] = closingPrices[j] - shiftedSMA[i];
 				currentShiftedSMAP.MoveNext();
