@@ -69,12 +69,12 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 					nviTemp = (closePrices[i] - closePrices[i - 1]) / closePrices[i - 1];
 					nviTemp = supportingCalculations.MakeSafe(nviTemp);
 					// The index starts at 0, so the first qualifying change is added directly and
-					// later ones are multiplied by the running value. Example: closes 100 to 110
+					// later ones are multiplied by the running value's magnitude. Example: closes 100 to 110
 					// on falling volume set nvi to 0.1; a later 110 to 121 on falling volume adds
 					// 0.1 * 0.1, giving 0.11.
 					if (nviPrev != 0)
 					{
-						nvi += nviTemp * nviPrev;
+						nvi += nviTemp * Math.Abs(nviPrev);
 					}
 					else
 					{

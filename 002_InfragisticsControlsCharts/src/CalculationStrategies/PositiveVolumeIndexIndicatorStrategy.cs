@@ -68,12 +68,12 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 					pviTemp = (closePrices[i] - closePrices[i - 1]) / closePrices[i - 1];
 					pviTemp = supportingCalculations.MakeSafe(pviTemp);
 					// The index starts at 0, so the first qualifying change is added as is and
-					// later ones are multiplied by the running value. Example: closes 50 to 55 on
+					// later ones are multiplied by the running value's magnitude. Example: closes 50 to 55 on
 					// rising volume set pvi to 0.1; a later 55 to 44 on rising volume adds -0.2 *
 					// 0.1, giving 0.08.
 					if (pviPrev != 0)
 					{
-						pvi += pviTemp * pviPrev;
+						pvi += pviTemp * Math.Abs(pviPrev);
 					}
 					else
 					{
