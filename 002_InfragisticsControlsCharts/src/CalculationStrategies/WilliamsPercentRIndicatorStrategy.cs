@@ -29,7 +29,7 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 			IList<double> low = dataSource.LowColumn;
 			for (int i = 0; i < dataSource.Count; i++)
 			{
-				int count = Math.Min(period, i);
+				int count = Math.Min(period, i + 1);
 				double HH = double.MinValue, LL = double.MaxValue;
 				for (int j = 0; j < count; j++)
 				{
