@@ -1172,6 +1172,8 @@ namespace Infragistics.Controls.Charts
                 }
             }
 
+            this._mustInvalidateContent = false;
+
             // Test for the DedicatedLanes
             if (this.IsAutoCalloutBehaviorEnabled && this.ActualAutoCalloutVisibilityMode == AutoCalloutVisibilityMode.DedicatedLanes)
             {
@@ -1201,6 +1203,8 @@ namespace Infragistics.Controls.Charts
                             }
                             MaxLabelWidth = Math.Max((double)(current.Label.LabelHalfWidth + current.Label.LabelHalfWidth), MaxLabelWidth);
                             MaxLabelHeight = Math.Max((double)(current.Label.LabelHalfHeight + current.Label.LabelHalfHeight), MaxLabelHeight);
+                            prevX = currX;
+                            prevY = currY;
                         }
                     }
                     // hide callouts if any series consists only of vertical charts
@@ -1937,7 +1941,6 @@ namespace Infragistics.Controls.Charts
             var updateAllContent = false;
             if (this._mustInvalidateContent)
             {
-                this._mustInvalidateContent = false;
                 updateAllContent = true;
             }
             if (!series.ShouldHideAutoCallouts)
@@ -1949,7 +1952,7 @@ namespace Infragistics.Controls.Charts
                     {
                         var item = points[i];
                         var sItem = item.DataContext != null ? item.DataContext.Item : null;
-                        var YValue = item.DataContext.Item != null ? item.DataContext.Item : item.DataContext;
+                        var YValue = sItem != null ? sItem : item.DataContext;
 
                         var key = new CalloutKey(YValue, series);
 
@@ -2423,6 +2426,10 @@ namespace Infragistics.Controls.Charts
         }
         private void ClearCallouts()
         {
+            foreach (var current in this._currentCallouts)
+            {
+                current.Callout.PropertyChanged -= this.Callout_PropertyChanged;
+            }
             this.CalloutView.CalloutPool.Clear();
             this._currentCallouts.Clear();
             this._currentCalloutsMap.Clear();
