@@ -185,6 +185,10 @@ internal class CategoryChart : XYChart
             }
 
             categorySeries.MarkerCollisionAvoidance = this.MarkerCollisionAvoidance;
+            if (categorySeries.IsSpline)
+            {
+                categorySeries.SetSplinePartOfRange(this.IsSplineShapePartOfRange);
+            }
             categorySeries.IsTransitionInEnabled = this.IsTransitionInEnabled;
             categorySeries.TransitionInMode = this.TransitionInMode;
             categorySeries.TransitionInSpeedType = this.TransitionInSpeedType;
