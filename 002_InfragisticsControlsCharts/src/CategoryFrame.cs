@@ -26,6 +26,7 @@ namespace Infragistics.Controls.Charts
         {
             cnt = count;
             _fullClip = new Rect(0, 0, 1, 1);
+            CustomClip = _fullClip;
             IncrementFrameVersion();
         }
 
@@ -275,8 +276,8 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// If the end frame has no factors, the start frame's factors are copied into it and the
-        /// target list is left as is. Otherwise the two lists are blended into the target. The
+        /// If the end frame has no factors, the start frame's factors are copied into it first. The
+        /// two lists are then blended into the target. The
         /// target is then padded with 1.0, meaning normal pace, up to count.
         /// </summary>
         private void ReconcileSpeedModifiers(List<double> modifiers, float p, List<double> minSpeedModifiers,
@@ -288,6 +289,7 @@ namespace Infragistics.Controls.Charts
                 {
                     maxSpeedModifiers.Add(minSpeedModifiers[q]);
                 }
+                Interpolate(modifiers, p, minSpeedModifiers, maxSpeedModifiers);
             }
             else
             {
