@@ -14,7 +14,7 @@ namespace Infragistics.Controls.Charts
 		#region Constants
 		internal const string TargetAxisPropertyName = "TargetAxis";
 		internal const string UseInterpolationPropertyName = "UseInterpolation";
-		internal const string BandHighlightWidthPropertyName = "BAndHighlightWidth";
+		internal const string BandHighlightWidthPropertyName = "BandHighlightWidth";
 		#endregion Constants
 
 		#region Base class overrides
@@ -146,7 +146,7 @@ namespace Infragistics.Controls.Charts
 		/// Dependency property registration for the <see cref="BandHighlightWidth"/> property.
 		/// </summary>
 		public static readonly DependencyProperty BandHighlightWidthProperty =
-			DependencyProperty.Register("BAndHighlightWidth", typeof(double), typeof(CategoryHighlightLayer), new PropertyMetadata(10.0,
+			DependencyProperty.Register("BandHighlightWidth", typeof(double), typeof(CategoryHighlightLayer), new PropertyMetadata(10.0,
 				(sender, e) =>
 				{
 					((CategoryHighlightLayer)sender).RaisePropertyChanged(BandHighlightWidthPropertyName, e.OldValue, e.NewValue);
@@ -361,6 +361,9 @@ namespace Infragistics.Controls.Charts
 					this.RenderSeries(true);
 					break;
 				case CategoryHighlightLayer.UseInterpolationPropertyName:
+					this.RenderSeries(true);
+					break;
+				case CategoryHighlightLayer.BandHighlightWidthPropertyName:
 					this.RenderSeries(true);
 					break;
 			}
