@@ -220,7 +220,7 @@ namespace Infragistics.Controls.Charts
 			{
 				interpolated.MarkerTemplate = max != null ? max.MarkerTemplate : null;
 			}
-			else if (max == null || max.Outline == null)
+			else if (max == null || max.MarkerTemplate == null)
 			{
 				interpolated.MarkerTemplate = null;
 			}
@@ -233,7 +233,7 @@ namespace Infragistics.Controls.Charts
 			{
 				interpolated.DataItem = max != null ? max.DataItem : null;
 			}
-			else if (max == null || max.Outline == null)
+			else if (max == null || max.DataItem == null)
 			{
 				interpolated.DataItem = null;
 			}
