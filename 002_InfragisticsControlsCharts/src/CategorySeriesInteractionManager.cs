@@ -164,7 +164,7 @@ namespace Infragistics.Controls.Charts
                         nextB = buckets[i - 1];
                     }
 
-                    if ((b[0] <= xVal && nextB == null) || (nextB[0] >= xVal))
+                    if (nextB == null || nextB[0] >= xVal)
                     {
                         if (nextB != null)
                         {
@@ -199,7 +199,7 @@ namespace Infragistics.Controls.Charts
                         nextB = buckets[i + 1];
                     }
 
-                    if ((b[0] <= xVal && nextB == null) || (nextB[0] >= xVal))
+                    if (nextB == null || nextB[0] >= xVal)
                     {
                         if (nextB != null)
                         {
