@@ -190,7 +190,7 @@ namespace Infragistics.Controls.Charts
             var child = root != null && System.Windows.Media.VisualTreeHelper.GetChildrenCount(root) > 0 ? System.Windows.Media.VisualTreeHelper.GetChild(root, 0) : null;
             if (child != null && (child) is UIElement) 
                 return ((UIElement)child).RenderSize;
-            return root.RenderSize;
+            return root != null ? root.RenderSize : new Size();
         }
 
         public void HideContainer(object container)
