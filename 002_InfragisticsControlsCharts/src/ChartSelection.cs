@@ -52,7 +52,7 @@ namespace Infragistics.Controls.Charts
             }
             else
             {
-                return (object)selectedItem.Series == (object)this.Series && selectedItem.Item == this.Item;
+                return (object)selectedItem.Series == (object)this.Series && object.Equals(selectedItem.Item, this.Item);
             }
         }
 
