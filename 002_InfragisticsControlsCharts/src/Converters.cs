@@ -305,41 +305,42 @@ namespace Infragistics.Controls.Charts
         public object Convert(object value, Type targetType,
             object parameter, CultureInfo culture)
         {
+            Visibility whenNull = WhenNull;
             if (parameter is string)
             {
-                // A string parameter overwrites WhenNull on the converter instance: "Visible" in
-                // any case sets Visible, and any other string sets Collapsed. Later calls without
-                // a parameter keep whichever value was set last.
-                WhenNull = ((string)parameter).ToLower() == "visible" ? Visibility.Visible : Visibility.Collapsed;
+                // A string parameter overrides WhenNull for this call only: "Visible" in
+                // any case gives Visible, and any other string gives Collapsed. Calls without
+                // a parameter use the WhenNull property.
+                whenNull = ((string)parameter).ToLower() == "visible" ? Visibility.Visible : Visibility.Collapsed;
             }
             if (value is Style == false)
             {
                 // Null and any non-Style value count as having no style.
-                return WhenNull;
+                return whenNull;
             }
             SetterBaseCollection sbc = ((Style)value).Setters;
             if (sbc.Count == 0)
             {
-                return WhenNull;
+                return whenNull;
             }
             if (sbc.Count == 1)
             {
                 Setter st = sbc[0] as Setter;
                 if (st == null)
                 {
-                    return WhenNull;
+                    return whenNull;
                 }
                 // Only the property name is compared, so a Template property of any owner type
                 // counts.
                 if (st.Property.Name == "Template")
                 {
-                    return WhenNull;
+                    return whenNull;
                 }
             }
             // Any other style gives the opposite of WhenNull. With WhenNull Collapsed, a style
             // with Background and Foreground setters makes the element Visible. Only the style's
             // own Setters are examined, not those of a BasedOn style.
-            return WhenNull == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
+            return whenNull == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
         }
         /// <summary>
         /// Throws a NotImplementedException
