@@ -1205,7 +1205,7 @@ namespace Infragistics.Controls.Charts
                 double width = Math.Floor(f.LineWidths[i]);
                 Path p = null;
 
-                if (renderVertical)
+                if (renderVertical && !double.IsNaN(width))
                 {
                     if (double.IsNaN(height))
                     {
@@ -1299,6 +1299,9 @@ namespace Infragistics.Controls.Charts
                 case CrosshairLayer.YAxisAnnotationOutlinePropertyName:
                 case CrosshairLayer.YAxisAnnotationPaddingPropertyName:
 				case CrosshairLayer.UseInterpolationPropertyName:
+				case CrosshairLayer.SkipUnknownValuesPropertyName:
+				case CrosshairLayer.XAxisAnnotationInterpolatedValuePrecisionPropertyName:
+				case CrosshairLayer.YAxisAnnotationInterpolatedValuePrecisionPropertyName:
 				case CrosshairLayer.IsAxisAnnotationEnabledPropertyName:
                 case CrosshairLayer.XAxisAnnotationBackgroundPropertyName:
                 case CrosshairLayer.YAxisAnnotationBackgroundPropertyName:
