@@ -55,7 +55,7 @@ namespace Infragistics.Controls.Charts
 
 		internal static string GetDecimalSymbol(double number)
 		{
-			string sn = string.Format("0:0.0", number);
+			string sn = string.Format("{0:0.0}", number);
 			if (sn.Contains(","))
 				return ",";
 
@@ -278,6 +278,8 @@ namespace Infragistics.Controls.Charts
 			{
 				foreach (var a in abbreviations)
 				{
+					if (!a.IsValid())
+						continue;
 					pmin = Math.Max(pmin, a.PrecisionMin);
 					pmax = Math.Max(pmax, a.PrecisionMax);
 				}
