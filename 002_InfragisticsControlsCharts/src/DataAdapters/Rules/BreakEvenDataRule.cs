@@ -136,7 +136,7 @@ namespace Infragistics.Controls.Charts.DataAdapters.Rules
             ds7.Title = mpTitle;
             context.AddDataSeries(ds7, this);
             if (data.BindingMarginalProfit.HasPath())
-                this.MarkUsedSourcePath(ds5, context, data.BindingMarginalProfit, parentName);
+                this.MarkUsedSourcePath(ds7, context, data.BindingMarginalProfit, parentName);
 
             var ds3 = new DataSeries();
             ds3.Data = data.BreakEvenLines;
