@@ -223,20 +223,20 @@ namespace Infragistics.Controls.Charts.DataAdapters.Rules
 
                 object val = data.Provider.GetItemValue(item, data.BindingShapes.Path);
                 if ( val != null && context.Analyzer.IsCollection( val ) ) {
-                    data.ShapesPerRecord = Math.Max( data.Provider.ActualCount , data.ShapesPerRecord );
-                    data.ShapesTotal += data.Provider.ActualCount;
-
                     IDataSourceLocalDataProvider shapesProvider = context.GetSubProvider( val, data.BindingShapes.Path ); 
+                    data.ShapesPerRecord = Math.Max( shapesProvider.ActualCount , data.ShapesPerRecord );
+                    data.ShapesTotal += shapesProvider.ActualCount;
+
                     if ( shapesProvider.ActualCount != 0 ) {
                         for (int shpIndex = 0; shpIndex < shapesProvider.ActualCount; shpIndex++) 
                         {
                             var shp = shapesProvider.GetItemAtIndex(shpIndex);
                             if ( shp != null && context.Analyzer.IsCollection( shp ) )
                             {
-                                data.PointsPerShape = Math.Max( shapesProvider.ActualCount, data.PointsPerShape );
-                                data.PointsTotal += shapesProvider.ActualCount;
                                 IDataSourceLocalDataProvider pointsProvider = context.GetSubProvider( shp, "[" + shpIndex.ToString() + "]" );
                                 var pointsCount = pointsProvider.ActualCount;
+                                data.PointsPerShape = Math.Max( pointsCount, data.PointsPerShape );
+                                data.PointsTotal += pointsCount;
                                 if ( pointsCount != 0 ) {
                                     if (index == 0 && shpIndex == 0) {
                                         if (!data.BindingX.HasPath() || !data.BindingY.HasPath()) {
@@ -267,12 +267,11 @@ namespace Infragistics.Controls.Charts.DataAdapters.Rules
                                         }
                                        
                                     }
-                                    context.PopSubProvider();
                                 }
+                                context.PopSubProvider();
 
                             }
                         }
-                        context.PopSubProvider();
 
                         if (data.ScatterType == ScatterType.Unknown)
                         {
@@ -286,6 +285,7 @@ namespace Infragistics.Controls.Charts.DataAdapters.Rules
                             }
                         }
                     }
+                    context.PopSubProvider();
                 }
             }
             return data;
