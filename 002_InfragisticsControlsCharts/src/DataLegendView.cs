@@ -251,7 +251,7 @@ namespace Infragistics.Controls.Charts
             {
                 _content.Children.Add(t);
             }
-            
+            this.LegendBadgesList.Add(t);
             return t;
         }
         
@@ -271,7 +271,7 @@ namespace Infragistics.Controls.Charts
             {
                 _content.Children.Remove(t);
             }
-            
+            this.LegendBadgesList.Remove(t);
         }
 
         public Infragistics.Controls.Charts.XamDataLegend Model { get; private set; }
