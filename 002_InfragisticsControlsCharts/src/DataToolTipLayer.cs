@@ -36,7 +36,7 @@ namespace Infragistics.Controls.Charts
         internal const string GroupedPositionModeXPropertyName = "GroupedPositionModeX";
         private const string ActualGroupedPositionModeXPropertyName = "ActualGroupedPositionModeX";
         internal const string GroupedPositionModeYPropertyName = "GroupedPositionModeY";
-        private const string ActualGroupedPositionModeYPropertyName = "ActualPositionModeY";
+        private const string ActualGroupedPositionModeYPropertyName = "ActualGroupedPositionModeY";
 
         // filtering
         internal const string ShouldUpdateWhenSeriesDataChangesPropertyName = "ShouldUpdateWhenSeriesDataChanges";
@@ -1177,6 +1177,7 @@ namespace Infragistics.Controls.Charts
                             if (isFirstSeries)
                             {
                                 isBarSeries = nextssc.IsVertical;
+                                isFirstSeries = false;
                             }
                             else if (isBarSeries != nextssc.IsVertical)
                             {
@@ -1779,7 +1780,7 @@ namespace Infragistics.Controls.Charts
                 case DataTooltipGroupedPositionY.TopEdgeSnapBottom:
                     return DefaultPositionOffsetY;
                 case DataTooltipGroupedPositionY.TopEdgeSnapMiddle:
-                    return DefaultPositionOffsetY;
+                    return 0;
                 case DataTooltipGroupedPositionY.BottomEdgeSnapTop:
                     return DefaultPositionOffsetY;
                 case DataTooltipGroupedPositionY.BottomEdgeSnapBottom:
