@@ -241,6 +241,10 @@ namespace Infragistics.Controls.Charts
         public Size GetValidAreaSize()
         {
             UIElement owner = PlatformProxy.GetRootVisual(this.Model);
+            if (owner == null)
+            {
+                return Size.Empty;
+            }
             DependencyObject container = VisualTreeHelper.GetChildrenCount(owner) > 0 ? VisualTreeHelper.GetChild(owner, 0) : null;
 
             if (container != null && container is UIElement)
