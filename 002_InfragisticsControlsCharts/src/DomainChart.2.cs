@@ -476,7 +476,7 @@ namespace Infragistics.Controls.Charts
 			for (int i = 0; i < dataChart.Series.Count; i++)
 			{
 				var series = dataChart.Series[i];
-				if (series.IsAnnotationHoverLayer == false)
+				if (series.IsAnnotationLayer == false && series.IsAnnotationHoverLayer == false)
 					action(series, i);
 			}
         }
