@@ -75,6 +75,7 @@ namespace Infragistics.Controls.Charts
                             this.AnnotationLayerProxy.SetCollisionChannel(callout, "MainChartCollisionChannel");
                         }
                         result.Add(callout);
+                        index++;
                     }
                 }
 
