@@ -269,7 +269,7 @@ private string _initialFilter;
 internal const string InitialFilterPropertyName = "InitialFilter";
 
 private string _initialHighlightFilter;
-internal const string InitialHighlightFilterPropertyName = "InitialFilter";
+internal const string InitialHighlightFilterPropertyName = "InitialHighlightFilter";
 
 private string _initialSummaries;
 internal const string InitialSummariesPropertyName = "InitialSummaries";
