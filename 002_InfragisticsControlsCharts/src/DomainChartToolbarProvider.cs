@@ -401,8 +401,9 @@ namespace Infragistics.Controls.Charts
 
                     if (mode == ValueLayerValueMode.GlobalMaximum)
                     {
+                        int brushIndex = GetBrushIndex(target.ValueLines, i);
                         target.ValueLines.RemoveAt(i);
-                        target.ValueLinesBrushes!.RemoveAt(i);
+                        target.ValueLinesBrushes!.RemoveAt(brushIndex);
                         i--;
                     }
                 }
@@ -434,8 +435,9 @@ namespace Infragistics.Controls.Charts
 
                     if (mode == ValueLayerValueMode.GlobalMinimum)
                     {
+                        int brushIndex = GetBrushIndex(target.ValueLines, i);
                         target.ValueLines.RemoveAt(i);
-                        target.ValueLinesBrushes!.RemoveAt(i);
+                        target.ValueLinesBrushes!.RemoveAt(brushIndex);
                         i--;
                     }
                 }
@@ -469,8 +471,9 @@ namespace Infragistics.Controls.Charts
 
                     if (mode == ValueLayerValueMode.GlobalAverage)
                     {
+                        int brushIndex = GetBrushIndex(target.ValueLines, i);
                         target.ValueLines.RemoveAt(i);
-                        target.ValueLinesBrushes!.RemoveAt(i);
+                        target.ValueLinesBrushes!.RemoveAt(brushIndex);
                         i--;
                     }
                 }
@@ -571,6 +574,20 @@ namespace Infragistics.Controls.Charts
         private void OnZoomResetCommand(DomainChart target, ToolCommand command)
         {
             target.ResetZoom();
+        }
+
+        private static int GetBrushIndex(ValueModeCollection lines, int index)
+        {
+            int brushIndex = 0;
+            for (int j = 0; j < index; j++)
+            {
+                if (lines[j] != ValueLayerValueMode.Average)
+                {
+                    brushIndex++;
+                }
+            }
+
+            return brushIndex;
         }
     }
 }
