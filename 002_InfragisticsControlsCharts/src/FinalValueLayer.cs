@@ -596,6 +596,7 @@ internal const string AxisAnnotationStrokeThicknessPropertyName = "AxisAnnotatio
 
 			case AxisAnnotationBackgroundPropertyName:
 			case AxisAnnotationBackgroundCornerRadiusPropertyName:
+			case AxisAnnotationInterpolatedValuePrecisionPropertyName:
 			case AxisAnnotationOutlinePropertyName:
 			case AxisAnnotationPaddingPropertyName:
 			case AxisAnnotationStrokeThicknessPropertyName:
