@@ -57,8 +57,8 @@ namespace Infragistics.Controls.Charts
                 // Widens the range to include the open and close as well, in case the high and low
                 // columns do not bound them. A NaN in any value read makes the result NaN, because
                 // Math.Min and Math.Max propagate NaN.
-                low = Math.Min(open, low);
-                high = Math.Max(close, high);
+                low = Math.Min(Math.Min(open, close), low);
+                high = Math.Max(Math.Max(open, close), high);
 
                 // The first slot is the midpoint of the item positions, so items 10 to 11 give
                 // 10.5 and the bar sits at the center of its bucket.
