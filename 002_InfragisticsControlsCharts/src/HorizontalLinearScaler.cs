@@ -142,9 +142,9 @@ namespace Infragistics.Controls.Charts
 
             if (ShouldScale)
             {
-                // The loop runs from startIndex up to, but not including, count. Each element is
+                // The loop runs from startIndex up to, but not including, startIndex + count. Each element is
                 // overwritten with its scaled value, so afterwards the list holds pixels.
-                for (int i = startIndex; i < count; i++)
+                for (int i = startIndex; i < startIndex + count; i++)
                 {
                     if (isFrugalDoubleArray)
                     {
@@ -182,7 +182,7 @@ namespace Infragistics.Controls.Charts
             }
             else
             {
-                for (int i = startIndex; i < count; i++)
+                for (int i = startIndex; i < startIndex + count; i++)
                 {
                     if (isFrugalDoubleArray)
                     {
