@@ -827,7 +827,7 @@ namespace Infragistics.Controls.Charts
 					intervalIncrement = 1;
 				}
 
-				int intInterval = (int)intervalIncrement;
+				int intInterval = Math.Max(1, (int)intervalIncrement);
 				var source = ((CategoryAxisBase)this.Axis).FastItemsSource;
 
 				for (int i = 0; i < source.Count; i += intInterval)
@@ -968,7 +968,7 @@ namespace Infragistics.Controls.Charts
 				&& LabelViewport.Right + this.HorizontalView.MeasureStringWidth(lastLabel, fontInfo) / Math.Sqrt(2) > viewContainerRect.Right;
 
 			if (longestLabelWidth > availableHeight
-				&& longestLabelWidth > availableHeight * Math.Sqrt(2) * availableHeight
+				&& longestLabelWidth > availableHeight * Math.Sqrt(2)
 				&& actualWidthIsBiggerThanHalfAxisExtent
 				&& this.HorizontalView.MeasureStringWidth(this.LongestNonBreakingLabel, fontInfo) > availableWidth
 				&& Infragistics.FontUtil.MeasureMultilineStringHeight(longestLabel, fontInfo, availableWidth) > availableHeight)
@@ -2146,7 +2146,8 @@ namespace Infragistics.Controls.Charts
 
 				this.ActualFontSize = bestFont;
 				this.ActualAngle = userAngle;
-				FontInfo fInfo = Infragistics.FontUtil.GetFontWithNewFontSize(this.Font, fontSizeToUse);
+				fontHeight = CalculateFontHeight(bestFont);
+				FontInfo fInfo = Infragistics.FontUtil.GetFontWithNewFontSize(this.Font, bestFont);
 				
 				this.HorizontalView.ArrangeTextblocksWithRotation(fInfo, fontHeight, availableHeight);
 			}
