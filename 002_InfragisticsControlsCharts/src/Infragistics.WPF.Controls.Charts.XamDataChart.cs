@@ -183,12 +183,12 @@ namespace Infragistics.Controls.Charts
                     y1 = bucket[3];
                 }
 
-                // Upper points are appended after every lower point, so the polygon's outline runs
-                // along the lower edge and then along the upper edge in the flattener's order. A
-                // WPF Polygon closes itself from the last upper point back to the first lower
+                // Upper points are placed after every lower point in reverse order, so the
+                // polygon's outline runs along the lower edge and then back along the upper edge.
+                // A WPF Polygon closes itself from the first upper point back to the first lower
                 // point.
                 polyline1.Points.Add(new System.Windows.Point(x1, y1));
-                polygon01.Points.Add(new System.Windows.Point(x1, y1));
+                polygon01.Points.Insert(lowerSelectedCount, new System.Windows.Point(x1, y1));
             }
 
             // A shape left with no points is taken out of hit testing, so an empty line or polygon
