@@ -69,7 +69,7 @@ namespace Infragistics.Controls
                 }
                 else
                 {
-                    return Rect.Empty;
+                    return chart.ContentViewport;
                 }
             }
             else
