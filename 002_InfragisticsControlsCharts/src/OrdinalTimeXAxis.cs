@@ -200,12 +200,12 @@ namespace Infragistics.Controls.Charts
 		/// <returns>The unscaled value for a certain pixel value.</returns>
 		public override double GetUnscaledValue(double scaledValue, Rect windowRect, Rect viewportRect)
 		{
-			return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, this.ViewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
+			return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, viewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
 		}
 
 		internal override double GetUnscaledValue(double scaledValue, Rect windowRect, Rect viewportRect, CategoryMode categoryMode)
 		{
-			return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, this.ViewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
+			return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, viewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
 		}
 
 		/// <summary>
@@ -790,7 +790,7 @@ namespace Infragistics.Controls.Charts
 			if (index > this.ItemsCount - 1)
 				index = this.ItemsCount - 1;
 
-			if (null == this.DateTimeColumn)
+			if (null == this.DateTimeColumn || index < 0)
 				return System.DateTime.MinValue;
 
 			return this.DateTimeColumn[index];
@@ -907,7 +907,7 @@ namespace Infragistics.Controls.Charts
 		#region different date time handling here
 		internal override bool UpdateRangeOverride()
 		{
-			if (this.MinimumValue == DateTime.MaxValue || this.MaximumValue == DateTime.MinValue)
+			if (this.MinimumValue == DateTime.MinValue && this.MaximumValue == DateTime.MaxValue)
 			{
 				return base.UpdateRangeOverride();				
 			}
