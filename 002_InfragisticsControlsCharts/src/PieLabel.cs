@@ -118,7 +118,7 @@ namespace Infragistics.Controls.Charts
 				textLabel.TextTrimming = TextTrimming.WordEllipsis;
 			}
 
-			Content = textLabel;
+			Content = Label;
 		}
 
 		/// <summary>
