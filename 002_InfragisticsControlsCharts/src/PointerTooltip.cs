@@ -657,13 +657,15 @@ namespace Infragistics.Controls.Charts
             {
                 if (this.CloseEnough(this._lastPosition.X, this.PointerPosition.X))
                 {
-                    if (this.CloseEnough(this._lastPosition.Y, this.PointerPosition.Y))
+                    if (this.CloseEnough(this._lastPosition.Y, this.PointerPosition.Y) &&
+                        this.CloseEnough(this.ActualBoxWidth, width) &&
+                        this.CloseEnough(this.ActualBoxHeight, height))
                     {
                         // then we don't need to re-compute these elements.
                         this.ActualBoxWidth = width;
                         this.ActualBoxHeight = height;
 
-                        if (this.PointerVisibility == System.Windows.Visibility.Visible)
+                        if (this.PointerVisibility != System.Windows.Visibility.Collapsed)
                         {
                             width += this._lastWidthDelta;
                             height += this._lastHeightDelta;
