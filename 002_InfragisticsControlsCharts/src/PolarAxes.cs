@@ -156,11 +156,12 @@ namespace Infragistics.Controls.Charts
 
 			for (int i = 0; i < count; i++)
 			{
-				// && binds tighter than ||, so a point passes either when both values are inside
-				// their ranges or when either value is NaN. Example: with an angle range of 0–360
-				// and a radius range of 0–100, (400, 50) becomes an empty point, but (NaN, 50)
-				// still goes through the scaling.
-				if (angleColumn[i] <= angleMax && angleColumn[i] >= angleMin
+				// && binds tighter than ||, so a point passes when out-of-range values are not
+				// excluded, when both values are inside their ranges, or when either value is NaN.
+				// Example: with an angle range of 0–360 and a radius range of 0–100, (400, 50)
+				// becomes an empty point when excluding, but (NaN, 50) still goes through the scaling.
+				if (!excludeOutOfRange
+					|| angleColumn[i] <= angleMax && angleColumn[i] >= angleMin
 					&& radiusColumn[i] <= radiusMax && radiusColumn[i] >= radiusMin
 					|| double.IsNaN(angleColumn[i]) || double.IsNaN(radiusColumn[i]))
 				{
