@@ -109,6 +109,7 @@ namespace Infragistics.Controls.Charts
 			double min = double.NaN;
 			double max = double.NaN;
 			bool firstTime = true;
+			bool hasA = false, hasB = false;
 			double low = 0d, high = 0d;
 			if (start <= end)
 			{
@@ -147,28 +148,21 @@ namespace Infragistics.Controls.Charts
 					{
 						if (!double.IsNaN(a))
 						{
-							if (double.IsNaN(min))
-								min = a;
-							else
-								min = Math.Min(min, a);
-
-							if (!double.IsNaN(max))
-								max = Math.Max(max, a);
+							min = double.IsNaN(min) ? a : Math.Min(min, a);
+							max = double.IsNaN(max) ? a : Math.Max(max, a);
+							hasA = true;
 						}
 						if (!double.IsNaN(b))
 						{
-							if (double.IsNaN(max))
-								max = b;
-							else
-								max = Math.Max(max, b);
-
-							if (!double.IsNaN(min))
-								min = Math.Min(min, b);
+							min = double.IsNaN(min) ? b : Math.Min(min, b);
+							max = double.IsNaN(max) ? b : Math.Max(max, b);
+							hasB = true;
 						}
 
-						// A pair with only one numeric value sets just one end, so later items
-						// keep coming through this branch until the other end is filled.
-						if (!double.IsNaN(min) && !double.IsNaN(max))
+						// A pair with only one numeric value fills just one of a and b, so later
+						// items keep coming through this branch until the other one is filled;
+						// min and max still cover every numeric value seen so far.
+						if (hasA && hasB)
 							firstTime = false;
 					}
 				}
