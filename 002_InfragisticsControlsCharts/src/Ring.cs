@@ -106,7 +106,8 @@ namespace Infragistics.Controls.Charts
             var ring = this[index];
 			if (ring.ClearContent)
 			{
-				ring.RingControl.Arcs.Destroy(ring.RingControl.Arcs[index]);
+				for (int i = 0, count = ring.RingControl.Arcs.Count; i < count; i++)
+					ring.RingControl.Arcs.Destroy(ring.RingControl.Arcs[i]);
 				ring.RingControl.Arcs.Count = 0;
 				ring.RingControl = null;
 			}
