@@ -111,6 +111,7 @@ namespace Infragistics.Controls.Charts
             arc.ClearValue(PieChartBase.OutlinesProperty);
             arc.ClearValue(PieChartBase.IsSurfaceInteractionDisabledProperty);
             arc.ClearValue(PieChartBase.BrushesProperty);
+            arc.ClearValue(PieChartBase.RadiusFactorProperty);
 
 
             arc.ToolTipManager.ClearContent();
