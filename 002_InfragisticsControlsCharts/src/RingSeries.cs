@@ -132,6 +132,18 @@ namespace Infragistics.Controls.Charts
 			if (propertyName == StartAnglePropertyName && Ring.ArcItems != null && Ring.ArcItems.Count > 0)
 				Ring.ArcItems[0].StartAngle = (double)this.StartAngle;
 
+			if (propertyName == OthersCategoryTypePropertyName && Ring.ArcItems != null && Ring.ArcItems.Count > 0)
+			{
+				Ring.ArcItems[0].OthersCategoryType = this.OthersCategoryType;
+				PrepareData();
+			}
+
+			if (propertyName == OthersCategoryThresholdPropertyName && Ring.ArcItems != null && Ring.ArcItems.Count > 0)
+			{
+				Ring.ArcItems[0].OthersCategoryThreshold = this.OthersCategoryThreshold;
+				PrepareData();
+			}
+
 			if (propertyName == ValueMemberPathPropertyName && Ring.ArcItems != null && Ring.ArcItems.Count > 0)
 			{
 				Ring.ArcItems[0].ValueMemberPath = (String)this.ValueMemberPath;
