@@ -431,7 +431,7 @@ namespace Infragistics.Controls.Charts
 
 			int itemIndex = itemMap[index] - 1; // reset back to zero based as our array is 1..n
 
-			if (itemIndex < 0 || itemIndex > TriangleVertexColumn1.Count)
+			if (itemIndex < 0 || itemIndex >= TriangleVertexColumn1.Count)
 			{
 				return null;
 			}
