@@ -283,7 +283,7 @@ namespace Infragistics.Controls.Charts
 						svd,
 						pth,
 						"contour" + i.ToString(),
-						new string[] { "Main " });
+						new string[] { "Main" });
 				}
 			}
 		}

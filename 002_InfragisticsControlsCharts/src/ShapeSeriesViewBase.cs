@@ -497,7 +497,7 @@ namespace Infragistics.Controls.Charts
 
                 if ( element != null && element.Visibility != Visibility.Collapsed )
                 {
-                    this.Model.SeriesVisualDataManager.ExportPathData( svd, element, "shape" + i.ToString(), new string[] { "Main " } );
+                    this.Model.SeriesVisualDataManager.ExportPathData( svd, element, "shape" + i.ToString(), new string[] { "Main" } );
                 }
             }
         }
