@@ -267,12 +267,12 @@ public static readonly System.Windows.DependencyProperty MarkerFillModeProperty 
 
 		view.GetViewInfo(out windowRect, out viewport);
 		Rect axisViewport = this.GetEffectiveViewport(view);
-		this.xParams = new ScalerParams(viewport, windowRect, this.XAxis.IsInverted)
+		this.xParams = new ScalerParams(windowRect, viewport, this.XAxis.IsInverted)
 		{
 			EffectiveViewportRect = axisViewport
 		};
 
-		this.yParams = new ScalerParams(viewport, windowRect, this.YAxis.IsInverted)
+		this.yParams = new ScalerParams(windowRect, viewport, this.YAxis.IsInverted)
 		{
 			EffectiveViewportRect = axisViewport
 		};
@@ -439,7 +439,7 @@ public static readonly System.Windows.DependencyProperty MarkerFillModeProperty 
 				if(oldValue == MarkerSeries.NullMarkerTemplate 
 					|| newValue == MarkerSeries.NullMarkerTemplate 
 					|| oldValue == null 
-					|| newValue != null)
+					|| newValue == null)
 				{
 					ShapeView.DoUpdateMarkerTemplates();
 					this.RenderSeries(false);
