@@ -304,6 +304,7 @@ namespace Infragistics.Controls.Charts
 
         private void StartTriangulation()
         {
+            CancelTriangulation();
             _triangulator = new Triangulator(FastItemsSource.Count, XColumn, YColumn);
             _triangulator.TriangulationStatusChanged += triangulator_TriangulationStatusChanged;
             _triangulator.TriangulateAsync();
