@@ -408,7 +408,7 @@ namespace Infragistics.Controls.Charts
 		private bool IsApplyingValue(Series series, DependencyProperty dp)
 		{
 			if (_skippingProperties.ContainsKey(dp.Name) &&
-				_skippingProperties[dp.Name].Tormera())
+				_skippingProperties[dp.Name].Count > 0 && _skippingProperties[dp.Name].Peek())
 			{
 				return true;
 			}
@@ -570,13 +570,18 @@ namespace Infragistics.Controls.Charts
 
 		private void DeactivateOverlay(SeriesLayerPropertyOverlay overlay)
 		{
-			if (overlay.CurrentValuePropertyName != null && _knownCurrentValueOverlays.ContainsKey(overlay.CurrentValuePropertyName))
+			string currentCss = overlay.CurrentValuePropertyName;
+			if (currentCss != null && !overlay.IsInternalProperty)
 			{
-				List<SeriesLayerPropertyOverlay> overlays = _knownCurrentValueOverlays[overlay.CurrentValuePropertyName];
+				currentCss = Series.ToInternalPropertyName(currentCss);
+			}
+			if (currentCss != null && _knownCurrentValueOverlays.ContainsKey(currentCss))
+			{
+				List<SeriesLayerPropertyOverlay> overlays = _knownCurrentValueOverlays[currentCss];
 				overlays.Remove(overlay);
 				if (overlays.Count == 0)
 				{
-					_knownCurrentValueOverlays.Remove(overlay.CurrentValuePropertyName);
+					_knownCurrentValueOverlays.Remove(currentCss);
 				}
 			}
 
