@@ -626,6 +626,11 @@ namespace Infragistics.Controls.Charts
             {
                 if (focus == null)
                 {
+                    if (series.FastItemsSource.Count == 0)
+                    {
+                        return;
+                    }
+
                     ChartSelection firstSelection = new ChartSelection { Series = series, Item = series.FastItemsSource[0] };
                     target.FocusedSeriesItems.Clear();
                     target.FocusedSeriesItems.Add(firstSelection);
@@ -679,6 +684,11 @@ namespace Infragistics.Controls.Charts
             {
                 if (focus == null)
                 {
+                    if (series.FastItemsSource.Count == 0)
+                    {
+                        return;
+                    }
+
                     ChartSelection firstSelection = new ChartSelection { Series = series, Item = series.FastItemsSource[0] };
                     target.FocusedSeriesItems.Clear();
                     target.FocusedSeriesItems.Add(firstSelection);
@@ -862,8 +872,8 @@ namespace Infragistics.Controls.Charts
                 return false;
             }
 
-            double cX = wr.Left + wr.Width * pt.X / target.ViewportRect.Width;
-            double cY = wr.Top + wr.Height * pt.Y / target.ViewportRect.Height;
+            double cX = wr.Left + wr.Width * (pt.X - target.ViewportRect.Left) / target.ViewportRect.Width;
+            double cY = wr.Top + wr.Height * (pt.Y - target.ViewportRect.Top) / target.ViewportRect.Height;
             double d = 1 - MathUtil.Clamp(delta, -0.5, 0.5);
 
             double l = Math.Max(0, cX - d * (cX - wr.Left));
