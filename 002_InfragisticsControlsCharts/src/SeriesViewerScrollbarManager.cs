@@ -370,7 +370,7 @@ namespace Infragistics.Controls.Charts
                     // Hide
                     if (oldMode != SeriesViewerScrollbarMode.None)
                         HideHorizontalScrollbar();
-                    _isActive = false;
+                    _isActive = CurrentVerticalMode != SeriesViewerScrollbarMode.None;
                     break;
                 case SeriesViewerScrollbarMode.Persistent:
                     // Show with width/height based on settings
@@ -402,7 +402,7 @@ namespace Infragistics.Controls.Charts
                     // Hide
                     if (oldMode != SeriesViewerScrollbarMode.None)
                         HideVerticalScrollbar();
-                    _isActive = false;
+                    _isActive = CurrentHorizontalMode != SeriesViewerScrollbarMode.None;
                     break;
                 case SeriesViewerScrollbarMode.Persistent:
                     // Show with width/height based on settings
@@ -1090,7 +1090,7 @@ namespace Infragistics.Controls.Charts
         [Unowned]
         private void Animator_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            _fadeAmount = (1 - _animationStartFadeAmount) * Animator.TransitionProgress;
+            _fadeAmount = _animationStartFadeAmount + (1 - _animationStartFadeAmount) * Animator.TransitionProgress;
             this.UpdateScrollbarVisuals(Owner);
         }
 
