@@ -45,6 +45,7 @@ namespace Infragistics.Controls.Charts
 
             target1.Pixels = source1.Pixels;
             target1.PixelWidth = source1.PixelWidth;
+            target1.PixelHeight = source1.PixelHeight;
         }
 
         public object CreateFragmentVisualData(Series series, Rect viewport, String name1, String name2)
