@@ -183,7 +183,7 @@ namespace Infragistics.Controls.Charts
 
 		#region HighlightedShapeMemberPath
 
-        internal const string HighlightedShapeMemberPathPropertyName = "HighlightedValueMemberPath";
+        internal const string HighlightedShapeMemberPathPropertyName = "HighlightedShapeMemberPath";
 
         /// <summary>
 		/// Identifies the <see cref="HighlightedShapeMemberPath"/> dependency property.
@@ -2125,9 +2125,9 @@ namespace Infragistics.Controls.Charts
         {
             if (orderedEndIndex < orderedStartIndex || 
                 orderedStartIndex < 0 ||
-                orderedStartIndex > this.ShapeColumn.Count ||
+                orderedStartIndex >= this.ShapeColumn.Count ||
                 orderedEndIndex < 0 || 
-                orderedEndIndex > this.ShapeColumn.Count)
+                orderedEndIndex >= this.ShapeColumn.Count)
             {
                 return null;
             }
