@@ -68,6 +68,18 @@ namespace Infragistics.Controls.Charts
 			}
 
 			base.SetItem(index, item);
+
+			if (this.IsAttached)
+			{
+				if (this.UseForSelection)
+				{
+					item.Slice.IsSelected = true;
+				}
+				else
+				{
+					item.Slice.IsExploded = true;
+				}
+			}
 		}
 
 		protected override void RemoveItem(int index)
