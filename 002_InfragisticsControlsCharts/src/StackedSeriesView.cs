@@ -72,12 +72,15 @@ namespace Infragistics.Controls.Charts
                 }
                 // A Canvas does not size its children, so the grid is given each new size of the
                 // root canvas by hand.
-                Model.RootCanvas.SizeChanged += (o, e) =>
-                {
-                    SeriesPanel.Width = e.NewSize.Width;
-                    SeriesPanel.Height = e.NewSize.Height;
-                };
+                Model.RootCanvas.SizeChanged -= RootCanvas_SizeChanged;
+                Model.RootCanvas.SizeChanged += RootCanvas_SizeChanged;
             }
+        }
+
+        private void RootCanvas_SizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            SeriesPanel.Width = e.NewSize.Width;
+            SeriesPanel.Height = e.NewSize.Height;
         }
 
         protected internal override void HideTooltip()
