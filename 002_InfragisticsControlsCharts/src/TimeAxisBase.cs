@@ -443,6 +443,7 @@ namespace Infragistics.Controls.Charts
         protected int FirstVisibleIndex(DateTime fromDate)
         {
             if (this.DateTimeColumn == null ||
+                ((ISortingAxis)this).SortedIndices == null ||
                 this.SortedDateTimeIndices.Count != this.DateTimeColumn.Count)
             {
                 return -1;
@@ -515,6 +516,7 @@ namespace Infragistics.Controls.Charts
         protected int LastVisibleIndex(DateTime toDate)
         {
             if (this.DateTimeColumn == null ||
+                ((ISortingAxis)this).SortedIndices == null ||
                 this.SortedDateTimeIndices.Count != this.DateTimeColumn.Count)
             {
                 return -1;
@@ -796,7 +798,7 @@ namespace Infragistics.Controls.Charts
 
         internal override void ProvideValidRangeMaximum(object maximumValue)
         {
-            base.ProvideValidRangeMinimum(maximumValue);
+            base.ProvideValidRangeMaximum(maximumValue);
             this.MaximumValue = (DateTime)maximumValue;
         }
 
