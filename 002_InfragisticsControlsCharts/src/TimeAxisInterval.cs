@@ -95,7 +95,7 @@ namespace Infragistics.Controls.Charts
 				if (value != oldValue)
 				{
 					this._IntervalType = value;
-					OnPropertyUpdated(IntervalPropertyName, oldValue, this.IntervalType);
+					OnPropertyUpdated(IntervalTypePropertyName, oldValue, this.IntervalType);
 				}
 			}
 		}
