@@ -186,7 +186,7 @@ namespace Infragistics.Controls.Charts
 		public override void GetScaledValueList(IList<double> unscaledValues, int startIndex, int count, ScalerParams p)
 		{
 			this.ScaledValueCursor = 0;
-			for (int j = startIndex; j < count; j++)
+			for (int j = startIndex; j < startIndex + count; j++)
 			{
 				unscaledValues[j] = this.GetScaledValue(unscaledValues[j], p);
 			}
@@ -1394,12 +1394,12 @@ namespace Infragistics.Controls.Charts
 
 			if (preceedingTimeIndex < 0)
 			{
-				return nextTimeIndex;
+				return this.SortedDateTimeIndices[nextTimeIndex];
 			}
 
 			if (nextTimeIndex >= sa.SortedIndices.Count)
 			{
-				return preceedingTimeIndex;
+				return this.SortedDateTimeIndices[preceedingTimeIndex];
 			}
 
 			DateTime preceedingTime = view[preceedingTimeIndex];
@@ -1690,7 +1690,7 @@ namespace Infragistics.Controls.Charts
 			int runCount = 0;
 			TimeSpan bestInterval = TimeSpan.Zero;
 
-			for (int i = 0; i < maxRuns; i++)
+			for (int i = 1; i < maxRuns; i++)
 			{
 				DateTime thisTime = timeAt(i);
 				TimeSpan ts = thisTime - previousTime;
