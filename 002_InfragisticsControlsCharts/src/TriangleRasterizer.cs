@@ -158,7 +158,7 @@ namespace Infragistics.Controls.Charts
             int y1 = (int)Math.Round(p1.Y);
             int y2 = (int)Math.Round(p2.Y);
 
-            if (y2 == y0)
+            if (y2 == y0 || y2 < 0 || y0 > height - 1)
             {
                 return;
             }
@@ -207,7 +207,7 @@ namespace Infragistics.Controls.Charts
             int rowB0 = Math.Min(height - 1, Math.Max(0, y1));
             int rowB1 = Math.Min(height - 1, y2);
 
-            double ratio2 = 0;
+            double ratio2 = rowB0 > y1 ? (rowB0 - y1) / (double)(y2 - y1) : 0;
 
 
             double rowBx0d = p1.X + ratio2 * (p2.X - p1.X);
