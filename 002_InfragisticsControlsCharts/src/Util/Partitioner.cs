@@ -28,7 +28,7 @@ namespace Infragistics.Controls.Charts.Util
 			int right = end;
 
 			while( left <= right ) {
-				while( left <= right && values[left].CompareTo( value ) <= 0 ) {
+				while( left < right && values[left].CompareTo( value ) <= 0 ) {
 					left++;
 				}
 
