@@ -275,6 +275,11 @@ namespace Infragistics.Controls.Charts
                 return null;
             }
 
+            if (min == max)
+            {
+                return this.Brushes[0];
+            }
+
             // Scales the position within min to max to a fractional index from 0 to Brushes.Count
             // - 1; for example, min 0, max 100, value 25 and five brushes give 0.25 * 4 = 1.0,
             // which is passed to GetInterpolatedBrush.
