@@ -663,7 +663,7 @@ namespace Infragistics.Controls.Charts
                                             }
                                         }
 
-                                        value = !double.IsNaN(value) ? Math.Max(maxVal, value) : maxVal;
+                                        value = double.IsNaN(maxVal) ? value : (!double.IsNaN(value) ? Math.Max(maxVal, value) : maxVal);
                                     }
                                     else if (valueMode == ValueLayerValueMode.GlobalMinimum)
                                     {
@@ -676,7 +676,7 @@ namespace Infragistics.Controls.Charts
                                             }
                                         }
 
-                                        value = !double.IsNaN(value) ? Math.Min(minVal, value) : minVal;
+                                        value = double.IsNaN(minVal) ? value : (!double.IsNaN(value) ? Math.Min(minVal, value) : minVal);
                                     }
                                     else if (valueMode == ValueLayerValueMode.GlobalAverage)
                                     {
@@ -1322,6 +1322,7 @@ namespace Infragistics.Controls.Charts
 						this.RenderSeries(true);
 					}
 					break;
+				case ValueModePropertyName:
 				case TargetSeriesPropertyName:
 				case TargetSeriesNamePropertyName:
 				case XAxisAnnotationTextColorPropertyName:
@@ -1331,6 +1332,8 @@ namespace Infragistics.Controls.Charts
                 case YAxisAnnotationOutlinePropertyName:
                 case YAxisAnnotationPaddingPropertyName:
                 case UseInterpolationPropertyName:
+                case XAxisAnnotationInterpolatedValuePrecisionPropertyName:
+                case YAxisAnnotationInterpolatedValuePrecisionPropertyName:
                 case IsAxisAnnotationEnabledPropertyName:
                 case XAxisAnnotationBackgroundPropertyName:
                 case YAxisAnnotationBackgroundPropertyName:
