@@ -46,8 +46,8 @@ namespace Infragistics.Controls.Charts
             base.Interpolate(p, min, max);
 
 
-            CrosshairLayerFrame minFrame = (CrosshairLayerFrame)min;
-            CrosshairLayerFrame maxFrame = (CrosshairLayerFrame)max;
+            ValueLayerFrame minFrame = (ValueLayerFrame)min;
+            ValueLayerFrame maxFrame = (ValueLayerFrame)max;
 
             Frame.Interpolate(this.LineHeights, p, minFrame.LineHeights, maxFrame.LineHeights);
             Frame.Interpolate(this.LineWidths, p, minFrame.LineWidths, maxFrame.LineWidths);
