@@ -292,7 +292,7 @@ namespace Infragistics.Controls.Charts
 			}
 
 			// Returns null before any viewport work when there is no data column.
-			if (ValueColumn == null)
+			if (ValueColumn == null || ValueColumn.Count == 0)
 			{
 				return null;
 			}

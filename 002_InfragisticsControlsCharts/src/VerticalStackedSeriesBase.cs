@@ -107,7 +107,7 @@ namespace Infragistics.Controls.Charts
             }
             
             var categoryAxis = this.GetCategoryAxis();
-            if (this.Highs == null || this.Lows == null)
+            if (this.Highs == null || this.Lows == null || this.Lows.Length == 0)
                 return null;
 
             Rect contentViewport = GetContentViewport(this.View);
