@@ -69,9 +69,10 @@ namespace Infragistics.Controls.Charts.VisualData
 					}
 					strBld.Append(this.Slices[i].Serialize());
 				}
+				strBld.AppendLine("]");
 			}
 
-			strBld.AppendLine("]}");
+			strBld.AppendLine("}");
 
 			return strBld.ToString();
 		}
