@@ -198,7 +198,7 @@ namespace Infragistics.Controls.Charts.VisualData
                 sb.AppendLine("],");
             }
 
-            if (this.AxisLine != null)
+            if (this.MajorLines != null || this.MinorLines != null || this.Strips != null)
             {
                 sb.AppendLine("majorLines: " + (this.MajorLines != null ? this.MajorLines.Serialize() : "null") + ", ");
                 sb.AppendLine("minorLines: " + (this.MinorLines != null ? this.MinorLines.Serialize() : "null") + ", ");
