@@ -196,6 +196,11 @@ namespace Infragistics.Controls.Charts.VisualData
             for (int p = 0; p < result.Count; p ++)
             {
                 var pseq = result[p];
+                if (p != 0)
+                {
+                    sb.Append(", ");
+                }
+
                 sb.AppendLine("[");
                 for (int pp = 0; pp < pseq.Count; pp++)
                 {
