@@ -13,10 +13,10 @@ namespace Infragistics.Controls.Charts.VisualData
 			if (rect != null)
 			{
 				return
-					"{ left: " + rect.Left + ", " +
-					"top: " + rect.Top + ", " +
-					"width: " + rect.Width + ", " +
-					"height: " + rect.Height + " }";
+					"{ left: " + rect.Left.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
+					"top: " + rect.Top.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
+					"width: " + rect.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
+					"height: " + rect.Height.ToString(System.Globalization.CultureInfo.InvariantCulture) + " }";
 			}
 			ColorData color = value as ColorData;
 			if (color != null)
@@ -34,7 +34,7 @@ namespace Infragistics.Controls.Charts.VisualData
 			}
 			if (value is double || value is int || value is bool)
 			{
-				return value.ToString() ?? "";
+				return value is double ? ((double)value).ToString(System.Globalization.CultureInfo.InvariantCulture) : value.ToString() ?? "";
 			}
 			return "\"" + (value != null ? value.ToString() : "null") + "\"";
 		}
@@ -76,8 +76,8 @@ namespace Infragistics.Controls.Charts.VisualData
 			StringBuilder strBld = new StringBuilder();
 
 			strBld.AppendLine("{");
-			strBld.AppendLine(Prop("width") + this.Width.ToString() + delimiter);
-			strBld.AppendLine(Prop("height") + this.Height.ToString() + delimiter);
+			strBld.AppendLine(Prop("width") + this.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + delimiter);
+			strBld.AppendLine(Prop("height") + this.Height.ToString(System.Globalization.CultureInfo.InvariantCulture) + delimiter);
 			strBld.AppendLine(Prop("viewport") + Serialize(this.Viewport) + delimiter);
 
 			var serializedRows = new List<string>();

@@ -97,10 +97,10 @@ namespace Infragistics.Controls.Charts.VisualData
             string tabs = "   ";
             StringBuilder builder = new StringBuilder();
             builder.AppendLine("{");
-            builder.AppendLine(tabs + this.Prop("badgeMarginLeft") + this.BadgeMarginLeft.ToString() + sep);
-            builder.AppendLine(tabs + this.Prop("badgeMarginTop") + this.BadgeMarginTop.ToString() + sep);
-            builder.AppendLine(tabs + this.Prop("badgeMarginRight") + this.BadgeMarginRight.ToString() + sep);
-            builder.AppendLine(tabs + this.Prop("badgeMarginBottom") + this.BadgeMarginBottom.ToString() + sep);
+            builder.AppendLine(tabs + this.Prop("badgeMarginLeft") + this.BadgeMarginLeft.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
+            builder.AppendLine(tabs + this.Prop("badgeMarginTop") + this.BadgeMarginTop.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
+            builder.AppendLine(tabs + this.Prop("badgeMarginRight") + this.BadgeMarginRight.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
+            builder.AppendLine(tabs + this.Prop("badgeMarginBottom") + this.BadgeMarginBottom.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
             if (this.BadgeBounds == null)
             {
                 builder.AppendLine(tabs + this.Prop("badgeBounds") + "{}" + sep);
@@ -113,10 +113,10 @@ namespace Infragistics.Controls.Charts.VisualData
             builder.AppendLine(tabs + this.Prop("badgeShape") + DataLegendVisualData.Serialize(this.BadgeShape) + sep);
 
             builder.AppendLine(tabs + this.Prop("rowBounds") + DataLegendVisualData.Serialize(this.RowBounds) + sep);
-            builder.AppendLine(tabs + this.Prop("rowMarginLeft") + this.RowMarginLeft.ToString() + sep);
-            builder.AppendLine(tabs + this.Prop("rowMarginTop") + this.RowMarginTop.ToString() + sep);
-            builder.AppendLine(tabs + this.Prop("rowMarginRight") + this.RowMarginRight.ToString() + sep);
-            builder.AppendLine(tabs + this.Prop("rowMarginBottom") + this.RowMarginBottom.ToString() + sep);
+            builder.AppendLine(tabs + this.Prop("rowMarginLeft") + this.RowMarginLeft.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
+            builder.AppendLine(tabs + this.Prop("rowMarginTop") + this.RowMarginTop.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
+            builder.AppendLine(tabs + this.Prop("rowMarginRight") + this.RowMarginRight.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
+            builder.AppendLine(tabs + this.Prop("rowMarginBottom") + this.RowMarginBottom.ToString(System.Globalization.CultureInfo.InvariantCulture) + sep);
 
             List<string> ds = new List<string>();
             foreach (var d in this.Columns)
