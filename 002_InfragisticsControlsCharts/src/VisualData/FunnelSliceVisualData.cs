@@ -229,11 +229,11 @@ namespace Infragistics.Controls.Charts.VisualData
 			sb.AppendLine("index: " + (this.Index).ToString() + ", ");
 			if (this.InnerLabel != null)
 			{
-				sb.AppendLine("innerLabel: \"" + this.InnerLabel + "\", ");
+				sb.AppendLine("innerLabel: \"" + this.InnerLabel.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\", ");
 			}
 			if (this.OuterLabel != null)
 			{
-				sb.AppendLine("outerLabel: \"" + this.OuterLabel + "\", ");
+				sb.AppendLine("outerLabel: \"" + this.OuterLabel.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\", ");
 			}
 			if (this.Appearance != null)
 			{

@@ -92,7 +92,7 @@ namespace Infragistics.Controls.Charts.VisualData
             sb.AppendLine("{");
             if (this.Label != null)
             {
-                sb.AppendLine("label: \"" + this.Label + "\", ");
+                sb.AppendLine("label: \"" + this.Label.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\", ");
             }
 
             if (this.Appearance != null)
