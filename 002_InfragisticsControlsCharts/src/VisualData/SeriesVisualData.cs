@@ -231,6 +231,7 @@ namespace Infragistics.Controls.Charts.VisualData
                 sb.AppendLine("], ");
 
                 sb.AppendLine("pixelWidth: " + this.PixelWidth.ToString() + ", ");
+                sb.AppendLine("pixelHeight: " + this.PixelHeight.ToString());
             }
 
             sb.AppendLine("}");
