@@ -2,6 +2,7 @@
  * Adds a Rect extension that writes the rectangle as object-literal text, for example "{ left: 0,
  * top: 0, width: 10, height: 5 }".
  */
+using System.Globalization;
 using System.Windows;
 
 namespace Infragistics.Controls.Charts.VisualData
@@ -10,7 +11,7 @@ namespace Infragistics.Controls.Charts.VisualData
     {
         public static string Serialize(this Rect rect)
         {
-            return "{ left: " + rect.Left.ToString() + ", top: " + rect.Top.ToString() + ", width: " + rect.Width.ToString() + ", height: " + rect.Height.ToString() + " }";
+            return "{ left: " + rect.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + rect.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + rect.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + rect.Height.ToString(CultureInfo.InvariantCulture) + " }";
         }
     }
 }
