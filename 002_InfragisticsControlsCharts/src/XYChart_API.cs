@@ -2064,6 +2064,7 @@ namespace Infragistics.Controls.Charts
             if (yAxis == this.GetYAxis())
                 yAxis.Title = YAxisTitle;
 
+            yAxis.Label = YAxisLabel;
             yAxis.LabelFormat = YAxisLabelFormat;
             yAxis.LabelFormatSpecifiers = YAxisLabelFormatSpecifiers;
 
@@ -2222,6 +2223,13 @@ namespace Infragistics.Controls.Charts
 		    this.ApplyTitleSetting(xAxis, (TitleSettings settings) =>
 		    {
 		    	settings.Opacity = this.XAxisTitleOpacity;
+		    });
+		    this.ApplyTitleSetting(xAxis, (TitleSettings settings) =>
+		    {
+		    	if (this.XAxisTitleFontSize > 0)
+		    	{
+		    		settings.FontSize = this.XAxisTitleFontSize;
+		    	}
 		    });
 		    this.ApplyTitleSetting(xAxis, (TitleSettings settings) =>
 		    {
