@@ -519,7 +519,7 @@ namespace Infragistics.Controls.Charts
 			{
 				text = " ";
 			}
-			else if (!formatAllowAbbreviation)
+			else if (!formatAllowAbbreviation && string.IsNullOrEmpty(text))
 			{
 				return null;
 			}
