@@ -184,7 +184,7 @@ namespace Infragistics.Controls.Charts
         {
             doughnutChart.Width = this.Model.ActualWidth;
             doughnutChart.Height = this.Model.ActualHeight;
-            doughnutChart.HoleRadius = this.Model.Height / 2 * this.Model.InnerExtent / 100 * this.Model.Series[0].RadiusFactor;
+            doughnutChart.HoleRadius = this.Model.ActualHeight / 2 * this.Model.InnerExtent / 100 * this.Model.Series[0].RadiusFactor;
             for (int i = 0; i < this.Model.Series.Count; i++)
             {
                 doughnutChart.Series.Add(new RingSeriesVisualData());
@@ -224,18 +224,18 @@ namespace Infragistics.Controls.Charts
                                 boundSlice.IsSelected = modelSlice.IsSelected;
                                 boundSlice.Outline = AppearanceHelper.FromBrushExtended(modelSlice.BorderBrush);
                                 boundSlice.BackgroundPath = new PathVisualData("slicePath", modelSlice.View.GetSlicePath());
-                                doughnutChart.Series[i].Rings[ring].Arcs[arc].Slices[sliceIdx] = boundSlice;
+                                doughnutChart.Series[i].Rings[ring].Arcs[arc].Slices[doughnutChart.Series[i].Rings[ring].Arcs[arc].Slices.Count - 1] = boundSlice;
                                 var label = modelSlice.Label;
                                 if (label != null)
                                 {
-                                    doughnutChart.Series[i].Rings[ring].Arcs[arc].Slices[sliceIdx].LabelVisualData = new DoughnutChartLabelVisualData()
+                                    boundSlice.LabelVisualData = new DoughnutChartLabelVisualData()
                                     {
                                         LabelSize = SizeData.FromSize(RectUtil.Size(label.Bounds)),
                                         LabelValue = ((TextBlock)label.Label).Text
                                     };
                                     if (!double.IsNaN(label.Bounds.Left) && !double.IsNaN(label.Bounds.Top))
                                     {
-                                        doughnutChart.Series[i].Rings[ring].Arcs[arc].Slices[sliceIdx].LabelVisualData.LabelPosition =
+                                        boundSlice.LabelVisualData.LabelPosition =
                                             new PointData(label.Bounds.Left, label.Bounds.Top);
                                     }
                                 }
