@@ -91,14 +91,14 @@ namespace Infragistics.Controls.Charts
 				{
 					double interval = Math.Pow(10, Math.Floor(Math.Log10(maximum - minimum)) - 1);
 					// Cache off an intermediate value, we are using it the same here as we are below and we dont need to call the function twice
-					double resolutionExtent = target.GetResolutionExtent();
+					double resolutionExtent = target != null ? target.GetResolutionExtent() : 0d;
 					if (target != null && resolutionExtent > 0
 						&& !target.HasUserMinimum && !target.HasUserMaximum)
 					{
 						LinearNumericSnapper snapper = new LinearNumericSnapper(minValue, maxValue, resolutionExtent, target.ResolveHeuristicResolution());
 						interval = snapper.Interval;
 					}
-					else if ( target.CachedFavorLabellingScaleEnd && resolutionExtent > 0)
+					else if (target != null && target.CachedFavorLabellingScaleEnd && resolutionExtent > 0)
 					{
 						if (!target.HasUserMinimum || !target.HasUserMaximum)
 						{
@@ -153,7 +153,7 @@ namespace Infragistics.Controls.Charts
 						maxValue = maximum;
 
 					// If the user has set either the minimum or maximum (or both) in this case we should not len the opposite end go up accommodate for it
-                    if (target.CachedFavorLabellingScaleEnd &&
+                    if (target != null &&
                         target.CachedFavorLabellingScaleEnd &&
                         resolutionExtent > 0)
                     {
