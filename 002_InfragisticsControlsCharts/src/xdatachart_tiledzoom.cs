@@ -231,7 +231,7 @@ namespace Infragistics.Controls.Charts
 					}
 					List = (int)Math.Pow(3, log - 1);
 					horizontalCorrectiveSkew = List;
-					if (double.IsInfinity(horizontalCorrectiveSkew) || double.IsNaN(horizontalCorrectiveSkew))
+					if (horizontalCorrectiveSkew == 0 || double.IsInfinity(horizontalCorrectiveSkew) || double.IsNaN(horizontalCorrectiveSkew))
 					{
 						horizontalCorrectiveSkew = 1;
 					}
@@ -393,10 +393,10 @@ namespace Infragistics.Controls.Charts
 		private void MapWindow(ref Rect tileWindow, Rect effectiveWindow)
 		{
 			double zoomWidth = 1 / effectiveWindow.Width;
-			double zoomHeight = effectiveWindow.Height;
+			double zoomHeight = 1 / effectiveWindow.Height;
 			if (effectiveWindow.Width > effectiveWindow.Height)
 			{
-				zoomWidth = effectiveWindow.Width;
+				zoomWidth = 1 / effectiveWindow.Width;
 				zoomHeight = 1 / effectiveWindow.Height;
 			}
 			double left = (tileWindow.Left - effectiveWindow.Left) * zoomWidth;
