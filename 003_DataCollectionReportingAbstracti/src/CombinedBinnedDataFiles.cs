@@ -78,6 +78,8 @@ namespace DataCollection.Reporting.Abstractions
         private void RegenerateCompatibleFileCollections()
         {
             _filesBeingProcessed.Clear();
+            Earliest = DateTime.MaxValue;
+            MostRecent = DateTime.MinValue;
 
             foreach (var file in _files)
             {
@@ -111,7 +113,7 @@ namespace DataCollection.Reporting.Abstractions
             var instance = _filesBeingProcessed.GetValueOrDefault(lookupKey, () => new CompatibleBinnedData(), true);
             instance.Add(adrBinnedDataFile);
 
-            if (adrBinnedDataFile.Started < Earliest) Earliest = adrBinnedDataFile.ActualStarted;
+            if (adrBinnedDataFile.ActualStarted < Earliest) Earliest = adrBinnedDataFile.ActualStarted;
             if (adrBinnedDataFile.ActualFinished > MostRecent) MostRecent = adrBinnedDataFile.ActualFinished;
         }
 
