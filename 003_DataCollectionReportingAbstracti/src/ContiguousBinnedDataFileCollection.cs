@@ -110,7 +110,7 @@ namespace DataCollection.Reporting.Abstractions
             }
             else
             {
-                _logger.Warn("The new file ({0}) does not contain more information than the existing ({1}) and will be ignored.");
+                _logger.WarnFormat("The new file ({0}) does not contain more information than the existing ({1}) and will be ignored.", adrBinnedDataFile, value);
             }
         }
 
