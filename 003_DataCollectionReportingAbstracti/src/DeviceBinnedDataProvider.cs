@@ -149,20 +149,28 @@ namespace DataCollection.Reporting.Abstractions
                     {
                         foreach (var t in tempResults)
                         {
-                            results.Last().IsCustomValidationAllowed = (t.End.Date - t.Start.Date).Days > 1 ? false : true;
-                            results.Last().Parameters["ReportDataTo"].Value = t.Parameters["ReportDataTo"].Value;
-                            results.Last().End = t.End;
+                            var target = results.LastOrDefault(r => RangeIndexOf(r) == RangeIndexOf(t));
+                            if (target == null)
+                            {
+                                t.IsCustomValidationAllowed = (t.End.Date - t.Start.Date).Days > 1 ? false : true;
+                                results.Add(t);
+                                continue;
+                            }
+
+                            target.IsCustomValidationAllowed = (t.End.Date - target.Start.Date).Days > 1 ? false : true;
+                            target.Parameters["ReportDataTo"].Value = t.Parameters["ReportDataTo"].Value;
+                            target.End = t.End;
 
                             foreach (var row in t.DataRows)
                             {
-                                results.Last().DataRows.Add(row);
+                                target.DataRows.Add(row);
                             }
 
                             if (t.Data != null)
                             {
                                 foreach (var dp in t.Data)
                                 {
-                                    results.Last().Data.Add(dp);
+                                    target.Data.Add(dp);
                                 }
                             }
                         }
@@ -174,6 +182,12 @@ namespace DataCollection.Reporting.Abstractions
             {
                 results.ForEach(x => AddReportableDataBlock(x));
             }
+        }
+
+        private int RangeIndexOf(ReportableBinnedData data)
+        {
+            if (SelectedRanges == null) return -1;
+            return SelectedRanges.FindIndex(range => data.DataRows.All(x => x.StartDay >= range.Start && x.FinishedDay <= range.End));
         }
 
         private List<ReportableBinnedData> ApplyDateRangeFilteringTo(ReportableBinnedData sourceData)
