@@ -56,6 +56,8 @@ namespace DataCollection.Reporting.Abstractions
  		    _logger.Info(nameof(RegenerateReportableDataSet));
             try
             {
+                _data.Clear();
+
                 // Gather every contiguous file collection...
                 var compatibleFileSets = new List<ContiguousBinnedDataFileCollection>();
                 foreach (var compatibleDataSii in _combinedBinnedDataFiles.CompatibleFileSets)
@@ -244,7 +246,8 @@ namespace DataCollection.Reporting.Abstractions
                             getDataAsParameters.SectionType,
                             getDataAsParameters.Interval,
                             getDataAsParameters.StudyIndex)));
-                        reportableBinnedDataList.Last().IsCustomValidationAllowed = (reportableBinnedDataList.Last().End.Date - reportableBinnedDataList.Last().Start.Date).Days <= 1;
+                        if (reportableBinnedDataList.Count > 0)
+                            reportableBinnedDataList.Last().IsCustomValidationAllowed = (reportableBinnedDataList.Last().End.Date - reportableBinnedDataList.Last().Start.Date).Days <= 1;
                     }
                     else
                     {
@@ -259,18 +262,25 @@ namespace DataCollection.Reporting.Abstractions
                         {
                             foreach (var newDataItem in newData)
                             {
-                                reportableBinnedDataList.Last().IsCustomValidationAllowed = (newDataItem.End.Date - newDataItem.Start.Date).Days <= 1;
-                                reportableBinnedDataList.Last().Parameters["ReportDataTo"].Value = newDataItem.Parameters["ReportDataTo"].Value;
-                                reportableBinnedDataList.Last().End = newDataItem.End;
+                                var target = reportableBinnedDataList.LastOrDefault(r => RangeIndexOf(r) == RangeIndexOf(newDataItem));
+                                if (target == null)
+                                {
+                                    newDataItem.IsCustomValidationAllowed = (newDataItem.End.Date - newDataItem.Start.Date).Days <= 1;
+                                    reportableBinnedDataList.Add(newDataItem);
+                                    continue;
+                                }
+                                target.IsCustomValidationAllowed = (newDataItem.End.Date - target.Start.Date).Days <= 1;
+                                target.Parameters["ReportDataTo"].Value = newDataItem.Parameters["ReportDataTo"].Value;
+                                target.End = newDataItem.End;
                                 foreach (var drItem in newDataItem.DataRows)
                                 {
-                                    reportableBinnedDataList.Last().DataRows.Add(drItem);
+                                    target.DataRows.Add(drItem);
                                 }
                                 if (newDataItem.Data != null)
                                 {
                                     foreach (var dtItem in newDataItem.Data)
                                     {
-                                        reportableBinnedDataList.Last().Data.Add(dtItem);
+                                        target.Data.Add(dtItem);
                                     }
                                 }
                             }
@@ -286,6 +296,12 @@ namespace DataCollection.Reporting.Abstractions
             {
                 _logger.Error(nameof(BuildCombinedReportableBinnedDataFromStudy), ex);
             }
+        }
+
+        private int RangeIndexOf(ReportableBinnedData data)
+        {
+            if (SelectedRanges == null) return -1;
+            return SelectedRanges.FindIndex(range => data.DataRows.All(x => x.StartDay >= range.Start && x.FinishedDay <= range.End));
         }
 
         private List<ReportableBinnedData> ApplyDateRangeFilteringTo(ReportableBinnedData sourceData)
@@ -595,7 +611,7 @@ namespace DataCollection.Reporting.Abstractions
                             }
                             if (counter > 0 && counter < listHourlySortedByDateTime.Count - 1)//MIDDLE POSITIONS
                             {
-                                if (current.Started.Date != item.Started.Date)
+                                if (counter > 1 && current.Started.Date != item.Started.Date)
                                 {
                                     reportableBinnedDataRows.Add(new ReportableBinnedDataRow()
                                     {
@@ -611,6 +627,19 @@ namespace DataCollection.Reporting.Abstractions
                             }
                             if (counter == listHourlySortedByDateTime.Count - 1)
                             {
+                                if (counter > 1 && current.Started.Date != item.Started.Date)
+                                {
+                                    reportableBinnedDataRows.Add(new ReportableBinnedDataRow()
+                                    {
+                                        Started = current.Started,
+                                        Finished = current.Finished,
+                                        SectionSort = 0,//NO SPECIFY, BECAUSE ITS A MONTHLY REPORT
+                                        RowSort = 0,//NO SPECIFY, BECAUSE ITS A MONTHLY REPORT
+                                        ColumnValues = hourlyData,
+                                        Label = current.Label,
+                                    });
+                                    hourlyData = new Nullable<int>[24];
+                                }
                                 current = item;
                                 hourlyData[item.Hour] = item.HourlyValue;
                                 reportableBinnedDataRows.Add(new ReportableBinnedDataRow()
@@ -624,7 +653,8 @@ namespace DataCollection.Reporting.Abstractions
                                 });
                                 hourlyData = new Nullable<int>[24];
                             }
-                            hourlyData[item.Hour] = item.HourlyValue;
+                            if (counter > 0)
+                                hourlyData[item.Hour] = item.HourlyValue;
                             current = item;
                             counter++;
                         }

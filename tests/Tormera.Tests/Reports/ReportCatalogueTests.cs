@@ -277,6 +277,56 @@ namespace Tormera.Tests.Reports
             Assert.Equal(87 + 107 + 127 + 147, firstBin.ColumnValues[1]);
         }
 
+        /// <summary>
+        /// Each day of the monthly lines holds only its own hours, also where the first or the last
+        /// hour of the file is a day of its own. The first bin of interval n holds 20n + 7.
+        /// </summary>
+        [Theory]
+        [InlineData(23, 2)]
+        [InlineData(0, 25)]
+        public void MonthlyProviderGivesEachDayOnlyItsOwnHours(int startHour, int intervals)
+        {
+            var start = new DateTime(2024, 3, 15, startHour, 0, 0);
+            var provider = new DeviceMonthlyBinnedDataProvider(new CombinedBinnedDataFiles()) { Column = BinnedStudyHeadingType.Speed };
+            provider.AddFile(AdrSamples.BinnedFile(start, intervals));
+
+            var rows = provider.GetData<ReportableBinnedData>().Single().DataRows;
+            var firstBin = rows.Where(r => r.Label == rows[0].Label).ToList();
+
+            Assert.Equal(2, firstBin.Count);
+            Assert.Equal(intervals, firstBin.Sum(r => r.ColumnValues.Count(v => v != null)));
+            for (var n = 0; n < intervals; n++)
+            {
+                var hour = start.AddHours(n);
+                Assert.Equal(20 * n + 7, firstBin.Single(r => r.Started.Date == hour.Date).ColumnValues[hour.Hour]);
+            }
+        }
+
+        /// <summary>
+        /// Two selected ranges over two contiguous files: the range that both files cover is one block,
+        /// and the range of the second file alone is a block of its own.
+        /// </summary>
+        [Fact]
+        public void AsRecordedProviderKeepsEachSelectedRangeApartAcrossFiles()
+        {
+            var provider = Provider("AsRecorded");
+            provider.AddFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 24));
+            provider.AddFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 16), 48, valueBase: 1000));
+            provider.SelectedRanges = new List<Infragistics.DateRange>
+            {
+                new Infragistics.DateRange(new DateTime(2024, 3, 15), new DateTime(2024, 3, 16)),
+                new Infragistics.DateRange(new DateTime(2024, 3, 17), new DateTime(2024, 3, 17)),
+            };
+
+            var blocks = provider.GetData<ReportableBinnedData>();
+
+            Assert.Equal(2, blocks.Count);
+            Assert.Equal(new DateTime(2024, 3, 16), blocks[0].End.Date);
+            Assert.All(blocks[0].DataRows, r => Assert.True(r.Started < new DateTime(2024, 3, 17)));
+            Assert.Equal(new DateTime(2024, 3, 17), blocks[1].Start.Date);
+            Assert.All(blocks[1].DataRows, r => Assert.Equal(new DateTime(2024, 3, 17), r.StartDay));
+        }
+
         private sealed class Options : IReportOptionSource
         {
             public IEnumerable<KeyValuePair<string, object>> Parameters()
