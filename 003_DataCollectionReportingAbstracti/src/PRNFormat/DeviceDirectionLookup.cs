@@ -71,7 +71,7 @@ namespace DataCollection.Reporting.Abstractions.PRNFormat
 			var flowDetails = new List<FlowDetail>();
 			int[] activeFlowMapping;
 			int?[] channelDirections;
-			int sharedArrayIndex;
+			int[] sharedArrayIndex;
 			
 			// Extract the known flows and direction for each array.
 			for (int i = 1; i <= arraySettings.ActiveArrayCount; i++)
@@ -95,9 +95,9 @@ namespace DataCollection.Reporting.Abstractions.PRNFormat
 				.Distinct()
 				.ToArray();
 
-			channelDirections = new int?[activeFlowMapping.Length];
+			channelDirections = new int?[activeFlowMapping.Length == 0 ? 0 : activeFlowMapping.Max() + 1];
 
-			sharedArrayIndex = UnknownOrMixedDirections;
+			sharedArrayIndex = Enumerable.Repeat(UnknownOrMixedDirections, channelDirections.Length).ToArray();
 
 			// For each flow, find the direction(s).
 			for (int channel = 1; channel <= flowMapping.Length; channel++)
@@ -111,13 +111,13 @@ namespace DataCollection.Reporting.Abstractions.PRNFormat
 				if (channelDirections[flow] == null)
 				{
 					channelDirections[flow] = flowDetails[channel - 1].Direction;
-					sharedArrayIndex = flowDetails[channel - 1].Array;
+					sharedArrayIndex[flow] = flowDetails[channel - 1].Array;
 				}
 				else 
 				{
 					var dir = flowDetails[channel - 1].Direction;
 
-					if (channelDirections[flow] != dir && flowDetails[channel - 1].Array != sharedArrayIndex)
+					if (channelDirections[flow] != dir && flowDetails[channel - 1].Array != sharedArrayIndex[flow])
 					{
 						// break!  mixed directions on different arrays sharing the same flow should not be possible.
 						channelDirections[flow] = UnknownOrMixedDirections;

@@ -125,6 +125,19 @@ namespace Tormera.Tests.Exports
             Assert.Equal(new[] { "60", layout, "2" }, fields.Skip(7).Take(3));
         }
 
+        /// <summary>
+        /// A channel left out of the flow mapping leaves a gap in the flows: the flows after it keep
+        /// the direction of their array (the second array faces south).
+        /// </summary>
+        [Fact]
+        public void FlowMappingWithAnUnmappedChannelKeepsTheDirectionsOfTheFlowsAfterIt()
+        {
+            var lookup = PrnDirectionLookup.GetLookup(PRNDirectionCode.PRNDefault, AdrSamples.SetupFile().ArraySettings, new[] { 0, 255, 2 });
+
+            Assert.Equal("0", lookup.GetDirectionCode(1));
+            Assert.Equal("2", lookup.GetDirectionCode(3));
+        }
+
         [Fact]
         public void EachStudyGetsAFileOfItsOwn()
         {
