@@ -247,6 +247,7 @@ namespace DataCollection.Reporting.Abstractions
             }
             catch(NullReferenceException)
             {
+                throw;
             }
             return null;
         }
