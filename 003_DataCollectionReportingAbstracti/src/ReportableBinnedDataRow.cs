@@ -74,7 +74,7 @@ namespace DataCollection.Reporting.Abstractions
         public int? Column22 => GetColumnValueOrNull(21);
         public int? Column23 => GetColumnValueOrNull(22);
         public int? Column24 => GetColumnValueOrNull(23);
-        public int? ColumnTotal => ColumnValues.Sum();
+        public int? ColumnTotal => Enumerable.Range(0, ColumnValues.Length).Select(GetColumnValueOrNull).Sum();
 
         public override string ToString()
         {
