@@ -181,6 +181,7 @@ namespace DataCollection.Reporting.Abstractions
                         value = aggregate.Sum()
                     };
                 })
+                .Where(s => s.index >= 0)
                 .OrderByDescending(s => s.value)
                 .First();
 
