@@ -115,6 +115,15 @@ namespace Tormera.Core.FiniteStateMachine.States
             catch (Exception exception)
             {
                 _logger.Error("Caught exception in DaylightSavingsAdjustState.Enter", exception);
+                try
+                {
+                    //	the file could not be adjusted, so output it as a problem and go no further.
+                    _moveFileStrategy.MoveFile(context, _internalErrorNameHandler);
+                }
+                catch (Exception moveException)
+                {
+                    _logger.Error("Unable to move file to the problem folder in DaylightSavingsAdjustState.Enter", moveException);
+                }
             }
         }
 
