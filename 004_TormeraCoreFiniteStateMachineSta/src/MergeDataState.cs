@@ -118,7 +118,7 @@ namespace Tormera.Core.FiniteStateMachine.States
                 }
 
                 // FileMode.Create overwrites an existing merged file that has the same name.
-                FileStream fs = new FileStream(fullMergeFilename, FileMode.Create, FileAccess.Write);
+                using FileStream fs = new FileStream(fullMergeFilename, FileMode.Create, FileAccess.Write);
                 e.File.Write(fs);
                 fs.Close();
             }
