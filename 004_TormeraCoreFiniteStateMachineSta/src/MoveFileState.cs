@@ -132,7 +132,8 @@ namespace Tormera.Core.FiniteStateMachine.States
                         //in the same folder then we have to check if the file exists and delete it first. The
                         //MoveTo function could fail otherwise.
 
-                        if (File.Exists(newWriterName))
+                        bool samePath = string.Equals(file.FullName, Path.GetFullPath(newWriterName), StringComparison.OrdinalIgnoreCase);
+                        if (!samePath && File.Exists(newWriterName))
                         {
                             logger.DebugFormat(
                                 CultureInfo.CurrentCulture,
@@ -141,7 +142,10 @@ namespace Tormera.Core.FiniteStateMachine.States
                             File.Delete(newWriterName);
                         }
 
-                        file.MoveTo(newWriterName);
+                        if (!samePath)
+                        {
+                            file.MoveTo(newWriterName);
+                        }
                         // Once set here, the result stays true even if updating the context below
                         // throws.
                         fileActedOn = true;

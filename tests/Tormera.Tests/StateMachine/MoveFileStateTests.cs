@@ -26,5 +26,22 @@ namespace Tormera.Tests.StateMachine
 			Assert.Equal("binned", File.ReadAllText(data.File(@"Moved\site.bin")));
 			Assert.Equal(data.File(@"Moved\site.bin"), context.GetValue<string>("File"));
 		}
+
+		[Fact]
+		public void AFileWhoseNameHandlerNamesTheFolderItIsInStaysThere()
+		{
+			using var data = new DataFolder();
+			var machine = NetReflectorSerializationHelper.Deserialize<Tormera.Core.FiniteStateMachine.StateMachine>(@"<StateMachine><States>
+    <MoveFile Id=""Move"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Incoming""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile></States><Triggers /></StateMachine>");
+			var arrived = data.Write(@"Incoming\site.bin", "binned");
+			var context = new StateWalkerContext(machine, null);
+
+			new StateWalker(context).ProcessTransition(new FileArrivedTransition(arrived, "Move"));
+
+			Assert.Equal("binned", File.ReadAllText(arrived));
+			Assert.Equal(arrived, context.GetValue<string>("File"));
+		}
 	}
 }
