@@ -87,9 +87,9 @@ namespace Tormera.Core.FiniteStateMachine.States
                 string fileSuffix = string.Empty;
                 
                 // The text after the last dot, including the dot, is kept as the suffix. A name
-                // with no dot keeps the whole text as the prefix and uses an empty suffix.
+                // whose file part has no dot keeps the whole text as the prefix and uses an empty suffix.
                 int indexOfLastSeparator = name.LastIndexOf('.');
-                if (indexOfLastSeparator > 0)
+                if (indexOfLastSeparator > 0 && indexOfLastSeparator > name.LastIndexOfAny(new[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar }))
                 {
                     fileSuffix = name.Substring(indexOfLastSeparator);
                     filePrefix = name.Substring(0, indexOfLastSeparator);
