@@ -31,6 +31,7 @@ namespace Tormera.Core.FiniteStateMachine.States
 
         public WritePRNState(IPropertyService properties)
         {
+            OutputHandler = new StreamWriterOutputFile();
             _properties = properties;
         }
 
