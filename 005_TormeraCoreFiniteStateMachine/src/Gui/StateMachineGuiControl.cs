@@ -181,7 +181,7 @@ namespace Tormera.Core.FiniteStateMachine.Gui
 
         private void UpdateConnections()
         {
-            foreach (IStateShape shape in graphControl.Shapes)
+            foreach (IStateShape shape in graphControl.Shapes.OfType<IStateShape>())
             {
                 shape.UpdateConnections(graphControl);
             }
@@ -220,8 +220,11 @@ namespace Tormera.Core.FiniteStateMachine.Gui
                 var configuration = await client.GetCurrentConfigurationAsync();
                 _logger.DebugFormat("Configuration retrieved : {0}", configuration);
 
-                InitializeDiagramFromString(configuration, StateMachineConfigurationSource.Service);
-                retrievedOk = true;
+                retrievedOk = InitializeDiagramFromString(configuration, StateMachineConfigurationSource.Service);
+                if (!retrievedOk)
+                {
+                    status = Resources.OperationFailed;
+                }
             }
             catch (System.Exception exception)
             {
@@ -474,9 +477,6 @@ namespace Tormera.Core.FiniteStateMachine.Gui
                                   if (updatedOk)
                                   {
                                       _logger.Info("Automatic Processing Service accepted the updated configuration.");
-                                      ConfigurationSource = StateMachineConfigurationSource.Service;
-                                      Modified = false;
-                                      LayoutModified = false;
                                   }
                                   else
                                   {
@@ -485,6 +485,12 @@ namespace Tormera.Core.FiniteStateMachine.Gui
 
                                   return updatedOk;
                               });
+            if (updateStatus.Result)
+            {
+                ConfigurationSource = StateMachineConfigurationSource.Service;
+                Modified = false;
+                LayoutModified = false;
+            }
             return updateStatus.Result;
         }
 
