@@ -4,7 +4,7 @@ namespace Tormera.Core.FiniteStateMachine.InterprocessCommunication;
 
 
 [DataContract]
-public class GetCurrentConfigurationRequest
+public partial class GetCurrentConfigurationRequest
 {
     public GetCurrentConfigurationRequest()
     {
