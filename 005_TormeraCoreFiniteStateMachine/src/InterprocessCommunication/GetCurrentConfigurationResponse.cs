@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace Tormera.Core.FiniteStateMachine.InterprocessCommunication
 {
     [DataContract]
-    public class GetCurrentConfigurationResponse
+    public partial class GetCurrentConfigurationResponse
     {
         [DataMember(Order = 1)]
         public string Configuration { get; set; }
