@@ -37,7 +37,7 @@ namespace Tormera.Core.FiniteStateMachine
 			if (_next == null)
 			{
 				// An empty id yields null, which ends the walker's transition loop.
-				if (_nextStateId.Length > 0)
+				if (!string.IsNullOrEmpty(_nextStateId))
 				{
 					_next = context.GetState(_nextStateId);
 				}
