@@ -163,6 +163,7 @@ namespace Tormera.Core.FiniteStateMachine
 			if (!SetupTriggers())
 			{
 				AddPersistentLogMessage("CannotStart", StatusLevel.Error);
+				return false;
 			}
 			return Running;
 		}
@@ -196,6 +197,7 @@ namespace Tormera.Core.FiniteStateMachine
 		private bool SetupTriggers()
 		{
 			var successSoFar = true;
+			if (_triggers == null) return successSoFar;
 			foreach (var trigger in _triggers.Values.OfType<ISetupAndTeardown>())
 			{
 				// The &= operator doesn't short-circuit, so every trigger's Setup still runs after
@@ -210,7 +212,7 @@ namespace Tormera.Core.FiniteStateMachine
 			AddPersistentLogMessage("Stopped");
 			_logger.Debug("Tear down requested");
 			Running = false;
-			foreach (var trigger in _triggers.Values.OfType<ISetupAndTeardown>())
+			foreach (var trigger in (_triggers?.Values ?? Enumerable.Empty<IStateBasics>()).OfType<ISetupAndTeardown>())
 			{
 				trigger.Teardown();
 			}

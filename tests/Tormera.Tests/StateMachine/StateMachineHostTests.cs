@@ -123,5 +123,20 @@ namespace Tormera.Tests.StateMachine
 				await app.StopAsync();
 			}
 		}
+
+		[Fact]
+		public void APlanWithoutTriggersStartsAndStops()
+		{
+			using var data = new DataFolder();
+			StartUpAsTheHostsDo(data);
+			var machine = NetReflectorSerializationHelper.Deserialize<Tormera.Core.FiniteStateMachine.StateMachine>(
+				@"<StateMachine><States>
+    <MoveFile Id=""Move"" Next="""">
+      <NameHandler Type=""ConstantEntryNameHandler"" LocalName="".\Moved""><InnerHandler Type=""OriginalNameHandler"" /></NameHandler>
+    </MoveFile></States></StateMachine>");
+
+			Assert.True(machine.Setup());
+			Assert.True(machine.Teardown());
+		}
 	}
 }
