@@ -79,6 +79,8 @@ namespace Tormera.Core.FiniteStateMachine
 
         private void StopService()
         {
+            _serviceWasRunning = false;
+
             try
             {
                 if (ServiceControllerStatus.Running == _controller.Status)

@@ -20,8 +20,8 @@ namespace Tormera.Scheduling.GUI
     {
         private readonly ILog _logger = LogManager.GetLogger(typeof(SchedulerArchiveAndRestore));
         /// <summary>
-        /// Set only when StopSchedulerService finds the service running, and the shown code never
-        /// sets it back to false.
+        /// Set when StopSchedulerService finds the service running, and cleared at the start of
+        /// each StopSchedulerService.
         /// </summary>
         private bool _serviceWasRunning;
         private readonly ServiceController _controller;
@@ -98,6 +98,8 @@ namespace Tormera.Scheduling.GUI
         /// </summary>
         private void StopSchedulerService()
         {
+            _serviceWasRunning = false;
+
             try
             {
                 if (_controller.Status == ServiceControllerStatus.Running)
