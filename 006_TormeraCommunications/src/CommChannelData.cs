@@ -151,16 +151,23 @@ namespace Tormera.Communications
                         lock (_dictionary)
                         {
                             _currentlyUpdating = true;
-                            foreach (var newChannel in newChannels)
+                            try
                             {
-                                // Set by name, so an existing entry with the same name is replaced
-                                // by the fresh copy.
-                                this[newChannel.Name] = newChannel;
-                                if (_lastUpdate < newChannel.LastUpdate)
+                                foreach (var newChannel in newChannels)
                                 {
-                                    _lastUpdate = newChannel.LastUpdate;
-                                    _logger.Debug($"_lastUpdate is now {_lastUpdate:u} (Kind = {_lastUpdate.Kind})");
+                                    // Set by name, so an existing entry with the same name is replaced
+                                    // by the fresh copy.
+                                    this[newChannel.Name] = newChannel;
+                                    if (_lastUpdate < newChannel.LastUpdate)
+                                    {
+                                        _lastUpdate = newChannel.LastUpdate;
+                                        _logger.Debug($"_lastUpdate is now {_lastUpdate:u} (Kind = {_lastUpdate.Kind})");
+                                    }
                                 }
+                            }
+                            finally
+                            {
+                                _currentlyUpdating = false;
                             }
                         }
                     }
@@ -242,7 +249,7 @@ namespace Tormera.Communications
 
         public void Add(string key, IChannel value)
         {
-            _dictionary.Add(key, value);
+            lock (_dictionary) _dictionary.Add(key, value);
         }
 
         public bool ContainsKey(string key)
@@ -254,7 +261,7 @@ namespace Tormera.Communications
 
         public bool Remove(string key)
         {
-            return _dictionary.Remove(key);
+            lock (_dictionary) return _dictionary.Remove(key);
         }
 
         public bool TryGetValue(string key, out IChannel value)
@@ -268,7 +275,7 @@ namespace Tormera.Communications
         {
             get => _dictionary[key];
 
-            set => _dictionary[key] = value;
+            set { lock (_dictionary) _dictionary[key] = value; }
         }
 
         #endregion
@@ -277,7 +284,7 @@ namespace Tormera.Communications
 
         public void Add(KeyValuePair<string, IChannel> item)
         {
-            _dictionary.Add(item);
+            lock (_dictionary) _dictionary.Add(item);
         }
 
         public bool Contains(KeyValuePair<string, IChannel> item)
@@ -296,7 +303,7 @@ namespace Tormera.Communications
 
         public bool Remove(KeyValuePair<string, IChannel> item)
         {
-            return _dictionary.Remove(item);
+            lock (_dictionary) return _dictionary.Remove(item);
         }
 
         public IEnumerator<IChannel> GetEnumerator()
@@ -307,12 +314,12 @@ namespace Tormera.Communications
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return _dictionary.GetEnumerator();
+            return GetEnumerator();
         }
 
         public void Clear()
         {
-            _dictionary.Clear();
+            lock (_dictionary) _dictionary.Clear();
         }
 
         /// <summary>
