@@ -187,10 +187,10 @@ namespace Tormera.Communications
 
         public bool Close()
         {
-            // Every call lowers the count. Only when a channel is held and the count reaches zero
-            // or below is the channel closed, returned to the comm manager, unsubscribed, and the
-            // count reset to 0. The method always returns true.
-            _openCount--;
+            // Every call lowers the count while it is above zero. Only when a channel is held and
+            // the count reaches zero or below is the channel closed, returned to the comm manager,
+            // unsubscribed, and the count reset to 0. The method always returns true.
+            if (_openCount > 0) _openCount--;
             var channel = _channel;
             if (channel != null)
             {
@@ -259,7 +259,7 @@ namespace Tormera.Communications
                     ActiveConnectionHelpers[index] = result;
                     // If this is a brand new connection helper, we want to apply all the device settings, which might not always be the case for quick mode text connections.
                 }
-                if (device.DeviceSettings != null)
+                if (device.DeviceSettings != null && result._device.DeviceSettings != null)
                 {
                     result._device.DeviceSettings.ConnectionParameters = device.DeviceSettings.ConnectionParameters;
                 }

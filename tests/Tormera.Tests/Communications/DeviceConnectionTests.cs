@@ -95,6 +95,17 @@ namespace Tormera.Tests.Communications
         }
 
         [Fact]
+        public void ACloseBeforeTheFirstOpenLeavesTheChannelOpenable()
+        {
+            var device = DeviceOn(new NullChannel { Name = "Closed first" }, 9105, string.Empty);
+            var helper = DeviceConnectionHelper.GetHelperFor(device);
+
+            Assert.True(helper.Close());
+            Assert.True(helper.Open(new CommunicationsConnectionContext()));
+            Assert.Equal(ChannelState.Open, helper.ConnectionState);
+        }
+
+        [Fact]
         public void UnknownChannelIdIsClearedFromTheDevice()
         {
             var device = new TestDevice { DeviceIndex = 9104, ChannelIdV2 = int.MaxValue, ChannelId = "Gone" };
