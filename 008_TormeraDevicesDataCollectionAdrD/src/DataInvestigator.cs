@@ -468,7 +468,16 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
         {
             var filenames = (string[])e.Data.GetData(DataFormats.FileDrop);
 
-            this.LoadFile(filenames[0]);
+            try
+            {
+                this.LoadFile(filenames[0]);
+            }
+            catch (FileNotFoundException)
+            {
+                MessageBox.Show(
+                    string.Format(CultureInfo.CurrentCulture, Properties.Resources.IFFileNotFoundExceptionMessage, filenames[0]),
+                    Properties.Resources.IFFileNotFoundExceptionMessageCaption);
+            }
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -610,6 +619,11 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this._currentFile == null)
+            {
+                return;
+            }
+
             this._saveAs = "";
             switch (this._currentFile)
             {
