@@ -24,6 +24,7 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
 
             if (registrykey != null)
                 registrykey.SetValue(category + "_Units", units);
+            registrykey?.Dispose();
         }
 
         /// <summary>
@@ -42,6 +43,7 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
                 metricUnits = registrykey.GetValue(categoryValue)?.ToString() ?? "NF";
             }
 
+            registrykey?.Dispose();
             return metricUnits;
         }
 
