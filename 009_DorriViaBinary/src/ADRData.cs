@@ -50,12 +50,21 @@ public class ADRData : IBinaryData
       {
         // the second MSB is also set
         m_value = (tempB - 0xC0) * 256;
-        m_value += input.ReadByte();
+        tempB = input.ReadByte();
+        if (tempB == -1)
+        {
+          throw new EndOfStreamException(Resources.UnexpectedEndOfStream);
+        }
+        m_value += tempB;
         m_value *= 256;
       }
 
       // read the next byte and add its value
       tempB = input.ReadByte();
+      if (tempB == -1)
+      {
+        throw new EndOfStreamException(Resources.UnexpectedEndOfStream);
+      }
     }
 
     m_value += tempB;
@@ -70,7 +79,7 @@ public class ADRData : IBinaryData
       // the value will fit in one byte
       output.WriteByte((byte)m_value);
     }
-    else if (m_value < 0x00008000)
+    else if (m_value < 0x00004000)
     {
       // the value will fit in two bytes
       byte value;

@@ -95,9 +95,9 @@ namespace Tormera.Tests.AdrFiles
         /// <summary>
         /// A per-vehicle file of one two-tube array recording axles, speed, class and gross weight,
         /// with two vehicles: 10:05:30.5 flow 0, 2 axles, 22352 mm/s (50 mph), class 2, 1500 kg;
-        /// 10:20:00.0 flow 1, 3 axles, 26822 mm/s (60 mph), class 5, 9000 kg.
+        /// 10:20:00.0 flow 1, 3 axles, 26822 mm/s (60 mph), class 5, 9000 kg (or <paramref name="secondGross"/>).
         /// </summary>
-        public static byte[] PvrFile()
+        public static byte[] PvrFile(int secondGross = 9000)
         {
             var output = new MemoryStream();
             var header = new BaseFileHeader();
@@ -113,7 +113,7 @@ namespace Tormera.Tests.AdrFiles
             output.Write(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF });    // class mask of the one array
 
             WriteVehicle(output, new DateTime(2024, 3, 15, 10, 5, 30, 500), 0, 2, 22352, 2, 1500);
-            WriteVehicle(output, new DateTime(2024, 3, 15, 10, 20, 0), 1, 3, 26822, 5, 9000);
+            WriteVehicle(output, new DateTime(2024, 3, 15, 10, 20, 0), 1, 3, 26822, 5, secondGross);
             return output.ToArray();
         }
 

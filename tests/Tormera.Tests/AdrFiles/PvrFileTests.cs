@@ -51,6 +51,15 @@ namespace Tormera.Tests.AdrFiles
         }
 
         [Fact]
+        public void AVehicleOf20TonnesKeepsItsGrossWeight()
+        {
+            Assert.True(new PvrDataFileLoader().TryLoadFromStream(new MemoryStream(AdrSamples.PvrFile(secondGross: 20000)), out var file));
+
+            Assert.Equal(2, file.Vehicles.Count);
+            Assert.Equal(20000, file.Vehicles[1].GrossWeight);
+        }
+
+        [Fact]
         public void BinnedFilesAreNotTakenForPerVehicleData()
         {
             Assert.False(new PvrDataFileLoader().TryLoadFile(AdrSamples.Path("site1_morning.bin"), out _));
