@@ -80,7 +80,7 @@ public class ADRFileAllocationBlock : AdrLengthBlock
       ADRFileAllocationBlockText.FAInfoAttribute,
       _filesIncluded);
 
-    for (int i = 0; i < _files.Length; i ++)
+    for (int i = 0; _files != null && i < _files.Length; i ++)
     {
       results.WriteLine(new ADRFileAllocationEntryOutputTextBuilder(_files[i]).OutputText);
     }
