@@ -222,16 +222,17 @@ namespace DorriVia.Binary
             output.WriteByte((byte)_boardType);
 
             if (!(_boardType != ADRIntelligentBoardType.CPS_SRAM_Serial && _boardType != ADRIntelligentBoardType.SRAM_2MB)
-                 || _boardType == ADRIntelligentBoardType.PCMCIA)
+                 || _boardType == ADRIntelligentBoardType.PCMCIA
+                 || _boardType == ADRIntelligentBoardType.SDCard)
             {
                 _mediaSize.Write(output);
-            }
 
-            var mediaFlags = new BYTEFlagsFieldArray(1, FlagSize.FlagsWORD);
-            mediaFlags.SetFlag(0, 0, _wrapPVR);
-            mediaFlags.SetFlag(0, 1, _wrapBin);
-            mediaFlags.SetFlag(0, 2, _wrapEvent);
-            mediaFlags.Write(output);
+                var mediaFlags = new BYTEFlagsFieldArray(1, FlagSize.FlagsWORD);
+                mediaFlags.SetFlag(0, 0, _wrapPVR);
+                mediaFlags.SetFlag(0, 1, _wrapBin);
+                mediaFlags.SetFlag(0, 2, _wrapEvent);
+                mediaFlags.Write(output);
+            }
 
             for (int i = _serialPorts.GetLowerBound(0); i <= _serialPorts.GetUpperBound(0); ++i)
             {
