@@ -103,7 +103,7 @@ namespace DorriVia.Binary {
             }
           }
           break;
-        case ADRSensorArrayType.AT_1TUBE5: case ADRSensorArrayType.AT_1AX5:
+        case ADRSensorArrayType.AT_1TUBE5: case ADRSensorArrayType.AT_1AX5: case ADRSensorArrayType.AT_3LP2LN: case ADRSensorArrayType.AT_4LP3LN:
           break;
         default:
           throw new NotSupportedException(string.Format(CultureInfo.CurrentCulture, "Unable to determine an appropriate direction for the {0} array type.",
