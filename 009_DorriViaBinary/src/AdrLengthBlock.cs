@@ -21,6 +21,7 @@ namespace DorriVia.Binary
         public AdrLengthBlock()
         {
             _length = new ADRData();
+            _data = new byte[0];
         }
 
         /// <summary>
@@ -73,7 +74,12 @@ namespace DorriVia.Binary
 
             _data = new byte[_length.Value];
 
-            int bytesRead = input.Read(_data, 0, _length.Value);
+            int bytesRead = 0;
+            int chunk;
+            while (bytesRead < _length.Value && (chunk = input.Read(_data, bytesRead, _length.Value - bytesRead)) > 0)
+            {
+                bytesRead += chunk;
+            }
 
             if (bytesRead != _length.Value)
             {
