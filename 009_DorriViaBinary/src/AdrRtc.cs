@@ -94,7 +94,7 @@ namespace DorriVia.Binary
                 }
                 catch (ArgumentOutOfRangeException e)
                 {
-                    if (newYear != 2000 && newMonth != 0 && newDay != 0 && newHour != 0 && newMinute != 0 && newSecond != 0)
+                    if (newYear != 2000 || newMonth != 0 || newDay != 0 || newHour != 0 || newMinute != 0 || newSecond != 0)
                     {
                         throw new ArgumentOutOfRangeException($"Cannot create a date with year {newYear:D4}, month {newMonth:D2}, day {newDay:D2} and time {newHour:D2}:{newMinute:D2}:{newSecond:D2}", e);
                     }
