@@ -72,16 +72,15 @@ namespace DorriVia.Binary
                 var val = value;
                 if (_length > 0)
                 {
-                    if (value.Length >= _length)
+                    if (Encoding.UTF8.GetByteCount(value) >= _length)
                     {
-                        val = value.Substring(0, _length);
+                        val = value.Substring(0, Math.Min(value.Length, _length));
+                        while (Encoding.UTF8.GetByteCount(val) > _length || (val.Length > 0 && char.IsHighSurrogate(val[val.Length - 1])))
+                            val = val.Substring(0, val.Length - 1);
                     }
-                    else
+                    if (_includePadding && Encoding.UTF8.GetByteCount(val) < _length)
                     {
-                        if (_includePadding)
-                        {
-                            val += new string(PaddingCharacter, (_length - val.Length));
-                        }
+                        val += new string(PaddingCharacter, (_length - Encoding.UTF8.GetByteCount(val)));
                     }
                 }
                 _value = Regex.Replace(val, this.InvalidCharacterRegex, Convert.ToString(this.PaddingCharacter, CultureInfo.CurrentCulture));
@@ -109,7 +108,14 @@ namespace DorriVia.Binary
         public void Read(Stream input)
         {
             byte[] stringData = new byte[_length];
-            input.Read(stringData, 0, _length);
+            int total = 0;
+            while (total < _length)
+            {
+                int n = input.Read(stringData, total, _length - total);
+                if (n <= 0)
+                    throw new EndOfStreamException();
+                total += n;
+            }
 
             if (_includeTerminator)
             {
@@ -136,7 +142,7 @@ namespace DorriVia.Binary
         {
             // Reassigning through Value pads short text when padding is on; with padding off the
             // text stays short.
-            if (_value.Length < _length && _length > 0)
+            if (Encoding.UTF8.GetByteCount(_value) < _length && _length > 0)
             {
                 this.Value = _value;
             }
