@@ -319,7 +319,12 @@ namespace DorriVia.Binary
         public BYTEDecimalField this[int index]
         {
             get { return data[index]; }
-            set { data[index] = value; }
+            set
+            {
+                data[index].OutOfRange -= new OutOfRangeEventHandler(BYTEDecimalFieldArray_OutOfRange);
+                data[index] = value;
+                data[index].OutOfRange += new OutOfRangeEventHandler(BYTEDecimalFieldArray_OutOfRange);
+            }
         }
 
         public int ArrayLowerBound
@@ -669,7 +674,12 @@ namespace DorriVia.Binary
         public BYTEField this[int index]
         {
             get { return data[index]; }
-            set { data[index] = value; }
+            set
+            {
+                data[index].OutOfRange -= new OutOfRangeEventHandler(BYTEFieldArray_OutOfRange);
+                data[index] = value;
+                data[index].OutOfRange += new OutOfRangeEventHandler(BYTEFieldArray_OutOfRange);
+            }
         }
 
         /// <summary>
@@ -1127,6 +1137,7 @@ namespace DorriVia.Binary
         public BYTEHexString()
             : base()
         {
+            m_data = new byte[0];
         }
 
         /// <summary>
