@@ -30,23 +30,26 @@ namespace DorriVia.Binary
                     return new int[] { firstChannel };
 
                 default:
-                    int[] channels = new int[2];
+                    int[] channels = new int[GetFlowCount(arrayType)];
                     channels[0] = firstChannel; // Channel 0 always holds key flow index
-                    switch (mapping)
+                    for (int i = 1; i < channels.Length; i++)
                     {
-                        case FlowToChannelMapping.ForwardOnly:
-                            channels[1] = -1;
-                            break;
+                        switch (mapping)
+                        {
+                            case FlowToChannelMapping.ForwardOnly:
+                                channels[i] = -1;
+                                break;
 
-                        case FlowToChannelMapping.Combined:
-                            channels[1] = firstChannel;
-                            break;
+                            case FlowToChannelMapping.Combined:
+                                channels[i] = firstChannel;
+                                break;
 
-                        // E.g. firstChannel 2 gives {2, 3} here, while Combined gives {2, 2} and
-                        // ForwardOnly {2, -1}.
-                        case FlowToChannelMapping.Separated:
-                            channels[1] = firstChannel + 1;
-                            break;
+                            // E.g. firstChannel 2 gives {2, 3} here, while Combined gives {2, 2} and
+                            // ForwardOnly {2, -1}.
+                            case FlowToChannelMapping.Separated:
+                                channels[i] = firstChannel + i;
+                                break;
+                        }
                     }
                     return channels;
             }

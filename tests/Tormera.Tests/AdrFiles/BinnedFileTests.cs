@@ -51,6 +51,16 @@ namespace Tormera.Tests.AdrFiles
         }
 
         [Fact]
+        public void AFourTubeArrayMapsEachOfItsFourFlows()
+        {
+            var study = new BinnedStudy(0);
+            study.AdjustArrayInformationForStudy(new[] { DorriVia.Binary.ADRSensorArrayType.AT_4TUBE }, DorriVia.Binary.FlowToChannelMapping.Separated);
+
+            Assert.Equal(new[] { 0, 1, 2, 3 }, study.FlowMapping);
+            Assert.Equal(4, study.Channels);
+        }
+
+        [Fact]
         public void OtherFilesAreNotTakenForBinnedData()
         {
             Assert.False(new BinnedDataFileLoader().TryLoadFile(AdrSamples.Path("site1.pvr"), out _));
