@@ -79,8 +79,8 @@ namespace Tormera.Core.FiniteStateMachine
         AppDomain currentDomain = AppDomain.CurrentDomain;
 
         // CommonStartup fills validInstall through its out parameter, which is checked below. An
-        // exception from here or from the configuration step is only logged as fatal by the catch
-        // and does not stop the service.
+        // exception from here or from the configuration step is logged as fatal by the catch,
+        // which then stops the service.
         ServiceHelper.CommonStartup(currentDomain, _myAssembly.GetProductString(), "StateMachine", out validInstall);
 
         // The path is built from the application base directory, so the config file must sit
@@ -102,6 +102,7 @@ namespace Tormera.Core.FiniteStateMachine
       catch (Exception ex)
       {
         _logger.Fatal(ex);
+        Stop();
       }
     }
 
