@@ -194,7 +194,9 @@ namespace Infragistics.Controls.Editors
                     if (raiseChangeNotification)
                     {
                         // Raise a one-time "Move" operation on this collection.
-                        this.RaiseCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Move, this[0], 0, 0));
+                        this.RaiseCollectionChanged(this.Count > 0
+                            ? new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Move, this[0], 0, 0)
+                            : new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
                     }
                 }
 
