@@ -1956,6 +1956,8 @@ namespace Infragistics.Controls.Editors.Primitives
                     if (InitialGradientStopsSliderGradientStops != null
                         && InitialGradientStopsSliderGradientStops.Count > 0)
                     {
+                        this._gradientStopsSlider.Thumbs.Clear();
+
                         foreach (GradientStop gradientStop in InitialGradientStopsSliderGradientStops)
                         {
                             this._gradientStopsSlider.Thumbs.Add(CreateSliderThumb(gradientStop.Color, gradientStop.Offset));
@@ -2081,7 +2083,7 @@ namespace Infragistics.Controls.Editors.Primitives
             XamNumericRangeSlider slider = sender as XamNumericRangeSlider;
             if (slider != null)
             {
-                if (slider.Thumbs.Count > 2 && slider.ActiveThumb != null)
+                if (e.Key == Key.Delete && slider.Thumbs.Count > 2 && slider.ActiveThumb != null)
                 {
                     int currentThumbIndex = slider.Thumbs.IndexOf(slider.ActiveThumb);
                     slider.Thumbs.Remove(slider.ActiveThumb);
