@@ -466,7 +466,7 @@ namespace Infragistics.Controls.Editors.Primitives
                 item = this.RecyclingManager.ItemFromElement( element );
 
                 if (null != item && mustBeFullyInView &&
-					flatItemList.GetVerticalOffsetOfItem(item) + this.EstimatedItemHeight - (_verticalOffset + this.ActualHeight) > 1)
+					flatItemList.GetVerticalOffsetOfItem(item) + item.Height - (_verticalOffset + this.ActualHeight) > 1)
                 {
                     PropertyGridItem newItem = flatItemList.GetAdjacentItem(true, item, true);
                     if ( null != newItem )
