@@ -319,6 +319,9 @@ namespace Infragistics.Controls.Editors.Primitives
 
 			// The immediate call sets the visual state for the current IsSelected value, so the
 			// look is right without waiting for a change.
+			if (null != _isSelectedPropertyTracker)
+				_isSelectedPropertyTracker.Deactivate();
+
 			_isSelectedPropertyTracker = new Infragistics.Windows.Internal.PropertyValueTracker(this.PropertyItem, PropertyGridItem.IsSelectedProperty, OnIsSelectedChanged);
 			OnIsSelectedChanged();
 		}
