@@ -183,7 +183,7 @@ namespace Infragistics.Controls.Editors.Primitives
 			if (_layoutInProgress)
 				return null;
 
-			if (item == null)
+			if (item == null || _elementsInMostRecentLayout == null)
 				return null;
 
 			// Linear scan comparing keys by reference. An item that is missing yields the default
@@ -308,7 +308,7 @@ namespace Infragistics.Controls.Editors.Primitives
 			if (_layoutInProgress)
 				return null;
 
-			if (element == null)
+			if (element == null || _elementsInMostRecentLayout == null)
 				return null;
 
 			// Reverse lookup by element reference. An element that was not used in the last pass,
