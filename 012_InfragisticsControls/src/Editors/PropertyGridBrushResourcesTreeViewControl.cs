@@ -165,7 +165,7 @@ namespace Infragistics.Controls.Editors
 
 			this._treeView.ItemsSource = PropertyGridBrushResourcesTreeViewControl.GroupsFromResourceItems(resourceItems);
 
-			// Runs later on the dispatcher at DataBind priority. A group whose container
+			// Runs later on the dispatcher at Loaded priority, after layout. A group whose container
 			// ContainerFromItem cannot yet return is left unexpanded and focusable.
 			this.Dispatcher.BeginInvoke(
 				new Action(() =>
@@ -189,7 +189,7 @@ namespace Infragistics.Controls.Editors
 						}
 					}
 				}),
-				System.Windows.Threading.DispatcherPriority.DataBind
+				System.Windows.Threading.DispatcherPriority.Loaded
 			);
 		}
 
