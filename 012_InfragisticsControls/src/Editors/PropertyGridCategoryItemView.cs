@@ -118,6 +118,8 @@ namespace Infragistics.Controls.Editors
             // Expects DataContext to have already supplied the category item. The immediate
             // OnIsSelectedChanged call makes the visual state match the current selection without
             // waiting for a change.
+            if (null != this._isSelectedPropertyTracker)
+                this._isSelectedPropertyTracker.Deactivate();
             this._isSelectedPropertyTracker = new PropertyValueTracker(this.CategoryItem, PropertyGridItem.IsSelectedProperty, this.OnIsSelectedChanged);
             this.OnIsSelectedChanged();
         }
