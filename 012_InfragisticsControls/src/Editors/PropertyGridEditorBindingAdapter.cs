@@ -271,12 +271,12 @@ namespace Infragistics.Controls.Editors
 							typeEditor.ResumeLostFocusProcessing();
 						}
 
-						_ignoreSourceObjectValueChanged = true;
+						_ignoreEditorValueChanged = true;
 						this.PushValueToEditor(this.SourceObjectValue, false);
 
 						// Clear the flag.
 						//
-						_ignoreSourceObjectValueChanged = false;
+						_ignoreEditorValueChanged = false;
 					}
 
 					// if the values are equal, i don't think we need to take any action so exit out.
