@@ -683,11 +683,11 @@ namespace Infragistics.Controls.Editors
 
 		private bool EvaluateCondition(Infragistics.Windows.Controls.ICondition condition)
 		{
-			this._operandSource.Push(this.GetOperandSource(condition, this._operandSource.Tormera()));
+			this._operandSource.Push(this.GetOperandSource(condition, this._operandSource.Peek()));
 
 			bool isMatch = true;
 			object valueToMatch;
-			if (this.TryGetValueToMatch(_item, this._operandSource.Tormera(), out valueToMatch))
+			if (this.TryGetValueToMatch(_item, this._operandSource.Peek(), out valueToMatch))
 				isMatch = condition.IsMatch(valueToMatch, this._itemEvaluationContext);
 
 			this._operandSource.Pop();
@@ -696,7 +696,7 @@ namespace Infragistics.Controls.Editors
 
 		private bool EvaluateConditionGroup(ConditionGroup conditionGroup)
 		{
-			this._operandSource.Push(this.GetOperandSource(conditionGroup, this._operandSource.Tormera()));
+			this._operandSource.Push(this.GetOperandSource(conditionGroup, this._operandSource.Peek()));
 			bool isMatch = conditionGroup.LogicalOperator != LogicalOperator.Or;
 
 			bool curConditionMatch = false;
