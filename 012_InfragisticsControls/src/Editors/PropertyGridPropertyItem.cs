@@ -106,6 +106,11 @@ namespace Infragistics.Controls.Editors
 				_mergedChildren = null;
 			}
 
+			if (null != this.SourceObject && null != this.PropertyDescriptor)
+			{
+				this.PropertyDescriptor.RemoveValueChanged(this.SourceObject, new EventHandler(this.OnPropertyDescriptorValueChanged));
+			}
+
 			_propertyDescriptor = null;
 			_typeConverter = null;
 
@@ -113,11 +118,6 @@ namespace Infragistics.Controls.Editors
 			{
 				_nonEditableSourceValueChangedSink.Dispose();
 				_nonEditableSourceValueChangedSink = null;
-			}
-
-			if (null != this.SourceObject && null != this.PropertyDescriptor)
-			{
-				this.PropertyDescriptor.RemoveValueChanged(this.SourceObject, new EventHandler(this.OnPropertyDescriptorValueChanged));
 			}
 		}
 		#endregion //Dispose
@@ -901,13 +901,13 @@ namespace Infragistics.Controls.Editors
 			{
 				if (false == _areStandardValuesSupported.HasValue)
 				{
-					if (null == _typeConverter)
+					if (null == this.Converter)
 					{
 						_areStandardValuesSupported = false;
 					}
 					else
 					{
-						_areStandardValuesSupported = _typeConverter.GetStandardValuesSupported(this.TypeDescriptorContext);
+						_areStandardValuesSupported = this.Converter.GetStandardValuesSupported(this.TypeDescriptorContext);
 					}
 				}
 
@@ -2696,7 +2696,7 @@ namespace Infragistics.Controls.Editors
 						{
 							try
 							{
-								propItem.PropertyDescriptor.ResetValue(this.SourceObject);
+								propItem.PropertyDescriptor.ResetValue(propItem.SourceObject);
 
 								if (this.IsBoundDependencyProperty)
 									this.RequeryEditorDefinition();
@@ -2713,7 +2713,7 @@ namespace Infragistics.Controls.Editors
 				}
 			}
 
-			if (this.IsMergeParent)
+			if (this.IsMergeParent && null != _bindingAdapter)
 			{
 				_bindingAdapter.PushValueToEditor(this.GetPropertyValue());
 			}
@@ -3738,7 +3738,7 @@ namespace Infragistics.Controls.Editors
 
 				// Do not refresh contents if entry added at the end
 				if (e != null && iEnum != null && e.Action == NotifyCollectionChangedAction.Add &&
-					e.NewStartingIndex != (iEnum.Count() - 1))
+					parentPropName.HasChildren && e.NewStartingIndex == (iEnum.Count() - 1))
 				{
 					// we need to update the description and values!
 					object list = parentPropName.GetPropertyValue();
