@@ -74,8 +74,8 @@ namespace Infragistics.Controls.Editors
 
 		internal static Type GetListTypeFromPropertyType(Type propertyType)
 		{
-			var interfaceType = propertyType
-				.GetInterfaces()
+			var interfaceType = new[] { propertyType }
+				.Concat(propertyType.GetInterfaces())
 				.FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>));
 
 			if (interfaceType == null)
