@@ -102,7 +102,7 @@ namespace Infragistics.Controls.Editors
 			if (!PropertyGridUtilities.GetDoesTypeImplementInterface(type, "ICollection", checkNonGenericVersion: false))
 				return null;
 
-			foreach (var typeInterface in type.GetInterfaces())
+			foreach (var typeInterface in (type.IsInterface ? new[] { type } : Type.EmptyTypes).Concat(type.GetInterfaces()))
 			{
 				if (typeInterface.FullName.Contains("System.Collections.Generic.ICollection") &&
 					typeInterface.IsGenericType)
