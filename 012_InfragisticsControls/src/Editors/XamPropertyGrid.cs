@@ -779,10 +779,11 @@ namespace Infragistics.Controls.Editors
             try
             {
 
-                if (e.NewValue == null || ((object[])e.NewValue).Length < 1)
+                object[] newObjects = e.NewValue == null ? null : ((System.Collections.IEnumerable)e.NewValue).Cast<object>().ToArray();
+                if (newObjects == null || newObjects.Length < 1)
                     iRP.SelectedObject = null;
                 else
-                    iRP.SelectedObject = ((object[])e.NewValue)[0];
+                    iRP.SelectedObject = newObjects[0];
             }
             finally
             {
@@ -805,7 +806,8 @@ namespace Infragistics.Controls.Editors
         {
             get
             {
-                return this.GetValue(XamPropertyGrid.SelectedObjectsProperty) as object[];
+                object value = this.GetValue(XamPropertyGrid.SelectedObjectsProperty);
+                return value as object[] ?? (value as System.Collections.IEnumerable)?.Cast<object>().ToArray();
             }
             set
             {
@@ -2257,6 +2259,15 @@ namespace Infragistics.Controls.Editors
                             break;
                         }
                     }
+
+                    foreach (object item in this.SelectedObjects)
+                    {
+                        if (!this.CachedSelectedObjects.Contains(item))
+                        {
+                            reprocess = true;
+                            break;
+                        }
+                    }
                 }
                 else
                     reprocess = true;
@@ -2265,6 +2276,12 @@ namespace Infragistics.Controls.Editors
                     this.ProcessSelectedObjectsChanged(true);
 
                 this._cachedSelectedObjects = this.SelectedObjects;
+            }
+            else if (this.CachedSelectedObjects != null)
+            {
+                this.ProcessSelectedObjectsChanged(true);
+
+                this._cachedSelectedObjects = null;
             }
         }
         #endregion // OnXamPropertyGridLoaded
