@@ -64,7 +64,7 @@ namespace Infragistics.AutomationPeers
                 return null;
 
             var children = AssociatedItem.Children;
-            var result = new List<AutomationPeer>(children.Count());
+            var result = new List<AutomationPeer>(children?.Count() ?? 0);
             if (children != null && children.Count() > 0)
             {
                 // Only displayable children get a proxy, so hidden properties never show in the
