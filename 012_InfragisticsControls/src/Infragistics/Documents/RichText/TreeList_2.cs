@@ -332,7 +332,7 @@ namespace Infragistics.Documents.RichText
         #region IndexOfHelper
         private int IndexOfHelper( TNode n, TItem item )
         {
-            if ( n._item == item )
+            if ( n._item == item && n._totalCount > 0 )
                 return n.LeftCount;
 
             if ( n._left != null )
