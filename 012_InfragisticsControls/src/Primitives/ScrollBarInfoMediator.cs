@@ -267,7 +267,7 @@ namespace Infragistics.Controls.Primitives
 					scrollBar.SetMaximum(_scrollInfo.Maximum);
 					break;
 				case "Viewport":
-					scrollBar.SetViewportSize(_scrollInfo.Viewport);
+					scrollBar.SetViewportSize(double.IsInfinity(_scrollInfo.Viewport) ? _scrollInfo.Maximum : _scrollInfo.Viewport);
 					break;
 				case "Offset":
 					scrollBar.SetValue(_scrollInfo.Offset);
