@@ -251,9 +251,10 @@ namespace Tormera.Scheduling.GUI
 
                     if (nameChanged)
                     {
-                        // Rebuilds the editor on a thread-pool thread with the task's id as state.
+                        // Rebuilds the editor on the UI thread with the task's id as state.
                         // UpdateTaskGui converts that state back to an int for its lookup.
-                        ThreadPool.QueueUserWorkItem(UpdateTaskGui, _currentTask.UniqueId);
+                        var taskId = _currentTask.UniqueId;
+                        WpfHelper.TriggerOnUiThread(() => UpdateTaskGui(taskId));
                     }
                 }
             }
@@ -265,7 +266,9 @@ namespace Tormera.Scheduling.GUI
             {
                 // Parses the snapshot into a new settings object and rebinds the wrapper to it.
                 // The flag then compares equal and turns false.
+                StopMonitoringTaskSettingsForChanges(_currentTask);
                 _currentTask.Settings = _currentTask.Settings.Parse(_initialSettings);
+                MonitorTaskSettingsForChanges(_currentTask);
                 _settingsWrapper.SettingsObject = _currentTask.Settings;
                 _logger.DebugFormat("Settings 1 - {0}", _initialSettings);
                 _logger.DebugFormat("Settings 2 - {0}", _currentTask.Settings.ToString());
