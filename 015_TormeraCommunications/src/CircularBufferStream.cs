@@ -80,7 +80,7 @@ namespace Tormera.Communications
 
                 //clear out the data so that if any was
                 //dropped it will not be viewable
-                for (int i = data.GetLowerBound(0); i < data.GetUpperBound(0); i++)
+                for (int i = data.GetLowerBound(0); i <= data.GetUpperBound(0); i++)
                 {
                     data[i] = (byte)'i'; //i for ignore
                 }
@@ -146,6 +146,11 @@ namespace Tormera.Communications
 						// gives diff 4, so only 4 bytes are copied and the rest stay in the ring.
 						int diff = (offset + numberToRead) - buffer.Length;
 						numberToRead -= diff;
+					}
+
+					if (numberToRead < 0)
+					{
+						numberToRead = 0;
 					}
 
 					if (numberToRead > 0)
