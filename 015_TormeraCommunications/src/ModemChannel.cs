@@ -13,7 +13,7 @@ using NHibernate.Mapping.ByCode;
 
 namespace Tormera.Communications
 {
-    public class ModemChannel : RS232Channel
+    public class ModemChannel : RS232Channel, IDisposable
     {
         private ModemChannelSettings _modemSettings;
 
