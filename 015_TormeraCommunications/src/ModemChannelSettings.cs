@@ -116,9 +116,9 @@ namespace Tormera.Communications
         {
             if (destination is ModemChannel channel)
                 if (channel.Settings is ModemChannelSettings settings)
-                    settings.CopySettingsFrom(this);
+                    return settings.CopySettingsFrom(this);
 
-            return true;
+            return false;
         }
 
         [LocalizedCategory(typeof(LocalizedCategoryAttribute), nameof(CommStreams.InitString))]
