@@ -13,12 +13,18 @@ namespace Tormera.Communications
             // Modems are found through WMI, which exists only on Windows; elsewhere none is found.
             if (!System.OperatingSystem.IsWindows()) return;
 
-            var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_POTSModem");
-            foreach (ManagementBaseObject o in searcher.Get())
+            using (var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_POTSModem"))
+            using (ManagementObjectCollection results = searcher.Get())
             {
-                object attachedTo  = o["AttachedTo"];
-                object description = o["Description"];
-                _modemDetails.Add(new ModemDetail($"{description} ({attachedTo})", $"{attachedTo}"));
+                foreach (ManagementBaseObject o in results)
+                {
+                    using (o)
+                    {
+                        object attachedTo  = o["AttachedTo"];
+                        object description = o["Description"];
+                        _modemDetails.Add(new ModemDetail($"{description} ({attachedTo})", $"{attachedTo}"));
+                    }
+                }
             }
         }
 
