@@ -21,6 +21,8 @@ namespace Tormera.Communications.USB
 
         private readonly IUsbEventWatcherShim _notifier;
 
+        private readonly bool _usesSharedNotifier;
+
         private readonly string _detectionString;
 
         protected UsbSerialPortNotifier(int vendorId = 0x0483, int productId = 0x5740, string productName = "", IUsbEventWatcherShim notifier = null)
@@ -35,6 +37,7 @@ namespace Tormera.Communications.USB
                 try
                 {
                     _notifier = UsbEventWatcherShim.ApplicationInstance;
+                    _usesSharedNotifier = true;
                 }
                 catch (ManagementException e)
                 {
@@ -62,7 +65,7 @@ namespace Tormera.Communications.USB
                 if (usbDeviceShim != null)
                 {
                     SerialPort = GetSerialPortForDevice(usbDeviceShim);
-                    UpdatePresent(true);
+                    UpdatePresent(SerialPort > 0);
                 }
             }
         }
@@ -88,7 +91,8 @@ namespace Tormera.Communications.USB
             }
 
             // Unhooked on both paths, including from the finalizer, so the shared watcher no
-            // longer calls into this object; the watcher itself is disposed only from Dispose().
+            // longer calls into this object; a supplied watcher is disposed only from Dispose(),
+            // and the shared watcher is never disposed here.
             if (_notifier != null)
             {
                 _notifier.UsbDeviceAdded -= HandleArrivalNotification;
@@ -97,7 +101,7 @@ namespace Tormera.Communications.USB
 
             if (disposing)
             {
-                if (_notifier is IDisposable disposable)
+                if (!_usesSharedNotifier && _notifier is IDisposable disposable)
                 {
                     disposable.Dispose();
                 }
