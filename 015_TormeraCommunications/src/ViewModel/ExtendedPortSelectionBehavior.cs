@@ -37,8 +37,8 @@ namespace Tormera.Communications.ViewModel
                 new PropertyMetadata(false, NotifyPortChangesChanged));
 
         /// <summary>
-        /// Boxes whose NotifyPortChanges is true; a box stays listed until the property is set back
-        /// to false.
+        /// Boxes whose NotifyPortChanges is true; a box stays listed while it is loaded and until the
+        /// property is set back to false.
         /// </summary>
         private static readonly List<ComboBox> ComboBoxesRequiringNotification = new List<ComboBox>();
 
@@ -113,6 +113,11 @@ namespace Tormera.Communications.ViewModel
 
             if (value)
             {
+                comboBox.Loaded -= ComboBoxLoaded;
+                comboBox.Loaded += ComboBoxLoaded;
+                comboBox.Unloaded -= ComboBoxUnloaded;
+                comboBox.Unloaded += ComboBoxUnloaded;
+
                 if (!ComboBoxesRequiringNotification.Contains(comboBox))
                 {
                     ComboBoxesRequiringNotification.Add(comboBox);
@@ -120,8 +125,26 @@ namespace Tormera.Communications.ViewModel
             }
             else
             {
+                comboBox.Loaded -= ComboBoxLoaded;
+                comboBox.Unloaded -= ComboBoxUnloaded;
                 ComboBoxesRequiringNotification.Remove(comboBox);
             }
+        }
+
+        private static void ComboBoxLoaded(object sender, RoutedEventArgs e)
+        {
+            var comboBox = (ComboBox)sender;
+
+            if (GetNotifyPortChanges(comboBox) && !ComboBoxesRequiringNotification.Contains(comboBox))
+            {
+                ComboBoxesRequiringNotification.Add(comboBox);
+                PortPropertyChanged(comboBox, default);
+            }
+        }
+
+        private static void ComboBoxUnloaded(object sender, RoutedEventArgs e)
+        {
+            ComboBoxesRequiringNotification.Remove((ComboBox)sender);
         }
 
         private static void PropagatePortChanges(object sender, PortsChangedEventArgs e)
