@@ -353,7 +353,7 @@ namespace Tormera.Devices.DataCollection.Reporting.Binned
             GroupHeaderSection.HeightF = 20F;
             GroupHeaderSection.Level = 1;
             GroupHeaderSection.Name = "GroupHeaderSection";
-            GroupHeaderSection.PageBreak = PageBreak.AfterBand;
+            GroupHeaderSection.PageBreak = PageBreak.BeforeBand;
             // 
             // GroupFooterSection
             // 
