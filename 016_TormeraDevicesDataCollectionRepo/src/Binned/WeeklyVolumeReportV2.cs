@@ -531,7 +531,7 @@ public class WeeklyVolumeReportV2
             new DevExpress.XtraReports.UI.GroupField("WeekOfYear", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
         GroupHeaderWeek.Level = 1;
         GroupHeaderWeek.Name = "GroupHeaderWeek";
-        GroupHeaderWeek.PageBreak = DevExpress.XtraReports.UI.PageBreak.AfterBand;
+        GroupHeaderWeek.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBandExceptFirstEntry;
         GroupHeaderWeek.RepeatEveryPage = true;
         //
         // xrLabelStartTimeHeader
