@@ -42,8 +42,9 @@ namespace Tormera.Devices.DataCollection.Reporting
 					{
 						var absolutePath = new FileUtility(null).GetAbsolutePath(bannerImagePath, StandardFolder.User);
 						using (var fileStream = File.OpenRead(absolutePath))
+						using (var sourceImage = Image.FromStream(fileStream))
 						{
-							headerImage = Image.FromStream(fileStream);
+							headerImage = new Bitmap(sourceImage);
 						}
 					}
 				}
