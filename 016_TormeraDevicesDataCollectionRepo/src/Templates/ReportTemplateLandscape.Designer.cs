@@ -49,7 +49,7 @@ namespace Tormera.Devices.DataCollection.Reporting.Templates {
             System.Diagnostics.Debug.Assert(reportableDataEntries is { Count: > 0 }, 
                 string.Format(System.Globalization.CultureInfo.CurrentCulture, 
                     "Report's DataSource property contained no entries of type {0}.", typeof(TDataSource).Name));
-            return reportableDataEntries[0];
+            return reportableDataEntries.FirstOrDefault();
         }
 
         protected void GetNumberOfTwentyFourHourPeriodsSinceReportStart(object sender, GetValueEventArgs e) {
