@@ -42,11 +42,20 @@ namespace Tormera.Communications.Gui.Commands
 
             Task.Run(() =>
             {
-                parameter.Sites.Clear();
+                try
+                {
+                    parameter.Sites.Clear();
 
-                parameter.Sites.AddRange(_siteRepository.GetAllSites());
-
-                RegisterExecutionCompleted();
+                    parameter.Sites.AddRange(_siteRepository.GetAllSites());
+                }
+                catch (Exception ex)
+                {
+                    _logger.Error("RefreshSiteListCommand failed to load sites.", ex);
+                }
+                finally
+                {
+                    RegisterExecutionCompleted();
+                }
             });
         }
 
