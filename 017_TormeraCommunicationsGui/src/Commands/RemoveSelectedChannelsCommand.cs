@@ -46,7 +46,7 @@ namespace Tormera.Communications.Gui.Commands
 
             await Task.Run(() =>
             {
-                var itemsToRemove = parameter.Channels.SelectedItems.ToArray();
+                var itemsToRemove = parameter.Channels.SelectedItems.Where(p => RemovableChannelTypes.Contains(p.GetType())).ToArray();
 
                 _channelData.InhibitUpdates();
 

@@ -122,6 +122,7 @@ namespace Tormera.Tests.CommunicationsGui
             var names = Restart().Select(c => c.Name).ToList();
             Assert.DoesNotContain("Modem 3", names);
             Assert.Contains("Modem 4", names);
+            Assert.Contains("Serial 7", names);
             Assert.DoesNotContain(channels.Cast<SelectableItem<IChannel>>(), c => c.Item.Name == "Modem 3");
         }
 
