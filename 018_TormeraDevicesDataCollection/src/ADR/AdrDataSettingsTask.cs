@@ -50,15 +50,15 @@ namespace Tormera.Devices.DataCollection.ADR
         /// </summary>
         public void AddAllDataTypes ()
         {
-            _dataToRequest.Add (ReadDataSetting.DateTime, ReadDataSetting.DateTime);
-            _dataToRequest.Add (ReadDataSetting.SystemCurrent, ReadDataSetting.SystemCurrent);
-            _dataToRequest.Add (ReadDataSetting.SolarCurrent, ReadDataSetting.SolarCurrent);
-            _dataToRequest.Add (ReadDataSetting.ChargerCurrent, ReadDataSetting.ChargerCurrent);
-            _dataToRequest.Add (ReadDataSetting.Temperature, ReadDataSetting.Temperature);
-            _dataToRequest.Add (ReadDataSetting.BatteryVoltage, ReadDataSetting.BatteryVoltage);
-            _dataToRequest.Add (ReadDataSetting.ADCInput1, ReadDataSetting.ADCInput1);
-            _dataToRequest.Add (ReadDataSetting.ADCInput2, ReadDataSetting.ADCInput2);
-            _dataToRequest.Add (ReadDataSetting.ADCInput3, ReadDataSetting.ADCInput3);
+            _dataToRequest.TryAdd (ReadDataSetting.DateTime, ReadDataSetting.DateTime);
+            _dataToRequest.TryAdd (ReadDataSetting.SystemCurrent, ReadDataSetting.SystemCurrent);
+            _dataToRequest.TryAdd (ReadDataSetting.SolarCurrent, ReadDataSetting.SolarCurrent);
+            _dataToRequest.TryAdd (ReadDataSetting.ChargerCurrent, ReadDataSetting.ChargerCurrent);
+            _dataToRequest.TryAdd (ReadDataSetting.Temperature, ReadDataSetting.Temperature);
+            _dataToRequest.TryAdd (ReadDataSetting.BatteryVoltage, ReadDataSetting.BatteryVoltage);
+            _dataToRequest.TryAdd (ReadDataSetting.ADCInput1, ReadDataSetting.ADCInput1);
+            _dataToRequest.TryAdd (ReadDataSetting.ADCInput2, ReadDataSetting.ADCInput2);
+            _dataToRequest.TryAdd (ReadDataSetting.ADCInput3, ReadDataSetting.ADCInput3);
         }
 
         /// <summary>
