@@ -100,8 +100,16 @@ namespace Tormera.Devices.DataCollection.ADR
             }
             set
             {
+                if (_studyConfiguration is IRaisesChanged _oldRoot)
+                {
+                    _oldRoot.Changed -= StudyConfigurationChanged;
+                }
                 _studyConfiguration = value;
                 _studyConfigurationInitialized = true;
+                if (value is IRaisesChanged _newRoot)
+                {
+                    _newRoot.Changed += StudyConfigurationChanged;
+                }
             }
         }
         #endregion
