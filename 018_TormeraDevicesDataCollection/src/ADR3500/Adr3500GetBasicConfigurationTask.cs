@@ -143,6 +143,8 @@ namespace Tormera.Devices.DataCollection.ADR3500
 			catch (Exception ex)
 			{
 				_logger.Error("RetrieveStudyConfiguration exception:" + ex);
+				Info.Status = TaskStatus.Failed;
+				result = ex.Message;
 			}
 
 			return result;
