@@ -49,10 +49,10 @@ internal class Adr6000GetConfigurationTask : TaskBase, IGetConfiguration
 
         if (_connection != null)
         {
-            var httpResponseMessage = _connection.GetRelativeUrlByHttp("/configuration/current/details");
+            using var httpResponseMessage = _connection.GetRelativeUrlByHttp("/configuration/current/details");
             if (httpResponseMessage.IsSuccessStatusCode && httpResponseMessage.Content != null)
             {
-                var requestStream = httpResponseMessage.Content.ReadAsStreamAsync().Result;
+                using var requestStream = httpResponseMessage.Content.ReadAsStreamAsync().Result;
                 var configurationPackage = new ADR6000ConfigurationPackage();
                 if (configurationPackage.Read(requestStream))
                 {
