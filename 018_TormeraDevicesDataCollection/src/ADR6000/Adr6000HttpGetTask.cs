@@ -35,6 +35,7 @@ internal abstract class Adr6000HttpGetTask : TaskBase
             if (response.IsSuccessStatusCode && response.Content != null)
             {
                 var responseString = response.Content.ReadAsStringAsync().Result;
+                response.Dispose();
 
                 if (ResponseStringValid(responseString))
                 {
