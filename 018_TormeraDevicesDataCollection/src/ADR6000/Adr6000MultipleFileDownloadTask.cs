@@ -151,11 +151,11 @@ public class Adr6000MultipleFileDownloadTask : TaskBase, IMultipleFileDownloadTa
             try
             {
                 Info.Description = string.Format(CultureInfo.CurrentCulture, Properties.Resources.Downloading, file.FileName);
-                var response = await connection.GetRelativeUrlByHttpAsync(relativeUrl, cancellationToken);
+                using var response = await connection.GetRelativeUrlByHttpAsync(relativeUrl, cancellationToken);
                 if (response.IsSuccessStatusCode)
                 {
                     var bytesToDownload = Convert.ToInt32(response.Content.Headers.ContentLength ?? -1);
-                    var stream = await response.Content.ReadAsStreamAsync(cancellationToken);
+                    await using var stream = await response.Content.ReadAsStreamAsync(cancellationToken);
 
                     var downloadBuffer = new Memory<byte>(new byte[4096]);
                     int bytesRead;
