@@ -83,7 +83,7 @@ internal class ADR6000SendConfigurationTask : TaskBase, ISendConfiguration
             using var temporaryDirectory = new TemporaryDirectory();
             var uploadFileNameWithPath = Path.Combine(temporaryDirectory.Path, _settings.Filename);
             _settings.SaveTo(uploadFileNameWithPath);
-            var response = _connection.UploadFile("/configuration/pending", "file_name", uploadFileNameWithPath);
+            using var response = _connection.UploadFile("/configuration/pending", "file_name", uploadFileNameWithPath);
             if (!response.IsSuccessStatusCode)
             {
                 Info.Status = TaskStatus.Error;
@@ -95,7 +95,7 @@ internal class ADR6000SendConfigurationTask : TaskBase, ISendConfiguration
             {
                 if (_activateAfterSending)
                 {
-                    var activateConfigurationResponse = _connection.GetRelativeUrlByHttp("/configuration/pending/activate");
+                    using var activateConfigurationResponse = _connection.GetRelativeUrlByHttp("/configuration/pending/activate");
                     if (!activateConfigurationResponse.IsSuccessStatusCode)
                     {
                         Info.Status = TaskStatus.Error;
