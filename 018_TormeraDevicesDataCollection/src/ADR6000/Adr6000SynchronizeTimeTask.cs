@@ -47,7 +47,7 @@ internal class Adr6000SynchronizeTimeTask : TaskBase, ISynchronizeTimeTask
     /// <param name="commandParameters">Handle to parameters and options for the trigger</param>
     protected override void InternalTrigger(object commandParameters)
     {
-        var response = _transferUsing.PostToRelativeUrlByHttp("/CurrentDateTime", GetPostContent);
+        using var response = _transferUsing.PostToRelativeUrlByHttp("/CurrentDateTime", GetPostContent);
         if (response.IsSuccessStatusCode && response.Content is HttpContent content)
         {
             try
@@ -87,6 +87,13 @@ internal class Adr6000SynchronizeTimeTask : TaskBase, ISynchronizeTimeTask
                 Info.Status = TaskStatus.Error;
                 _logger.Warn("Caught an argument exception while attempting to process time.", ex);
             }
+        }
+        else
+        {
+            _logger.WarnFormat("Unexpected response from the ADR 6000 while updating the time. Status code: {0}",
+                               response.StatusCode);
+            Info.Status = TaskStatus.Error;
+            Info.StatusText = "The time update was not accepted by the remote device.";
         }
     }
 
