@@ -124,6 +124,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
                 {
                     _logger.Debug("Not authorized. Updating authentication information.");
                     UpdateAuthenticationInformationFromHeader(response);
+                    response.Dispose();
                     response = await MakeRequestAsync(client, relativeUrl, () => new HttpRequestMessage(HttpMethod.Get, relativeUrl ?? ""), cancellationToken);
                 }
 
@@ -184,6 +185,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
                 {
                     _logger.Debug("Not authorized. Updating authentication information.");
                     UpdateAuthenticationInformationFromHeader(response);
+                    response.Dispose();
                     response = MakeRequest(client, relativeUrl, () => new HttpRequestMessage(HttpMethod.Post, relativeUrl ?? "") { Content = getPostContent() });
                 }
 
