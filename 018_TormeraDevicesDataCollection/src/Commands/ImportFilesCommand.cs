@@ -60,26 +60,32 @@ namespace Tormera.Devices.DataCollection.Commands
             parameter.Progress.Secondary.CurrentStep = 0;
             
             var importCancellationTokenSource = parameter.Progress.GetCancellationTokenSource();
-            await Task.Run(delegate
+            try
             {
-                foreach (string file in parameter.Files)
+                await Task.Run(delegate
                 {
-                    if (importCancellationTokenSource.IsCancellationRequested)
+                    foreach (string file in parameter.Files)
                     {
-                        break;
-                    }
+                        if (importCancellationTokenSource.IsCancellationRequested)
+                        {
+                            break;
+                        }
 
-                    ++parameter.Progress.Secondary.CurrentStep;
-                    parameter.Progress.Secondary.Description = string.Format(CultureInfo.CurrentCulture,
-                        Resources.ImportingFile, _fileUtility.CompactPathToLength(file, 60));
-                    if (ImportFile(
-                        file,
-                        parameter))
-                    {
-                        successfullyImported++;
+                        ++parameter.Progress.Secondary.CurrentStep;
+                        parameter.Progress.Secondary.Description = string.Format(CultureInfo.CurrentCulture,
+                            Resources.ImportingFile, _fileUtility.CompactPathToLength(file, 60));
+                        if (ImportFile(
+                            file,
+                            parameter))
+                        {
+                            successfullyImported++;
+                        }
                     }
-                }
-            }, importCancellationTokenSource.Token);
+                }, importCancellationTokenSource.Token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
 
             if (importCancellationTokenSource.IsCancellationRequested)
             {
@@ -485,6 +491,25 @@ namespace Tormera.Devices.DataCollection.Commands
             return studyDetail;
         }
 
+        /// <summary>
+        /// The finish time stamp of a file, or its actual finish where it has no finish time stamp.
+        /// </summary>
+        private static DateTime FinishTimeStampOf(BaseFileHeader file)
+        {
+            if (file.Finished == DateTime.MaxValue)
+            {
+                if (file is AdrBinnedDataFile binnedData)
+                {
+                    return binnedData.ActualFinished;
+                }
+                if (file is PvrDataFile pvrData)
+                {
+                    return pvrData.ActualFinished;
+                }
+            }
+            return file.Finished;
+        }
+
         private ImportedFileState PlaceFileIntoSiteDataFolder(string file, ISite site, string preferredFileName, string archiveFileName, BaseFileHeader fileHeader,
             Func<string, BaseFileHeader> existingFileLoader, bool moveInsteadOfCopy)
         {
@@ -502,30 +527,19 @@ namespace Tormera.Devices.DataCollection.Commands
                     string uniqueArchivePath = _fileUtility.GetUniquePath(absoluteArchivePath);
                     var existingFile = existingFileLoader.Invoke(originalPath);
 
-                    var existingFinishTimeStamp = existingFile.Finished;
-                    if (existingFinishTimeStamp == DateTime.MaxValue)
-                    {
-                        //The existing file has no finish time stamp, so use its actual finish instead
-                        if (existingFile is AdrBinnedDataFile binnedData)
-                        {
-                            existingFinishTimeStamp = binnedData.ActualFinished;
-                        }
-                        else if (existingFile is PvrDataFile pvrData)
-                        {
-                            existingFinishTimeStamp = pvrData.ActualFinished;
-                        }
-                    }
-
-                    if (existingFinishTimeStamp >= fileHeader.Finished)
+                    if (FinishTimeStampOf(existingFile) >= FinishTimeStampOf(fileHeader))
                     {
                         importedFileState = ImportedFileState.PreviouslyImportedNotUpdated;
-                        if (moveInsteadOfCopy)
+                        if (!string.Equals(file, originalPath, StringComparison.OrdinalIgnoreCase))
                         {
-                            _fileUtility.MoveFileCreatingFolderIfNecessary(file, uniqueArchivePath);
-                        }
-                        else
-                        {
-                            _fileUtility.CopyFileCreatingFolderIfNecessary(file, uniqueArchivePath, false);
+                            if (moveInsteadOfCopy)
+                            {
+                                _fileUtility.MoveFileCreatingFolderIfNecessary(file, uniqueArchivePath);
+                            }
+                            else
+                            {
+                                _fileUtility.CopyFileCreatingFolderIfNecessary(file, uniqueArchivePath, false);
+                            }
                         }
                     }
                     else

@@ -88,5 +88,61 @@ namespace Tormera.Tests.Import
             Assert.Equal(3, persistence.Query<ImportedStudy>(q => q.Where(s => s.SiteId == site.Id)).Count());
             Assert.Equal(3, site.DeviceDetail.PendingStudyCount);
         }
+
+        /// <summary>
+        /// A downloaded copy of the morning binned file for a station of its own (the last digit of the
+        /// station number given), optionally with the finish time stamp of a file whose study still runs.
+        /// </summary>
+        private ImportFilesCommandParameters MorningFileOfStation(char lastDigit, bool withoutFinish)
+        {
+            var data = File.ReadAllBytes(Sample("site6_morning.bin"));
+            data[39] = (byte)lastDigit;
+            if (withoutFinish)
+            {
+                Array.Fill(data, (byte)0xFF, 9, 6);
+            }
+
+            var file = Path.Combine(_downloads, "station" + lastDigit + ".bin");
+            File.WriteAllBytes(file, data);
+            var parameters = new ImportFilesCommandParameters();
+            parameters.Files.Add(file);
+            return parameters;
+        }
+
+        [Fact]
+        public async Task ReimportingAFileWithoutFinishTimeKeepsItsValidation()
+        {
+            var command = ObjectFactory.GetInstance<ImportFilesCommand>();
+            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
+            var download = MorningFileOfStation('2', true);
+            await command.ExecuteAsync(download);
+            var site = ObjectFactory.GetInstance<SiteRepository>().GetSiteFor(SiteId, "000000000002");
+            var study = persistence.Query<ImportedStudy>(q => q.Where(s => s.SiteId == site.Id)).Single();
+            study.ValidationState = StudyValidationState.ValidatedGood;
+            Assert.True(persistence.Store(study));
+            site.DeviceDetail.PendingStudyCount = 0;
+            site.DeviceDetail.ValidatedStudyCount = 1;
+            Assert.True(persistence.Store(site.DeviceDetail));
+
+            await command.ExecuteAsync(download);
+
+            site = ObjectFactory.GetInstance<SiteRepository>().GetSiteFor(SiteId, "000000000002");
+            Assert.Equal(1, site.DeviceDetail.ValidatedStudyCount);
+            Assert.Equal(0, site.DeviceDetail.PendingStudyCount);
+        }
+
+        [Fact]
+        public async Task ReimportingAStoredFileWithMoveKeepsItInTheDataFolder()
+        {
+            var command = ObjectFactory.GetInstance<ImportFilesCommand>();
+            await command.ExecuteAsync(MorningFileOfStation('3', false));
+            var stored = Path.Combine(_fixture.SettingsFolder, SiteId + "-000000000003", "202403", "03151000.bin");
+            var again = new ImportFilesCommandParameters { MoveOnCompletion = true };
+            again.Files.Add(stored);
+
+            await command.ExecuteAsync(again);
+
+            Assert.True(File.Exists(stored));
+        }
     }
 }
