@@ -149,7 +149,8 @@ namespace DataCollection.Reporting.Abstractions
                     {
                         foreach (var t in tempResults)
                         {
-                            var target = results.LastOrDefault(r => RangeIndexOf(r) == RangeIndexOf(t));
+                            var range = RangeIndexOf(SelectedRanges, t);
+                            var target = results.LastOrDefault(r => RangeIndexOf(SelectedRanges, r) == range);
                             if (target == null)
                             {
                                 t.IsCustomValidationAllowed = (t.End.Date - t.Start.Date).Days > 1 ? false : true;
@@ -184,10 +185,14 @@ namespace DataCollection.Reporting.Abstractions
             }
         }
 
-        private int RangeIndexOf(ReportableBinnedData data)
+        /// <summary>
+        /// The index of the selected range that holds every row of the block; -1 when none does or
+        /// no range is selected.
+        /// </summary>
+        internal static int RangeIndexOf(List<DateRange> selectedRanges, ReportableBinnedData data)
         {
-            if (SelectedRanges == null) return -1;
-            return SelectedRanges.FindIndex(range => data.DataRows.All(x => x.StartDay >= range.Start && x.FinishedDay <= range.End));
+            if (selectedRanges == null) return -1;
+            return selectedRanges.FindIndex(range => data.DataRows.All(x => x.StartDay >= range.Start && x.FinishedDay <= range.End));
         }
 
         private List<ReportableBinnedData> ApplyDateRangeFilteringTo(ReportableBinnedData sourceData)

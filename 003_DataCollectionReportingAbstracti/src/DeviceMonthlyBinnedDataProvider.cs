@@ -262,7 +262,8 @@ namespace DataCollection.Reporting.Abstractions
                         {
                             foreach (var newDataItem in newData)
                             {
-                                var target = reportableBinnedDataList.LastOrDefault(r => RangeIndexOf(r) == RangeIndexOf(newDataItem));
+                                var range = DeviceBinnedDataProvider.RangeIndexOf(SelectedRanges, newDataItem);
+                                var target = reportableBinnedDataList.LastOrDefault(r => DeviceBinnedDataProvider.RangeIndexOf(SelectedRanges, r) == range);
                                 if (target == null)
                                 {
                                     newDataItem.IsCustomValidationAllowed = (newDataItem.End.Date - newDataItem.Start.Date).Days <= 1;
@@ -296,12 +297,6 @@ namespace DataCollection.Reporting.Abstractions
             {
                 _logger.Error(nameof(BuildCombinedReportableBinnedDataFromStudy), ex);
             }
-        }
-
-        private int RangeIndexOf(ReportableBinnedData data)
-        {
-            if (SelectedRanges == null) return -1;
-            return SelectedRanges.FindIndex(range => data.DataRows.All(x => x.StartDay >= range.Start && x.FinishedDay <= range.End));
         }
 
         private List<ReportableBinnedData> ApplyDateRangeFilteringTo(ReportableBinnedData sourceData)
