@@ -30,13 +30,8 @@ public class ADRData : IBinaryData
   {
     ArgumentNullException.ThrowIfNull(input, "input");
 
-    int tempB = input.ReadByte();
     m_value = 0;
-
-    if (tempB == -1)
-    {
-      throw new EndOfStreamException(Resources.UnexpectedEndOfStream);
-    }
+    int tempB = ReadByteBeforeEnd(input);
 
     if (tempB > 0x7F)
     {
@@ -50,24 +45,27 @@ public class ADRData : IBinaryData
       {
         // the second MSB is also set
         m_value = (tempB - 0xC0) * 256;
-        tempB = input.ReadByte();
-        if (tempB == -1)
-        {
-          throw new EndOfStreamException(Resources.UnexpectedEndOfStream);
-        }
-        m_value += tempB;
+        m_value += ReadByteBeforeEnd(input);
         m_value *= 256;
       }
 
       // read the next byte and add its value
-      tempB = input.ReadByte();
-      if (tempB == -1)
-      {
-        throw new EndOfStreamException(Resources.UnexpectedEndOfStream);
-      }
+      tempB = ReadByteBeforeEnd(input);
     }
 
     m_value += tempB;
+  }
+
+  // The next byte of the stream; the stream must not end before it.
+  private static int ReadByteBeforeEnd(Stream input)
+  {
+    int value = input.ReadByte();
+    if (value == -1)
+    {
+      throw new EndOfStreamException(Resources.UnexpectedEndOfStream);
+    }
+
+    return value;
   }
 
   public bool Write(Stream output)

@@ -74,12 +74,7 @@ namespace DorriVia.Binary
 
             _data = new byte[_length.Value];
 
-            int bytesRead = 0;
-            int chunk;
-            while (bytesRead < _length.Value && (chunk = input.Read(_data, bytesRead, _length.Value - bytesRead)) > 0)
-            {
-                bytesRead += chunk;
-            }
+            int bytesRead = input.ReadAtLeast(_data, _length.Value, throwOnEndOfStream: false);
 
             if (bytesRead != _length.Value)
             {

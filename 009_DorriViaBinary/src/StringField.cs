@@ -108,14 +108,7 @@ namespace DorriVia.Binary
         public void Read(Stream input)
         {
             byte[] stringData = new byte[_length];
-            int total = 0;
-            while (total < _length)
-            {
-                int n = input.Read(stringData, total, _length - total);
-                if (n <= 0)
-                    throw new EndOfStreamException();
-                total += n;
-            }
+            input.ReadExactly(stringData, 0, _length);
 
             if (_includeTerminator)
             {
