@@ -51,5 +51,22 @@ namespace Tormera.Devices.DataCollection.Common
         /// Media name
         /// </summary>
         public string MediaName { get; private set; }
+
+        /// <summary>
+        /// Creates an empty directory entry
+        /// </summary>
+        public ImportDirectoryEntryEventArgs()
+        {
+        }
+
+        /// <summary>
+        /// Creates a directory entry with its key, size and media name
+        /// </summary>
+        public ImportDirectoryEntryEventArgs(string uniqueKey, long fileSize, string mediaName)
+        {
+            UniqueKey = uniqueKey;
+            FileSize = fileSize;
+            MediaName = mediaName;
+        }
     }
 }
