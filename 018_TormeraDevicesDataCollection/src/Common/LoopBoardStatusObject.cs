@@ -57,7 +57,7 @@ namespace Tormera.Devices.DataCollection.Common
 
                 for (int internalIndex = 0; internalIndex < numberOfFrequencyAndInductanceData; internalIndex++)
                 {
-                    var internalOffset = offSet + internalIndex * frequencyAndInductanceByteSize;
+                    var internalOffset = offSet + 1 + internalIndex * frequencyAndInductanceByteSize;
                     loopBoardType.Frequency[internalIndex] = arrayData.ToUInt32(internalOffset, 4);
                     loopBoardType.Inductance[internalIndex] = arrayData.ToUInt16(internalOffset + 4, 2);
                 }
