@@ -44,7 +44,7 @@ namespace Tormera.Devices.DataCollection.DataMigration
 				string name = items[0] as string;
 				string type = items[1] as string;
 				string settings = items[2] as string;
-				DateTime lastUpdate = DateTime.Parse(items[3].ToString(), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
+				DateTime lastUpdate = DateTime.Parse(items[3].ToString(), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
 
 				var details = new ConnectionDetails { Name = name, Type = type, Settings = settings, LastUpdate = lastUpdate };
 				_connectionDetails.Add(details);
