@@ -71,12 +71,13 @@ namespace Tormera.Devices.DataCollection.EventRecorder
             try
             {
                 SendMessageWithRetries();
-                while (Info.Status == TaskStatus.Sent && !cancellationToken.IsCancellationRequested)
+                while (Info.Status == TaskStatus.Sent)
                 {
                     if (cancellationToken.IsCancellationRequested)
                     {
                         _logger.Debug("User requested task cancellation.");
                         RequestAbort();
+                        break;
                     }
                     else
                     {
