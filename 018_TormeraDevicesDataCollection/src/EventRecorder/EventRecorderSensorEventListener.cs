@@ -73,7 +73,7 @@ namespace Tormera.Devices.DataCollection.EventRecorder
                     CallOnSensorEventForCurrentMessage();
 
                     // look for another message in the rest of the data
-                    _dataToProcess = _dataToProcess.Skip(_messageEnd).ToArray();
+                    _dataToProcess = _dataToProcess.Skip(_messageEnd + 1).ToArray();
                     LocateEventMessage(_dataToProcess);
 
                     // no more data accumulated
