@@ -41,7 +41,7 @@ namespace Tormera.Devices.DataCollection.Sabre
                 {
                     char firmwareIdentifier = System.Text.Encoding.ASCII.GetString(_data.Data)[0];
                     char[] sabreUnitCodes = { 'V', 'T' };
-                    PingResult = !sabreUnitCodes.Contains(firmwareIdentifier);
+                    PingResult = sabreUnitCodes.Contains(firmwareIdentifier);
                 }
             }
             else
