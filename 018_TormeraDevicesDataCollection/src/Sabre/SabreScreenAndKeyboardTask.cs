@@ -17,6 +17,7 @@ namespace Tormera.Devices.DataCollection.Sabre
         private readonly AutoResetEvent waitForResponse = new AutoResetEvent(false);
         private DateTime _keepAwakeUntil;
         private CancellationTokenSource keepAwakeCancellationTokenSource = new CancellationTokenSource();
+        private readonly object _keepAwakeLock = new object();
 
         public event EventHandler<SabreUiEventArgs> SabreUiLineUpdate;
         public event EventHandler<SabreCursorEventArgs> SabreUiCursorUpdate;
@@ -34,7 +35,10 @@ namespace Tormera.Devices.DataCollection.Sabre
         private void HandleUiOff(object s, CommunicationEventArgs e)
         {
             OnUiOff.Raise(this, e, true);
-            keepAwakeCancellationTokenSource.Cancel();
+            lock (_keepAwakeLock)
+            {
+                keepAwakeCancellationTokenSource.Cancel();
+            }
             waitForResponse.Set();
         }
 
@@ -73,7 +77,10 @@ namespace Tormera.Devices.DataCollection.Sabre
 
         public void StopInterface()
         {
-            keepAwakeCancellationTokenSource.Cancel();
+            lock (_keepAwakeLock)
+            {
+                keepAwakeCancellationTokenSource.Cancel();
+            }
             Send.SendVirtualKey(VirtualKey.Timeout, ShiftState.None);
             Listener.Stop(_listenerLockObject);
             AttachHandlers(false);
@@ -105,10 +112,13 @@ namespace Tormera.Devices.DataCollection.Sabre
                     await Task.Delay(TimeSpan.FromSeconds(15), cts.Token).
                         ContinueWith(c =>
                             {
-                                if (DateTime.UtcNow <= _keepAwakeUntil && !cts.IsCancellationRequested)
+                                lock (_keepAwakeLock)
                                 {
-                                    Send.SendVirtualKey(VirtualKey.Null, ShiftState.None);
-                                    RestartKeepAlive();
+                                    if (DateTime.UtcNow <= _keepAwakeUntil && !cts.IsCancellationRequested)
+                                    {
+                                        Send.SendVirtualKey(VirtualKey.Null, ShiftState.None);
+                                        RestartKeepAlive();
+                                    }
                                 }
                             }, TaskContinuationOptions.OnlyOnRanToCompletion);
                 }, cts.Token);
