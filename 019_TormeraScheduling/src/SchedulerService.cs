@@ -14,6 +14,8 @@ namespace Tormera.Scheduling
     {
         private ScheduleController? _myController;
         private ConditionBasedAction? _expirationHandler;
+        private readonly object _controllerLock = new object();
+        private bool _stopRequested;
         private readonly ILog _logger = LogManager.GetLogger(typeof(SchedulerService));
 
         private readonly Assembly _myAssembly;
@@ -34,14 +36,21 @@ namespace Tormera.Scheduling
 
         private void StartScheduler()
         {
-            _myController = ObjectFactory.TryGetInstance<ScheduleController>();
-            if (_myController == null)
+            lock (_controllerLock)
             {
-                _logger.Fatal(Resources.CannotGetScheduledTasks);
-            }
-            else
-            {
-                _myController.Start();
+                if (_stopRequested)
+                {
+                    return;
+                }
+                _myController = ObjectFactory.TryGetInstance<ScheduleController>();
+                if (_myController == null)
+                {
+                    _logger.Fatal(Resources.CannotGetScheduledTasks);
+                }
+                else
+                {
+                    _myController.Start();
+                }
             }
         }
 
@@ -68,6 +77,10 @@ namespace Tormera.Scheduling
                 _logger.Info(Resources.StartupMessage);
             }
 
+            lock (_controllerLock)
+            {
+                _stopRequested = false;
+            }
             ThreadPool.QueueUserWorkItem(PerformDelayedStartup);
         }
 
@@ -92,15 +105,20 @@ namespace Tormera.Scheduling
             catch (Exception ex)
             {
                 _logger.Fatal(ex);
+                Stop();
             }
         }
 
         protected override void OnStop()
         {
-            if (_myController != null)
+            lock (_controllerLock)
             {
-                _myController.Stop();
-                _myController = null;
+                _stopRequested = true;
+                if (_myController != null)
+                {
+                    _myController.Stop();
+                    _myController = null;
+                }
             }
             _logger.Info(Resources.SchedulerStopping);
         }
