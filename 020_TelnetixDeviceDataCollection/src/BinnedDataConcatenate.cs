@@ -47,7 +47,7 @@ namespace Telnetix.Device.DataCollection
 			get { return _maximumAge; }
 			set
 			{
-				if (_maximumAge.TotalMinutes < 0)
+				if (value.TotalMinutes < 0)
 				{
 					throw new ArgumentOutOfRangeException("value", "Maximum age cannot be a negative timespan.");
 				}
@@ -118,7 +118,7 @@ namespace Telnetix.Device.DataCollection
 									// whose last bin ends at 06:00 and a later file whose first
 									// bin ends at 06:15 give an offset of 15, so they join. A
 									// first bin ending at 06:45 gives 45, so they stay apart.
-									if (offset.TotalMinutes <= earlier.MainInterval)
+									if (offset.TotalMinutes >= 0 && offset.TotalMinutes <= earlier.MainInterval)
 									{
 										outputFile = ConcatenateFile(earlier, later);
 										fileList.Remove(earlier);
@@ -254,7 +254,7 @@ namespace Telnetix.Device.DataCollection
 		/// </remarks>
 		public virtual void ProcessCurrentFiles()
 		{
-			// Every cached piece is reported as flushed, and the pending lists are left in place.
+			// Every cached piece is reported as flushed, and then the pending lists are cleared.
 			foreach(AdrBinnedDataFileCollection collection in _pendingFiles.Values)
 			{
 				foreach (AdrBinnedDataFile file in collection)
@@ -265,6 +265,7 @@ namespace Telnetix.Device.DataCollection
 					}
 				}
 			}
+			_pendingFiles.Clear();
 		}
 	}
 }
