@@ -127,13 +127,18 @@ namespace Telnetix.Device.DataCollection
 			{
 				_logger.DebugFormat("Requesting final processing for {0}-{1}",outputSite.SiteId,outputSite.StationNumber);
 
-				outputSite.OnMergedFileReady += VirtualSiteMergedFileReady;
-				outputSite.OnFileProcessingComplete += VirtualSiteFileProcessingComplete;
+				try
+				{
+					outputSite.OnMergedFileReady += VirtualSiteMergedFileReady;
+					outputSite.OnFileProcessingComplete += VirtualSiteFileProcessingComplete;
 
-				outputSite.ProcessFiles();
-
-				outputSite.OnFileProcessingComplete -= VirtualSiteFileProcessingComplete;
-				outputSite.OnMergedFileReady -= VirtualSiteMergedFileReady;
+					outputSite.ProcessFiles();
+				}
+				finally
+				{
+					outputSite.OnFileProcessingComplete -= VirtualSiteFileProcessingComplete;
+					outputSite.OnMergedFileReady -= VirtualSiteMergedFileReady;
+				}
 			}
 		}
 
