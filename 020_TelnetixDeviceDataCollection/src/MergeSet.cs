@@ -75,6 +75,7 @@ namespace Telnetix.Device.DataCollection
                 while (ok && (--studyIndex >= 0))
                 {
                     int headingIndex = file1.Studies[studyIndex].Headings.Count;
+                    ok = (headingIndex == file2.Studies[studyIndex].Headings.Count);
                     while (ok && (--headingIndex >= 0))
                     {
                         var headingType = file1.Studies[studyIndex].Headings[headingIndex].Type;
