@@ -148,9 +148,9 @@ namespace Telnetix.Device.DataCollection
                     for (var i = 0; i < site.DestinationChannel.Length; i++)
                     {
 
-                        // Mappings greater than the current Channels value are set to -1; others,
+                        // Mappings at or above the current Channels value are set to -1; others,
                         // including -1, are left as they are.
-                        if (site.DestinationChannel[i] <= Channels) continue;
+                        if (site.DestinationChannel[i] < Channels) continue;
                         _logger.WarnFormat(
                             "Destination channel {0} for source site {1}/{2} is out of range. Setting to \"Not used\".",
                             i, site.SiteId, site.StationNumber);
@@ -281,7 +281,12 @@ namespace Telnetix.Device.DataCollection
             var isCompatible = true;
             // Finds the configured site by ID equality; the source's own mapping, not the file's,
             // supplies the expected array count.
-            var template = SourceSites[SourceSites.IndexOf(new SourceSite(file.SiteID, file.StationID))];
+            var siteIndex = SourceSites.IndexOf(new SourceSite(file.SiteID, file.StationID));
+            if (siteIndex < 0)
+            {
+                return false;
+            }
+            var template = SourceSites[siteIndex];
             // Only the array count is checked; a channel count that differs passes this test.
             if (file.NumberOfArrays != template.NumberOfArrays)
             {
@@ -497,24 +502,24 @@ namespace Telnetix.Device.DataCollection
                         var destinationIndexForHeader0 = GetDestinationIndexForHeader(k, sourceSite, study.Headings[0]);
                         // A channel mapped to -1 still takes its source value, so the read
                         // position stays in step while nothing is written.
-                        if (destinationIndexForHeader0 < 0)
+                        if (destinationIndexForHeader0 < 0 || destinationIndexForHeader1 < 0 || destinationIndexForHeader < 0)
                         {
                             valuesToAdd++;
                             continue;
                         }
-                        // The multipliers use the source study's heading lengths, and only
+                        // The multipliers use the merged study's heading lengths, and only
                         // positive outer indices add an offset.
                         if (destinationIndexForHeader1 > 0)
                         {
                             destinationIndexForHeader0 += destinationIndexForHeader1 *
-                                                          study.Headings[0].Limits.GetLength(0);
+                                                          GetMergedHeadingLength(study.Headings[0]);
                         }
 
                         if (destinationIndexForHeader > 0)
                         {
                             destinationIndexForHeader0 += destinationIndexForHeader*
-                                                          (study.Headings[0].Limits.GetLength(0)*
-                                                           study.Headings[1].Limits.GetLength(0));
+                                                          (GetMergedHeadingLength(study.Headings[0])*
+                                                           GetMergedHeadingLength(study.Headings[1]));
                         }
                         // now we can set the data...
                         var data = interval.Values[sourceIndex + valuesToAdd++];
@@ -566,6 +571,11 @@ namespace Telnetix.Device.DataCollection
             }
             channelLimits[_outputChannels - 1] = 65534;
             return channelLimits;
+        }
+
+        private int GetMergedHeadingLength(BinHeadingInfo heading)
+        {
+            return heading.Type == BinnedStudyHeadingType.ByChannel ? _outputChannels : GetHeadingIterations(heading);
         }
 
         private static int GetHeadingIterations(BinHeadingInfo heading)

@@ -50,6 +50,21 @@ namespace Tormera.Tests.AdrFiles
         }
 
         [Fact]
+        public void OverlappingPiecesOfADayAreNotJoined()
+        {
+            var concatenate = new BinnedDataConcatenate(new DayAfterTheSamples());
+            var absorbed = new List<DataMergeEventArgs>();
+            concatenate.OnFileProcessingComplete += (s, e) => absorbed.Add(e);
+            var morning = AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 14);
+
+            concatenate.AddSourceFile(morning);
+            concatenate.AddSourceFile(AdrSamples.BinnedFile(new DateTime(2024, 3, 15, 10, 0, 0), 14));
+
+            Assert.Empty(absorbed);
+            Assert.Equal(14, morning.Data.Count);
+        }
+
+        [Fact]
         public void FilesOlderThanTheMaximumAgeAreNotJoined()
         {
             var concatenate = new BinnedDataConcatenate(new DayAfterTheSamples()) { MaximumAge = TimeSpan.FromHours(12) };
@@ -85,6 +100,25 @@ namespace Tormera.Tests.AdrFiles
             Assert.Equal(24, day.Data.Count);
             // Arrays 1 and 2, then speed bins by channel: site 1's channels 1-2, site 2's channels 3-4.
             Assert.Equal(new[] { 1, 501, 2, 3, 4, 5, 6, 7, 502, 503, 504, 505, 506, 507 }, day.Data[0].Values);
+        }
+
+        [Fact]
+        public void AnUnusedChannelOfASourceLeavesTheOtherChannelsAlone()
+        {
+            const string sites = "DestinationSite,DestinationStation,Source1Site,Source1Station,Source1Map,Source2Site,Source2Station,Source2Map\n"
+                                 + "0000000VIRT1,000000000009,0000000SITE1,000000000001,0:0;1,0000000SITE2,000000000002,1:-1;3\n";
+            var virtualSites = new VirtualSiteCollection();
+            virtualSites.LoadFromCsv(new MemoryStream(Encoding.ASCII.GetBytes(sites)));
+            var virtualSite = virtualSites.Single();
+            var merged = new List<AdrBinnedDataFile>();
+            virtualSite.OnMergedFileReady += (s, e) => merged.Add(e.File);
+            var start = new DateTime(2024, 3, 15, 0, 0, 0);
+
+            virtualSite.AddFile(AdrSamples.BinnedFile(start, 24, site: "0000000SITE1", station: "000000000001"));
+            virtualSite.AddFile(AdrSamples.BinnedFile(start, 24, site: "0000000SITE2", station: "000000000002", valueBase: 500));
+
+            // Site 2's first channel is not used: output channel 0 keeps site 1's values and channel 2 stays empty.
+            Assert.Equal(new[] { 1, 501, 2, 3, 4, 5, 6, 7, 0, 0, 0, 505, 506, 507 }, merged.Single().Data[0].Values);
         }
     }
 }
