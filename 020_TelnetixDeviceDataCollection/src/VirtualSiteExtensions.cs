@@ -100,10 +100,10 @@ namespace Telnetix.Device.DataCollection
         private static void UpdateVirtualSiteToAddSource(VirtualSite newVirtualSite, SourceSite sourceSite)
         {
             newVirtualSite.SourceSites.Add( sourceSite );
-            int requiredArrayForSiteSource = sourceSite.DestinationArray.Max() + 1;
+            int requiredArrayForSiteSource = sourceSite.DestinationArray.DefaultIfEmpty( -1 ).Max() + 1;
             if (newVirtualSite.Arrays < requiredArrayForSiteSource) newVirtualSite.Arrays = requiredArrayForSiteSource;
 
-            int requiredChannelForSiteSource = sourceSite.DestinationChannel.Max() + 1;
+            int requiredChannelForSiteSource = sourceSite.DestinationChannel.DefaultIfEmpty( -1 ).Max() + 1;
             if (newVirtualSite.Channels < requiredChannelForSiteSource) newVirtualSite.Channels = requiredChannelForSiteSource;
         }
 
@@ -113,10 +113,10 @@ namespace Telnetix.Device.DataCollection
             string[] sourceGroupings = sourceMap.Split( ':' );
             if (sourceGroupings.Length != 2) throw new ArgumentException( "Source to destination mapping does not match expected format.", "sourceMap" );
 
-            int[] destinationArrays = sourceGroupings[ 0 ].Split( ';' ).Select( s => int.Parse( s, CultureInfo.InvariantCulture ) ).ToArray();
+            int[] destinationArrays = sourceGroupings[ 0 ].Split( new[] { ';' }, StringSplitOptions.RemoveEmptyEntries ).Select( s => int.Parse( s, CultureInfo.InvariantCulture ) ).ToArray();
             sourceSite.DestinationArray = destinationArrays;
 
-            int[] destinationChannels = sourceGroupings[1].Split(';').Select(s => int.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+            int[] destinationChannels = sourceGroupings[1].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => int.Parse(s, CultureInfo.InvariantCulture)).ToArray();
             sourceSite.DestinationChannel = destinationChannels;
         }
 
