@@ -79,11 +79,11 @@ namespace MigrationAssistant
             }
         }
 
-        protected override async void OnExit(ExitEventArgs e)
+        protected override void OnExit(ExitEventArgs e)
         {
             using (_host)
             {
-                await _host.StopAsync();
+                System.Threading.Tasks.Task.Run(() => _host.StopAsync()).GetAwaiter().GetResult();
             }
 
             base.OnExit(e);
