@@ -103,6 +103,18 @@ public class PerformMigrationCommand : WpfUiAsyncCommandBase<MainMigrationViewMo
                         parameter.MigrationProgress.Primary.Description = Properties.Resources.StartingServices;
                         StartServices(associatedServices);
                     }
+                    else
+                    {
+                        parameter.MigrationProgress.Primary.Description = Properties.Resources.MigrationFailed;
+                        parameter.ProgressMessages.AddMessage(Properties.Resources.MigrationFailed, LogLevel.Critical);
+                        _showCustomQuery.ShowMessageBox(
+                            Properties.Resources.MigrationProcessFailed,
+                            Properties.Resources.MigrationComplete,
+                            MessageBoxButton.OK,
+                            MessageBoxImage.Error
+                        );
+                        return;
+                    }
 
                     migrationContext.AppendToOutput(Properties.Resources.MigrationComplete);
                     parameter.MigrationProgress.Primary.Description = Properties.Resources.MigrationComplete;
