@@ -137,10 +137,13 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     this.UpdateProgress(parameter.Progress, Resources.AddConfiguredDeviceCommand_FailedToAddNewDevice, 0, 0);
                     throw;
                 }
+                finally
+                {
+                    if (statusProvider != null) statusProvider.OnStatusUpdate -= handler;
 
-                if (statusProvider != null) statusProvider.OnStatusUpdate -= handler;
+                    this.RegisterExecutionCompleted();
+                }
 
-                this.RegisterExecutionCompleted();
                 this.SiteExplorerChangesApplied?.Invoke(this, EventArgs.Empty);
             });
         }
