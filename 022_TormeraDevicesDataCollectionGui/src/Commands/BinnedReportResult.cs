@@ -55,7 +55,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             }
         }
         private void PassCloseRequestToCommand( object sender, EventArgs e ) => RequestCloseProcessingResult?.Execute( this );
-        public string Text => reportViewModel.Caption;
+        public string Text => reportViewModel?.Caption ?? string.Empty;
         public string Tooltip => toolTip;
 
         public object ViewContent => reportViewModel;
@@ -65,8 +65,11 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         public void Dispose()
         {
             RequestCloseProcessingResult = null;
-            reportViewModel.CloseReportEvent -= PassCloseRequestToCommand;
-            reportViewModel.Dispose();
+            if ( reportViewModel != null )
+            {
+                reportViewModel.CloseReportEvent -= PassCloseRequestToCommand;
+                reportViewModel.Dispose();
+            }
             GC.SuppressFinalize( this );
         }
     }
