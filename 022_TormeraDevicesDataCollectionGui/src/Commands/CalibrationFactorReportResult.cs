@@ -43,7 +43,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         }
 
         private void PassCloseRequestToCommand( object sender, EventArgs e ) => RequestCloseProcessingResult?.Execute( this );
-        public string Text => reportViewModel.Caption;
+        public string Text => reportViewModel?.Caption;
         public string Tooltip { get; }
 
         public object ViewContent => reportViewModel;
@@ -53,8 +53,11 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         public void Dispose()
         {
             RequestCloseProcessingResult = null;
-            reportViewModel.CloseReportEvent -= PassCloseRequestToCommand;
-            reportViewModel.Dispose();
+            if ( reportViewModel != null )
+            {
+                reportViewModel.CloseReportEvent -= PassCloseRequestToCommand;
+                reportViewModel.Dispose();
+            }
         }
     }
 }
