@@ -48,7 +48,11 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                             break;
                     }
 
-                    if (originalStatus != selectedDay.Status)
+                    if (CustomDataValidationViewModel.CalendarAvailableDaysCollection.Any(d =>
+                        {
+                            var study = cdv.SelectedStudies.Where(x => d.SelectedDay.Date >= x.DeviceLocalStart.Date && d.SelectedDay.Date <= x.DeviceLocalFinish).FirstOrDefault();
+                            return study != null && study.ValidationState != d.Status;
+                        }))
                         cdv.IsApplyEnabled = true;
                     else
                         cdv.IsApplyEnabled = false;
