@@ -55,13 +55,16 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                                                                     viewModel.Valid = true;
                                                                 }
                                                             });
+            bool closedByCommand = false;
             viewModel.CancelCommand = new WpfUiRelayCommand(Properties.Resources.Cancel, Resources.CancelCommand_Tooltip, (o) =>
             {
+                closedByCommand = true;
                 window.Close();
                 _exclusiveCommunication.NotZeroCondition.Decrement();
             });
             viewModel.CommitCommand = new WpfUiRelayCommand<FileUploadOptionsViewModel>(Resources.InteractiveUploadCommand_StartUploadText, Resources.InteractiveUploadCommand_StartUploadTooltip, (o) =>
             {
+                closedByCommand = true;
                 window.Close();
 
                 if (parameters == null)
@@ -82,6 +85,10 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             });
             _exclusiveCommunication.NotZeroCondition.Increment();
             window.ShowDialog();
+            if (!closedByCommand)
+            {
+                _exclusiveCommunication.NotZeroCondition.Decrement();
+            }
         }
 
         private void WorkerThreadMethod(object threadContext)
@@ -102,19 +109,12 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 {
                     if (connection.IsConnected)
                     {
-                        try
-                        {
-                            var task = device.GetTask<IUploadFileTask>();
-                            task.LocalFileStream = _streamHelper.OpenFileReadOnly(context.Parameters.LocalPath);
-                            task.FileType = context.Parameters.FileType;
-                            task.Media = Convert.ToByte(context.Parameters.RemoteMedia);
-                            task.RemoteFileName = context.Parameters.RemoteFileName;
-                            task.Execute(formViewModel);
-                        }
-                        finally
-                        {
-                            _exclusiveCommunication.NotZeroCondition.Decrement();
-                        }
+                        var task = device.GetTask<IUploadFileTask>();
+                        task.LocalFileStream = _streamHelper.OpenFileReadOnly(context.Parameters.LocalPath);
+                        task.FileType = context.Parameters.FileType;
+                        task.Media = Convert.ToByte(context.Parameters.RemoteMedia);
+                        task.RemoteFileName = context.Parameters.RemoteFileName;
+                        task.Execute(formViewModel);
                     }
                 }
             }
@@ -124,6 +124,10 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 progressViewModel.Description = Resources.InteractiveUploadCommand_UploadFailed;
                 progressViewModel.CurrentStep = 0;
                 progressViewModel.TotalSteps = 0;
+            }
+            finally
+            {
+                _exclusiveCommunication.NotZeroCondition.Decrement();
             }
             formViewModel.ButtonCommand = new WpfUiRelayCommand(CommonResources.OK, null, e => view.Hide());
         }
