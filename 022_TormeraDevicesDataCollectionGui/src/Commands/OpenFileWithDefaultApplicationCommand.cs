@@ -7,7 +7,7 @@ public class OpenFileWithDefaultApplicationCommand : WpfUiCommandBase<string>
 {
     protected override void ExecuteInternal(string parameter)
     {
-        Process p = new()
+        using Process p = new()
         {
             StartInfo = new ProcessStartInfo(parameter)
             {
