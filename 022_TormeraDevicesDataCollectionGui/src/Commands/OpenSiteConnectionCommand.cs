@@ -70,6 +70,8 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                 || (device.ConnectionState == ChannelState.BrokenConnection))
             {
                 this.RegisterExecutionStarted();
+                try
+                {
                 await System.Threading.Tasks.Task.Run(() =>
                 {
                     SiteConnectionStatus newSiteConnectionStatus;
@@ -192,8 +194,12 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                     });
                     currentSiteViewModel.ConnectionStatusEnum = newSiteConnectionStatus;
                     currentSiteViewModel.UpdateActiveProblemTooltip();
-                    this.RegisterExecutionCompleted();
                 });
+                }
+                finally
+                {
+                    this.RegisterExecutionCompleted();
+                }
             }
         }
 
