@@ -75,6 +75,14 @@ namespace Tormera.Devices.DataCollectionGui.Commands
                         RegisterExecutionCompleted();
                     });
                 }
+                else
+                {
+                    RegisterExecutionCompleted();
+                }
+            }
+            else
+            {
+                RegisterExecutionCompleted();
             }
         }
 
