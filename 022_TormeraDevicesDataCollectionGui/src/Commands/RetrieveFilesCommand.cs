@@ -180,7 +180,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             }
             catch (Exception ex)
             {
-                _logger.Debug("Exception in OnFileDownload processing", ex);
+                _logger.Error("Exception in OnFileDownload processing", ex);
             }
         }
 
