@@ -68,7 +68,7 @@ public class SiteExplorerDownloadAllFilesCommand : WpfUiAsyncCommandBase<SiteExp
                            remoteFileViewToSynchronize.FileTypesAlreadyRetrieved = FileTypeFlag.None;
                            remoteFileViewToSynchronize.FileAttributesAlreadyRetrieved = FileAttributeFlag.None;
 
-                           remoteFileViewToSynchronize.Files.AvailableItems.Clear();
+                           ApplicationThreadHelper.Invoke(() => remoteFileViewToSynchronize.Files.AvailableItems.Clear());
 
                            EventHandler<DirectoryEntryBaseEventArgs> updateAction = (_, e) =>
                                                                                     {
