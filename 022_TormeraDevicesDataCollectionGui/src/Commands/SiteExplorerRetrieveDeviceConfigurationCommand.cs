@@ -44,6 +44,7 @@ public class SiteExplorerRetrieveDeviceConfigurationCommand : WpfUiCommandBase<S
         DeviceOperationCommandParameters context = parameter.DeviceCommandParameters;
         CancellationTokenSource cancellationTokenSource = context.Progress.GetCancellationTokenSource();
         RegisterExecutionStarted();
+        bool retrievalFailed = false;
         _exclusiveCommunication.RunCommand(new RelayCommand<DeviceOperationCommandParameters>(a =>
                                                                                               {
                                                                                                   IDevice device = parameter.DeviceCommandParameters.Device;
@@ -66,21 +67,26 @@ public class SiteExplorerRetrieveDeviceConfigurationCommand : WpfUiCommandBase<S
                                                                                                           {
                                                                                                               command.OnProgressUpdate -= updateActiveAction;
                                                                                                           }
+                                                                                                          retrievalFailed = command.Info.Status != Tormera.Common.TaskStatus.Completed;
                                                                                                       }
                                                                                                       catch (Exception exp)
                                                                                                       {
                                                                                                           exp.SilentlySubmitException();
+                                                                                                          retrievalFailed = true;
                                                                                                       }
                                                                                                   }
                                                                                               }), context,
                                                                           new RelayCommand(_ =>
                                                                                            {
-                                                                                               ISite updatedSite = parameter.SitesSelectable.SelectedItems[0].Site;
-                                                                                               updatedSite.DeviceDetail.SynchronizeFromDevice(updatedSite.Device);
-                                                                                               _persistUsing.Store(updatedSite);
+                                                                                               if (!retrievalFailed)
+                                                                                               {
+                                                                                                   ISite updatedSite = parameter.SitesSelectable.SelectedItems[0].Site;
+                                                                                                   updatedSite.DeviceDetail.SynchronizeFromDevice(updatedSite.Device);
+                                                                                                   _persistUsing.Store(updatedSite);
 
-                                                                                               // Indicate that changes were applied
-                                                                                               SiteExplorerChangesApplied?.Invoke(this, EventArgs.Empty);
+                                                                                                   // Indicate that changes were applied
+                                                                                                   SiteExplorerChangesApplied?.Invoke(this, EventArgs.Empty);
+                                                                                               }
                                                                                                
                                                                                                WpfHelper.TriggerOnUiThread(() =>
                                                                                                                                {
