@@ -53,6 +53,7 @@ public class SynchronizeDeviceTimeCommand : WpfUiCommandBase<DeviceTimeCommandPa
             if (!connection.IsConnected)
             {
                 _showQueryUsing.ShowMessageBox(MessageText.CannotConnectDetails, MessageText.CannotConnect);
+                RegisterExecutionCompleted();
                 return;
             }
 
