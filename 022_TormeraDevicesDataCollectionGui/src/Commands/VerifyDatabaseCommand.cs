@@ -80,6 +80,9 @@ public class VerifyDatabaseCommand : WpfUiAsyncCommandBase<VerifyDatabaseCommand
         catch (Exception exception)
         {
             _logger.LogError(exception, "Error in database verification.");
+            parameter.ProgressViewModel.SecondaryProgressVisibility = System.Windows.Visibility.Hidden;
+            parameter.ProgressViewModel.Primary.Description = "Database verification failed.";
+            parameter.ProgressViewModel.Primary.Reset();
         }
     }
 
