@@ -15,7 +15,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
                 try
                 {
                     string captionResource = string.Format(CultureInfo.InvariantCulture, "{0}Caption", GetType().Name);
-                    caption = Resources.ResourceManager.GetString(captionResource);
+                    caption = Resources.ResourceManager.GetString(captionResource) ?? Resources.NoCaption;
                 }
                 catch (MissingManifestResourceException)
                 {
