@@ -159,8 +159,9 @@ namespace Tormera.Devices.DataCollectionGui.Common
         {
             _specificsController?.Commit();
 
-            if (!Equals(this.Site.DeviceDetail.ChannelId, this.MyViewModel.AvailableConnections.SelectedValue.Name) 
-                || this.Site.DeviceDetail.ChannelIdV2 != this.MyViewModel.AvailableConnections.SelectedValue.Id)
+            var channelChanged = !Equals(this.Site.DeviceDetail.ChannelId, this.MyViewModel.AvailableConnections.SelectedValue.Name) 
+                || this.Site.DeviceDetail.ChannelIdV2 != this.MyViewModel.AvailableConnections.SelectedValue.Id;
+            if (channelChanged)
             {
                 DeviceConnectionHelper.RemoveCachedHelperFor(this.Site.Device);
                 _exclusiveCommunications.ChannelValid = !(this.MyViewModel.AvailableConnections.SelectedValue is NullChannel);
@@ -169,7 +170,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
             _site.DeviceDetail.ChannelId = this.MyViewModel.AvailableConnections.SelectedValue.Name;
             _site.DeviceDetail.ChannelIdV2 = this.MyViewModel.AvailableConnections.SelectedValue.Id;
             var connectionParameters = this.MyViewModel.ChannelCommunicationSettings?.CombinedParameterString ?? string.Empty;
-            if (!Equals(connectionParameters, _originalConnectionParameters) || (string.IsNullOrEmpty(connectionParameters) && !string.IsNullOrEmpty(_site.DeviceDetail.ConnectionParameters)))
+            if (channelChanged || !Equals(connectionParameters, _originalConnectionParameters) || (string.IsNullOrEmpty(connectionParameters) && !string.IsNullOrEmpty(_site.DeviceDetail.ConnectionParameters)))
             {
                 _site.DeviceDetail.ConnectionParameters = connectionParameters;
                 _originalConnectionParameters = connectionParameters;

@@ -1,10 +1,18 @@
 /*
  * The ADR 3500's part of its connection page (022): the controller the device asks for as its
  * "ConnectionSettings" controller, as the start-up registers it, shows the device's communication
- * id and commits the one the user enters.
+ * id and commits the one the user enters; the page around it (DeviceConnectionController) puts
+ * the device on the channel the user chooses.
  */
+using System.Linq;
 using Tormera.Common;
+using Tormera.Common.Conditions;
+using Tormera.Common.Gui;
+using Tormera.Common.Gui.ViewModel;
 using Tormera.Communications;
+using Tormera.Communications.DataModel;
+using Tormera.Communications.Gui.Commands;
+using Tormera.Devices.DataCollectionGui.Common;
 using Tormera.Devices.DataCollection.ADR3500;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.Core;
@@ -38,6 +46,37 @@ namespace Tormera.Tests.Gui022
             controller.Commit();
             Assert.Equal(34, device.DeviceSettings.ComId);
             Assert.False(controller.HasChanges.Value);
+        }
+
+        [Fact]
+        public void ChoosingAnotherChannelPutsTheDeviceOnItOnApply()
+        {
+            var channels = ObjectFactory.GetInstance<ICommChannelData>();
+            var first = new TcpChannel(new TcpChannelSettings { Host = "counter-c", Port = 4100 }) { Name = "Counter C" };
+            var second = new TcpChannel(new TcpChannelSettings { Host = "counter-d", Port = 4100 }) { Name = "Counter D" };
+            channels.Add(first);
+            channels.Add(second);
+            var device = ObjectFactory.GetInstance<AvailableDeviceTypes>().CreateDevice(nameof(Adr3500Device));
+            device.ChannelId = first.Name;
+            device.ChannelIdV2 = first.Id;
+            device.ConnectionParameters = "Host:counter-c;Port:4100";
+            var site = new Site
+            {
+                DeviceDetail = new DeviceDetail { ChannelId = first.Name, ChannelIdV2 = first.Id, ConnectionParameters = device.ConnectionParameters },
+                Device = device,
+            };
+            var controller = new DeviceConnectionController(new SimpleCondition(false), new ExclusiveCommunicationTaskRunner(new DualProgressWithCancelViewModel()), channels) { Site = site };
+            var connections = ((DeviceConnectionViewModel)controller.DataContext).AvailableConnections;
+            Assert.Same(first, connections.SelectedValue);
+
+            // The other channel chosen, its parameters left as the page fills them in.
+            connections.SelectedItem = connections.ItemsSource.Single(o => o.Value == second);
+            Assert.True(controller.HasChanges.Value);
+            controller.Commit(new SiteCommitContext(null));
+
+            Assert.Equal(second.Id, site.DeviceDetail.ChannelIdV2);
+            Assert.Equal(second.Id, device.ChannelIdV2);
+            Assert.Equal(second.Name, device.ChannelId);
         }
     }
 }
