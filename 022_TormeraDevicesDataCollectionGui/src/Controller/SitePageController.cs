@@ -90,6 +90,12 @@ public class SitePageController : DevicePropertyPageControllerBaseV2
             _data.StationNumber = _site.DeviceDetail.StationNumber;
         }
 
+        if (_arrayDetails != null)
+        {
+            _copyOfArrayDetails = CopyArrayDetails(_arrayDetails);
+            UpdateArrayDetails();
+        }
+
         this.ViewModel.Read();
         _arrayAndDirectionSettings?.Revert();
         _localChanges.Value = false;
@@ -149,7 +155,7 @@ public class SitePageController : DevicePropertyPageControllerBaseV2
 
         SupportedArrayTypes();
 
-        var arrayType = _arraySettings.ArrayDetails[1].ArrayType;
+        var arrayType = _arraySettings?.ArrayDetails?[1]?.ArrayType;
         if (arrayType != null)
         {
             _data.SelectedSupportedSensorArrayType = _data.SupportedSensorArrayTypes.FirstOrDefault(a => a.Value == arrayType.Value);
@@ -160,7 +166,7 @@ public class SitePageController : DevicePropertyPageControllerBaseV2
             _data.SelectedSupportedSensorArrayType = _data.SupportedSensorArrayTypes.First();
         }
 
-        _data.MaximumArrays = _data.SelectedSupportedSensorArrayType.MaximumSupported > 0 ? _data.SelectedSupportedSensorArrayType.MaximumSupported : MaximumSupportedArrays;
+        _data.MaximumArrays = _data.SelectedSupportedSensorArrayType.MaximumSupported > 0 && _data.SelectedSupportedSensorArrayType.MaximumSupported <= MaximumSupportedArrays ? _data.SelectedSupportedSensorArrayType.MaximumSupported : MaximumSupportedArrays;
         UpdateArrayDetails();
     }
 

@@ -1,7 +1,8 @@
 /*
  * The site page of an ADR counter (022), with the container the start-up builds: it shows the
  * site's id, station and arrays (one array page per array), and applying it writes the edited id,
- * station and number of arrays into the device's setup and the site's details.
+ * station and number of arrays into the device's setup and the site's details; undoing an edit of
+ * the number of arrays restores the arrays as the setup holds them.
  */
 using DorriVia.Binary;
 using Tormera.Common;
@@ -91,6 +92,24 @@ namespace Tormera.Tests.Gui022Pages
             controller.Commit(new SiteCommitContext(null));
 
             Assert.Equal(90, setup.ArraySettings.ArrayDetails[2].PrimaryDirection);
+        }
+
+        [Fact]
+        public void AnArrayRemovedAndThenRevertedKeepsItsDirectionWhenTheSiteIsAppliedLater()
+        {
+            var (site, setup) = TwoArraySite();
+            var controller = new SitePageController(new AdrConfigurationHelper()) { Site = site };
+            var viewModel = (SitePageViewModel)controller.DataContext;
+
+            viewModel.ActiveArrays = 1;
+            controller.Revert();
+            Assert.Equal(2, viewModel.ActiveArrays);
+
+            viewModel.SiteId = "0000000SITE9";
+            controller.Commit(new SiteCommitContext(null));
+
+            Assert.Equal(2, setup.ArraySettings.ArrayDetails.Count);
+            Assert.Equal(180, setup.ArraySettings.ArrayDetails[2].PrimaryDirection);
         }
     }
 }
