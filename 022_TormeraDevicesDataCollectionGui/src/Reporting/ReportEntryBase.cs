@@ -21,7 +21,7 @@ public abstract class ReportEntryBase : IReportEntry
     {
         new PathUtility().IfNecessaryCreateDirectoryFromFilename(filename);
 
-        var reportInstance = CreateReportInstance(null);
+        using var reportInstance = CreateReportInstance(null);
 
         reportInstance.SetReportHeaderImage(GetHeaderImage());
         reportInstance.BindDataSourceDemandedTo(BindDataToInstance);
