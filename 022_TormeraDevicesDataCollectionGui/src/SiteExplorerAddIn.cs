@@ -37,7 +37,7 @@ namespace Tormera.Devices.DataCollectionGui
         /// <summary>
         /// Captures the number in locations shaped
         /// "&lt;SiteExplorer&gt;:&lt;digits&gt;:&lt;anything&gt;", ignoring case. For example,
-        /// "Site Explorer:12:Settings" yields 12, which is compared with a site's Id.
+        /// "Site Explorer:12:Settings" yields 12, which is compared with a site's device detail id.
         /// </summary>
         private readonly Regex activeSiteRegex = new Regex(
             $@"^{Resources.SiteExplorer}:(\d+):.*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
@@ -99,8 +99,8 @@ namespace Tormera.Devices.DataCollectionGui
         /// <summary>
         /// Acts only when some site is selected, but matches the changed site by Id among all
         /// sites, not only the selected one. The site is deselected, its full device is released
-        /// and the list is refreshed. If the current location names this site's Id, the site is
-        /// selected again by its device detail id.
+        /// and the list is refreshed. If the current location names this site's device detail id,
+        /// the site is selected again by its device detail id.
         /// </summary>
         private void ReleaseCurrentSiteIfParametersChanged(Site site)
         {
@@ -114,7 +114,7 @@ namespace Tormera.Devices.DataCollectionGui
                     siteMatch.Item.Site.ReleaseFullDevice();
                     RefreshObjectsIfRequeryIsNeeded(this, EventArgs.Empty);
                     var match = activeSiteRegex.Match(CurrentLocation);
-                    if (match.Success && int.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture) == siteMatch.Item.Site.Id)
+                    if (match.Success && int.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture) == siteMatch.Item.Site.DeviceDetail.Id)
                     {
                         SelectOrReselectSite(site.DeviceDetail.Id);
                     }
