@@ -42,7 +42,7 @@ public partial class AdrUiView : UserControl
     /// </summary>
     private void HandleNavigationKeyDown(object sender, KeyEventArgs e)
     {
-        if (DataContext is not null)
+        if (_localDataContext is not null)
         {
             AdrSendKeyCommandParameters? commandParameter = null;
             switch (e.Key)
