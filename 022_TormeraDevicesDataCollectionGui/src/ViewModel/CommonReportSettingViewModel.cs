@@ -64,7 +64,8 @@ internal partial class CommonReportSettingViewModel : NotifyPropertyChangedBase
             /* end snippet ResetBannerPreview */
             if (string.IsNullOrEmpty(fullPath)) return;
             using var streamFile = File.OpenRead(fullPath);
-            BannerPreview = Image.FromStream(streamFile).ToImageSource();
+            using var bannerImage = Image.FromStream(streamFile);
+            BannerPreview = bannerImage.ToImageSource();
         }
         catch (Exception ex)
         {
