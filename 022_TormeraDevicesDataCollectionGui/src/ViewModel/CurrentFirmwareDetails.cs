@@ -65,7 +65,21 @@ public class CurrentFirmwareDetails
                 }
 
                 var json = File.ReadAllText(descriptionFile.FullName);
-                var versionDetail = JsonSerializer.Deserialize<DeviceFirmwareVersionDetail>(json, jsonDecodingOptions);
+                DeviceFirmwareVersionDetail versionDetail;
+                try
+                {
+                    versionDetail = JsonSerializer.Deserialize<DeviceFirmwareVersionDetail>(json, jsonDecodingOptions);
+                }
+                catch (JsonException ex)
+                {
+                    _logger.Warn($"The firmware metadata in {descriptionFile.FullName} could not be read.", ex);
+                    continue;
+                }
+                if (versionDetail == null)
+                {
+                    _logger.Warn($"The firmware metadata in {descriptionFile.FullName} is empty.");
+                    continue;
+                }
                 versionDetail.Folder = versionFolder.Name;
                 current.AddRelease(versionDetail);
             }
