@@ -54,6 +54,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
         public CustomDataValidationViewModel()
         {
             WindowTitle = Resources.CustomDataValidation;
+            CalendarAvailableDaysCollection.Clear();
             CalendarDaysCollection.CollectionChanged += OnCalendarCollectionChanged;
             SelectedStudies.CollectionChanged += OnStudiesCollectionChanged;
         }
