@@ -63,7 +63,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 				mostRecentDetails = dbSite.Persistence.Query<HardwareMonitor>(query =>
 						 query.Where(p => p.SiteId == site.Id))
 						 .OrderByDescending(o => o.CollectedAtUtc)
-						 .FirstOrDefault();
+						 .FirstOrDefault() ?? new HardwareMonitor();
 
 				LineGraphSource<double> inputVoltageHistory = new LineGraphSource<double>(Resources.HardwareStatusInputVoltageLabel);
 				LineGraphSource<double> batteryVoltageHistory = new LineGraphSource<double>(Resources.HardwareStatusBatteryVoltageLabel);
@@ -118,13 +118,14 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 				OnPropertyChanged(nameof(LocalizedEthernetState));
 				OnPropertyChanged(nameof(LastUpdatedLocal));
 				OnPropertyChanged(nameof(MostRecentBoardStatus));
+				OnPropertyChanged(nameof(LoopBoardStatusVisibility));
 			}
 		}
 
 		/// <summary>
 		/// LoopBoardStatusVisibility
 		/// </summary>
-		public Visibility LoopBoardStatusVisibility => MostRecentBoardStatus.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
+		public Visibility LoopBoardStatusVisibility => MostRecentBoardStatus?.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
 
 		/// <summary>
 		/// MostRecentBoardStatus
