@@ -66,7 +66,7 @@ public RangedHeadingLimitViewModel(HeadingSettings headingSettings)
         {
             var upperLimitsList = new List<decimal>();
             var newUpperLimit = _firstLimit + _increment;
-            while (newUpperLimit < _maximumPossibleValue)
+            while (_increment > 0 && newUpperLimit < _maximumPossibleValue)
             {
                 upperLimitsList.Add(newUpperLimit);
                 newUpperLimit += _increment;
@@ -98,7 +98,7 @@ public RangedHeadingLimitViewModel(HeadingSettings headingSettings)
         {
             var newHeadingLimits = new List<int>();
             var thisLimit = _firstLimit;
-            while (thisLimit <= _upperLimitOptions.SelectedValue)
+            while (_increment > 0 && thisLimit <= _upperLimitOptions.SelectedValue)
             {
                 newHeadingLimits.Add(Convert.ToInt32(UnitConverter.ConvertBack(thisLimit, typeof(int), null,CultureInfo.CurrentCulture),CultureInfo.InvariantCulture));
                 thisLimit += _increment;
