@@ -404,6 +404,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             OnPropertyChanged(nameof(ChannelDetails));
 
             OnPropertyChanged(nameof(LocalizedTimeCheckDetails));
+            OnPropertyChanged(nameof(TimeDifferenceTooBig));
             OnPropertyChanged(nameof(SensorFault));
 
             OnPropertyChanged(nameof(UnitStatusIndicatesAProblem));
