@@ -74,6 +74,7 @@ public class SiteExplorerViewModel : NotifyPropertyChangedBase
                     DeviceCommandParameters.Site = null;
                 }
 
+                _remoteFileTabViewModel = null;
                 OnPropertyChanged(nameof(RemoteFileTabViewModel));
                 OnPropertyChanged(nameof(FirmwareUploadVisibility));
             }
