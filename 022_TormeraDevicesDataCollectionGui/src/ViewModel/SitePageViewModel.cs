@@ -71,6 +71,7 @@ public class SitePageViewModel : NotifyPropertyChangedBase, ISiteTabViewModel, I
         HasChanges = !string.Equals(SiteId, Data.SiteId, StringComparison.Ordinal)
                      || !string.Equals(StationNumber, Data.StationNumber, StringComparison.Ordinal)
                      || ActiveArrays != Data.ActiveArrays
+                     || ((Data.SelectedSupportedSensorArrayType == null) != (SelectedSupportedSensorArrayType == null))
                      || (Data.SelectedSupportedSensorArrayType != null
                          && SelectedSupportedSensorArrayType != null
                          && SelectedSupportedSensorArrayType.Value != Data.SelectedSupportedSensorArrayType.Value);
@@ -144,7 +145,7 @@ public class SitePageViewModel : NotifyPropertyChangedBase, ISiteTabViewModel, I
             OnPropertyChanged("ShowArrayOptions");
 
             var selected = NumberOfActiveArrayItems.FirstOrDefault(a => a.Code == value)
-                           ?? NumberOfActiveArrayItems.LastOrDefault();
+                           ?? (value > 0 ? NumberOfActiveArrayItems.LastOrDefault() : null);
             SelectedNumberOfActiveArrays = selected;
             CheckForChanges();
         }
@@ -183,6 +184,7 @@ public class SitePageViewModel : NotifyPropertyChangedBase, ISiteTabViewModel, I
                                  .ToList<ILookupItem>();
         var selected = allItems.FirstOrDefault(a => a.Code == ActiveArrays) ?? allItems.FirstOrDefault();
         NumberOfActiveArrayItems = allItems;
+        OnPropertyChanged("NumberOfActiveArrayItems");
         SelectedNumberOfActiveArrays = selected;
     }
 
