@@ -44,8 +44,9 @@ public class TcpChannelSettingViewModel : ChannelSettingViewModelBase {
             }
             if (settings.TryGetValue("Host", out hostSetting))
                 Host = hostSetting;
-            if (settings.TryGetValue("Port", out port))
-                PortUpDown.Value = int.Parse(port, CultureInfo.InvariantCulture);
+            int portValue;
+            if (settings.TryGetValue("Port", out port) && int.TryParse(port, NumberStyles.Integer, CultureInfo.InvariantCulture, out portValue))
+                PortUpDown.Value = portValue;
             PortUpDown.PropertyChanged += PropagateSettingChangeNotification;
         }
     }
