@@ -99,6 +99,7 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
     }
     private readonly TrackableLock _itemLock = new TrackableLock();
     private readonly TrackableLock _arrayLock = new TrackableLock();
+    private readonly object _logLock = new object();
     private void AttachedDeviceConnectionStateChanged(object sender, EventArgs<ChannelState> e) {
         switch (e.Value) {
             case ChannelState.Opened:
@@ -130,7 +131,7 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
         switch (Site.Device.ConnectionState) {
             case ChannelState.Opened:
                 _connectionWasOpenedSuccessfully = true;
-                LogButtonCommand = new RelayCommand(StartLogging);
+                StopLogging(null);
                 GetOrUpdateVehicleMonitor();
                 Reset();
                 Connected = true;
@@ -159,18 +160,22 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
         try {
             VehicleMonitor = AttachedDevice.GetTask<IVehicleMonitor>();
         }
-        catch (NotSupportedException) { }
+        catch (NotSupportedException) {
+            VehicleMonitor = null;
+        }
     }
     private void StopLogging(object obj) {
         LogFileName = "";
 		
         LogButtonCommand = new RelayCommand(StartLogging);
 
-        var logWriter = Interlocked.Exchange(ref _logWriter, null);
-        if (logWriter != null) {
-            logWriter.WriteLine("Capture finished at {0}", DateTime.Now);
-            logWriter.Flush();
-            logWriter.Close();
+        lock (_logLock) {
+            var logWriter = Interlocked.Exchange(ref _logWriter, null);
+            if (logWriter != null) {
+                logWriter.WriteLine("Capture finished at {0}", DateTime.Now);
+                logWriter.Flush();
+                logWriter.Close();
+            }
         }
     }
     private void StartLogging(object obj) {
@@ -348,9 +353,11 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
     public ObservableCollection<string> Items { get; private set; }
     public ObservableCollection<ArrayMonitorViewModelBase> Arrays { get; private set; }
     public void AddItem(string item) {
-        Items.Insert(0, item.Trim());
-        while (Items.Count > MaximumEntries)
-            Items.RemoveAt(MaximumEntries);
+        lock (_itemLock) {
+            Items.Insert(0, item.Trim());
+            while (Items.Count > MaximumEntries)
+                Items.RemoveAt(MaximumEntries);
+        }
     }
     public void AddEvent(ISensorEventInfo sensorEvent) {
         var selectedArrayWhereEventBelongs = Arrays.FirstOrDefault(array =>
@@ -387,7 +394,9 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
         }
     }
     private void ClearInformation() {
-        Items.Clear();
+        lock (_itemLock) {
+            Items.Clear();
+        }
         foreach (var sensors in Arrays.Where(array => array != null)
             .SelectMany(array => array.Sensors)) {
             sensors.Active = false;
@@ -436,7 +445,9 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
         LogIfApplicable(sensorInfo.AsReceived);
     }
     private void LogIfApplicable(string data) {
-        _logWriter?.Write(data);
+        lock (_logLock) {
+            _logWriter?.Write(data);
+        }
     }
     private Visibility IsArrayMonitorVisible() {
         var monitorsWithVisibleSensors = Arrays.Where(array => array.SensorVisibility == Visibility.Visible);
@@ -446,10 +457,14 @@ public class VehicleMonitorViewModel : NotifyPropertyChangedBase, ISiteTabViewMo
         return Visibility.Collapsed;
     }
     public void Dispose() {
+        AttachedDevice = null;
+        VehicleMonitor = null;
         _logWriter?.Dispose();
         GC.SuppressFinalize(this);
     }
     public async ValueTask DisposeAsync() {
+        AttachedDevice = null;
+        VehicleMonitor = null;
         if (_logWriter is not null)
             await _logWriter.DisposeAsync();
 
