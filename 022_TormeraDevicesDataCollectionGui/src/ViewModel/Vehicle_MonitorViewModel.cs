@@ -118,6 +118,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         private readonly object _itemLock = new Object();
         private readonly object _arrayLock = new Object();
+        private readonly object _logLock = new Object();
 
         public Vehicle_MonitorViewModel()
         {
@@ -177,7 +178,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
                 case ChannelState.Opened:
                     _connectionWasOpenedSuccessfully = true;
 
-                    LogButtonCommand = new RelayCommand(StartLogging);
+                    StopLogging(null);
                     GetOrUpdateVehicleMonitor();
                     Reset();
                     Connected = true;
@@ -214,6 +215,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
             }
             catch (NotSupportedException)
             {
+                VehicleMonitor = null;
             }
         }
 
@@ -221,15 +223,18 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
         {
             LogFileName = "";
             LogButtonCommand = new RelayCommand(StartLogging);
-            TextWriter oldLogger = Interlocked.Exchange(ref _logWriter, null);
-            if (oldLogger == null)
+            lock (_logLock)
             {
-                return;
-            }
-            oldLogger.WriteLine("Capture finished at {0}", DateTime.Now);
+                TextWriter oldLogger = Interlocked.Exchange(ref _logWriter, null);
+                if (oldLogger == null)
+                {
+                    return;
+                }
+                oldLogger.WriteLine("Capture finished at {0}", DateTime.Now);
 
-            oldLogger.Flush();
-            oldLogger.Close();
+                oldLogger.Flush();
+                oldLogger.Close();
+            }
         }
 
         private void StartLogging(object obj)
@@ -451,8 +456,11 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         public void AddItem(string item)
         {
-            Items.Insert(0, item.Trim());
-            while (Items.Count > MaximumEntries) Items.RemoveAt(MaximumEntries);
+            lock (_itemLock)
+            {
+                Items.Insert(0, item.Trim());
+                while (Items.Count > MaximumEntries) Items.RemoveAt(MaximumEntries);
+            }
         }
 
         public void AddEvent(ISensorEventInfo sensorEvent)
@@ -504,7 +512,10 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         private void ClearInformation()
         {
-            Items.Clear();
+            lock (_itemLock)
+            {
+                Items.Clear();
+            }
 
             foreach (var sensor in Arrays.Where(array => array != null).SelectMany(array => array.Sensors))
             {
@@ -578,7 +589,10 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         private void LogIfApplicable(string data)
         {
-            _logWriter?.Write(data);
+            lock (_logLock)
+            {
+                _logWriter?.Write(data);
+            }
         }
 
         private void EnableVehicleMonitor(object sender, EventArgs<int> e)
