@@ -62,7 +62,7 @@ namespace FileOperationShapes
         {
             configureNaming.AddSelectableNameHandler(Tormera.Common.Gui.CommonResources.SiteId, new SiteNameHandler());
             configureNaming.AddSelectableNameHandler(Tormera.Common.Gui.CommonResources.StationId, new StationNameHandler());
-            configureNaming.AddSelectableNameHandler(Tormera.Common.Gui.CommonResources.StartDateAndTime, new DateNameHandler("{0,2:MM}{0,2:dd}{0,2:hh}{0,2:mm}"));
+            configureNaming.AddSelectableNameHandler(Tormera.Common.Gui.CommonResources.StartDateAndTime, new DateNameHandler("{0,2:MM}{0,2:dd}{0,2:HH}{0,2:mm}"));
             configureNaming.AddSelectableNameHandler(Tormera.Common.Gui.CommonResources.StartYear, new DateNameHandler("{0,4:yyyy}"));
             configureNaming.AddSelectableNameHandler(Tormera.Common.Gui.CommonResources.StartMonthNumericAndText,
                 new DateNameHandler("{0,2:MM} {0:MMMM}"));
