@@ -54,9 +54,11 @@ namespace FileOperationShapes
                 this.EnsureTextFits(Settings.Folder);
             }
             base.Paint(g);
-            System.Drawing.StringFormat format = new System.Drawing.StringFormat();
-            format.Alignment = System.Drawing.StringAlignment.Center;
-            g.DrawString(Settings.Folder, Font, TextBrush, this.Rectangle.X + (this.Rectangle.Width / 2), this.Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
+            using (System.Drawing.StringFormat format = new System.Drawing.StringFormat())
+            {
+                format.Alignment = System.Drawing.StringAlignment.Center;
+                g.DrawString(Settings.Folder, Font, TextBrush, this.Rectangle.X + (this.Rectangle.Width / 2), this.Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
+            }
         }
 
 
