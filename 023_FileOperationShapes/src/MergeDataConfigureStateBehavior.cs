@@ -113,6 +113,7 @@ namespace FileOperationShapes
                 this.currentVirtualSite = x.NewSite;
                 this.myState.Sites.Add(currentVirtualSite);
             }
+            x.Dispose();
             this.virtualSiteBindingManager.Position = this.myState.Sites.Count;
             this.virtualSiteBindingManager.ResumeBinding();
             if (this.myState.Sites.Count == 1)
@@ -149,6 +150,10 @@ namespace FileOperationShapes
         {
             if (this.listVirtualSites.DataSource != null)
             {
+                if (this.virtualSiteBindingManager != null)
+                {
+                    this.virtualSiteBindingManager.CurrentChanged -= new EventHandler(CurrentVirtualSiteChanged);
+                }
                 this.virtualSiteBindingManager = this.listVirtualSites.BindingContext[listVirtualSites.DataSource];
                 this.virtualSiteBindingManager.CurrentChanged += new EventHandler(CurrentVirtualSiteChanged);
             }
@@ -199,6 +204,13 @@ namespace FileOperationShapes
                     if (!e.Cancel)
                     {
                         if (!usedFileBrowse.IsValid())
+                        {
+                            e.Cancel = true;
+                        }
+                    }
+                    if (!e.Cancel)
+                    {
+                        if (!unmergableFileBrowse.IsValid())
                         {
                             e.Cancel = true;
                         }
