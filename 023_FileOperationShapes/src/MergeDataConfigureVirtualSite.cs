@@ -374,6 +374,10 @@ namespace FileOperationShapes
             {
                 // BindingContext returns the manager for this data source; its CurrentChanged
                 // drives UpdateSourceSiteBindings each time the selection moves.
+                if (sourceSiteBindingManager != null)
+                {
+                    sourceSiteBindingManager.CurrentChanged -= new EventHandler(sourceBindingManager_CurrentChanged);
+                }
                 sourceSiteBindingManager = listSourceSites.BindingContext[listSourceSites.DataSource];
                 sourceSiteBindingManager.CurrentChanged += new EventHandler(sourceBindingManager_CurrentChanged);
             }
@@ -475,8 +479,11 @@ namespace FileOperationShapes
         /// </summary>
         private void numericUpDownChannels_Validated(object sender, EventArgs e)
         {
-            UpdateSourceChannelDetails();
-            UpdateChannelMappingGridStyles();
+            if (currentSourceSite != null)
+            {
+                UpdateSourceChannelDetails();
+                UpdateChannelMappingGridStyles();
+            }
         }
         /// <summary>
         /// Runs after NumberOfChannels has received the new value, so the rows are resized to that
@@ -496,8 +503,11 @@ namespace FileOperationShapes
         /// </summary>
         private void numericUpDownArrays_Validated(object sender, EventArgs e)
         {
-            UpdateSourceArrayDetails();
-            UpdateArrayMappingGridStyles();
+            if (currentSourceSite != null)
+            {
+                UpdateSourceArrayDetails();
+                UpdateArrayMappingGridStyles();
+            }
         }
         private void numericUpDownSourceChannels_ValueChanged(object sender, EventArgs e)
         {
