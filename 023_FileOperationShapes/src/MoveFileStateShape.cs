@@ -35,10 +35,12 @@ namespace FileOperationShapes
             ArgumentNullException.ThrowIfNull(g);
 
             base.Paint(g);
-            StringFormat format = new StringFormat();
-            format.Alignment = StringAlignment.Center;
-            g.DrawString(_folder, Font, TextBrush, Rectangle.X + Rectangle.Width / 2.0f,
-                Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
+            using (StringFormat format = new StringFormat())
+            {
+                format.Alignment = StringAlignment.Center;
+                g.DrawString(_folder, Font, TextBrush, Rectangle.X + Rectangle.Width / 2.0f,
+                    Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
+            }
         }
 
         public override IStateBasics StateObject
