@@ -95,6 +95,14 @@ namespace FileOperationShapes
 
             if (!e.Cancel)
             {
+                if (!pvrFolder.IsValid())
+                {
+                    e.Cancel = true;
+                }
+            }
+
+            if (!e.Cancel)
+            {
                 if (!otherFolder.IsValid())
                 {
                     e.Cancel = true;
