@@ -31,7 +31,7 @@ namespace FileOperationShapes
             Next.Connector.Sends.Add("BinnedData");
             Next.Connector.Sends.Add("Filename");
             Fail.Connector.Sends.Add("BinnedData");
-            Next.Connector.Sends.Add("Filename");
+            Fail.Connector.Sends.Add("Filename");
 
             StateObjectAs<WriteBinoutFormatState>().NameHandlingChanged += UpdateNameDetails;
             UpdateNameDetails(this, null);
@@ -42,9 +42,11 @@ namespace FileOperationShapes
             ArgumentNullException.ThrowIfNull(g);
 
             base.Paint(g);
-            StringFormat format = new StringFormat {Alignment = StringAlignment.Center};
-            g.DrawString(_folder, Font, TextBrush, Rectangle.X + Rectangle.Width / 2.0f,
-                         Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
+            using (StringFormat format = new StringFormat {Alignment = StringAlignment.Center})
+            {
+                g.DrawString(_folder, Font, TextBrush, Rectangle.X + Rectangle.Width / 2.0f,
+                             Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
+            }
         }
 
         public override IConfigureStateBehavior ConfigureBehavior => new WriteBinoutConfigureStateBehavior(this);
