@@ -24,7 +24,7 @@ public class WritePRNStateShape : BasicPassFailStateShape
         Next.Connector.Sends.Add("Filename");
 
         Fail.Connector.Sends.Add("BinnedData");
-        Next.Connector.Sends.Add("Filename");
+        Fail.Connector.Sends.Add("Filename");
 
         ((WritePRNState)StateObject).NameHandlingChanged += UpdateNameDetails;
         UpdateNameDetails(this, null);
@@ -36,7 +36,7 @@ public class WritePRNStateShape : BasicPassFailStateShape
 
         base.Paint(g);
 
-        var format = new StringFormat {Alignment = StringAlignment.Center};
+        using var format = new StringFormat {Alignment = StringAlignment.Center};
         g.DrawString(_folder, Font, TextBrush, Rectangle.X + (Rectangle.Width / 2.0f), Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
     }
 
