@@ -24,7 +24,7 @@ public class WriteXmlStateShape : BasicPassFailStateShape
         Next.Connector.Sends.Add("Filename");
 
         Fail.Connector.Sends.Add("BinnedData");
-        Next.Connector.Sends.Add("Filename");
+        Fail.Connector.Sends.Add("Filename");
 
         ((WriteXmlState)StateObject).NameHandlingChanged += UpdateNameDetails;
         UpdateNameDetails(this, null);
@@ -36,7 +36,7 @@ public class WriteXmlStateShape : BasicPassFailStateShape
 
         base.Paint(g);
 
-        var format = new StringFormat();
+        using var format = new StringFormat();
         format.Alignment = StringAlignment.Center;
         g.DrawString(_folder, Font, TextBrush, Rectangle.X + (Rectangle.Width / 2.0f), Rectangle.Bottom - (Font.GetHeight(g) + 8), format);
     }
@@ -48,7 +48,7 @@ public class WriteXmlStateShape : BasicPassFailStateShape
         get => base.StateObject;
         set
         {
-            if (value is WriteXmlState currentState)
+            if (base.StateObject is WriteXmlState currentState)
             {
                     currentState.NameHandlingChanged -= UpdateNameDetails;
             }
