@@ -39,6 +39,7 @@ namespace Tormera.Autopoll
         private readonly ILog _logger = LogManager.GetLogger(typeof(AutopollTask));
         private string _directory;
         private bool _createReport = true;
+        private bool _reportGeneratorValid = true;
         /// <summary>
         /// These four maps count per site ID. Only their key counts reach the group entry, so a
         /// site with three warnings and another with one give SitesWithWarnings = 2.
@@ -65,7 +66,7 @@ namespace Tormera.Autopoll
         private readonly AutopollLog _autopollLog;
         private readonly ProgressAndStatusPropagation _propagateStatus;
         /// <summary>
-        /// Created on first access through GroupEntry and only assigned there.
+        /// Created on first access through GroupEntry and replaced by ResetCounters at the start of each run.
         /// </summary>
         private AutopollGroupStatusEntry _groupEntry;
         private readonly IStationNameToStationConverter _converter;
@@ -107,6 +108,7 @@ namespace Tormera.Autopoll
                 {
                     this._logger.ErrorFormat(AutopollTaskText.ReportGeneratorPropertiesCannotBeRead, e);
                     this._createReport = false;
+                    this._reportGeneratorValid = false;
                 }
             }
 
@@ -278,7 +280,7 @@ namespace Tormera.Autopoll
         {
             if (this._properties != null)
             {
-                this._createReport = this._properties.GetValue<bool>(ReportCreationProperty);
+                this._createReport = this._reportGeneratorValid && this._properties.GetValue<bool>(ReportCreationProperty);
                 this._directory = this._properties.GetValue<string>(AutopollTaskText.AutopollDataDirectory);
 
                 // A relative folder such as the default ".\Autopoll Downloads" is resolved against
@@ -349,8 +351,9 @@ namespace Tormera.Autopoll
                 var connectorDetail = station.DeviceDetail;
                 if (!this.DeviceContactShouldBePossible(connectorDetail))
                 {
-                    this._logger.ErrorFormat("Device {0} has problems and cannot be included in the poll group.", station.DeviceDetail.Name);
-                    this.AddEventEntry(new AutopollEventEntry(station.DeviceDetail.Name, "Configuration error. Cannot poll.", string.Empty, true, PollingEventLevel.Error));
+                    var deviceName = connectorDetail?.Name ?? string.Empty;
+                    this._logger.ErrorFormat("Device {0} has problems and cannot be included in the poll group.", deviceName);
+                    this.AddEventEntry(new AutopollEventEntry(deviceName, "Configuration error. Cannot poll.", string.Empty, true, PollingEventLevel.Error));
                 }
                 else
                 {
@@ -493,19 +496,22 @@ namespace Tormera.Autopoll
 
             PollSitesUsingConnection polling;
 
-            if (trigger != null && this._pendingTasks.TryGetValue(trigger, out polling))
+            lock (this._pendingTasks)
             {
-                if (polling == null)
+                if (trigger != null && this._pendingTasks.TryGetValue(trigger, out polling))
                 {
-                    this._logger.Warn("Retriggered task was null.");
-                }
-                else
-                {
-                    this.TriggerQueue.Enqueue(polling);
-                }
+                    if (polling == null)
+                    {
+                        this._logger.Warn("Retriggered task was null.");
+                    }
+                    else
+                    {
+                        this.TriggerQueue.Enqueue(polling);
+                    }
 
-                this._pendingTasks.Remove(trigger);
-                trigger.Triggered -= this.HandleDelayedTask;
+                    this._pendingTasks.Remove(trigger);
+                    trigger.Triggered -= this.HandleDelayedTask;
+                }
             }
         }
 
@@ -547,8 +553,8 @@ namespace Tormera.Autopoll
 
             this.RaiseStatusUpdate(string.Format(CultureInfo.CurrentCulture, AutopollTaskText.InitializingAutopollGroup, this.Settings.GroupID));
 
-            // ResetCounters is the first use of GroupEntry in a run, so on the first run the entry
-            // is created here before LogStartOfAutopollRun stores it.
+            // ResetCounters creates a fresh GroupEntry for each run before LogStartOfAutopollRun
+            // stores it.
             this.ResetCounters();
             this.LogStartOfAutopollRun();
 
@@ -579,7 +585,11 @@ namespace Tormera.Autopoll
                     while (this.TriggerQueue.Count > 0 && !this.AbortRequested)
                     {
                         // Polls run one at a time, in queue order.
-                        var poll = this.TriggerQueue.Dequeue(); // do a channel
+                        PollSitesUsingConnection poll;
+                        lock (this._pendingTasks)
+                        {
+                            poll = this.TriggerQueue.Dequeue(); // do a channel
+                        }
 
                         // Shares the task's cancellation source, so an abort reaches the channel
                         // while it is running.
@@ -608,8 +618,11 @@ namespace Tormera.Autopoll
                             var nextTime = DateTime.Now.Add(this.Settings.TimeBetweenAttempts);
                             this.LogEventEntry(string.Format(CultureInfo.CurrentCulture, "Channel poll still has devices. Will try again at {0}.", nextTime), string.Empty, PollingEventLevel.Info);
                             var trigger = new TimeBasedTrigger(nextTime.ToUniversalTime());
-                            trigger.Triggered += this.HandleDelayedTask;
-                            this._pendingTasks.Add(trigger, poll);
+                            lock (this._pendingTasks)
+                            {
+                                trigger.Triggered += this.HandleDelayedTask;
+                                this._pendingTasks.Add(trigger, poll);
+                            }
                         }
                         else
                         {
@@ -617,7 +630,10 @@ namespace Tormera.Autopoll
                         }
 
                         // Some stations are not too good at being bombarded with new connection requests.
-                        Thread.CurrentThread.Join(this._properties.GetValue<int>(AutopollTaskText.ChannelPollDelayProperty));
+                        if (this._properties != null)
+                        {
+                            Thread.CurrentThread.Join(this._properties.GetValue<int>(AutopollTaskText.ChannelPollDelayProperty));
+                        }
                     }
 
                     // We have run the queue of connectors with devices. Unless a connector made a failed attempt, the queue is now empty.
@@ -634,7 +650,10 @@ namespace Tormera.Autopoll
 
                     // The loop continues while retries are pending or polls are queued, unless an
                     // abort has been requested.
-                    stillWorkingOnConnections = (this._pendingTasks.Count > 0 || this.TriggerQueue.Count > 0) && (!this.AbortRequested);
+                    lock (this._pendingTasks)
+                    {
+                        stillWorkingOnConnections = (this._pendingTasks.Count > 0 || this.TriggerQueue.Count > 0) && (!this.AbortRequested);
+                    }
                 }
                 while (stillWorkingOnConnections);
 
@@ -675,7 +694,10 @@ namespace Tormera.Autopoll
                 {
                     // An aborted run drops its pending retries, so their triggers no longer queue
                     // anything here.
-                    this._pendingTasks.Clear();
+                    lock (this._pendingTasks)
+                    {
+                        this._pendingTasks.Clear();
+                    }
                     this.RaiseStatusUpdate(new StatusEventArgs(AutopollMessageProvider.MessageSource, AutopollMessageProvider.PollingOperationCancelled) { Parameters = this.Settings.GroupID });
                     this.RaiseStatusUpdate(string.Format(CultureInfo.CurrentCulture, AutopollTaskText.ProcessingAborted, this.GroupEntry));
                 }
@@ -699,6 +721,7 @@ namespace Tormera.Autopoll
 
         private void ResetCounters()
         {
+            this._groupEntry = this.CreateGroupStatusEntry();
             this.GroupEntry.FilesDownloaded = 0;
             this.GroupEntry.Start = DateTime.Now;
             this.GroupEntry.TimeConnected = new DateTime(0L);
@@ -757,8 +780,8 @@ namespace Tormera.Autopoll
         }
 
         /// <summary>
-        /// The entry is created once on first access and kept for the life of the task, with the
-        /// run index it was created with.
+        /// The entry is created on first access and replaced at the start of each run, with the
+        /// run index current at that time.
         /// </summary>
         private AutopollGroupStatusEntry GroupEntry => this._groupEntry ?? (this._groupEntry = this.CreateGroupStatusEntry());
 
