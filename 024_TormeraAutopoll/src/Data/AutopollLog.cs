@@ -124,7 +124,7 @@ namespace Tormera.Autopoll.Data
             bool success;
             if (GroupStatusTable.Rows.Contains(entry.RunIndex))
             {
-                var row = GroupStatusTable.Rows[entry.RunIndex];
+                var row = GroupStatusTable.Rows.Find(entry.RunIndex);
                 if (entry.PopulateRow(row))
                 {
                     AcceptChanges();
@@ -252,7 +252,7 @@ namespace Tormera.Autopoll.Data
 
         private string RemoveInvalidCharacters(string name)
         {
-            return Regex.Replace(name, "[?:\\/*\"<>|]", "_");
+            return Regex.Replace(name, "[?:\\\\/*\"<>|]", "_");
         }
 
         private void AutopollLog_MergeFailed(object sender, MergeFailedEventArgs e)
