@@ -30,7 +30,7 @@ namespace Tormera.Core
                     ? LogLevel.Debug
                     : LogLevel.Information);
 
-            var entryAssembly = Assembly.GetEntryAssembly();
+            var entryAssembly = Assembly.GetEntryAssembly() ?? GetType().Assembly;
 
             if (entryAssembly == null)
             {
@@ -66,8 +66,10 @@ namespace Tormera.Core
             appender.AddFilter(new LoggerMatchFilter { LoggerToMatch = "FluentNHibernate", AcceptOnMatch = false });
             appender.AddFilter(new LoggerMatchFilter { LoggerToMatch = "Tormera.Common.Data.SqLiteSafeUtcDateTimeType", AcceptOnMatch = false });
 
+            _hierarchy.Root.RemoveAppender(appender.Name)?.Close();
             appender.ActivateOptions();
             _hierarchy.Root.AddAppender(appender);
+            _appender = appender;
             _hierarchy.Root.Level = EquivalentLog4NetLevelTo(_defaultLogLevel);
             _hierarchy.Configured = true;
 
@@ -107,7 +109,14 @@ namespace Tormera.Core
             return equivalentLevel;
         }
 
-        public void Dispose() { }
+        public void Dispose()
+        {
+            if (_appender != null)
+            {
+                _hierarchy.Root.RemoveAppender(_appender);
+                _appender.Close();
+            }
+        }
 
         public ILogger CreateLogger(string categoryName)
         {
@@ -220,7 +229,16 @@ namespace Tormera.Core
                         }
                         else
                         {
-                            levelSpecifiedByConfiguration = section.Get<LogLevel?>();
+                            try
+                            {
+                                levelSpecifiedByConfiguration = section.Get<LogLevel?>();
+                            }
+                            catch (InvalidOperationException)
+                            {
+                                _logger?.LogError(
+                                    $"Log level from section {section} does not appear to be valid. Specified value was {section.Get<string>()}.");
+                                levelSpecifiedByConfiguration = null;
+                            }
                             if (levelSpecifiedByConfiguration != null)
                             {
                                 effectiveLogLevel = (LogLevel) levelSpecifiedByConfiguration;
@@ -262,6 +280,7 @@ namespace Tormera.Core
         }
 
         private readonly Hierarchy _hierarchy;
+        private readonly RollingFileAppender _appender;
         private readonly ConcurrentDictionary<string, ILogger> _loggers = new ConcurrentDictionary<string, ILogger>();
         private readonly IConfigurationSection _logConfigurationSection;
         private readonly ILogger _logger;
