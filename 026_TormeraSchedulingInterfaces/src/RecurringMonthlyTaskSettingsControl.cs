@@ -59,7 +59,7 @@ namespace Tormera.Scheduling.Interfaces
         {
             InitializeComponent();
 
-            this.settingsObject = settings;
+            this.SettingsObject = settings;
             // Assigning Value raises ValueChanged when it differs from the designer default of 1,
             // which writes the same day back and raises Changed.
             numericDate.Value = (decimal) settings.DayOfMonth;
