@@ -49,6 +49,7 @@ namespace Tormera.Scheduling.Interfaces
 			{
 				_runOnDay[(int)index] = settings.GetRunOnDay(index);
 			}
+			ExpirationCondition = settings.ExpirationCondition;
 			Expires = settings.Expires;
 			NextTimeToRun = settings.NextTimeToRun;
 		}
