@@ -536,6 +536,12 @@ namespace Tormera.Scheduling.Data
         #endregion
 
         var updatedRow = _myDataSet.Tables["ScheduledTask"].Rows.Find(task.UniqueId);
+        if (updatedRow == null)
+        {
+          _logger.DebugFormat("No scheduled task exists with the unique ID {0}; update skipped.", task.UniqueId);
+          return;
+        }
+
         updatedRow.BeginEdit();
         updatedRow["Settings"] = task.Settings.ToString();
         updatedRow["NextTimeToRun"] = task.Settings.NextTimeToRun.ToString("s");
@@ -580,7 +586,10 @@ namespace Tormera.Scheduling.Data
         var scheduledTaskRow = table.Rows[index];
 
         var task = GetTaskFromFactory(scheduledTaskRow);
-        task.UniqueId = (int)scheduledTaskRow["TaskIndex"];
+        if (task != null)
+        {
+          task.UniqueId = (int)scheduledTaskRow["TaskIndex"];
+        }
 
         return task;
       }
@@ -850,6 +859,11 @@ namespace Tormera.Scheduling.Data
         /// </summary>
         public void Dispose()
         {
+            if (_timer != null)
+            {
+                _timer.FiveSeconds -= MyTimerElapsed;
+            }
+
             if (_dataAdapter != null)
             {
                 _dataAdapter.Dispose();

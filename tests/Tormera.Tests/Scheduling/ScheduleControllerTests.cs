@@ -104,5 +104,22 @@ namespace Tormera.Tests.Scheduling
             Assert.Null(PendingTask(taskIndex));
             Assert.Throws<ArgumentException>(() => _container.GetInstance<IScheduledTaskData>().GetTaskByTaskIndex(taskIndex));
         }
+
+        [Fact]
+        public void UpdatingATaskNoLongerInTheStoreLeavesTheStoreAsItIs()
+        {
+            var now = DateTime.UtcNow;
+            var store = _container.GetInstance<IScheduledTaskData>();
+            _clock.Tick(now.AddSeconds(5));
+            var task = NewPeriodicTask(WholeSeconds(now.AddDays(1)));
+            var taskIndex = store.Add(task);
+            store.Delete(task);
+            _clock.Tick(now.AddSeconds(10));
+
+            task.NextTimeToRun = WholeSeconds(now.AddDays(2));
+            store.UpdateTask(task);
+
+            Assert.Throws<ArgumentException>(() => store.GetTaskByTaskIndex(taskIndex));
+        }
     }
 }
