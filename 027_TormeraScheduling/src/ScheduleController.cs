@@ -155,7 +155,7 @@ namespace Tormera.Scheduling
             schedulerTasks.Clear();
 
             // Add the rows to the schedule
-            if (scheduledTasks.Rows.Count > 0)
+            if (scheduledTasks != null && scheduledTasks.Rows.Count > 0)
             {
                 for (var counter = 0; counter < scheduledTasks.Rows.Count; counter++)
                 {
@@ -206,7 +206,10 @@ namespace Tormera.Scheduling
                 try
                 {
                     this._logger.DebugFormat("Row with task ID {0} updated.", e.Row["TaskIndex"]);
-                    this._delayedAdd.Add((int)e.Row["TaskIndex"]);
+                    lock (this._delayedAdd)
+                    {
+                        this._delayedAdd.Add((int)e.Row["TaskIndex"]);
+                    }
                 }
                 catch (RowNotInTableException)
                 {
