@@ -53,7 +53,7 @@ namespace Tormera.Tmg2001.Shapes
             UpdateNameDetails();
             // Subscribing after the first update keeps the caption in step with every later folder
             // change.
-            StateObjectAs<WriteTmg2001State>().FolderChanged += (s, e) => UpdateNameDetails();
+            StateObjectAs<WriteTmg2001State>().FolderChanged += OnFolderChanged;
         }
 
 
@@ -70,17 +70,18 @@ namespace Tormera.Tmg2001.Shapes
 
             base.Paint(g);
 
-            var sFormat = new StringFormat { Alignment = StringAlignment.Center };
-
-            // The folder is centred horizontally and drawn one font height plus 8 pixels above the
-            // bottom edge. For a 100-pixel-wide shape at X 0, it is centred on x = 50.
-            g.DrawString(
-                _folder,
-                Font,
-                TextBrush,
-                Rectangle.X + Rectangle.Width / 2f,
-                Rectangle.Bottom - (Font.GetHeight(g) + 8),
-                sFormat);
+            using (var sFormat = new StringFormat { Alignment = StringAlignment.Center })
+            {
+                // The folder is centred horizontally and drawn one font height plus 8 pixels above the
+                // bottom edge. For a 100-pixel-wide shape at X 0, it is centred on x = 50.
+                g.DrawString(
+                    _folder,
+                    Font,
+                    TextBrush,
+                    Rectangle.X + Rectangle.Width / 2f,
+                    Rectangle.Bottom - (Font.GetHeight(g) + 8),
+                    sFormat);
+            }
         }
 
         /// <summary>
@@ -94,8 +95,33 @@ namespace Tormera.Tmg2001.Shapes
         public override IStateBasics StateObject
         {
             // A state object of any other type becomes null through the "as" cast.
-            set => base.StateObject = value as WriteTmg2001State;
+            set
+            {
+                var oldState = base.StateObject as WriteTmg2001State;
+                if (oldState != null)
+                {
+                    oldState.FolderChanged -= OnFolderChanged;
+                }
+
+                base.StateObject = value as WriteTmg2001State;
+
+                var newState = base.StateObject as WriteTmg2001State;
+                if (newState != null)
+                {
+                    newState.FolderChanged -= OnFolderChanged;
+                    newState.FolderChanged += OnFolderChanged;
+                    UpdateNameDetails();
+                }
+            }
             get => base.StateObject;
+        }
+
+        /// <summary>
+        /// Refreshes the displayed folder when the state's folder changes.
+        /// </summary>
+        private void OnFolderChanged(object sender, EventArgs e)
+        {
+            UpdateNameDetails();
         }
 
         /// <summary>
