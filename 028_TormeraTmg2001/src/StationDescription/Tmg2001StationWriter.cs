@@ -150,11 +150,11 @@ namespace Tormera.Tmg2001.StationDescription
                     builder.AppendFormat(
                         CultureInfo.InvariantCulture,
                         "{0,12}",
-                        common.Details.LrsIdentification.Substring(0, 12));
+                        common.Details.LrsIdentification.Substring(0, Math.Min(12, common.Details.LrsIdentification.Length)));
                     builder.AppendFormat(
                         CultureInfo.InvariantCulture,
                         "{0,6}",
-                        common.Details.LrsLocationPoint.Substring(0, 6));
+                        common.Details.LrsLocationPoint.Substring(0, Math.Min(6, common.Details.LrsLocationPoint.Length)));
                     // Degrees are scaled to millionths: a latitude of 45.123456 is written as
                     // 45123456.
                     builder.AppendFormat(CultureInfo.InvariantCulture, "{0:00000000}", common.Site.Location.Latitude * 1000000);

@@ -5,10 +5,12 @@
  */
 using System.IO;
 using System.Linq;
+using DorriVia;
 using Tmg;
 using Tmg.Common;
 using Tormera.Common;
 using Tormera.Common.Text;
+using Tormera.Tests.AdrFiles;
 using Tormera.Tests.Core;
 using Tormera.Tmg2001.Class;
 using Tormera.Tmg2001.Speed;
@@ -57,6 +59,25 @@ namespace Tormera.Tests.Exports
             Assert.Equal(12, speeds.Length);
             Assert.StartsWith("D" + "41" + "123456X1" + "240315" + "11" + "00687", speeds[11]);
             Assert.StartsWith("S41123456X1", Assert.Single(File.ReadAllLines(Path.Combine(folder.Path, "OR24.sta"))));
+        }
+
+        [Fact]
+        public void Tmg2001WritesTheStationLineOfASiteWithShortLinearReferences()
+        {
+            using var folder = new TemporaryFolder();
+            var file = AdrSamples.BinnedFile(new System.DateTime(2024, 3, 15), 2, site: "TMGSHORTLRS");
+            var site = TmgSites.Store(file, "OR", "Lane County");
+            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
+            var station = TmgLookup.TmgStationDetails(site, persistence);
+            station.LrsIdentification = "I5";
+            station.LrsLocationPoint = "12";
+            Assert.True(persistence.Store(station));
+
+            var (next, _) = TmgSites.Walk(TheState(folder.Path), file);
+
+            // The identification and location point are right-aligned in their 12 and 6 characters.
+            Assert.Equal("Written", next);
+            Assert.All(File.ReadAllLines(Assert.Single(Directory.GetFiles(folder.Path, "*.sta"))), line => Assert.Contains("          I5    12", line));
         }
     }
 }
