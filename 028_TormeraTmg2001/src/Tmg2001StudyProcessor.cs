@@ -79,6 +79,7 @@ namespace Tormera.Tmg2001
                 _processedForVolume.Clear();
                 _processedForClass.Clear();
                 _processedForSpeed.Clear();
+                _requiredFieldsPresent.Clear();
                 _outputFileNames.Clear();
             }
         }

@@ -55,5 +55,28 @@ namespace Tormera.Tests.Exports
             Assert.Contains(Tormera.Tmg2001.Properties.Resources.RequiredField_TmgLane, message.LocalizedText);
             Assert.False(Directory.Exists(exportFolder) && Directory.EnumerateFiles(exportFolder).Any());
         }
+
+        [Fact]
+        public void Tmg2001ProcessorChecksTheSiteAfreshOnEveryRun()
+        {
+            // A processor kept for the next run names the site's missing fields again rather than
+            // skipping the site silently on what the first run found.
+            using var data = new TemporaryFolder();
+            var source = Path.Combine(data.Path, "site1_morning.bin");
+            File.Copy(AdrSamples.Path("site1_morning.bin"), source);
+            var file = ExportSamples.Morning();
+            TmgSites.Store(file, "OR", "Lane County");
+            var processor = Tmg2001Processor();
+
+            foreach (var run in new[] { 1, 2 })
+            {
+                var context = new MultipleSiteStudyProcessingContext();
+                context.SelectedData.Add(new BinnedStudySummary(0, file.Studies[0], 1, source));
+                processor.Execute(context);
+
+                var output = Assert.IsType<TmgProcessingOutput>(Assert.Single(context.OutputViewModel.ProcessingResults));
+                Assert.Contains(Tormera.Tmg2001.Properties.Resources.RequiredField_ArrayDirections, Assert.Single((ProcessingMessages)output.ViewContent).LocalizedText);
+            }
+        }
     }
 }
