@@ -67,13 +67,16 @@ public class FakeRegistryKey : IWindowsRegistryKey
     {
         var keyComps = subKeyName.Split("/", StringSplitOptions.RemoveEmptyEntries);
 
-        // Each new key is linked to the previous one as its parent, so the key returned is the
-        // last component of the path.
+        // Existing keys are reused; each new key is linked to the previous one as its parent, so
+        // the key returned is the last component of the path.
         var fakeRegistryKey = this;
         foreach (var keyComp in keyComps)
         {
-            var newKey = new FakeRegistryKey(keyComp, fakeRegistryKey);
-            fakeRegistryKey._subKeys[keyComp] = newKey;
+            if (!fakeRegistryKey._subKeys.TryGetValue(keyComp, out var newKey))
+            {
+                newKey = new FakeRegistryKey(keyComp, fakeRegistryKey);
+                fakeRegistryKey._subKeys[keyComp] = newKey;
+            }
             fakeRegistryKey = newKey;
         }
 
