@@ -35,6 +35,7 @@ public sealed class WindowsServiceControllerShim : NotifyPropertyChangedBase, IW
         {
             // Each member is mapped by name rather than cast; any value outside the seven listed
             // throws ArgumentOutOfRangeException.
+            _serviceController.Refresh();
             return _serviceController.Status switch
             {
                 ServiceControllerStatus.ContinuePending => ServiceStatus.ContinuePending,
@@ -58,6 +59,7 @@ public sealed class WindowsServiceControllerShim : NotifyPropertyChangedBase, IW
     {
         // Stop is requested whenever the status is anything but Stopped, including StopPending or
         // Paused.
+        _serviceController.Refresh();
         if (_serviceController.Status != ServiceControllerStatus.Stopped)
         {
             _serviceController.Stop();
@@ -71,6 +73,7 @@ public sealed class WindowsServiceControllerShim : NotifyPropertyChangedBase, IW
 
     public ServiceStatus StartService()
     {
+        _serviceController.Refresh();
         if (_serviceController.Status != ServiceControllerStatus.Running)
         {
             _serviceController.Start();
