@@ -55,7 +55,7 @@ namespace Tormera.Viper.DataExplorer.Models
 		/// <summary>Provided so that the associated studies can be created after the day</summary>
 		internal readonly List<SelectableStudyEntry> AssociatedStudies = new();
 
-		private static bool _processingSelectionStateUpdate;
+		private bool _processingSelectionStateUpdate;
 		private DaySelectionType cachedDaySelectionType = DaySelectionType.None;
 
 		/// <summary>Creates the selection for the given day</summary>
