@@ -69,12 +69,12 @@ namespace Tormera.Viper.DataExplorer.Models.Filters
                 .Where(p => p.DeviceLocalFinish.Hour == 23)
                 .Where(p => p.DeviceLocalFinish.Minute == 59)
                 .Where(p => p.DeviceLocalFinish.Second == 59);
-            if (_onlyIncludePartialDays)
+            if (_onlyIncludePartialDays && !_onlyIncludeCompleteDays)
             {
                 queryable = queryable.Where(bp => !completeDays.Contains(bp));
             }
 
-            if (_onlyIncludeCompleteDays)
+            if (_onlyIncludeCompleteDays && !_onlyIncludePartialDays)
             {
                 queryable = completeDays;
             }
