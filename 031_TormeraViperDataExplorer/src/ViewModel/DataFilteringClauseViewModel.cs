@@ -146,7 +146,7 @@ namespace Tormera.Viper.DataExplorer.ViewModel
 
         private void ConfirmApplicability(object sender, EventArgs e)
         {
-            this.EnableApplyButton = !this.InitialFilterClauses.IsEquivalentTo(this.ProposedFilterClauses)
+            this.EnableApplyButton = (!this.InitialFilterClauses.IsEquivalentTo(this.ProposedFilterClauses) || this._isStoreFilterChecked != this._storeFilterCheckedInitially)
                                         && this.ProposedFilterClauses.AllClausesValid;
         }
     }
