@@ -175,7 +175,7 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
         [LocalizedDisplayName("SIMask")]
         public int SIMask => _infoFlags.ORedFlags;
 
-        public int LenSIM => _infoBlocks[0].DataLength;
+        public int LenSIM => _infoBlocks.Length > 0 ? _infoBlocks[0].DataLength : 0;
         #endregion
     }
 
@@ -184,6 +184,11 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
             return destinationType == typeof(ADREnhancedSensorEntry) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            return destinationType == typeof(ADREnhancedSensorEntry) && value is ADREnhancedSensorEntry ? value : base.ConvertTo(context, culture, value, destinationType);
         }
     }
 }
