@@ -21,7 +21,8 @@ public class AdrEnhancedArrayEntry : IBinaryData
         ArrayType = ADRSensorArrayType.Lane;
         _infoFlags = new ExtensibleFlagField(7);
         _infoBlocks = new AdrLengthBlock[1];
-        _infoBlocks[0] = new AdrEnhancedArrayInfo1();
+        _arrayInfo1 = new AdrEnhancedArrayInfo1();
+        _infoBlocks[0] = _arrayInfo1;
     }
 
     public AdrEnhancedArrayEntry(Stream iStream)
@@ -150,5 +151,14 @@ public class AdrEnhancedArrayEntryConverter : System.ComponentModel.ExpandableOb
             return true;
         }
         return base.CanConvertTo(context, destinationType);
+    }
+
+    public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+    {
+        if (destinationType == typeof(AdrEnhancedArrayEntry) && value is AdrEnhancedArrayEntry)
+        {
+            return value;
+        }
+        return base.ConvertTo(context, culture, value, destinationType);
     }
 }
