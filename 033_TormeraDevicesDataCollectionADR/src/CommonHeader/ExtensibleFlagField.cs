@@ -192,6 +192,10 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
 				{
 					_bRawFlags[iCount] |= (byte)'\x80';
 				}
+				else
+				{
+					_bRawFlags[iCount] &= (byte)0x7F;
+				}
 				output.WriteByte(_bRawFlags[iCount]);
 			}
 
