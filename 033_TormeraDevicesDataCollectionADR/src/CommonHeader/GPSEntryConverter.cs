@@ -26,5 +26,17 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
 			}
 			return base.CanConvertTo(context, destinationType);
 		}
+
+		/// <summary>
+		/// Converts the given value object to the specified type, using the specified context and culture information.
+		/// </summary>
+		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+		{
+			if (destinationType == typeof(GPSEntry) && value is GPSEntry)
+			{
+				return value;
+			}
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
 	} // class GPSEntryConverter
 } // Namespace
