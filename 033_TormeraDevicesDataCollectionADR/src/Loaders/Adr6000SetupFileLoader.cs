@@ -64,6 +64,16 @@ namespace Tormera.Devices.DataCollection.ADR.Loaders
                             }
                         }
                     }
+                    catch (FileNotFoundException ex)
+                    {
+                        _logger.Debug(string.Format(CultureInfo.CurrentCulture, "{0} does not exist.", file.FullName), ex);
+                        break;
+                    }
+                    catch (DirectoryNotFoundException ex)
+                    {
+                        _logger.Debug(string.Format(CultureInfo.CurrentCulture, "{0} does not exist.", file.FullName), ex);
+                        break;
+                    }
                     catch (IOException ex)
                     {
                         _logger.Debug(string.Format(CultureInfo.CurrentCulture, "Caught exception attempting to access {0} (even though it is theoretically locked by us). Will retry in a moment.", file.FullName), ex);
