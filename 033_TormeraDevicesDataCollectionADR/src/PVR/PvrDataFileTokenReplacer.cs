@@ -13,7 +13,7 @@ public class PvrDataFileTokenReplacer : TokenReplacer<PvrDataFile>
          new ReplacementTerm<PvrDataFile>("{Started}", (t, m) => "{Month}{Day}{Hour}{Minute}".ReplaceTokensFrom(t.Started)),
          new ReplacementTerm<PvrDataFile>(@"{Started:((?'open'{)[^:]+(?'-open'}))}(?(open)(?!))", (t, m) => m.Groups[1].Value.ReplaceTokensFrom(t.Started)),
          new ReplacementTerm<PvrDataFile>("{OriginalNameNoExtension}", (t, m) => Path.GetFileNameWithoutExtension(t.OriginalFileName)),
-         new ReplacementTerm<PvrDataFile>("{OriginalExtension}", (t, m) => Path.GetExtension(t.OriginalFileName).Substring(1)),
+         new ReplacementTerm<PvrDataFile>("{OriginalExtension}", (t, m) => Path.GetExtension(t.OriginalFileName).TrimStart('.')),
          new ReplacementTerm<PvrDataFile>("{Extension}", (t, m) => "pvr")
     )
     { }
