@@ -47,9 +47,17 @@ public class PeakIntervalEntry : IBinaryData
 	public void Read(Stream input)
 	{
 		ArgumentNullException.ThrowIfNull(input, nameof(input));
-		_hourBegin = (byte)input.ReadByte();
-		_hourEnd = (byte)input.ReadByte();
-		_interval = (byte)input.ReadByte();
+		_hourBegin = ReadRequiredByte(input);
+		_hourEnd = ReadRequiredByte(input);
+		_interval = ReadRequiredByte(input);
+	}
+
+	private static byte ReadRequiredByte(Stream input)
+	{
+		int value = input.ReadByte();
+		if (value < 0)
+			throw new EndOfStreamException();
+		return (byte)value;
 	}
 
 	public byte HourBegin => _hourBegin;
@@ -76,13 +84,15 @@ public class PeakIntervalEntry : IBinaryData
 
 	public static bool operator ==(PeakIntervalEntry left, PeakIntervalEntry right)
 	{
-		ArgumentNullException.ThrowIfNull(left, "left");
+		if (left is null)
+			return right is null;
 		return left.Equals(right);
 	}
 
 	public static bool operator !=(PeakIntervalEntry left, PeakIntervalEntry right)
 	{
-		ArgumentNullException.ThrowIfNull(left, "left");
+		if (left is null)
+			return right is not null;
 		return !left.Equals(right);
 	}
 
