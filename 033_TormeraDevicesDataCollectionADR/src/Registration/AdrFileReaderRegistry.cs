@@ -23,7 +23,7 @@ namespace Tormera.Devices.DataCollection.ADR.Registration
         {
             For<MultipleFileLoader>().Add<Loaders.DataFileLoader>().Named("DataFileLoader");
             For<MultipleFileLoader>().Add<Loaders.SupportedFileLoader>().Named("SupportedFileLoader");
-            For<MultipleFileLoader>().Add(new MultipleFileLoader()).Named("SupportedFileLoader");
+            For<MultipleFileLoader>().Add(new MultipleFileLoader()).Named("MultipleFileLoader");
 
             // Each token replacer is bound per file type, so a request for the replacer of a given
             // file class resolves to its matching implementation.
