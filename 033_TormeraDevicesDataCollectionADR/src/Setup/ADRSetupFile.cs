@@ -423,6 +423,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                                {
                                        NewLineHandling = NewLineHandling.Replace,
                                        Indent = true,
+                                       CloseOutput = true,
                                };
 
             using var writer = XmlWriter.Create(new StreamWriter(new FileStream(saveAs, FileMode.Create, FileAccess.Write)), settings);
