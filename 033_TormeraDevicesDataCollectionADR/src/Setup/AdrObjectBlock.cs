@@ -51,8 +51,8 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         /// <param name="maximumLength">Maximum number of bytes available to read.</param>
         public AdrObjectBlock(Stream input, long maximumLength)
         {
-            // Fills the buffer from the stream through InternalRead, sized to exactly
-            // maximumLength bytes.
+            // Fills the buffer from the stream through InternalRead, sized to the bytes actually
+            // read, at most maximumLength.
             InternalRead(input, maximumLength);
         }
 
@@ -129,14 +129,18 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         public virtual Int64 Read(Stream input, Int64 maximumLength) => InternalRead(input, maximumLength);
 
         /// <summary>
-        /// Allocates a buffer of the full maximumLength and reports that same figure as the number
-        /// of bytes consumed.
+        /// Reads up to maximumLength bytes, keeps only the bytes actually read and reports that
+        /// figure as the number of bytes consumed.
         /// </summary>
         private Int64 InternalRead(Stream input, Int64 maximumLength)
         {
             _data = new byte[maximumLength];
-            input.Read(_data, 0, _data.Length);
-            return maximumLength;
+            int total = input.ReadAtLeast(_data, _data.Length, throwOnEndOfStream: false);
+            if (total < _data.Length)
+            {
+                Array.Resize(ref _data, total);
+            }
+            return total;
         }
 
         /// <summary>
