@@ -132,18 +132,18 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                 throw new ArgumentException(SetupResource.BadClassTreeNodeLength, nameof(maximumLength));
             }
 
-            _data = inputData.Take(9).ToArray();
+            _data = inputData.Take(5).ToArray();
 
             try
             {
-                _nodeData = GetNodeSettings((ClassTreeNodeType)_data[0]);
+                _nodeData = GetNodeSettings((ClassTreeNodeType)(_data[0] == 0xFF ? -1 : _data[0]));
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
             }
 
-            _nodeData.Read(_data.Skip(1), 8);
+            _nodeData.Read(inputData.Skip(5), maximumLength - 5);
             return inputData.Skip(9);
         }
 

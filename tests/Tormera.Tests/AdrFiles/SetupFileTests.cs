@@ -78,6 +78,46 @@ namespace Tormera.Tests.AdrFiles
         }
 
         [Fact]
+        public void AClassTreeReadsBackAsItWasWritten()
+        {
+            var setup = AdrSamples.SetupFile();
+            setup.CreateIfNotPresent(SetupFileBaseIdentifier.Classification);
+            setup.Classification.CreateIfNotPresent(ClassTreeSettingsIdentifier.ClassTree);
+            var node = setup.Classification.Nodes[0];
+            node.NodeType = ClassTreeNodeType.AxlesLessThan;
+            node.Pass = 1;
+            node.Fail = 2;
+            ((AxleTestNodeData)node.Data).Count = 3;
+            var written = new MemoryStream();
+            setup.Write(written);
+
+            var read = ADRSetupFile.FromByteArray(written.ToArray());
+
+            var readNode = read.Classification.Nodes[0];
+            Assert.Equal(ClassTreeNodeType.AxlesLessThan, readNode.NodeType);
+            Assert.Equal(2, readNode.Fail);
+            Assert.Equal(3, ((AxleTestNodeData)readNode.Data).Count);
+            var rewritten = new MemoryStream();
+            read.Write(rewritten);
+            Assert.Equal(written.ToArray(), rewritten.ToArray());
+        }
+
+        [Fact]
+        public void ASetupMonitoringNoVehicleFieldsLoads()
+        {
+            var setup = AdrSamples.SetupFile();
+            setup.CreateIfNotPresent(SetupFileBaseIdentifier.RecorderData);
+            ((RecorderSettings)setup.RecorderData).CreateIfNotPresent(RecorderSettingsIdentifier.VehicleMonitorFilters);
+            var written = new MemoryStream();
+            setup.Write(written);
+
+            var read = ADRSetupFile.FromByteArray(written.ToArray());
+
+            Assert.NotNull(read.RecorderData.VehicleMonitorFilters);
+            Assert.False(read.RecorderData.VehicleMonitorFilters.ArrivalTime);
+        }
+
+        [Fact]
         public void ASetupRecordRunningPastItsBlockIsRefused()
         {
             var bytes = File.ReadAllBytes(AdrSamples.Path("site1.stp"));
