@@ -65,6 +65,10 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                     //// Remove event handler from limits that are no longer there
                     foreach (var limit in oldLimits)
                     {
+                        if (limit == null)
+                        {
+                            continue;
+                        }
                         limit.Changed -= ChildLimitChanged;
                     }
                     //// Add event handler to new limits
@@ -245,6 +249,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
 
             // Limits are reset to empty first, so an element with no text loads as zero entries
             // rather than keeping the previous values.
+            UnbindChangedEventHandler();
             limits = Array.Empty<WORDField>();
             var values = element.InnerText;
 
