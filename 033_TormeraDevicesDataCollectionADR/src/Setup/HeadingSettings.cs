@@ -65,7 +65,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         {
             get
             {
-                return (this[HeadingDetail.HeadingType] as SetupObjectEnumeratedValue<BinnedStudyHeadingType>).Value;
+                return (this[HeadingDetail.HeadingType] as SetupObjectEnumeratedValue<BinnedStudyHeadingType>)?.Value;
             }
             set
             {
