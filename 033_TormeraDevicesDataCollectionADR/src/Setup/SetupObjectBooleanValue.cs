@@ -35,8 +35,12 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         public long Read( Stream input, long maximumLength )
         {
             int rv = input.ReadByte();
+            if ( rv < 0 )
+            {
+                return 0;
+            }
             value = ( rv == 0 ) ? false : true;
-            // Reports one byte consumed, whatever maximumLength is.
+            // Reports one byte consumed when a byte was read, whatever maximumLength is.
             return 1;
         }
 
