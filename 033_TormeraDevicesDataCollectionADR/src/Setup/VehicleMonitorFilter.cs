@@ -207,15 +207,15 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
 
         public long Read(Stream input, long maximumLength)
         {
-            // The requested length is reported back as the number of bytes consumed, and a buffer
-            // of that size is decoded by the byte-sequence overload.
+            // Up to the requested length is read, the count actually read is reported back as the
+            // number of bytes consumed, and those bytes are decoded by the byte-sequence overload.
             var readLength = Convert.ToInt32(maximumLength, CultureInfo.InvariantCulture);
             var bytes = new byte[readLength];
-            input.Read(bytes, 0, readLength);
+            var total = input.ReadAtLeast(bytes, readLength, throwOnEndOfStream: false);
 
-            Read(bytes, bytes.Length);
+            Read(bytes, total);
 
-            return readLength;
+            return total;
         }
 
         public bool Write(Stream output)
@@ -254,7 +254,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
             // so after the decrement it is decoded with i = length - 1.
             var i = bytes.Length;
 
-            do
+            while (i > 0)
             {
                 var b = bytes[bytes.Length - i];
                 i--;
@@ -273,7 +273,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                         _flags[k] = ((b & (1 << j)) != 0);
                     }
                 }
-            } while (i > 0);
+            }
 
             // Returns the input after this block so the caller can go on with the next object's
             // bytes.
