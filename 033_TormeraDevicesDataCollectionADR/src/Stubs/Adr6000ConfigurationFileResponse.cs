@@ -32,7 +32,8 @@ public class Adr6000ConfigurationFileResponse
 		}
 		catch (FileReaderException)
 		{
-			// no-op
+			file = null;
+			return false;
 		}
 		catch (Exception)
 		{
