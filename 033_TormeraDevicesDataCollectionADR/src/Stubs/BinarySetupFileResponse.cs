@@ -32,7 +32,7 @@ public class BinarySetupFileResponse
 		}
 		catch (FileReaderException)
 		{
-			// no-op
+			return false;
 		}
 		catch (Exception)
 		{
