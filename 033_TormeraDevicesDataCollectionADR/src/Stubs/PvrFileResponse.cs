@@ -32,7 +32,8 @@ public class PvrFileResponse
 		}
 		catch (FileReaderException)
 		{
-			// no-op
+			// not readable as PVR data
+			return false;
 		}
 		catch (Exception)
 		{
