@@ -133,6 +133,7 @@ namespace ReportOperationStates
                 {
                     state.ReportKey = ReportFile;
                     state.ReportFormat = ReportFormat;
+                    retVal = true;
                 }
 
                 return retVal;
