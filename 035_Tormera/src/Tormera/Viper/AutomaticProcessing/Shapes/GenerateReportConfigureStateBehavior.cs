@@ -189,7 +189,7 @@ namespace Tormera.Viper.AutomaticProcessing.Shapes
             configureNaming.AddSelectableNameHandler(CommonResources.StationId, new StationNameHandler());
             // These are .NET composite format strings; for a date in March, "{0,2:MM} {0:MMMM}"
             // gives "03 March" in an English culture.
-            configureNaming.AddSelectableNameHandler(CommonResources.StartDateAndTime, new DateNameHandler("{0,2:MM}{0,2:dd}{0,2:hh}{0,2:mm}"));
+            configureNaming.AddSelectableNameHandler(CommonResources.StartDateAndTime, new DateNameHandler("{0,2:MM}{0,2:dd}{0,2:HH}{0,2:mm}"));
             configureNaming.AddSelectableNameHandler(CommonResources.StartYear, new DateNameHandler("{0,4:yyyy}"));
             configureNaming.AddSelectableNameHandler(CommonResources.StartMonthNumericAndText, new DateNameHandler("{0,2:MM} {0:MMMM}"));
         }
