@@ -240,7 +240,7 @@ namespace Infragistics.Controls.Charts.DataAdapters
 			return true;
 		}
 
-		public string ToString()
+		public override string ToString()
 		{
 			string str = this.SuggestedSeries.ToString() + " hints: ";
 			foreach (DataSeriesMemberPathHint m in _memberPathHints)
@@ -276,7 +276,7 @@ namespace Infragistics.Controls.Charts.DataAdapters
 			return true;
 		}
 
-		public string ToString()
+		public override string ToString()
 		{
 			return Intent.ToString() + " Path = '" + Path + "'";
 		}
