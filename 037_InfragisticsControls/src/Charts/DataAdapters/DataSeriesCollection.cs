@@ -88,10 +88,11 @@ namespace Infragistics.Controls.Charts.DataAdapters
                             Insert((i + e.NewStartingIndex), (DataSeries)e.NewItems[i]);
                     }
                     break;
-                // Move and Reset raised by Inner leave this collection as it is.
+                // Move raised by Inner leaves this collection as it is; Reset clears it.
                 case NotifyCollectionChangedAction.Move:
                     break;
                 case NotifyCollectionChangedAction.Reset:
+                    Clear();
                     break;
             }
                     // Cleared after the switch so that later local edits are forwarded to Inner
@@ -268,6 +269,7 @@ namespace Infragistics.Controls.Charts.DataAdapters
                 case NotifyCollectionChangedAction.Move:
                     break;
                 case NotifyCollectionChangedAction.Reset:
+                    Clear();
                     break;
             }
                     _ignoreExternalChanges = false;
