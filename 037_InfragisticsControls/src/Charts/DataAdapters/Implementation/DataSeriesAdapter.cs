@@ -760,6 +760,14 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
 		}
 		private void CacheProvider(object key, DataSeriesAdapterProviderInfo info, IDataSourceLocalDataProvider parentProvider, bool listenOnSub)
 		{
+			if (key == null)
+			{
+				for (int i = 0; i < info.ToRelease.Count; i++)
+				{
+					info.ToRelease[i]();
+				}
+				info.ToRelease.Clear();
+			}
 			if (key != null && !this._cachedProviders.ContainsKey(key))
 			{
 
@@ -790,7 +798,7 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
 					if (info.HighlightingProvider != null)
 					{
 						DataSeriesAdapterUpdateNotifier hlNotif = new DataSeriesAdapterUpdateNotifier(this, info.HighlightingProvider);
-						info.HighlightingProvider.UpdateNotifier = notif;
+						info.HighlightingProvider.UpdateNotifier = hlNotif;
 					}
 				}
 			}
