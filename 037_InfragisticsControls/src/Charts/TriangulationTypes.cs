@@ -159,7 +159,9 @@ namespace Infragistics.Controls.Charts
             if (p1y == 0 && p2y == 0)
             {
                 // All three y values are equal, so no bisector slope is usable; nothing is
-                // computed or updated and false is returned.
+                // computed, both flags are cleared and false is returned.
+                this.Inside = false;
+                this.Complete = false;
                 return false;
             }
             //p1 & p2 y's coincident
@@ -341,8 +343,9 @@ namespace Infragistics.Controls.Charts
             // positions in processedIndices rather than rows of the columns.
             count = processedIndices.Count;
 
-            // With fewer than three usable points no context is built, and Context keeps whatever
-            // value it already had.
+            // With fewer than three usable points no context is built, and Context is cleared.
+            if (count < 3)
+                this.Context = null;
             if (count >= 3)
             {
                 // Sorts by ascending x with ties broken by ascending y. This order is what makes
