@@ -16,7 +16,7 @@ namespace Infragistics.Controls
             get { 
                 if (_instance == null)
                 {
-	                _instance = new DVContainer();
+	                System.Threading.Interlocked.CompareExchange(ref _instance, new DVContainer(), null);
                 }
                 return _instance;
             }
