@@ -401,6 +401,7 @@ namespace Infragistics.Controls.DataSource
                     newDS.UpdateNotifier = notifier;
                     newDS.SchemaChanged += NewDS_SchemaChanged;
                 }
+                _requiresDataRefresh = true;
                 QueueAutoRefresh();
             }
         }
