@@ -118,7 +118,7 @@ namespace Infragistics.Controls.DataSource
                             string keyName = GetLayerKeyName(currLayer, key, op, m);
                             SetDynamicItemProperty(item, keyName, val);
                             string drillKeyName = GetLayerDrillKeyName(currLayer, key, op, m);
-                            SetDynamicItemProperty(item, drillKeyName, drillItems);
+                            SetDynamicItemProperty(item, drillKeyName, GetLayerDrillItems(currLayer));
                             if (!uniqueProps.Contains(keyName)) uniqueProps.Add(keyName);
                         }
                     }
