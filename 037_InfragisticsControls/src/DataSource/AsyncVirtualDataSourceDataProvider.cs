@@ -422,6 +422,7 @@ namespace Infragistics.Controls.DataSource
             if (currentDelay > MaxRetryDelay)
             {
                 this.RemovePageRequest(pageIndex);
+                return;
             }
             if (this._executionContext == null)
             {
