@@ -742,7 +742,7 @@ namespace Infragistics.Controls.DataSource
 		{
 			get
 			{
-				return this.Implementation.IsGroupingSupported;
+				return this.Implementation.IsFilteringSupported;
 			}
 		}
 		/// <summary>
