@@ -355,17 +355,17 @@ namespace Infragistics.Controls.DataSource
 
         public FilterExpression Now()
         {
-            return FilterExpression.Function(FilterExpressionFunctionType.Year);
+            return FilterExpression.Function(FilterExpressionFunctionType.Now);
         }
 
         public FilterExpression IsOf(IFilterExpression expression, DataSourceSchemaPropertyType type)
         {
-            return FilterExpression.Function(FilterExpressionFunctionType.Year, expression);
+            return FilterExpression.Function(FilterExpressionFunctionType.IsOf, expression, FilterExpression.Literal(type));
         }
 
         public FilterExpression Cast(IFilterExpression expression, DataSourceSchemaPropertyType type)
         {
-            return FilterExpression.Function(FilterExpressionFunctionType.Cast, expression);
+            return FilterExpression.Function(FilterExpressionFunctionType.Cast, expression, FilterExpression.Literal(type));
         }
 
         #endregion Misc
