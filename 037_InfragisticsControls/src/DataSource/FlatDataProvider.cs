@@ -43,6 +43,8 @@ namespace Infragistics.Controls.DataSource
                 = this.JoinCollisionType;
             cloned.JoinType 
                 = this.JoinType;
+            cloned.BroadcastChangesToRightDataSource 
+                = this.BroadcastChangesToRightDataSource;
             
             if (this.TargetDataSource != null)
             {
@@ -391,6 +393,7 @@ namespace Infragistics.Controls.DataSource
                     newDS.UpdateNotifier = notifier;
                     newDS.SchemaChanged += new DataSourceSchemaChangedHandler(NewDS_SchemaChanged);
 				}
+                _requiresDataRefresh = true;
                 this.QueueAutoRefresh();
 				return;
 			}
@@ -413,8 +416,17 @@ namespace Infragistics.Controls.DataSource
                     newDS.UpdateNotifier = notifier;
                     newDS.SchemaChanged += new DataSourceSchemaChangedHandler(NewDS_SchemaChanged);
 				}
+                _requiresDataRefresh = true;
                 this.QueueAutoRefresh();
                 return;
+			}
+			if (JoinTypePropertyName == propertyName ||
+				LeftJoinPropertyPropertyName == propertyName ||
+				RightJoinPropertyPropertyName == propertyName ||
+				JoinCollisionTypePropertyName == propertyName)
+			{
+				_requiresDataRefresh = true;
+				this.QueueAutoRefresh();
 			}
 			return;
 		}
@@ -505,6 +517,7 @@ namespace Infragistics.Controls.DataSource
                     && this.RightJoinProperty != null && this.LeftJoinProperty != null)
                 {
                     object[] flattenedArrayRight = FlattenData(_rightDataSource);
+                    this._flattenedArray = flattenedArray;
 
                     flattenedArray = PerformJoin(flattenedArray, flattenedArrayRight);
                 }
@@ -654,7 +667,7 @@ namespace Infragistics.Controls.DataSource
             for (int i = 0; i < left.Length; i++)
             {
                 var leftItem = left[i];
-                var joinID = leftDS.GetItemProperty(leftItem, this.LeftJoinProperty);
+                var joinID = leftDS.GetItemProperty(leftItem, this.JoinType == FlatDataProviderJoinType.Right ? this.RightJoinProperty : this.LeftJoinProperty);
                 bool contains = joinID != null && rightMap.ContainsKey(joinID);
 
                 if (contains || isOuter)
@@ -874,7 +887,7 @@ namespace Infragistics.Controls.DataSource
             IDataSource de = _targetDataSource;
             if (_flattenedArray != null)
             {
-                for (int i = 0; i < de.ActualCount; i++)
+                for (int i = 0; i < de.ActualCount && i < _flattenedArray.Length; i++)
                 {
                     var rt = de.GetRowType(i);
                     object current = de.GetItemAtIndex(i);
