@@ -357,7 +357,7 @@ namespace Infragistics.Controls.DataSource
 				{
 					// A null value or an unresolved type yields null. Otherwise the value is
 					// converted to the type resolved from arg1.
-					Type propType = this.GetTargetType(arg1, arg0);
+					Type propType = this.GetTargetType(arg1, arg2);
 
 					object obj = arg0;
 					if (obj == null)
