@@ -499,14 +499,15 @@ namespace Infragistics.Controls.DataSource.Implementation
 				var possibleParent = this.Sections[i];
 				for (int j = 0; j < section.SectionKeyNames.Length; j++)
 				{
+					if (!(possibleParent.SectionKeyValues[j] == section.SectionKeyValues[j] ||
+						(possibleParent.SectionKeyValues[j] != null && possibleParent.SectionKeyValues[j].Equals(section.SectionKeyValues[j]))))
+					{
+						break;
+					}
 					if (possibleParent.HeaderExpansionKeys[j] != null)
 					{
-						if (possibleParent.SectionKeyValues[j] == section.SectionKeyValues[j] ||
-							(possibleParent.SectionKeyValues[j] != null && possibleParent.SectionKeyValues[j].Equals(section.SectionKeyValues[j])))
-						{
-							section.ParentSection = i;
-							section.HeaderExpansionKeys[j] = null;
-						}
+						section.ParentSection = i;
+						section.HeaderExpansionKeys[j] = null;
 					}
 				}
 			}
