@@ -161,6 +161,10 @@ namespace Infragistics.Controls.DataSource.Implementation {
                 }
                 return hash;
             }
+            else if (this.RowType == DataSourceRowType.ShiftedRow)
+            {
+                return this.GetSubHashCode(this.TargetRow);
+            }
             else
             {
                 return base.GetHashCode();
@@ -266,7 +270,7 @@ namespace Infragistics.Controls.DataSource.Implementation {
                 return this.SummaryResults;
             }
             System.Collections.Generic.List<ISummaryResult> results = new System.Collections.Generic.List<ISummaryResult>();
-            for (int i = 0; i < this.SummaryResults.Length; i++) {
+            for (int i = 0; this.SummaryResults != null && i < this.SummaryResults.Length; i++) {
                 if (this.SummaryResults[i] != null && this.SummaryResults[i].PropertyName == propertyName) {
                     results.Add(this.SummaryResults[i]);
                 }
