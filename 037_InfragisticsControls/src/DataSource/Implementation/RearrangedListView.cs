@@ -220,7 +220,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 			string[] groupNames = GetGroupNames();
 			string[] sectionNames = GetSectionNames();
 			int cacheCount = SectionHeaderDisplayMode == DataSourceSectionHeaderDisplayMode.Split ? sectionNames.Length : 1;
-			if (_previousSectionsCache == null || _previousSectionsCache.Length != sectionNames.Length)
+			if (_previousSectionsCache == null || _previousSectionsCache.Length != cacheCount)
 			{
 				_previousHeaderCache = new DataSourceSpecialRow[cacheCount];
 				_previousSectionsCache = new SectionData[cacheCount];
@@ -632,7 +632,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 					int rowOffset = 0;
 					for (int i = 0; i < sectionNames.Length; i++)
 					{
-						int viewCount = view.Count + rowOffset;
+						int viewCount = view.Count;
 						// when we go to produce a header only based on this section name, then we are either adding a header of null
 						// or this section name and this representative, not the entire hierarchy of sections
 						if (InjectHeader(view, i, representative, groupNames, new string[] { sectionNames[i] }, useCache))
@@ -1407,7 +1407,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 					this._sectionMap.UpdateHierarchyForInsertedSection(newSection, injectAtStart);
 					for (int within = 0; within < sectionForItem.SectionKeyValues.Length; within++)
 					{
-						if (sectionForItem.SectionKeyValues[within].Equals(newSection.SectionKeyValues[within]))
+						if (ItemsAreEqual(sectionForItem.SectionKeyValues[within], newSection.SectionKeyValues[within]))
 						{
 							if (sectionForItem.HeaderStates[within] == false)
 							{
@@ -1525,7 +1525,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 				int sectionsRemoved = 0;
 				for (int i = 0; i < section.SectionKeyNames.Length; i++)
 				{
-					if (allowRemovals == false && previousSection.SectionKeyValues[i].Equals(section.SectionKeyValues[i]))
+					if (allowRemovals == false && ItemsAreEqual(previousSection.SectionKeyValues[i], section.SectionKeyValues[i]))
 					{
 						_view.RemoveAt(section.SectionStartIndex + injected);
 						section.SectionEndIndex--;
@@ -1601,7 +1601,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 				int injected = 0;
 				for (int i = 0; i < section.SectionKeyNames.Length; i++)
 				{
-					if (allowRemovals == false && nextSection.SectionKeyValues[i].Equals(section.SectionKeyValues[i]))
+					if (allowRemovals == false && ItemsAreEqual(nextSection.SectionKeyValues[i], section.SectionKeyValues[i]))
 					{
 						if (nextSection.HeaderExpansionKeys[i] != null)
 						{
@@ -1716,9 +1716,14 @@ namespace Infragistics.Controls.DataSource.Implementation
 				{
 					ignore = true;
 				}
+				int specialStart = viewIndex;
 				while (viewIndex < viewCount && ignore)
 				{
 					viewIndex++;
+					if (viewIndex >= viewCount)
+					{
+						return specialStart;
+					}
 					item = _view[viewIndex];
 					ignore = false;
 					if (item is DataSourceSpecialRow)
@@ -1816,7 +1821,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 						SectionData nextSection = this._sectionMap.Sections[sectionForItem.SectionIndex + 1];
 						for (int j = 0; j < sectionForItem.SectionKeyValues.Length; j++)
 						{
-							if (!sectionForItem.SectionKeyValues[j].Equals(nextSection.SectionKeyValues[j]))
+							if (!ItemsAreEqual(sectionForItem.SectionKeyValues[j], nextSection.SectionKeyValues[j]))
 							{
 								highestDiff = j;
 								break;
