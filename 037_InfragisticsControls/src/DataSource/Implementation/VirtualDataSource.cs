@@ -295,9 +295,12 @@ namespace Infragistics.Controls.DataSource.Implementation
 					this.PredictionEngine.ExecutionContext = this.ExecutionContext;
 					break;
 				case VirtualDataSource.ActualDataProviderPropertyName:
-					this.ActualDataProvider.PageSizeRequested = this.PageSizeRequested;
-					this.ActualDataProvider.PageLoaded = this.DataProvider_PageLoaded;
-					this.ActualDataProvider.BatchCompleted = this.DataProvider_BatchCompleted;
+					if (this.ActualDataProvider != null)
+					{
+						this.ActualDataProvider.PageSizeRequested = this.PageSizeRequested;
+						this.ActualDataProvider.PageLoaded = this.DataProvider_PageLoaded;
+						this.ActualDataProvider.BatchCompleted = this.DataProvider_BatchCompleted;
+					}
 					this.QueueAutoRefresh();
 					break;
 				case VirtualDataSource.PageSizeRequestedPropertyName:
@@ -1613,7 +1616,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 						changedState = true;
 						this.OnRowExpansionChanged(rowIndex, oldState, state);
 					}
-					else if (state != this.IsSectionExpandedDefault)
+					else if (!this._expansionStates.ContainsKey(state1) && state != this.IsSectionExpandedDefault)
 					{
 						this._expansionStates.Add(state1, state);
 						changedState = true;
@@ -1628,7 +1631,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 
 					this._expansionStateChanged = true;
 					// signal that the counts have changed.
-					if (this.ActualCount != this._sectionMap.FullCount)
+					if (this.ActualCount != this._sectionMap.FullCount + this.GetRootSummaryRowCount())
 					{
 						this.ActualCount = this._sectionMap.FullCount + this.GetRootSummaryRowCount();
 					}
