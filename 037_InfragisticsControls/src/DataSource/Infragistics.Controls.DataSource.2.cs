@@ -515,11 +515,11 @@ namespace Infragistics.Controls.DataSource
 		}
 		public FilterExpression IsOf(DataSourceSchemaPropertyType propertyType)
 		{
-			return Function(FilterExpressionFunctionType.IsOf, Literal(propertyType));
+			return Function(FilterExpressionFunctionType.IsOf, this, Literal(propertyType));
 		}
 		public FilterExpression IsOf(string objectType)
 		{
-			return Function(FilterExpressionFunctionType.IsOf, Literal(objectType));
+			return Function(FilterExpressionFunctionType.IsOf, this, Literal(objectType));
 		}
 		#endregion
 		public FilterExpression Cast(DataSourceSchemaPropertyType propertyType)
