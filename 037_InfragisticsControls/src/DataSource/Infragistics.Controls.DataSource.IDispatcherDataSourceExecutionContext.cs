@@ -50,7 +50,7 @@ namespace Infragistics.Controls.DataSource
                 }
                 if (timer == null)
                 {
-                    timer = new System.Windows.Threading.DispatcherTimer();
+                    timer = new System.Windows.Threading.DispatcherTimer(DispatcherPriority.Background, this._dispatcher);
                     this._inUse.Add(true);
                     this._timers.Add(timer);
                 }
