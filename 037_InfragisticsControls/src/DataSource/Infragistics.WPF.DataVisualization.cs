@@ -444,8 +444,15 @@ namespace Infragistics.Controls.DataSource
                 && _isListDirectReference)
             {
                 int index = _list.IndexOf(item);
+                if (index < 0)
+                {
+                    return;
+                }
                 _list.RemoveAt(index);
-                NotifyRemoveItem(index, item);
+                if (_observableCollection == null)
+                {
+                    NotifyRemoveItem(index, item);
+                }
             }
         }
 
@@ -461,7 +468,10 @@ namespace Infragistics.Controls.DataSource
             {
                 int index = _list.Count;
                 _list.Insert(index, item);
-                NotifyInsertItem(index, item);
+                if (_observableCollection == null)
+                {
+                    NotifyInsertItem(index, item);
+                }
             }
         }
 
@@ -631,6 +641,7 @@ namespace Infragistics.Controls.DataSource
 
                                 finalTypes.Add(ResolveSchemaType(columnType));
                                 finalDataIntents.Add(new List<string>());
+                                finalSubschemas.Add(null);
                             }
                         }
                     }
@@ -908,7 +919,7 @@ namespace Infragistics.Controls.DataSource
                     if (_list[i] is System.Collections.IDictionary)
                     {//if we have a shot at finding an IDictionary with a non-null value with the non-null keys let's use that.  
                      //Otherwise, let's just use one here since at least the one casing column will appear
-                        return this.FindMapSchemaItem();
+                        return this.FindMapSchemaItem() ?? _list[i];
                     }
 
                     return _list[i];
@@ -1510,6 +1521,9 @@ namespace Infragistics.Controls.DataSource
 
                 return DataSourceSchemaPropertyType.ObjectValue;
             }
+
+            if (_list == null)
+                return DataSourceSchemaPropertyType.ObjectValue;
 
             var dataItem = this.FindSchemaItem();
             var child = this.GetItemValue(dataItem, propertyPath);
