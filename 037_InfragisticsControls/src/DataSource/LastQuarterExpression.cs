@@ -18,7 +18,7 @@ namespace Infragistics.Controls.DataSource {
 
         [BlazorSuppressWidgetMember]
         public override FilterExpressionWrapperType GetWrapperType() {
-            return FilterExpressionWrapperType.NextQuarter;
+            return FilterExpressionWrapperType.LastQuarter;
         }
 
         /// <summary>
