@@ -68,7 +68,7 @@ namespace Infragistics.Controls.DataSource
 			// UpdateBooleanReturn runs. Only _operator is written directly.
 			this.PropertyName = propertyName;
 			this._operator = op;
-			this._right = right;
+			this.Right = right;
 		}
 
 		/// <summary>
