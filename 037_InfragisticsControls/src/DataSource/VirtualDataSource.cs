@@ -277,6 +277,12 @@ namespace Infragistics.Controls.DataSource
 				case "ActualPageSize":
 					this.ActualPageSize = this._VirtualDataSourceImplementation.ActualPageSize;
 					break;
+				case "IsItemIndexLookupSupported":
+					this.SetValue( VirtualDataSource.IsItemIndexLookupSupportedProperty, this._VirtualDataSourceImplementation.IsItemIndexLookupSupported );
+					break;
+				case "IsKeyIndexLookupSupported":
+					this.SetValue( VirtualDataSource.IsKeyIndexLookupSupportedProperty, this._VirtualDataSourceImplementation.IsKeyIndexLookupSupported );
+					break;
 			}
 		}
 		#endregion //Hookup to Implementation's PropertyChanged
