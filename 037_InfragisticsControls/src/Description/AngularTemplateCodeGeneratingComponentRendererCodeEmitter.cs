@@ -75,7 +75,7 @@ namespace Infragistics.Controls.Description
             BindingFieldsWriter.DecreaseIndent();
             BindingFieldsWriter.WriteLine("}");
 
-            return CodeGeneratingComponentRenderer.Pascalify(name);
+            return CodeGeneratingComponentRenderer.Camelify(name);
         }
 
         protected override CodeGeneratingComponentRendererCodeEmitter GetCodeBehindEmitter(CodeGenerationRendererOptions options, CodeGeneratingRendererResult result)
