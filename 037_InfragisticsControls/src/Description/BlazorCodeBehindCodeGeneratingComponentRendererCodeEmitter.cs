@@ -239,7 +239,7 @@ namespace Infragistics.Controls.Description
         {
             if (val.MetaData == null)
             {
-                return "\"" + (string)val.Value + "\"";
+                return "\"" + ((string)val.Value)?.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
             }
 
             if (val.Value is CodeGenerationSpecialValue)
@@ -265,7 +265,7 @@ namespace Infragistics.Controls.Description
                     }
                     if (val.Value is string)
                     {
-                        return "\"" + val.Value.ToString() + "\"";
+                        return "\"" + val.Value.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
                     }
                     if (val.Value is bool)
                     {
@@ -276,7 +276,7 @@ namespace Infragistics.Controls.Description
                 case TypeDescriptionWellKnownType.Color:
                 case TypeDescriptionWellKnownType.BrushCollection:
                 case TypeDescriptionWellKnownType.ColorCollection:
-                    return "\"" + base.GetValueAsString(context, val, isPascal) + "\"";
+                    return "\"" + base.GetValueAsString(context, val, isPascal).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
                 case TypeDescriptionWellKnownType.Collection:
                     throw new NotSupportedException("shouldn't get here");
                 default:
