@@ -223,7 +223,7 @@ namespace Infragistics.Controls.Description
 			return false;
 		}
 
-		protected string CurrentTypeName { get { return _typeNames.Tormera(); } }
+		protected string CurrentTypeName { get { return _typeNames.Peek(); } }
 
 		public virtual void BeginType(
 			string typeName,
@@ -844,7 +844,7 @@ namespace Infragistics.Controls.Description
 
 		protected internal string CurrentName { get { 
 			if (_currentName.Count > 0)
-				return _currentName.Tormera();
+				return _currentName.Peek();
 			else
 				return CodeGeneratingComponentRenderer.Camelify(this.CurrentTypeName.Replace(this.Prefix,"").Replace("Component", ""));
 		} 
@@ -860,7 +860,7 @@ namespace Infragistics.Controls.Description
 		{
 			if (_hasAutoName.Count == 0)
 				return false;
-			return _hasAutoName.Tormera();
+			return _hasAutoName.Peek();
 		} }
 		protected bool HasCurrentName
 		{
@@ -880,6 +880,7 @@ namespace Infragistics.Controls.Description
 		public void PopName()
 		{
 			LastPoppedName = _currentName.Pop();
+			_hasAutoName.Pop();
 			
 		}
 		
