@@ -336,7 +336,7 @@ namespace Infragistics.Controls.Description
                     List<CodeGeneratingComponentRendererDataEmitterItemType> nestedTypes = GetItemTypes(ToTypeName(typeName, false) + "_" + propName, dataName, propType.SubObjectPropertyNames, propType.SubObjectPropertyTypes);
                     types.AddRange(nestedTypes);
                 }
-                else if (propType.IsArray)
+                else if (propType.IsArray && propType.SubObjectPropertyNames != null)
                 {
                     List<CodeGeneratingComponentRendererDataEmitterItemType> nestedTypes = GetItemTypes(ToTypeName(typeName, false) + "_" + propName + "Item", dataName, propType.SubObjectPropertyNames, propType.SubObjectPropertyTypes);
                     types.AddRange(nestedTypes);
