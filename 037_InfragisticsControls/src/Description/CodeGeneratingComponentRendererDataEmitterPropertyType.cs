@@ -50,7 +50,7 @@ namespace Infragistics.Controls.Description
             for (int i = 0; i < SubObjectPropertyNames.Length; i++)
             {
                 CodeGeneratingComponentRendererDataEmitterPropertyType subType = SubObjectPropertyTypes[i];
-                if (subType.IsSubObject)
+                if (subType.IsSubObject || subType.JsonType == JsonDictionaryValueType.NullValue)
                 {
                     if (subType.IsComplete() == false)
                         return false;
