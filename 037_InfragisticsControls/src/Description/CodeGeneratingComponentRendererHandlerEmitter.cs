@@ -284,9 +284,9 @@ namespace Infragistics.Controls.Description
                         }
                     }
 
-                    if (isInit && !omitOnInit)
+                    if (isInit && !omitOnInit && content != null)
                         EmitOnInitCall(itemName, content.IsJSContent);
-                    if (isViewInit && !omitOnInit)
+                    if (isViewInit && !omitOnInit && content != null)
                         EmitOnViewInitCall(itemName, content.IsJSContent);
                 }
             }
