@@ -252,7 +252,7 @@ namespace Infragistics.Controls.Description
                     return platform == CodeGenerationTargetPlatforms.Angular;
 
                 case CodeGenerationLibraryItemPlatform.Desktop:
-                    return (platform == CodeGenerationTargetPlatforms.Unspecified || platform == CodeGenerationTargetPlatforms.WindowsForms);
+                    return (platform == CodeGenerationTargetPlatforms.Unspecified || platform == CodeGenerationTargetPlatforms.WindowsForms || platform == CodeGenerationTargetPlatforms.WPF);
 
                 case CodeGenerationLibraryItemPlatform.DotNet:
                     switch (platform)
@@ -367,7 +367,7 @@ namespace Infragistics.Controls.Description
                             {
                                 CodeGenerationLibraryItemContent cont = CodeGenerationLibraryItemContent.FromJson(kids2.Items[i]);
                                 ret._content.Add(cont);
-                                ret._contentByPlatform.Add(cont.Platform, cont);
+                                ret._contentByPlatform[cont.Platform] = cont;
                             }
 
                         }
