@@ -50,7 +50,7 @@ namespace Infragistics.Controls.Description
 						{
 							try
 							{
-								foreach (var t in assembly.GetTypes())
+								foreach (var t in GetLoadableTypes(assembly))
 								{
 									if (t.FullName == typeName)
 									{
@@ -78,7 +78,7 @@ namespace Infragistics.Controls.Description
 					{
 						try
 						{
-							foreach (var t in assembly.GetTypes())
+							foreach (var t in GetLoadableTypes(assembly))
 							{
 								if (t.Name == type)
 								{
@@ -99,7 +99,7 @@ namespace Infragistics.Controls.Description
 				{
 					try
 					{
-						foreach (var t in assembly.GetTypes())
+						foreach (var t in GetLoadableTypes(assembly))
 						{
 							if (t.Namespace != null && t.Namespace.StartsWith("System"))
 							{
@@ -119,6 +119,18 @@ namespace Infragistics.Controls.Description
 
 
 				return null;
+			}
+		}
+
+		internal static IEnumerable<Type> GetLoadableTypes(Assembly assembly)
+		{
+			try
+			{
+				return assembly.GetTypes();
+			}
+			catch (ReflectionTypeLoadException e)
+			{
+				return e.Types.Where(t => t != null);
 			}
 		}
 
@@ -365,7 +377,7 @@ namespace Infragistics.Controls.Description
 		public void ClearCollection(object target, string propertyName, TypeDescriptionMetadata metadata)
 		{
 			var list = GetPropertyValue(target, propertyName);
-			if (list is IList)
+			if (list is IList && !(list is Array))
 			{
 				var l = (IList)list;
 				l.Clear();
@@ -379,7 +391,7 @@ namespace Infragistics.Controls.Description
 		public void AddItemToCollection(string propertyName, TypeDescriptionMetadata propertyMetadata, object target, int newIndex, object item)
 		{
 			var list = GetPropertyValue(target, propertyName);
-			if (list is IList)
+			if (list is IList && !(list is Array))
 			{
 				var l = (IList)list;
 				l.Insert(newIndex, item);
@@ -489,7 +501,7 @@ namespace Infragistics.Controls.Description
 		public void RemoveItemFromCollection(string propertyName, TypeDescriptionMetadata propertyMetadata, object target, int oldIndex)
 		{
 			var list = GetPropertyValue(target, propertyName);
-			if (list is IList)
+			if (list is IList && !(list is Array))
 			{
 				var l = (IList)list;
 				l.RemoveAt(oldIndex);
