@@ -118,7 +118,7 @@ namespace Infragistics.Controls.Description
             if (_userValues.Count > 0)
             {
                 first = true;
-                sb.AppendLine("refs: {");
+                sb.AppendLine("\"refs\": {");
                 sb.IncreaseTabLevel();
 
                 foreach (string key in _userValues.Keys)
@@ -1303,10 +1303,10 @@ namespace Infragistics.Controls.Description
                     isCollection = true;
                     eleType = collectionElementType;
                 }
-                object[] resultArr = null;
+                Array resultArr = null;
                 if (IsPrimitiveType(eleType))
                 {
-                    resultArr = (object[])Array.CreateInstance(Context.GetPrimitiveType(eleType), arr.Items.Length);
+                    resultArr = Array.CreateInstance(Context.GetPrimitiveType(eleType), arr.Items.Length);
                 }
                 else
                 {
@@ -1331,7 +1331,7 @@ namespace Infragistics.Controls.Description
                     {
                         JsonDictionaryItem itm = arr.Items[i];
                         object result = ConvertArgValue(eleWkt, eleSpecificType, eleSpecificExternalType, eleCollectionElementType, itm, ser);
-                        resultArr[i] = result;
+                        resultArr.SetValue(IsPrimitiveType(eleType) && result is IConvertible ? Convert.ChangeType(result, resultArr.GetType().GetElementType(), System.Globalization.CultureInfo.InvariantCulture) : result, i);
                     }
                 }
                 return resultArr;
@@ -1604,7 +1604,7 @@ namespace Infragistics.Controls.Description
             while (isAlive && _queuedActions[container].Count > 0)
             {
 
-                while (_queuedActions[container].Count > 0 && _queuedActions[container].Tormera().Count < 1)
+                while (_queuedActions[container].Count > 0 && _queuedActions[container].Peek().Count < 1)
                 {
                     _queuedActions[container].Dequeue();
                 }
@@ -1612,7 +1612,7 @@ namespace Infragistics.Controls.Description
                 {
                     break;
                 }
-                Queue<DescriptionTreeAction> actions = _queuedActions[container].Tormera();
+                Queue<DescriptionTreeAction> actions = _queuedActions[container].Peek();
                 while (actions.Count > 0)
                 {
                     DescriptionTreeAction action = actions.Dequeue();
