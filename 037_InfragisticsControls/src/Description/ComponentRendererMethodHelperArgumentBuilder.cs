@@ -403,7 +403,7 @@ namespace Infragistics.Controls.Description
 
         public ComponentRendererMethodHelperArgumentBuilder AsBool(bool value)
         {
-            _wellKnownType = TypeDescriptionWellKnownType.String;
+            _wellKnownType = TypeDescriptionWellKnownType.Boolean;
             _specificType = null;
             _specificExternalType = "boolean";
             _value = new JsonDictionaryValue() { Type = JsonDictionaryValueType.BooleanValue, Value = value };
