@@ -39,7 +39,7 @@ namespace Infragistics.Controls.Description
             metadata["ValueNegativeSuffix"] = @"String";
             metadata["ValuePositivePrefix"] = @"String";
             metadata["ValuePositiveSuffix"] = @"String";
-            metadata["FormatWithSeriesColor"] = @"Brush";
+            metadata["FormatWithSeriesColor"] = @"Boolean";
             metadata["FormatMinFractions"] = @"Number:int";
             metadata["FormatMaxFractions"] = @"Number:int";
             metadata["FormatUsePositiveColor"] = @"Boolean";
