@@ -191,7 +191,7 @@ namespace Infragistics.Controls.Description
 			for (; offset <= pos && i < lines.Length; i++)
 			{
 				string line = lines[i];
-				if (line.Length + 1 >= pos - offset)
+				if (line.Length >= pos - offset)
 				{
 					return new Tuple<int, int>(i + 1, pos - offset + 1);
 				}
