@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.ApiDefinitions;
+using System.Globalization;
 
 namespace Infragistics.Controls.Description
 {
@@ -95,6 +96,8 @@ namespace Infragistics.Controls.Description
 				this.VmPropsWriter.WriteLine("return RemoteJSON.LoadFrom(\"" + url + "\");");
                 this.VmPropsWriter.DecreaseIndent();
                 this.VmPropsWriter.WriteLine("}");
+                this.VmPropsWriter.DecreaseIndent();
+                this.VmPropsWriter.WriteLine("}");
                 this.VmPropsWriter.WriteLine("");
                 return;
             }
@@ -174,6 +177,7 @@ namespace Infragistics.Controls.Description
             this.VmPropsWriter.IncreaseIndent();
 			this.VmPropsWriter.WriteLine(this.ToFieldName(key) + " = ");
             this.WriteItem(this.ToTypeName(key, true), propertyNames, propertyTypes, itemObj, this.VmPropsWriter);
+            this.VmPropsWriter.WriteLine(";");
             this.VmPropsWriter.DecreaseIndent();
             this.VmPropsWriter.WriteLine("}");
             this.VmPropsWriter.WriteLine("return " + this.ToFieldName(key) + ";");
@@ -316,6 +320,7 @@ namespace Infragistics.Controls.Description
 			else if (item is JsonDictionaryObject)
 			{
 				var obj = (JsonDictionaryObject)item;
+				var wroteProp = false;
 				
 				typeWriter.WriteLine("new " + typeName + "()");
 				typeWriter.WriteLine("{");
@@ -328,11 +333,12 @@ namespace Infragistics.Controls.Description
 
 					if (hasProp)
 					{
-						if (i > 0)
+						if (wroteProp)
 						{
 							typeWriter.WriteLine(",");
 						}
-						typeWriter.Write(propName + " = ");
+						wroteProp = true;
+						typeWriter.Write(this.ToPropertyName(propName) + " = ");
 						if (type.IsArray)
                         {
 							var subTypeName = typeName +"_" + this.ToPropertyName(propName) + "Item";
@@ -352,7 +358,7 @@ namespace Infragistics.Controls.Description
 							}
 							catch(Exception x)
                             {
-								var actualType = val.Value.GetType().Name;
+								var actualType = val.Value?.GetType().Name ?? "null";
 								var expectedType = type.JsonType.ToString().Replace("Value", "");
 								var obs = "'" + propName + "' property (" + val.Value?.ToString() + ") is '" + actualType + "' instead of '" + expectedType + "' type.";
 								throw new Exception("Failed on creating '" + typeName + "' because " + obs + "\n" + x.Message);
@@ -371,7 +377,7 @@ namespace Infragistics.Controls.Description
             switch (type.JsonType)
             {
                 case JsonDictionaryValueType.BooleanValue: return ((bool)jsonVal.Value == false ? "false" : "true");
-                case JsonDictionaryValueType.NumberValue: return jsonVal == null || jsonVal.Value == null ? "double.NaN" : ((double)jsonVal.Value).ToString();
+                case JsonDictionaryValueType.NumberValue: return jsonVal == null || jsonVal.Value == null ? "double.NaN" : ((double)jsonVal.Value).ToString(CultureInfo.InvariantCulture);
                 case JsonDictionaryValueType.StringValue: return jsonVal.Value == null ? "null" : "@\"" + ((string)jsonVal.Value).Replace("\"", "\"\"") + "\"";
                 case JsonDictionaryValueType.NullValue: return "null";
             }
@@ -382,7 +388,7 @@ namespace Infragistics.Controls.Description
             switch (jsonVal.Type)
             {
                 case JsonDictionaryValueType.BooleanValue: return ((bool)jsonVal.Value == false ? "false" : "true");
-                case JsonDictionaryValueType.NumberValue: return ((double)jsonVal.Value).ToString();
+                case JsonDictionaryValueType.NumberValue: return ((double)jsonVal.Value).ToString(CultureInfo.InvariantCulture);
                 case JsonDictionaryValueType.StringValue: return "@\"" + ((string)jsonVal.Value).Replace("\"", "\"\"") + "\"";
                 case JsonDictionaryValueType.NullValue: return "null";
             }
