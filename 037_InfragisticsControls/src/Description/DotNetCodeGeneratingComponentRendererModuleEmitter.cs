@@ -11,6 +11,7 @@ namespace Infragistics.Controls.Description
 		private int _moduleCount = 0;
         Dictionary<string, List<string>> _moduleMaps = new Dictionary<string, List<string>>();
 		private bool _emitDescriptionModules = false;
+		private bool _rendererHeaderWritten = false;
 
 		public DotNetCodeGeneratingComponentRendererModuleEmitter(CodeGenerationTargetPlatforms platform, CodeGenerationRendererOptions options, CodeGeneratingRendererResult result) : base(options, result)
 		{
@@ -27,6 +28,7 @@ namespace Infragistics.Controls.Description
 		{
 			base.StartModules();
 			this._moduleCount = 0;
+			this._rendererHeaderWritten = false;
 		}
 		protected string Prefix
         {
@@ -66,8 +68,9 @@ namespace Infragistics.Controls.Description
 
 			if (_emitDescriptionModules)
             {
-				if (this._moduleCount == 0)
+				if (!this._rendererHeaderWritten)
 				{
+					this._rendererHeaderWritten = true;
 					this.DescriptionRegisterWriter.WriteLine("private ComponentRenderer _componentRenderer = null;");
 					this.DescriptionRegisterWriter.WriteLine("public ComponentRenderer Renderer");
 					this.DescriptionRegisterWriter.WriteLine("{");
