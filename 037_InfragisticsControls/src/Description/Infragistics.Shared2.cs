@@ -38,6 +38,15 @@ namespace Infragistics.Controls.Description
                         action.TargetNode.Remove(action.PropertyName);
                         break;
                     case DescriptionTreeActionType.ReplaceItem:
+                        if (action.TargetNode == null)
+                        {
+                            if (action.OldValue is DescriptionTreeNode)
+                            {
+                                info.RemovedIds.Add(((DescriptionTreeNode)action.OldValue).Id);
+                            }
+                            info.NewRootContent.Add(action);
+                            break;
+                        }
                         object[] collection = (object[])action.TargetNode.Get(action.PropertyName).Value;
                         object oldValue = collection[action.OldIndex];
                         if (oldValue is DescriptionTreeNode)
@@ -57,6 +66,14 @@ namespace Infragistics.Controls.Description
                         }
                         break;
                     case DescriptionTreeActionType.RemoveItem:
+                        if (action.TargetNode == null)
+                        {
+                            if (action.OldValue is DescriptionTreeNode)
+                            {
+                                info.RemovedIds.Add(((DescriptionTreeNode)action.OldValue).Id);
+                            }
+                            break;
+                        }
                         object[] collection2 = (object[])action.TargetNode.Get(action.PropertyName).Value;
                         object oldValue2 = collection2[action.OldIndex];
                         if (oldValue2 is DescriptionTreeNode)
@@ -202,7 +219,7 @@ namespace Infragistics.Controls.Description
                             DescriptionTreeNode newProp = (DescriptionTreeNode)(newValue.Value);
                             if (oldProp.Type == newProp.Type)
                             {
-                                if ((!oldProp.Has("Name") && !newProp.Has("Name")) || (oldProp.Has("Name") && newProp.Has("Name") && oldProp.Get("Name").Value == newProp.Get("Name").Value))
+                                if ((!oldProp.Has("Name") && !newProp.Has("Name")) || (oldProp.Has("Name") && newProp.Has("Name") && object.Equals(oldProp.Get("Name").Value, newProp.Get("Name").Value)))
                                 {
                                     DiffTreesHelper(actions, oldProp, newProp, isDelta);
                                 }
@@ -311,12 +328,13 @@ namespace Infragistics.Controls.Description
                                 {
                                     DescriptionPropertyValue[] oldTreeItems = (oldTreeItem).Items().ToArray();
                                     DescriptionPropertyValue[] newTreeItems = (newTreeItem).Items().ToArray();
-                                    for (int j = 0; j <= oldTreeItems.Length - 1; j++)
+                                    arrayItemsMatch = oldTreeItems.Length != newTreeItems.Length;
+                                    for (int j = 0; !arrayItemsMatch && j <= oldTreeItems.Length - 1; j++)
                                     {
                                         DescriptionPropertyValue oldTreeItemProperty = oldTreeItems[j];
                                         DescriptionPropertyValue newTreeItemProperty = newTreeItems[j];
                                         if (oldTreeItemProperty.PropertyName != newTreeItemProperty.PropertyName ||
-                                            oldTreeItemProperty.Value != newTreeItemProperty.Value)
+                                            !object.Equals(oldTreeItemProperty.Value, newTreeItemProperty.Value))
                                         {
                                             arrayItemsMatch = true;
                                             break;
@@ -342,7 +360,7 @@ namespace Infragistics.Controls.Description
                                     actions.Add(action);
                                 }
                             }
-                            else if (false == oldArrayItem.Equals(newArrayItem))
+                            else if (false == object.Equals(oldArrayItem, newArrayItem))
                             {
                                 DescriptionTreeAction action = new DescriptionTreeAction();
                                 action.PropertyName = oldProperty.PropertyName;
