@@ -127,7 +127,7 @@ namespace Infragistics.Controls.Description
                     if (input[stringPos] == ESCAPE)
                     {
                         //if we’re processing a '\' we can skip over to the next char
-                        if (stringPos + 1 < fullLen && input[stringPos + 1] == DQUOTE)
+                        if (stringPos + 1 < fullLen)
                         {
                             stringPos++;
                         }
@@ -166,7 +166,7 @@ namespace Infragistics.Controls.Description
             if (curr == TRUE_LOWER || curr == TRUE_UPPER)
             {
                 // make sure we have the appropriate number of characters and then test them all
-                if ((currPosition + TRUE_VAL.Length < fullLen &&
+                if ((currPosition + TRUE_VAL.Length <= fullLen &&
                     input.Substring(currPosition, TRUE_VAL.Length).ToLower() == TRUE_VAL))
                 {
                     currPosition += TRUE_VAL.Length;
@@ -182,7 +182,7 @@ namespace Infragistics.Controls.Description
 
             if (curr == FALSE_LOWER || curr == FALSE_UPPER)
             {
-                if ((currPosition + FALSE_VAL.Length < fullLen &&
+                if ((currPosition + FALSE_VAL.Length <= fullLen &&
                     input.Substring(currPosition, FALSE_VAL.Length).ToLower() == FALSE_VAL))
                 {
                     currPosition += FALSE_VAL.Length;
@@ -198,7 +198,7 @@ namespace Infragistics.Controls.Description
 
             if (curr == NULL_LOWER || curr == NULL_UPPER)
             {
-                if ((currPosition + NULL_VAL.Length < fullLen &&
+                if ((currPosition + NULL_VAL.Length <= fullLen &&
                     input.Substring(currPosition, NULL_VAL.Length).ToLower() == NULL_VAL))
                 {
                     currPosition += NULL_VAL.Length;
@@ -323,7 +323,7 @@ namespace Infragistics.Controls.Description
                 tokens.Add(new JsonDictionaryToken()
                 {
                     Type = JsonDictionaryTokenType.NumberValue,
-                    Value = double.Parse(numberVal, NumberStyles.Float)
+                    Value = double.Parse(numberVal, NumberStyles.Float, CultureInfo.InvariantCulture)
                 });
                 return currPosition;
             }
