@@ -216,7 +216,7 @@ namespace Infragistics.Controls.Description
                 }
             }
 
-            if (tokens[currPosition].Type == JsonDictionaryTokenType.RightSquareBracket)
+            if (currPosition < fullLen && tokens[currPosition].Type == JsonDictionaryTokenType.RightSquareBracket)
             {
                 currPosition++;
             }
@@ -312,7 +312,7 @@ namespace Infragistics.Controls.Description
                 }
             }
 
-            if (tokens[currPosition].Type == JsonDictionaryTokenType.RightCurlyBracket)
+            if (currPosition < fullLen && tokens[currPosition].Type == JsonDictionaryTokenType.RightCurlyBracket)
             {
                 currPosition++;
             }
