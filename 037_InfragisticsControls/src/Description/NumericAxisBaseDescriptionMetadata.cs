@@ -20,6 +20,7 @@ namespace Infragistics.Controls.Description
                 return;
             }
             context.MarkSeen(_metadata);
+            FormatSpecifierDescriptionMetadata.Register(context);
         }
 
 		internal static void FillMetadata(Dictionary<string, string> metadata)
