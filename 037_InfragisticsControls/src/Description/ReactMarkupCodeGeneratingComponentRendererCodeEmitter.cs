@@ -123,10 +123,10 @@ namespace Infragistics.Controls.Description
             for (int i = 0; i < items.Count; i++)
             {
                 BindingFieldsWriter.WriteCode(codeBlocks[i]);
-                BindingFieldsWriter.WriteCode(name + ".push(" + items[i].SuggestedRootName + ")");
+                BindingFieldsWriter.WriteCode(CodeGeneratingComponentRenderer.Camelify(name) + ".push(" + items[i].SuggestedRootName + ")");
             }
 
-            BindingFieldsWriter.WriteLine("this._" + CodeGeneratingComponentRenderer.Camelify(name) + " = " + name + ";");
+            BindingFieldsWriter.WriteLine("this._" + CodeGeneratingComponentRenderer.Camelify(name) + " = " + CodeGeneratingComponentRenderer.Camelify(name) + ";");
             BindingFieldsWriter.DecreaseIndent();
             BindingFieldsWriter.WriteLine("}");
             BindingFieldsWriter.WriteLine("return this._" + CodeGeneratingComponentRenderer.Camelify(name) + ";");
@@ -233,6 +233,7 @@ namespace Infragistics.Controls.Description
 
                 if (!_boundItems.Contains(val.SourceRef.Name))
                 {
+                    _boundItems.Add(val.SourceRef.Name);
                     BindingInitCodeWriter.WriteLine("this." + CodeGeneratingComponentRenderer.Camelify(val.SourceRef.Name) + " = this." + CodeGeneratingComponentRenderer.Camelify(val.SourceRef.Name) + ".bind(this);");
                 }
 
