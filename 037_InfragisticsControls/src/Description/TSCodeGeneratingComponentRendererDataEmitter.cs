@@ -124,16 +124,16 @@ namespace Infragistics.Controls.Description
             VmPropsWriter.WriteLine("private " + ToFieldName(key) + ": " + typeName + " = " + initValue + ";");
             if (location == CodeGenerationLibraryItemContentLocation.CDNSkipHydrate || location == CodeGenerationLibraryItemContentLocation.CDN || libraryItem != null && libraryItem.IsAsync)
             {
-                VmPropsWriter.WriteLine("private _isFetching: boolean = false;");
+                VmPropsWriter.WriteLine("private " + ToFieldName(key) + "IsFetching: boolean = false;");
             }
             VmPropsWriter.WriteLine("public get " + CodeGeneratingComponentRenderer.Camelify(key) + "(): " + typeName + " {");
             VmPropsWriter.IncreaseIndent();
             if (libraryItem != null && libraryItem.IsAsync)
             {
-                VmPropsWriter.WriteLine("if (this." + ToFieldName(key) + " == null && !this._isFetching)");
+                VmPropsWriter.WriteLine("if (this." + ToFieldName(key) + " == null && !this." + ToFieldName(key) + "IsFetching)");
                 VmPropsWriter.WriteLine("{");
                 VmPropsWriter.IncreaseIndent();
-                VmPropsWriter.WriteLine("this._isFetching = true;");
+                VmPropsWriter.WriteLine("this." + ToFieldName(key) + "IsFetching = true;");
                 VmPropsWriter.WriteLine("( async () => { this." + ToFieldName(key) + " = await (await " + ToTypeName(key, false) + ".fetch()); " + changeDetectionString + " })();");
                 VmPropsWriter.DecreaseIndent();
                 VmPropsWriter.WriteLine("}");
@@ -143,10 +143,10 @@ namespace Infragistics.Controls.Description
 
                 if (location == CodeGenerationLibraryItemContentLocation.CDNSkipHydrate || location == CodeGenerationLibraryItemContentLocation.CDN)
                 {
-                    VmPropsWriter.WriteLine("if (this." + ToFieldName(key) + " == null && !this._isFetching)");
+                    VmPropsWriter.WriteLine("if (this." + ToFieldName(key) + " == null && !this." + ToFieldName(key) + "IsFetching)");
                     VmPropsWriter.WriteLine("{");
                     VmPropsWriter.IncreaseIndent();
-                    VmPropsWriter.WriteLine("this._isFetching = true;");
+                    VmPropsWriter.WriteLine("this." + ToFieldName(key) + "IsFetching = true;");
                     VmPropsWriter.WriteLine("( async () => {");
                     VmPropsWriter.WriteLine("    const url = '" + cdnPath + "';");
                     VmPropsWriter.WriteLine("    this." + ToFieldName(key) + " = await (await fetch(url)).json();");
@@ -201,6 +201,7 @@ namespace Infragistics.Controls.Description
 
             VmPropsWriter.WriteLine("this." + ToFieldName(key) + " = ");
             this.WriteItem(ToTypeName(key, true), propertyNames, propertyTypes, itemObj, VmPropsWriter);
+            VmPropsWriter.DecreaseIndent();
             VmPropsWriter.WriteLine("}");
 
             VmPropsWriter.WriteLine("return this." + ToFieldName(key) + ";");
@@ -280,7 +281,7 @@ namespace Infragistics.Controls.Description
             }
             if (type.IsSubObject)
             {
-                return itemType.Name + "_" + ToPropertyName(name);
+                return itemType.Name + "_" + CodeGeneratingComponentRenderer.Pascalify(ToPropertyName(name));
             }
             
             switch (type.JsonType)
@@ -305,7 +306,7 @@ namespace Infragistics.Controls.Description
             typeWriter.DecreaseIndent();
             typeWriter.WriteLine("];");
 
-            typeWriter.WriteLine("super(...(newItems.slice(0, items)));");
+            typeWriter.WriteLine("super(...(items < 0 ? newItems : newItems.slice(0, items)));");
             typeWriter.DecreaseIndent();
             typeWriter.WriteLine("}");
 
@@ -412,12 +413,17 @@ namespace Infragistics.Controls.Description
                 case JsonDictionaryValueType.NumberValue:
                     return ((double)jsonVal.Value).ToString(CultureInfo.InvariantCulture);
                 case JsonDictionaryValueType.StringValue:
-                    return "`" + (string)jsonVal.Value + "`";
+                    return "`" + EscapeTemplateLiteral((string)jsonVal.Value) + "`";
                 case JsonDictionaryValueType.NullValue:
                     return "null";
                 default:
                     return "";
             }
+        }
+
+        private static string EscapeTemplateLiteral(string value)
+        {
+            return value.Replace("\\", "\\\\").Replace("`", "\\`").Replace("${", "\\${");
         }
 
         protected string GetPrimitivePropertyValueString(JsonDictionaryValue jsonVal)
@@ -436,7 +442,7 @@ namespace Infragistics.Controls.Description
                 case JsonDictionaryValueType.NumberValue:
                     return ((double)jsonVal.Value).ToString(CultureInfo.InvariantCulture);
                 case JsonDictionaryValueType.StringValue:
-                    return "`" + (string)jsonVal.Value + "`";
+                    return "`" + EscapeTemplateLiteral((string)jsonVal.Value) + "`";
                 case JsonDictionaryValueType.NullValue:
                     return "null";
                 default:
