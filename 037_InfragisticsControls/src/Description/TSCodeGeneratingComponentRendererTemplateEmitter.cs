@@ -138,7 +138,7 @@ namespace Infragistics.Controls.Description
             });
 
 
-            CodeGeneratingRegexHelper getDescriptionHelper = new CodeGeneratingRegexHelper("CodeGenHelper\\.getDescription<([^\\]]+)>\\(\"([^\"]*)\"\\)");
+            CodeGeneratingRegexHelper getDescriptionHelper = new CodeGeneratingRegexHelper("CodeGenHelper\\.getDescription<([^>]+)>\\(\"([^\"]*)\"\\)");
             str = getDescriptionHelper.Execute(str, (getGroup, start, length) =>
             {
                 string type = getGroup(1);
