@@ -19,7 +19,7 @@ namespace Infragistics.Controls.Description
         {
             _transforms["VisibilityToBooleanTransform"] = (l, m) =>
             {
-                if (l.ToString().ToLower() == "visible")
+                if (l != null && l.ToString().ToLower() == "visible")
                 {
                     return true;
                 }
