@@ -46,7 +46,7 @@ namespace Infragistics.Controls.Description
 							{
 								try
 								{
-									foreach (Type t in asm.GetTypes())
+									foreach (Type t in CodeGenerationRendererAdapter.GetLoadableTypes(asm))
 									{
 										if (t.FullName == typeName)
 										{
@@ -75,7 +75,7 @@ namespace Infragistics.Controls.Description
 						{
 							try
 							{
-								foreach (Type t in asm.GetTypes())
+								foreach (Type t in CodeGenerationRendererAdapter.GetLoadableTypes(asm))
 								{
 									if (t.IsPublic && t.Name == type)
 									{
@@ -96,7 +96,7 @@ namespace Infragistics.Controls.Description
 				{
 					try
 					{
-						foreach (Type t in asm.GetTypes())
+						foreach (Type t in CodeGenerationRendererAdapter.GetLoadableTypes(asm))
 						{
 							if (t.Namespace != null && t.Namespace.StartsWith("System") && t.Name == type)
 							{
@@ -409,10 +409,10 @@ namespace Infragistics.Controls.Description
 					tempList.Add(list[i]);
 				}
 				tempList.Insert(newIndex, item);
-				object[] array = (object[])Activator.CreateInstance(propertyType, list.Count + 1);
+				Array array = (Array)Activator.CreateInstance(propertyType, list.Count + 1);
 				for (int i = 0; i < array.Length; i++)
 				{
-					array[i] = tempList[i];
+					array.SetValue(tempList[i], i);
 				}
 				SetPropertyValue(target, propertyName, propertyMetadata, array, val, null);
 			}
@@ -472,7 +472,7 @@ namespace Infragistics.Controls.Description
 		{
 			object val = GetPropertyValue(target, propertyName);
 			Type propertyType = GetPropertyType(target, propertyName);
-			if (val is System.Collections.IList)
+			if (val is System.Collections.IList && !(val is Array))
 			{
 				((System.Collections.IList)val)[newIndex] = item;
 			}
@@ -485,10 +485,10 @@ namespace Infragistics.Controls.Description
 					tempList.Add(list[i]);
 				}
 				tempList[newIndex] = item;
-				object[] array = (object[])Activator.CreateInstance(propertyType, list.Count + 1);
+				Array array = (Array)Activator.CreateInstance(propertyType, list.Count);
 				for (int i = 0; i < array.Length; i++)
 				{
-					array[i] = tempList[i];
+					array.SetValue(tempList[i], i);
 				}
 				SetPropertyValue(target, propertyName, propertyMetadata, array, val, null);
 			}
@@ -521,10 +521,10 @@ namespace Infragistics.Controls.Description
 					tempList.Add(list[i]);
 				}
 				tempList.RemoveAt(oldIndex);
-				object[] array = (object[])Activator.CreateInstance(propertyType, list.Count - 1);
+				Array array = (Array)Activator.CreateInstance(propertyType, list.Count - 1);
 				for (int i = 0; i < array.Length; i++)
 				{
-					array[i] = tempList[i];
+					array.SetValue(tempList[i], i);
 				}
 				SetPropertyValue(target, propertyName, propertyMetadata, array, val, null);
 			}
