@@ -51,7 +51,7 @@ namespace Infragistics.Controls.Description
 				{
 					str += ", ";
 				}
-				str += values[i]?.ToString();
+				str += Convert.ToString(values[i], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return str;
 		}
@@ -187,7 +187,7 @@ namespace Infragistics.Controls.Description
 			{
 				return "";
 			}
-			return "TimeSpan.FromMilliseconds(" + ((double)value).ToString() + ")";
+			return "TimeSpan.FromMilliseconds(" + ((double)value).ToString("R", System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		protected override bool IsCodeBehind
 		{
