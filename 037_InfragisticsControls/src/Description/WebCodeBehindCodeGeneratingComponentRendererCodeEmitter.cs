@@ -351,6 +351,7 @@ namespace Infragistics.Controls.Description
 
                 if (!_boundItems.Contains(val.SourceRef.Name))
                 {
+                    _boundItems.Add(val.SourceRef.Name);
                     BindingInitCodeWriter.WriteLine("this." + CodeGeneratingComponentRenderer.Camelify(val.SourceRef.Name) + " = this." + CodeGeneratingComponentRenderer.Camelify(val.SourceRef.Name) + ".bind(this);");
                 }
 
@@ -371,7 +372,7 @@ namespace Infragistics.Controls.Description
         {
             if (val.MetaData == null)
             {
-                return "\"" + (string)val.Value + "\"";
+                return "\"" + ((string)val.Value)?.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
             }
 
             if (val.Value is CodeGenerationSpecialValue)
@@ -382,15 +383,15 @@ namespace Infragistics.Controls.Description
             {
                 case TypeDescriptionWellKnownType.Point:
                     System.Windows.Point pt = (System.Windows.Point)val.Value;
-                    return "{ x: " + pt.X.ToString() + ", y: " + pt.Y.ToString() + "}";
+                    return "{ x: " + pt.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", y: " + pt.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
 
                 case TypeDescriptionWellKnownType.Rect:
                     System.Windows.Rect r = (System.Windows.Rect)val.Value;
-                    return "{ left: " + r.Left.ToString() + ", " + "top: " + r.Top.ToString() + ", " + "width: " + r.Width.ToString() + ", " + "height: " + r.Height.ToString() + "}";
+                    return "{ left: " + r.Left.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "top: " + r.Top.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "width: " + r.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "height: " + r.Height.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
 
                 case TypeDescriptionWellKnownType.Size:
                     System.Windows.Size sz = (System.Windows.Size)val.Value;
-                    return "{ width: " + sz.Width.ToString() + ", height: " + sz.Height.ToString() + "}";
+                    return "{ width: " + sz.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", height: " + sz.Height.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
 
                 case TypeDescriptionWellKnownType.Unknown:
                     if (val.Value == null)
@@ -399,7 +400,7 @@ namespace Infragistics.Controls.Description
                     }
                     else if (val.Value is string)
                     {
-                        return "\"" + val.Value.ToString() + "\"";
+                        return "\"" + val.Value.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
                     }
                     else if (val.Value is bool)
                     {
@@ -410,12 +411,12 @@ namespace Infragistics.Controls.Description
                     }
                     else
                     {
-                        return val.Value.ToString();
+                        return System.Convert.ToString(val.Value, System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                 case TypeDescriptionWellKnownType.String:
                 case TypeDescriptionWellKnownType.Color:
-                    return "\"" + base.GetValueAsString(context, val, isPascal) + "\"";
+                    return "\"" + base.GetValueAsString(context, val, isPascal)?.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
 
                 case TypeDescriptionWellKnownType.DoubleCollection:
                     return "[" + base.GetValueAsString(context, val, isPascal) + "]";
