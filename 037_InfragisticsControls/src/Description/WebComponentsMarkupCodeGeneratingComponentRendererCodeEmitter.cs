@@ -128,7 +128,7 @@ namespace Infragistics.Controls.Description
             BindingFieldsWriter.WriteLine("if (this._" + CodeGeneratingComponentRenderer.Camelify(name) + " == null)");
             BindingFieldsWriter.WriteLine("{");
             BindingFieldsWriter.IncreaseIndent();
-            BindingFieldsWriter.WriteCode("let " + CodeGeneratingComponentRenderer.Camelify(name) + ": " + itemType + " = [];");
+            BindingFieldsWriter.WriteCode("let " + name + ": " + itemType + " = [];");
 
 
             for (int i = 0; i < items.Count; i++)
@@ -340,6 +340,7 @@ namespace Infragistics.Controls.Description
 
                 if (!_boundItems.Contains(val.SourceRef.Name))
                 {
+                    _boundItems.Add(val.SourceRef.Name);
                     BindingInitCodeWriter.WriteLine("this." + CodeGeneratingComponentRenderer.Camelify(val.SourceRef.Name) + " = this." + CodeGeneratingComponentRenderer.Camelify(val.SourceRef.Name) + ".bind(this);");
                 }
 
