@@ -22,7 +22,7 @@ namespace Infragistics.Controls.Description {
 				return;
 			}
 			context.MarkSeen(_metadata);
-			
+			Infragistics.Controls.Description.WebContentPaneDescriptionMetadata.Register(context);
 		}
 		internal static void FillMetadata(Dictionary<string, string> metadata)
 		{
