@@ -371,7 +371,7 @@ namespace Infragistics.Controls {
                                 _calculatingGlobals = true;
                             } else {
                                 _globalWaiters.Add(() => {
-                                    this.ContinueTileGeneration(z, x, y, testRun, globalMax, globalMin, onCreated, onCreating, zoomChanging);
+                                    this.ContinueTileGeneration(z, x, y, testRun, _globalMax, _globalMin, onCreated, onCreating, zoomChanging);
                                 });
                                 return;
                             }
@@ -406,6 +406,7 @@ namespace Infragistics.Controls {
                                     waiters.Add(_globalWaiters[i]);
                                 }
                                 _globalWaiters.Clear();
+                                _calculatingGlobals = false;
                             }
                             this.ContinueTileGeneration(z, x, y, testRun, globalMax, globalMin, onCreated, onCreating, zoomChanging);
                             for (int i = 0; i < waiters.Count; i++) {
@@ -551,6 +552,10 @@ namespace Infragistics.Controls {
                         if (z > 0 && this.UseGlobalMinMaxAdjustedForZoom) {
                             _zBounds.Add(z.ToString(), new Tuple<double, double>(Double.NaN, Double.NaN));
                             createBounds = true;
+                        } else {
+                            _previousZ = z;
+                            zoomChanging(this, new TileImageZoomChangingEventArgs() { Z = z, X = x, Y = y });
+                            fireZoomChange = true;
                         }
                     }
                 }
@@ -613,7 +618,7 @@ namespace Infragistics.Controls {
                 var a = (HeatTileImageCreatedEventArgs)e;
                 zGlobalMin = a.GlobalMinimumValue;
                 zGlobalMax = a.GlobalMaximumValue;
-                if (maxTileX != minTileX && maxTileY != minTileY) {
+                if (maxTileX != minTileX || maxTileY != minTileY) {
                     this.GetTile(z, maxTileX, maxTileY, (o1, e1) => {
                         var a1 = (HeatTileImageCreatedEventArgs)e1;
                         zGlobalMax = a1.GlobalMaximumValue;
@@ -685,6 +690,14 @@ namespace Infragistics.Controls {
             _individualMinimum = oldMin * 0.01;
             _individualMaximum = oldMax;
             _sentNewData = false;
+            lock (_globalLock) {
+                _globalMin = Double.NaN;
+                _globalMax = Double.NaN;
+            }
+            lock (_zLock) {
+                _zBounds.Clear();
+                _previousZ = -1;
+            }
 		}
         #endregion // OnDataChanged
         #endregion // Private Members
