@@ -567,7 +567,7 @@ namespace Infragistics.Controls
 							nv = 1;
 						}
 
-						int fromIndex = 0, k;
+						int fromIndex = offsets.Length - 1, k;
 
 						for (k = 0; k < offsets.Length; k++)
 						{
@@ -592,7 +592,11 @@ namespace Infragistics.Controls
 
 
 
-						nv = (nv - offsets[fromIndex]) / (offsets[fromIndex + 1] - offsets[fromIndex]);
+						nv = offsets.Length > 1 ? (nv - offsets[fromIndex]) / (offsets[fromIndex + 1] - offsets[fromIndex]) : 0;
+						if (nv > 1)
+						{
+							nv = 1;
+						}
 						// time to  interpolate
 						candidateA = (byte)Math.Floor(fromAs[fromIndex] + (nv * aDiffs[fromIndex]));
 						candidateR = (byte)Math.Floor(fromRs[fromIndex] + (nv * rDiffs[fromIndex]));
@@ -746,7 +750,7 @@ namespace Infragistics.Controls
 					// they are really no data and are not dim data points)
 					if (fv != 0)
 					{
-						var scaled = (fv - min) / (max - min);
+						var scaled = max > min ? (fv - min) / (max - min) : 1;
 						filter[j * filterBreadth + i] = 0.01 + (scaled * (.99));
 					}
 				}
