@@ -20,6 +20,8 @@ namespace Infragistics.Controls
         private ConcurrentDictionary<string, HeatTileGeneratorWorker[]> _activeWorkersByTile =
 			new ConcurrentDictionary<string, HeatTileGeneratorWorker[]>();
 
+        private readonly object _removeLock = new object();
+
         public void GetTile(TileWorkSettings settings,
             TileImageCreated onCreated, TileImageCreating onCreating)
         {
@@ -34,6 +36,8 @@ namespace Infragistics.Controls
 			_activeWorkers.TryRemove(worker.Id.ToString(), out worker2);
 
             HeatTileGeneratorWorker[] workersCopyArr;
+            lock (_removeLock)
+            {
 			var result = _activeWorkersByTile.TryRemove(worker.Settings.Z.ToString() + "_"
                                                                        + worker.Settings.X.ToString() + "_"
                                                                        + worker.Settings.Y.ToString(), out workersCopyArr);
@@ -65,6 +69,7 @@ namespace Infragistics.Controls
 													   return l2.ToArray();
 												   });
 			}
+            }
 		}
 
 		private void AddWork(TileWorkSettings settings,
