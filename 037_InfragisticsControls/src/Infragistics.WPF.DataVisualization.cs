@@ -996,10 +996,7 @@ namespace Infragistics.Controls {
                 }
 
                 object decimalPlaces = GetDesiredPercentDecimalPlaces(obj);
-                if (_cachedPercentString == null)
-                {
-                    _cachedPercentString = "{0:P" + decimalPlaces + "}";
-                }
+                _cachedPercentString = "{0:P" + decimalPlaces + "}";
                 if (_formatInfo != null)
                 {
                     return string.Format(_formatInfo, _cachedPercentString, obj);
