@@ -53,7 +53,7 @@ namespace Infragistics.Controls
                 // so the pool stays at its peak number of pending delays.
                 if (t == null)
                 {
-                    t = new DispatcherTimer(DispatcherPriority.Render);
+                    t = new DispatcherTimer(DispatcherPriority.Render, _dispatcher);
                     _inUse.Add(true);
                     _timers.Add(t);
                 }

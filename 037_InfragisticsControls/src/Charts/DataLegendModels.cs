@@ -359,7 +359,7 @@ namespace Infragistics.Controls.Charts
         /// Returns the string representation of this class.
         /// </summary>
         /// <returns>The formatted string.</returns>
-        public string ToString()
+        public override string ToString()
         {
             // MemberPath takes precedence over MemberLabel. For example, with MemberPath "Price"
             // and Value 5 the result is "Price: 5". Value.ToString formats using the current
