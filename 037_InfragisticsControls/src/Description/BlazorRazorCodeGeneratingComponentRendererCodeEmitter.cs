@@ -335,13 +335,13 @@ namespace Infragistics.Controls.Description
             {
                 case TypeDescriptionWellKnownType.Point:
                     System.Windows.Point p = (System.Windows.Point)val.Value;
-                    return "@(new Point(" + p.X.ToString() + ", " + p.Y.ToString() + "))";
+                    return "@(new Point(" + p.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + p.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
                 case TypeDescriptionWellKnownType.Rect:
                     System.Windows.Rect r = (System.Windows.Rect)val.Value;
-                    return "@(new Rect(" + r.Left.ToString() + ", " + r.Top.ToString() + ", " + r.Width.ToString() + ", " + r.Height.ToString() + "))";
+                    return "@(new Rect(" + r.Left.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + r.Top.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + r.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + r.Height.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
                 case TypeDescriptionWellKnownType.Size:
                     System.Windows.Size s = (System.Windows.Size)val.Value;
-                    return "@(new Size(" + s.Width.ToString() + ", " + s.Height.ToString() + "))";
+                    return "@(new Size(" + s.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + s.Height.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
                 case TypeDescriptionWellKnownType.Unknown:
                     if (val.Value == null)
                     {
@@ -349,13 +349,13 @@ namespace Infragistics.Controls.Description
                     }
                     if (val.Value is string)
                     {
-                        return "@(\"" + val.Value.ToString() + "\")";
+                        return "@(\"" + val.Value.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\")";
                     }
                     if (val.Value is bool)
                     {
                         return (bool)val.Value ? "true" : "false";
                     }
-                    return val.Value.ToString();
+                    return Convert.ToString(val.Value, System.Globalization.CultureInfo.InvariantCulture);
                 default:
                     return base.GetValueAsString(context, val, isPascal);
             }
