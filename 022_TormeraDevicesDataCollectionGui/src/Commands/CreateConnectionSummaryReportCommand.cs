@@ -33,11 +33,17 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             RegisterExecutionStarted();
             await Task.Run(() =>
             {
-                var report = new ConnectionSummaryReport();
-                report.DataSourceDemanded += PopulateConnectionDetails;
-                report.AfterPrint += ClearBusyCursorIfApplicable;
-                parameter.CurrentViewModel = new SimpleDataReportViewModel {Caption = Properties.Resources.ConnectionSummaryReport_Title, Report = report};
-                RegisterExecutionCompleted();
+                try
+                {
+                    var report = new ConnectionSummaryReport();
+                    report.DataSourceDemanded += PopulateConnectionDetails;
+                    report.AfterPrint += ClearBusyCursorIfApplicable;
+                    parameter.CurrentViewModel = new SimpleDataReportViewModel {Caption = Properties.Resources.ConnectionSummaryReport_Title, Report = report};
+                }
+                finally
+                {
+                    RegisterExecutionCompleted();
+                }
             }).ConfigureAwait(false);
         }
 

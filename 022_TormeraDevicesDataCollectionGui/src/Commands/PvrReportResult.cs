@@ -49,7 +49,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             RequestCloseProcessingResult?.Execute(this);
         }
 
-        public string Text { get => reportViewModel.Caption; }
+        public string Text { get => reportViewModel?.Caption ?? string.Empty; }
 
         public string Tooltip { get; }
 
@@ -62,8 +62,11 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         public void Dispose()
         {
             RequestCloseProcessingResult = null;
-            reportViewModel.CloseReportEvent -= PassCloseRequestToCommand;
-            reportViewModel.Dispose();
+            if (reportViewModel != null)
+            {
+                reportViewModel.CloseReportEvent -= PassCloseRequestToCommand;
+                reportViewModel.Dispose();
+            }
         }
     }
 }

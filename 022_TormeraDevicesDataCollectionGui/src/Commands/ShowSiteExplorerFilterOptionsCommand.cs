@@ -44,10 +44,16 @@ public class ShowSiteExplorerFilterOptionsCommand : WpfUiAsyncCommandBase<SiteEx
             RegisterExecutionStarted();
             await Task.Run(() =>
                            {
-                               viewModel.SaveToContext(_preferenceContext);
-                               _populateSiteExplorer.Execute(parameter);
-                               _populateSiteExplorer.WaitForExecutionToComplete(10);
-                               RegisterExecutionCompleted();
+                               try
+                               {
+                                   viewModel.SaveToContext(_preferenceContext);
+                                   _populateSiteExplorer.Execute(parameter);
+                                   _populateSiteExplorer.WaitForExecutionToComplete(10);
+                               }
+                               finally
+                               {
+                                   RegisterExecutionCompleted();
+                               }
                            });
         }
     }

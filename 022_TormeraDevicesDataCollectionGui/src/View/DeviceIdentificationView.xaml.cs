@@ -20,7 +20,7 @@ public partial class DeviceIdentificationView : UserControl
     private void OpenLocationUrl(object sender, System.Windows.Navigation.RequestNavigateEventArgs e)
     {
         // Unter Linux muss der Webbrowser explizit von .NET mit dieser Property gestartet werden!
-        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true })?.Dispose();
 
         // Marking the navigation handled stops the hyperlink from also trying to navigate inside
         // the WPF host.
