@@ -86,6 +86,13 @@ namespace FileOperationShapes
                             e.Cancel = true;
                         }
                     }
+                    if (!e.Cancel)
+                    {
+                        if (!errorFolderBrowse.IsValid())
+                        {
+                            e.Cancel = true;
+                        }
+                    }
                 }
             }
         }
