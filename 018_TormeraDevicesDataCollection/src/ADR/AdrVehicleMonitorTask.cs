@@ -84,7 +84,7 @@ namespace Tormera.Devices.DataCollection.ADR
             try
             {
                 Send.SendMonitorsCommand(MonitorGroup.Arrays, 255, MonitorEventType.PerVehicleRecords, false);
-                Send.SendMonitorsCommand(MonitorGroup.Sensors, 255, MonitorEventType.Raw, false);
+                Send.SendMonitorsCommand(MonitorGroup.Arrays, 255, MonitorEventType.Raw, false);
             }
             catch (InvalidOperationException ex)
             {
