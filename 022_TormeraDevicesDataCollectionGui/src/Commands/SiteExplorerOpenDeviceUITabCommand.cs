@@ -62,7 +62,7 @@ public class SiteExplorerOpenDeviceUITabCommand : WpfUiCommandBase<SiteExplorerV
 
         // Update the current view model 
         parameter.CurrentViewModel = parameter.DeviceViewModel;
-        _navigateUsing.NavigateTo($"{Properties.Resources.SiteExplorer}:{parameter.CurrentSelectedSite.Site.Id}:DeviceUI");
+        _navigateUsing.NavigateTo($"{Properties.Resources.SiteExplorer}:{parameter.CurrentSelectedSite.Site.DeviceDetail.Id}:DeviceUI");
     }
 
     /// <summary>

@@ -30,7 +30,7 @@ public class SiteExplorerOpenFilesTabCommand : WpfUiCommandBase<SiteExplorerView
     protected override void ExecuteInternal(SiteExplorerViewModel parameter)
     {
         parameter.CurrentViewModel = parameter.RemoteFileTabViewModel;
-        _navigateUsing.NavigateTo($"{Properties.Resources.SiteExplorer}:{parameter.CurrentSelectedSite.Site.Id}:Files");
+        _navigateUsing.NavigateTo($"{Properties.Resources.SiteExplorer}:{parameter.CurrentSelectedSite.Site.DeviceDetail.Id}:Files");
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ public class SiteExplorerOpenMonitorTabCommand : WpfUiCommandBase<SiteExplorerVi
         }
 
         parameter.CurrentViewModel = parameter.VehicleMonitorViewModel;
-        _navigateUsing.NavigateTo($"{Properties.Resources.SiteExplorer}:{parameter.CurrentSelectedSite.Site.Id}:Monitor");
+        _navigateUsing.NavigateTo($"{Properties.Resources.SiteExplorer}:{parameter.CurrentSelectedSite.Site.DeviceDetail.Id}:Monitor");
     }
 
     public override string Text => Properties.Resources.MonitorTabCaption;
