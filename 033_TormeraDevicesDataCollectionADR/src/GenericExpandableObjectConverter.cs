@@ -19,6 +19,6 @@ public class GenericExpandableObjectConverter<T> : ExpandableObjectConverter
 
 	public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
 	{
-		return destinationType == typeof(string) ? value == null ? Resources.NotPresent : Resources.Present : base.ConvertTo(context, culture, value, destinationType);
+		return destinationType == typeof(string) ? value == null ? Resources.NotPresent : Resources.Present : destinationType == typeof(T) && value is T ? value : base.ConvertTo(context, culture, value, destinationType);
 	}
 }

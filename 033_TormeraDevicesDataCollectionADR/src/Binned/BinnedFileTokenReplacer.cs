@@ -15,7 +15,7 @@ public class BinnedFileTokenReplacer : TokenReplacer<AdrBinnedDataFile>
          new ReplacementTerm<AdrBinnedDataFile>("{Started}", (t, m) => "{Month}{Day}{Hour}{Minute}".ReplaceTokensFrom(t.Started)),
          new ReplacementTerm<AdrBinnedDataFile>(@"{Started:((?'open'{)[^:]+(?'-open'}))}(?(open)(?!))", (t, m) => m.Groups[1].Value.ReplaceTokensFrom(t.Started)),
          new ReplacementTerm<AdrBinnedDataFile>("{OriginalNameNoExtension}", (t, m) => Path.GetFileNameWithoutExtension(t.OriginalFileName)),
-         new ReplacementTerm<AdrBinnedDataFile>("{OriginalExtension}", (t, m) => Path.GetExtension(t.OriginalFileName).Substring(1)),
+         new ReplacementTerm<AdrBinnedDataFile>("{OriginalExtension}", (t, m) => Path.GetExtension(t.OriginalFileName).TrimStart('.')),
          new ReplacementTerm<AdrBinnedDataFile>("{Extension}", (t, m) => "bin")
     )
     { }

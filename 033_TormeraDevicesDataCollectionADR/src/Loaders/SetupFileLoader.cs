@@ -42,7 +42,7 @@ public class SetupFileLoader : IFileLoader, IFileLoader<ADRSetupFile>
                         retryCounter = 0; // not a setup file: no use retrying
                     }
                 }
-                catch (FileNotFoundException)
+                catch (IOException e) when (e is FileNotFoundException || e is DirectoryNotFoundException)
                 {
                     _logger.DebugFormat("File {0} appears not to exist.", file.FullName);
                     //file may have been deleted on us--don't retry, its gone

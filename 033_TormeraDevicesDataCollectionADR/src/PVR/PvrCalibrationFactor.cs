@@ -69,13 +69,13 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
 
         public static bool operator ==(PvrCalibrationFactor left, PvrCalibrationFactor right)
         {
-            ArgumentNullException.ThrowIfNull(left);
+            if (ReferenceEquals(null, left)) return ReferenceEquals(null, right);
             return left.Equals((object)right);
         }
 
         public static bool operator !=(PvrCalibrationFactor left, PvrCalibrationFactor right)
         {
-            ArgumentNullException.ThrowIfNull(left);
+            if (ReferenceEquals(null, left)) return !ReferenceEquals(null, right);
             return !left.Equals((object)right);
         }
 

@@ -182,9 +182,9 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
         public Int64 Read(Stream input, Int64 maximumLength)
         {
             // The first octet is the word count. At end of stream ReadByte gives -1, so no words
-            // are read and the result is 1.
+            // are read and the result is 0.
             var data = input.ReadByte();
-            var result = 1;  // have read at least 1 octet...
+            var result = data < 0 ? 0 : 1;  // have read at least 1 octet, unless at end of stream...
             var temp = new WORDField(false, "Temp");
 
             // Post-decrement steps through the count. With a count of 2, only the first two
@@ -227,7 +227,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                 result += 2;
             }
 
-            // The result is always 1 + 2 × count octets.
+            // The result is 1 + 2 × count octets, or 0 at end of stream.
             return result;
         }
 
