@@ -32,11 +32,6 @@ namespace Tormera.Core
 
             var entryAssembly = Assembly.GetEntryAssembly() ?? GetType().Assembly;
 
-            if (entryAssembly == null)
-            {
-                return;
-            }
-
             _hierarchy = (Hierarchy) LogManager.GetRepository(entryAssembly);
             var logFolder = Environment.GetEnvironmentVariable("GaltetiaDataFolder");
             if (string.IsNullOrEmpty(logFolder))
@@ -111,11 +106,8 @@ namespace Tormera.Core
 
         public void Dispose()
         {
-            if (_appender != null)
-            {
-                _hierarchy.Root.RemoveAppender(_appender);
-                _appender.Close();
-            }
+            _hierarchy.Root.RemoveAppender(_appender);
+            _appender.Close();
         }
 
         public ILogger CreateLogger(string categoryName)

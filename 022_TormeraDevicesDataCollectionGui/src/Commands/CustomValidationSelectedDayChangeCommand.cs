@@ -29,7 +29,6 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
                 if (selectedDay != null)
                 {
-                    var originalStatus = cdv.SelectedStudies.Where(x => selectedDay.SelectedDay.Date >= x.DeviceLocalStart.Date && selectedDay.SelectedDay.Date <= x.DeviceLocalFinish).FirstOrDefault().ValidationState;
                     cdv.SelectedDay = selectedDay;
 
                     switch (selectedDay.Status)

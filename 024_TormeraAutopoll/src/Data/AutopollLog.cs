@@ -122,9 +122,9 @@ namespace Tormera.Autopoll.Data
         public bool UpdateGroupStatusEntry(IAutopollGroupStatusEntry entry)
         {
             bool success;
-            if (GroupStatusTable.Rows.Contains(entry.RunIndex))
+            var row = GroupStatusTable.Rows.Find(entry.RunIndex);
+            if (row != null)
             {
-                var row = GroupStatusTable.Rows.Find(entry.RunIndex);
                 if (entry.PopulateRow(row))
                 {
                     AcceptChanges();

@@ -64,12 +64,7 @@ namespace Tormera.Devices.DataCollection.ADR.Loaders
                             }
                         }
                     }
-                    catch (FileNotFoundException ex)
-                    {
-                        _logger.Debug(string.Format(CultureInfo.CurrentCulture, "{0} does not exist.", file.FullName), ex);
-                        break;
-                    }
-                    catch (DirectoryNotFoundException ex)
+                    catch (IOException ex) when (ex is FileNotFoundException || ex is DirectoryNotFoundException)
                     {
                         _logger.Debug(string.Format(CultureInfo.CurrentCulture, "{0} does not exist.", file.FullName), ex);
                         break;

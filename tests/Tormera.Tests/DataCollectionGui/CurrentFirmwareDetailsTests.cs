@@ -4,32 +4,27 @@
  */
 using System.IO;
 using Tormera.Devices.DataCollectionGui.ViewModel;
+using Tormera.Tests.Exports;
 using Xunit;
 
 namespace Tormera.Tests.DataCollectionGui
 {
-    public sealed class CurrentFirmwareDetailsTests : System.IDisposable
+    public class CurrentFirmwareDetailsTests
     {
-        private readonly string _folder = Directory.CreateTempSubdirectory("firmware-").FullName;
-
-        public void Dispose()
+        private static void WriteDetails(string folder, string version, string json)
         {
-            Directory.Delete(_folder, true);
-        }
-
-        private void WriteDetails(string version, string json)
-        {
-            var versionFolder = Directory.CreateDirectory(Path.Combine(_folder, "Adr", version)).FullName;
+            var versionFolder = Directory.CreateDirectory(Path.Combine(folder, "Adr", version)).FullName;
             File.WriteAllText(Path.Combine(versionFolder, "details.json"), json);
         }
 
         [Fact]
         public void AVersionFolderWithUnreadableDetailsIsPassedOverAndTheOtherVersionsAreKnown()
         {
-            WriteDetails("1.0", "{ \"VersionText\": ");
-            WriteDetails("2.0", "{ \"DeviceType\": \"AdrDevice\", \"ReleaseType\": \"release\", \"ReleaseDate\": \"2024-05-01T00:00:00\", \"VersionText\": \"2.0\" }");
+            using var folder = new TemporaryFolder();
+            WriteDetails(folder.Path, "1.0", "{ \"VersionText\": ");
+            WriteDetails(folder.Path, "2.0", "{ \"DeviceType\": \"AdrDevice\", \"ReleaseType\": \"release\", \"ReleaseDate\": \"2024-05-01T00:00:00\", \"VersionText\": \"2.0\" }");
 
-            var details = new CurrentFirmwareDetails(_folder);
+            var details = new CurrentFirmwareDetails(folder.Path);
 
             Assert.True(details.TryGetValue("AdrDevice", out var version));
             Assert.Equal("2.0", version);
