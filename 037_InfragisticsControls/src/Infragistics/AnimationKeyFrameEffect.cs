@@ -167,6 +167,7 @@ namespace Infragistics
 			_frames.Add(frame);
 			_framesCache = null;
 			_effectPropertiesCache = null;
+			_resolvedOffsets = null;
 			return this;
 		}
 
