@@ -21,7 +21,7 @@ public static class ArrayUtil
             while (n > 1)
             {
                 n--;
-                var k2 = rng.Next(n);
+                var k2 = rng.Next(n + 1);
                 T value = list[n];
                 list[n] = list[k2];
                 list[k2] = value;
@@ -140,9 +140,15 @@ public static class ArrayUtil
         if (count == 0)
             yield return new T[0];
         else
+        {
+            int index = 0;
             foreach (var startingElement in list)
-                foreach (var permutation in list.Except(new[] { startingElement }).Permute(count - 1))
+            {
+                int skip = index++;
+                foreach (var permutation in list.Where((item, i) => i != skip).Permute(count - 1))
                     yield return new[] { startingElement }.Concat(permutation);
+            }
+        }
     }
 
     public static int BinarySearch<T>(this IList<T> list, Func<T, int> comparisonFunction)
