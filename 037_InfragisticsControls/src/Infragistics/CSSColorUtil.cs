@@ -68,8 +68,8 @@ namespace Infragistics
             {"greenyellow", "adff2f"},
             {"honeydew", "f0fff0"},
             {"hotpink", "ff69b4"},
-            {"indianred ", "cd5c5c"},
-            {"indigo ", "4b0082"},
+            {"indianred", "cd5c5c"},
+            {"indigo", "4b0082"},
             {"ivory", "fffff0"},
             {"khaki", "f0e68c"},
             {"lavender", "e6e6fa"},
@@ -209,6 +209,10 @@ namespace Infragistics
             {
                 str = _wellKnownColors[lowerStr];
             }
+            else
+            {
+                str = lowerStr;
+            }
 
             // check for rgba == "rgba(55, 125, 255, 0.5)"
             if (str.StartsWith("rgba"))
@@ -296,7 +300,7 @@ namespace Infragistics
         public static Brush BrushFromGradientString(string value)
         {
             Regex colorGrabber = new Regex(@"hsl\([\s\S]+?\)[\s\S]*?[,\)]|rgba?\([\s\S]+?\)[\s\S]*?[,\)]|[^\(\)]*?[,\)]", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            Regex textOffsetCheck = new Regex(@"\s*\d*%\s*$");
+            Regex textOffsetCheck = new Regex(@"\s*\d*\.?\d*%\s*$");
             Regex textLeadingTrim = new Regex(@"^\s\s*");
             Regex textTrailingTrim = new Regex(@"\s\s*$");
             Regex trailingCharacterTrim = new Regex(@"[,\)]?$");
@@ -316,7 +320,7 @@ namespace Infragistics
 
             var firstGroup = matches[0].Groups[0].Value;
             GradientStop[] stops;
-            if (firstGroup.Contains("to") || firstGroup.Contains("deg"))
+            if (Regex.IsMatch(firstGroup, @"^\s*to\s", RegexOptions.IgnoreCase) || firstGroup.Contains("deg"))
             {
                 var points = CalculatePointsFromAngle(AngleFromString(firstGroup));
                 result.StartPoint = new Point(points[0].X, points[0].Y);
@@ -359,7 +363,7 @@ namespace Infragistics
                 if (searchIndex != -1)
                 {
                     stop.Color = StringToColor(tempText.Substring(0, searchIndex));
-                    stop.Offset = (Double.Parse(tempText.Substring(searchIndex + 1).Replace("%", ""))) / 100;
+                    stop.Offset = (Double.Parse(tempText.Substring(searchIndex + 1).Replace("%", ""), System.Globalization.CultureInfo.InvariantCulture)) / 100;
                 }
                 else
                 {
@@ -447,7 +451,7 @@ namespace Infragistics
 
             if (value.Contains("deg"))
             {
-                return Double.Parse(value.Replace("deg", ""));
+                return Double.Parse(value.Replace("deg", "").TrimEnd(','), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // these are the 8 points 
@@ -600,7 +604,7 @@ namespace Infragistics
                 p2 = new Point(0.5,0);
             }
 
-            return SimplifyAngle(MathUtil.Degrees(Math.Atan2(p2.Y - p1.Y, p2.X - p1.X) - Math.PI));
+            return SimplifyAngle(MathUtil.Degrees(Math.Atan2(p2.X - p1.X, p1.Y - p2.Y)));
         }
 
         public static string BrushToString(Brush value)
@@ -681,7 +685,7 @@ namespace Infragistics
                     if (!Double.IsNaN(stop.Offset))
                     {
                         result.Append(" ");
-                        result.Append((stop.Offset * 100).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                        result.Append((stop.Offset * 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + "%");
                     }
                 }
             }
@@ -705,7 +709,7 @@ namespace Infragistics
                 ", " +
                 color.B +
                 ", " +
-                (color.A / 255.0d) +
+                (color.A / 255.0d).ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ")";
         }
     }
