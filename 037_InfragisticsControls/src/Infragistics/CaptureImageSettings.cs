@@ -16,10 +16,10 @@ namespace Infragistics
                 switch (this.Format)
                 {
                     case CaptureImageFormat.Jpeg:
-                        return "data:image/jpeg:base64,";
+                        return "data:image/jpeg;base64,";
                     case CaptureImageFormat.Png:
                     default:
-                        return "data:image/png:base64,";
+                        return "data:image/png;base64,";
                 }
             }
         }
