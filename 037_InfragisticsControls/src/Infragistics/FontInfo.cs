@@ -63,11 +63,14 @@ namespace Infragistics
         /// <param name="ele">TextBlock to apply the font info to.</param>
         public void Apply(TextBlock ele)
         {
-            // The other properties below are written only when they have a value, so the TextBlock
-            // keeps its own values for the missing ones.
-            ele.FontFamily = this.FontFamily;
+            // Each property is written only when it has a value (a NaN size has none), so the
+            // TextBlock keeps its own values for the missing ones.
+            if (this.FontFamily != null)
+            {
+                ele.FontFamily = this.FontFamily;
+            }
 
-            if (this.FontSize != null)
+            if (this.FontSize != null && !Double.IsNaN((double)this.FontSize))
             {
                 ele.FontSize = (double)this.FontSize;
             }
