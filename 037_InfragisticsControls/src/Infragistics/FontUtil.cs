@@ -169,7 +169,13 @@ namespace Infragistics
             double totalHeight = lineHeight;
 
             GlyphTypeface glyph;
-            measureTypeface.TryGetGlyphTypeface(out glyph);
+            if (!measureTypeface.TryGetGlyphTypeface(out glyph))
+            {
+                // Without a glyph typeface, a wrapping TextBlock with the same font is measured instead.
+                TextBlock layoutBlock = new TextBlock() { Text = label, Width = width, TextWrapping = TextWrapping.Wrap, FontFamily = fontInfo.FontFamily, FontSize = fontInfo.FontSize.Value, FontStretch = fontInfo.FontStretch.Value, FontStyle = fontInfo.FontStyle.Value, FontWeight = fontInfo.FontWeight.Value };
+                layoutBlock.Measure(new Size(width, double.PositiveInfinity));
+                return layoutBlock.DesiredSize.Height;
+            }
             // Advance widths are in em units and are scaled here by the font size. Character code
             // 32 is the space that separates words.
             double spaceWidth = glyph.AdvanceWidths[glyph.CharacterToGlyphMap[32]] * fontHeight;
