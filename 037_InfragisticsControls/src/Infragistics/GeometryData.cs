@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace Infragistics
@@ -184,7 +185,7 @@ namespace Infragistics
         /// </summary>
         protected override string SerializeOverride()
         {
-            return "x1: " + this.X1.ToString() + ", y1: " + this.Y1.ToString() + ", x2: " + this.X2.ToString() + ", y2:" + this.Y2.ToString();
+            return "x1: " + this.X1.ToString(CultureInfo.InvariantCulture) + ", y1: " + this.Y1.ToString(CultureInfo.InvariantCulture) + ", x2: " + this.X2.ToString(CultureInfo.InvariantCulture) + ", y2:" + this.Y2.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -268,7 +269,7 @@ namespace Infragistics
         /// </summary>
         protected override string SerializeOverride()
         {
-            return "x: " + this.X.ToString() + ", y: " + this.Y.ToString() + ", width: " + this.Width.ToString() + ", height: " + this.Height.ToString();
+            return "x: " + this.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Y.ToString(CultureInfo.InvariantCulture) + ", width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Height.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -358,7 +359,7 @@ namespace Infragistics
         /// </summary>
         protected override string SerializeOverride()
         {
-            return "centerX: " + this.CenterX.ToString() + ", centerY: " + this.CenterY.ToString() + ", radiusX: " + this.RadiusX.ToString() + ", radiusY: " + this.RadiusY.ToString();
+            return "centerX: " + this.CenterX.ToString(CultureInfo.InvariantCulture) + ", centerY: " + this.CenterY.ToString(CultureInfo.InvariantCulture) + ", radiusX: " + this.RadiusX.ToString(CultureInfo.InvariantCulture) + ", radiusY: " + this.RadiusY.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
