@@ -9,6 +9,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Runtime.CompilerServices;
@@ -46,7 +47,7 @@ namespace Infragistics
         }
         /// <summary>
         /// Writes the opening brace and items bracket, then each shape's text joined by
-        /// comma-space. An empty list yields only the opening text.
+        /// comma-space, and closes the bracket and brace. An empty list yields only the opening and closing text.
         /// </summary>
         public string Serialize()
         {
@@ -60,6 +61,7 @@ namespace Infragistics
                 }
                 sb.Append(this[i].Serialize());
             }
+            sb.Append("] }");
             return sb.ToString();
         }
     }
@@ -116,12 +118,12 @@ namespace Infragistics
                 sb.AppendLine("textWrapping: \"" + this.TextWrapping + "\", ");
             sb.AppendLine("labelBrush: " + (this.LabelBrush != null ? this.LabelBrush.Serialize() : "null") + ", ");
             sb.AppendLine("labelBrushExtended: " + (this.LabelBrushExtended != null ? this.LabelBrushExtended.Serialize() : "null") + ", ");
-            sb.AppendLine("angle: " + Angle.ToString() + ", ");
-            sb.AppendLine("marginLeft: " + MarginLeft.ToString() + ", ");
-            sb.AppendLine("marginRight: " + MarginRight.ToString() + ", ");
-            sb.AppendLine("marginTop: " + MarginTop.ToString() + ", ");
-            sb.AppendLine("marginBottom: " + MarginBottom.ToString() + ", ");
-            sb.AppendLine("opacity: " + Opacity.ToString() + ", ");
+            sb.AppendLine("angle: " + Angle.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("marginLeft: " + MarginLeft.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("marginRight: " + MarginRight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("marginTop: " + MarginTop.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("marginBottom: " + MarginBottom.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("opacity: " + Opacity.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.AppendLine("visibility: " + (Visibility ? "true" : "false") + ", ");
             if (this.HorizontalAlignment != null)
                 sb.AppendLine("horizontalAlignment: \"" + this.HorizontalAlignment + "\", ");
@@ -137,7 +139,7 @@ namespace Infragistics
                 sb.AppendLine("fontStyle: \"" + this.FontStyle + "\",");
             if (FontStretch != null)
                 sb.AppendLine("fontStretch: \"" + this.FontStretch + "\",");
-            sb.AppendLine("fontSize: " + FontSize.ToString());
+            sb.AppendLine("fontSize: " + FontSize.ToString(CultureInfo.InvariantCulture));
             sb.AppendLine("}");
             return sb.ToString();
         }
@@ -168,6 +170,7 @@ namespace Infragistics
                 }
                 sb.Append(this[i].Serialize());
             }
+            sb.Append("] }");
             return sb.ToString();
         }
     }
@@ -254,7 +257,7 @@ namespace Infragistics
 
         public string Serialize()
         {
-            return "{ top: " + Top.ToString() + ", left: " + Left.ToString() + ", width: " + Width.ToString() + ", height: " + Height.ToString() + "}";
+            return "{ top: " + Top.ToString(CultureInfo.InvariantCulture) + ", left: " + Left.ToString(CultureInfo.InvariantCulture) + ", width: " + Width.ToString(CultureInfo.InvariantCulture) + ", height: " + Height.ToString(CultureInfo.InvariantCulture) + "}";
         }
 
         internal static RectData FromRect(Rect rect)
@@ -303,7 +306,7 @@ namespace Infragistics
 
         public string Serialize()
         {
-            return "{ x: " + X.ToString() + ", y: " + Y.ToString() + "}";
+            return "{ x: " + X.ToString(CultureInfo.InvariantCulture) + ", y: " + Y.ToString(CultureInfo.InvariantCulture) + "}";
         }
 
         internal static PointData FromPoint(Point p)
@@ -364,7 +367,7 @@ namespace Infragistics
 
         public string Serialize()
         {
-            return "{ width: " + Width.ToString() + ", height: " + Height.ToString() + "}";
+            return "{ width: " + Width.ToString(CultureInfo.InvariantCulture) + ", height: " + Height.ToString(CultureInfo.InvariantCulture) + "}";
         }
 
         internal static SizeData FromSize(Size p)
@@ -438,10 +441,10 @@ namespace Infragistics
         protected override string SerializeOverride()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("startX: " + StartX.ToString() +
-                ", endX: " + EndX.ToString() +
-                ", startY: " + StartY.ToString() +
-                ", endY: " + EndY.ToString());
+            sb.Append("startX: " + StartX.ToString(CultureInfo.InvariantCulture) +
+                ", endX: " + EndX.ToString(CultureInfo.InvariantCulture) +
+                ", startY: " + StartY.ToString(CultureInfo.InvariantCulture) +
+                ", endY: " + EndY.ToString(CultureInfo.InvariantCulture));
             sb.Append(", stops: [");
             for (int i = 0; i < Stops.Count; i++)
             {
@@ -466,7 +469,7 @@ namespace Infragistics
         /// </summary>
         public string Serialize()
         {
-            return "{ colorValue: " + (this.ColorValue != null ? this.ColorValue.Serialize() : "null") + ", offset: " + this.Offset.ToString() + " }";
+            return "{ colorValue: " + (this.ColorValue != null ? this.ColorValue.Serialize() : "null") + ", offset: " + this.Offset.ToString(CultureInfo.InvariantCulture) + " }";
         }
     }
 
@@ -508,14 +511,14 @@ namespace Infragistics
             sb.AppendLine("fill: " + (Fill != null ? Fill.Serialize() : "null") + ", ");
             sb.AppendLine("strokeExtended: " + (StrokeExtended != null ? StrokeExtended.Serialize() : "null") + ", ");
             sb.AppendLine("fillExtended: " + (FillExtended != null ? FillExtended.Serialize() : "null") + ", ");
-            sb.AppendLine("strokeThickness: " + StrokeThickness.ToString() + ", ");
+            sb.AppendLine("strokeThickness: " + StrokeThickness.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.AppendLine("isVisible: " + (IsVisible ? "true" : "false") + ", ");
-            sb.AppendLine("opacity: " + Opacity.ToString() + ", ");
-            sb.AppendLine("canvasLeft: " + CanvasLeft.ToString() + ", ");
-            sb.AppendLine("canvasTop: " + CanvasTop.ToString() + ", ");
+            sb.AppendLine("opacity: " + Opacity.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("canvasLeft: " + CanvasLeft.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("canvasTop: " + CanvasTop.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.AppendLine("canvasZIndex: " + CanvaZIndex.ToString() + ", ");
-            // Dash values are appended through StringBuilder's own double formatting, and a
-            // missing array is written as null.
+            // Dash values are written with the invariant culture, and a missing array is written
+            // as null.
             if (DashArray != null)
             {
                 sb.Append("dashArray: ");
@@ -526,7 +529,7 @@ namespace Infragistics
                     {
                         sb.Append(", ");
                     }
-                    sb.Append(DashArray[i]);
+                    sb.Append(DashArray[i].ToString(CultureInfo.InvariantCulture));
                 }
                 sb.AppendLine("], ");
             }
@@ -628,8 +631,8 @@ namespace Infragistics
         public double RadiusY { get; set; }
         protected override string SerializeOverride()
         {
-            return "width: " + Width.ToString() + ", height: " + Height.ToString() +
-                ", radiusX: " + this.RadiusX.ToString() + ", radiusY: " + this.RadiusY.ToString();
+            return "width: " + Width.ToString(CultureInfo.InvariantCulture) + ", height: " + Height.ToString(CultureInfo.InvariantCulture) +
+                ", radiusX: " + this.RadiusX.ToString(CultureInfo.InvariantCulture) + ", radiusY: " + this.RadiusY.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Copies the size and corner radii from the WPF rectangle, then lets AppearanceHelper fill
@@ -726,8 +729,8 @@ namespace Infragistics
 
         protected override string SerializeOverride()
         {
-            return "x1: " + X1.ToString() + ", y1: " + Y1.ToString() +
-                ", x2: " + X2.ToString() + ", y2: " + Y2.ToString();
+            return "x1: " + X1.ToString(CultureInfo.InvariantCulture) + ", y1: " + Y1.ToString(CultureInfo.InvariantCulture) +
+                ", x2: " + X2.ToString(CultureInfo.InvariantCulture) + ", y2: " + Y2.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -800,7 +803,7 @@ namespace Infragistics
                 {
                     sb.Append(", ");
                 }
-                sb.Append("{ x: " + Points[i].X.ToString() + ", y: " + Points[i].Y.ToString() + "}");
+                sb.Append("{ x: " + Points[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + Points[i].Y.ToString(CultureInfo.InvariantCulture) + "}");
             }
             sb.AppendLine("]");
             return sb.ToString();
@@ -874,7 +877,7 @@ namespace Infragistics
                 {
                     sb.Append(", ");
                 }
-                sb.Append("{ x: " + Points[i].X.ToString() + ", y: " + Points[i].Y.ToString() + "}");
+                sb.Append("{ x: " + Points[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + Points[i].Y.ToString(CultureInfo.InvariantCulture) + "}");
             }
             sb.AppendLine("]");
             return sb.ToString();
