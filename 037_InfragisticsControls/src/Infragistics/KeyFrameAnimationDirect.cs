@@ -115,6 +115,7 @@ namespace Infragistics
 					{
 						_holdTime = this.AssociatedEffectEnd;
 					}
+					_hasHoldTime = true;
 				}
 				else if (this.PlaybackRate < 0 && currentTime <= 0)
 				{
@@ -130,6 +131,7 @@ namespace Infragistics
 					{
 						_holdTime = 0;
 					}
+					_hasHoldTime = true;
 				}
 
 				if (this.PlaybackRate != 0)
@@ -159,6 +161,7 @@ namespace Infragistics
 				if (syncNotify)
 				{
 					this.CancelFinishNotificationTask();
+					this._hasPendingFinishedNotification = true;
 					this.FinishingTasks();
 				}
 			}
@@ -498,6 +501,7 @@ namespace Infragistics
 			bool needsReady = false;
 			if (this._hasPendingPlayTask)
 			{
+				this.CancelPlayTask();
 				needsReady = true;
 			}
 
