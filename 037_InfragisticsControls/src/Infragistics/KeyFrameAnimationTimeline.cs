@@ -131,7 +131,10 @@ namespace Infragistics
 					} else
 					{
 						((KeyFrameAnimationDirect)activeAnimation).Tick();
+						LinkedListNode<IKeyFrameAnimation> nextNode = activeAnimationNode.Next;
 						Stop(activeAnimationNode.Value);
+						activeAnimationNode = nextNode;
+						continue;
 					}
 
 					activeAnimationNode = activeAnimationNode.Next;
