@@ -207,6 +207,7 @@ namespace Infragistics
                         // preserve state of remove from queue highlight
                         this._queuedEndHighlights.Remove(queuedEnd);
                         this._allQueuedEndHighlights.Remove(queuedEnd);
+                        i--;
 
                         HighlightingInfo highlight = _activeHighlights[queuedEnd];
                         _activeHighlights.Remove(highlight);
