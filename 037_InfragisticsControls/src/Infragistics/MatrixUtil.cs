@@ -51,12 +51,17 @@ namespace Infragistics
         /// <returns>The Rect tranformed using the specified transformation matrix.</returns>
         public static Rect Transform(this Matrix matrix, Rect rc)
         {
-            // Only two opposite corners are mapped. Rect's two-point constructor orders the
-            // coordinates, so a mirroring matrix still yields a rect with non-negative size.
+            // All four corners are mapped and their bounding box is returned. Rect's two-point
+            // constructor orders the coordinates, so a mirroring matrix still yields a rect with non-negative size.
             Point topLeft = matrix.Transform(new Point(rc.Left, rc.Top));
             Point bottomRight = matrix.Transform(new Point(rc.Right, rc.Bottom));
+            Point topRight = matrix.Transform(new Point(rc.Right, rc.Top));
+            Point bottomLeft = matrix.Transform(new Point(rc.Left, rc.Bottom));
 
-            return new Rect(topLeft, bottomRight);
+            Rect result = new Rect(topLeft, bottomRight);
+            result.Union(topRight);
+            result.Union(bottomLeft);
+            return result;
         }
 
         /// <summary>
