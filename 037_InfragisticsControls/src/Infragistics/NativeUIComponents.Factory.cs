@@ -84,7 +84,10 @@ namespace Infragistics
                 new NativeUIElementFactoryFlavor[] { flavor });
 
             if (supported.Length == 0 || supported[0] == null)
+            {
+                onCreated(null);
                 return;
+            }
 
             supported[0].CreateComponent(context, type, onCreated);
 
@@ -172,7 +175,10 @@ namespace Infragistics
             INativeUIElementFactory[] supported = GetSupportedFactory(new NativeUIComponentBuiltInType[] { type }, new NativeUIElementFactoryFlavor[] { flavor });
 
             if (supported.Length == 0 || supported[0] == null)
+            {
+                onCreated(null);
                 return;
+            }
 
             supported[0].CreateComponentSync(context, type, onCreated);
         }
