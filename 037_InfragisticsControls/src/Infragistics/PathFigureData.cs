@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace Infragistics
@@ -50,7 +51,10 @@ namespace Infragistics
                     sd = new BezierSegmentData((System.Windows.Media.BezierSegment)seg);
                 }
 
-                this.Segments.Add(sd);
+                if (sd != null)
+                {
+                    this.Segments.Add(sd);
+                }
             }
 
         }
@@ -84,7 +88,7 @@ namespace Infragistics
 
             if (this.StartPoint != null)
             {
-                sb.AppendLine("startPoint: { x: " + this.StartPoint.X.ToString() + ", y: " + this.StartPoint.Y.ToString() + "}, ");
+                sb.AppendLine("startPoint: { x: " + this.StartPoint.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.StartPoint.Y.ToString(CultureInfo.InvariantCulture) + "}, ");
             }
 
             sb.AppendLine("segments: [");
