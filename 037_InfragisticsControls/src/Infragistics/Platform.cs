@@ -32,8 +32,8 @@ namespace Infragistics
 			// The unrotated box is turned through the angle. For a quarter turn (cos 0, sin 1) the
 			// width becomes the text height and the height becomes the text width; at zero the
 			// size comes back unchanged.
-			double width = Math.Abs(size.Width * Math.Cos(radians) + size.Height * Math.Sin(radians));
-			double height = Math.Abs(size.Width * Math.Sin(radians) + size.Height * Math.Cos(radians));
+			double width = Math.Abs(size.Width * Math.Cos(radians)) + Math.Abs(size.Height * Math.Sin(radians));
+			double height = Math.Abs(size.Width * Math.Sin(radians)) + Math.Abs(size.Height * Math.Cos(radians));
 			return new Size(width, height);
 		}
 
