@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace Infragistics
@@ -98,7 +99,7 @@ namespace Infragistics
         /// </summary>
         protected override string SerializeOverride()
         {
-            return "point: { x: " + this.Point.X.ToString() + ", y: " + this.Point.Y.ToString() + "}";
+            return "point: { x: " + this.Point.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Point.Y.ToString(CultureInfo.InvariantCulture) + "}";
         }
 
         /// <summary>
@@ -178,7 +179,7 @@ namespace Infragistics
                     sb.Append(", ");
                 }
 
-                sb.Append("{ x: " + this.Points[i].X.ToString() + ", y: " + this.Points[i].Y.ToString() + "}");
+                sb.Append("{ x: " + this.Points[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Points[i].Y.ToString(CultureInfo.InvariantCulture) + "}");
             }
 
             sb.AppendLine("]");
@@ -272,7 +273,7 @@ namespace Infragistics
                     sb.Append(", ");
                 }
 
-                sb.Append("{ x: " + this.Points[i].X.ToString() + ", y: " + this.Points[i].Y.ToString() + "}");
+                sb.Append("{ x: " + this.Points[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Points[i].Y.ToString(CultureInfo.InvariantCulture) + "}");
             }
 
             sb.AppendLine("]");
@@ -368,7 +369,7 @@ namespace Infragistics
                     sb.Append(", ");
                 }
 
-                sb.Append("{ x: " + this.Points[i].X.ToString() + ", y: " + this.Points[i].Y.ToString() + "}");
+                sb.Append("{ x: " + this.Points[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Points[i].Y.ToString(CultureInfo.InvariantCulture) + "}");
             }
 
             sb.AppendLine("]");
@@ -497,10 +498,10 @@ namespace Infragistics
         /// </summary>
         protected override string SerializeOverride()
         {
-            return "point: { x: " + this.Point.X.ToString() + ", y: " + this.Point.Y.ToString() + " }" +
+            return "point: { x: " + this.Point.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Point.Y.ToString(CultureInfo.InvariantCulture) + " }" +
                    ", isLargeArc: " + (this.IsLargeArc ? "true" : "false") + ", isCounterClockwise: " + (this.IsCounterClockwise ? "true" : "false") +          
-                   ", sizeX: " + this.SizeX.ToString() + ", sizeY: " + this.SizeY.ToString() +
-                   ", rotationAngle: " + this.RotationAngle.ToString();
+                   ", sizeX: " + this.SizeX.ToString(CultureInfo.InvariantCulture) + ", sizeY: " + this.SizeY.ToString(CultureInfo.InvariantCulture) +
+                   ", rotationAngle: " + this.RotationAngle.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
