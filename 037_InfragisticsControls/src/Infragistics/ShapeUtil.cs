@@ -169,8 +169,8 @@ namespace Infragistics
 
         private static void DuplicateShapeProperties(Shape newShape, Shape shape)
         {
-            // Only the values set here are copied. Width, Height, Opacity and any other element
-            // property of the new shape keep their defaults.
+            // Only the values set here are copied. Any other element property of the new shape
+            // keeps its default.
             newShape.Fill = BrushUtil.Duplicate(shape.Fill);
             newShape.Stroke = BrushUtil.Duplicate(shape.Stroke);
             // A null dash array stays null.
@@ -190,6 +190,9 @@ namespace Infragistics
             newShape.RenderTransform = TransformUtil.Duplicate(shape.RenderTransform);
             newShape.RenderTransformOrigin = shape.RenderTransformOrigin;
             newShape.IsHitTestVisible = shape.IsHitTestVisible;
+            newShape.Width = shape.Width;
+            newShape.Height = shape.Height;
+            newShape.Opacity = shape.Opacity;
 		}
 
 
