@@ -108,6 +108,8 @@ namespace Infragistics
                 oldValue.RemoveListener(this.TargetChanged);
 
             this.SyncWithTarget(this._syncTarget, false);
+            for (int i = 0; i < this._oneWayTargets.Count; i++)
+                this.SyncWithTarget(this._oneWayTargets[i], true);
 
             if (newValue != null)
                 newValue.AddListener(this.TargetChanged);
@@ -284,12 +286,12 @@ namespace Infragistics
                 return;
             }
 
-            if (this._duringTargetChange)
+            if (this._duringTargetChange && this._oneWayTargets.Count == 0)
             {
                 return;
             }
 
-            if (this._syncTarget != null)
+            if (this._syncTarget != null && !this._duringTargetChange)
             {
                 var syncedList = this._syncTarget.All;
                 this._duringSelfChange = true;
@@ -405,6 +407,12 @@ namespace Infragistics
                     }
                     goto case NotifyCollectionChangedAction.Move;
                 case NotifyCollectionChangedAction.Move:
+                    if (e.Action == NotifyCollectionChangedAction.Move)
+                    {
+                        var moved = to[e.OldStartingIndex];
+                        to.RemoveAt(e.OldStartingIndex);
+                        to.Insert(e.NewStartingIndex, moved);
+                    }
                     break;
             }
         }
