@@ -16,7 +16,7 @@ namespace Infragistics
             {
                 var s = (ScaleTransform)value;
 
-                return GetAffineTransformation(0, s.ScaleX, s.ScaleY, new Point(0, 0));
+                return GetAffineTransformation(0, s.ScaleX, s.ScaleY, new Point(s.CenterX - s.ScaleX * s.CenterX, s.CenterY - s.ScaleY * s.CenterY));
             }
             else if (value is RotateTransform)
             {
@@ -60,6 +60,14 @@ namespace Infragistics
             else if (value == null)
             {
                 return Matrix.Identity;
+            }
+            else if (value is Transform)
+            {
+                var t = (Transform)value;
+                Point o = t.Transform(new Point(0, 0));
+                Point px = t.Transform(new Point(1, 0));
+                Point py = t.Transform(new Point(0, 1));
+                return new Matrix(px.X - o.X, px.Y - o.Y, py.X - o.X, py.Y - o.Y, o.X, o.Y);
             }
             else
             {
