@@ -59,7 +59,7 @@ namespace Infragistics.Controls.Maps
 					TriangulationSource = Infragistics.Controls.Charts.TriangulationSource.LoadItf(e.Result);
 				}
 
-				OnImportCompleted(new AsyncCompletedEventArgs(null, false, null));
+				OnImportCompleted(new AsyncCompletedEventArgs(e.Error, e.Cancelled, null));
 			};
 			uriProcessor.GetBinaryReaderAsync();
 		}
