@@ -71,9 +71,9 @@ namespace Infragistics.Controls.Maps
                 processor.GetBinaryReaderCompleted += (sender, e) =>
                 {
                     readers.Add(processor.Uri, e.Result);
-                    // A load counts as done only when it reported no error; a failed address keeps
-                    // its flag false, and then the monitor does not raise Completed.
-                    monitor.RegisterComplete(processor.Uri, e.Error == null);
+                    // A load counts as done once it has reported, whether or not it succeeded; a
+                    // failed address is stored with a null reader.
+                    monitor.RegisterComplete(processor.Uri, true);
                 };
                 processor.GetBinaryReaderAsync();
             }
