@@ -111,8 +111,8 @@ namespace Infragistics.Controls.Maps
         }
 
         /// <summary>
-        /// The change callback goes through PropertyUpdated, so toggling this flag only leads to
-        /// OnPropertyChanged and starts no import.
+        /// The change callback goes through PropertyUpdated, so toggling this flag starts no import;
+        /// turning it off after a deferred import has finished raises ImportCompleted.
         /// </summary>
         public static readonly DependencyProperty DeferImportCompletedProperty = DependencyProperty.Register(ShapefileConverter.DeferImportCompletedPropertyName, typeof(bool), typeof(ShapefileConverter), new PropertyMetadata(false, (DependencyObject sender, DependencyPropertyChangedEventArgs e) =>
         {
@@ -191,8 +191,8 @@ namespace Infragistics.Controls.Maps
         }
 
         /// <summary>
-        /// Set by OnImportCompleted and never set back to false in this class, so once any import
-        /// has finished it stays true.
+        /// Set by OnImportCompleted while deferring, and cleared when a new import starts or when a
+        /// deferred ImportCompleted is released.
         /// </summary>
         private bool _importFinished = false;
 
@@ -260,6 +260,16 @@ namespace Infragistics.Controls.Maps
             }
 
             this.OnPropertyChanged(propertyName);
+
+            // Turning deferral off after a finished import releases the held ImportCompleted.
+            if (propertyName == ShapefileConverter.DeferImportCompletedPropertyName && (bool)oldValue && !(bool)newValue && this._importFinished)
+            {
+                this._importFinished = false;
+                if (this.ImportCompleted != null)
+                {
+                    this.ImportCompleted(this, new AsyncCompletedEventArgs(null, false, null));
+                }
+            }
         }
 
         /// <summary>
@@ -280,6 +290,7 @@ namespace Infragistics.Controls.Maps
                 // The flag is cleared first, so ImportCompleted handlers already see
                 // DeferImportCompleted as false, and the next import raises ImportCompleted
                 // directly instead of ImportPending.
+                this._importFinished = false;
                 this.DeferImportCompleted = false;
                 if (this.ImportCompleted != null)
                 {
@@ -310,8 +321,8 @@ namespace Infragistics.Controls.Maps
         private void OnImportCompleted(AsyncCompletedEventArgs e)
         {
             // Set before any event is raised, so an ImportPending handler may call
-            // SendImportCompleted at once and have it take effect.
-            this._importFinished = true;
+            // SendImportCompleted at once and have it take effect; only a deferred import sets it.
+            this._importFinished = this.DeferImportCompleted;
             
             // While deferring, only ImportPending is raised here; ImportCompleted waits for
             // SendImportCompleted.
@@ -335,6 +346,7 @@ namespace Infragistics.Controls.Maps
         /// </summary>
         private void ImportAsync()
         {
+            this._importFinished = false;
             MultiUriProcessor multiUriProcessor = new MultiUriProcessor(new Uri[] { this.ShapefileSource, this.DatabaseSource });
             multiUriProcessor.GetBinaryReadersCompleted += (object sender, MultiUriProcessor.GetBinaryReadersCompletedEventArgs e) =>
             {
@@ -352,6 +364,15 @@ namespace Infragistics.Controls.Maps
                     {
                         attrReader = e.Result[uri];
                     }
+                }
+                if (fileReader == null)
+                {
+                    if (attrReader != null)
+                    {
+                        attrReader.Close();
+                    }
+                    this.OnImportCompleted(new AsyncCompletedEventArgs(new InvalidOperationException("No reader was returned for the shape source."), false, null));
+                    return;
                 }
                 // The using disposes the reader held when the block was entered, the one from the
                 // processor, even after fileReader is pointed at the memory copy below.
@@ -380,7 +401,18 @@ namespace Infragistics.Controls.Maps
                     }
                     // Records are filled synchronously here, so they are complete before any
                     // completion event is raised.
-                    this.ParseShapes(fileReader, attrReader);
+                    try
+                    {
+                        this.ParseShapes(fileReader, attrReader);
+                    }
+                    catch
+                    {
+                        if (attrReader != null)
+                        {
+                            attrReader.Close();
+                        }
+                        throw;
+                    }
                     if (!fileReader.BaseStream.CanSeek)
                     {
                         fileReader.Close();
