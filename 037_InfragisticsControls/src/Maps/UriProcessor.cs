@@ -47,44 +47,59 @@ namespace Infragistics.Controls.Maps
 
         internal void GetBinaryReaderAsync()
         {
+            BinaryReader resourceReader = null;
+            Exception resourceError = null;
             try
             {
                 // Only relative addresses are tried as resources; any exception from the lookup is
-                // swallowed, so control falls through to the other sources.
+                // kept and reported as the error when no resource is found.
                 if (!Uri.IsAbsoluteUri)
                 {
                     StreamResourceInfo resourceInfo = Application.GetResourceStream(new Uri(Uri.OriginalString, UriKind.Relative));
-                    // A null result means there is no such resource, and control also falls
-                    // through.
+                    // A null result means there is no such resource.
                     if (resourceInfo != null)
                     {
                         Stream stream = resourceInfo.Stream;
-                        OnGetBinaryReaderCompleted(new GetBinaryReaderCompletedEventArgs(new BinaryReader(stream), null, false, null));
-                        // Returning here keeps the later branches from raising a second completion
-                        // for the same address.
-                        return;
+                        resourceReader = new BinaryReader(stream);
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                resourceError = ex;
+            }
+
+            if (resourceReader != null)
+            {
+                OnGetBinaryReaderCompleted(new GetBinaryReaderCompletedEventArgs(resourceReader, null, false, null));
+                // Returning here keeps the later branches from raising a second completion
+                // for the same address.
+                return;
+            }
+
+            if (!Uri.IsAbsoluteUri)
+            {
+                OnGetBinaryReaderCompleted(new GetBinaryReaderCompletedEventArgs(null, resourceError ?? new FileNotFoundException(Uri.OriginalString), false, null));
+                return;
             }
 
             // A pack site-of-origin address carries this marker in its host part, so the file is
             // read from the application's site of origin instead of over the web.
             if (Uri.Host.Contains("siteoforigin:"))
             {
+                BinaryReader reader;
                 try
                 {
-                    BinaryReader reader = new BinaryReader(Application.GetRemoteStream(Uri).Stream);
-                    OnGetBinaryReaderCompleted(new GetBinaryReaderCompletedEventArgs(reader, null, false, null));
+                    reader = new BinaryReader(Application.GetRemoteStream(Uri).Stream);
                 }
                 catch (FileNotFoundException ex)
                 {
                     // A missing file is reported with a null reader and the exception as the
                     // error.
                     OnGetBinaryReaderCompleted(new GetBinaryReaderCompletedEventArgs(null, ex, false, null));
+                    return;
                 }
+                OnGetBinaryReaderCompleted(new GetBinaryReaderCompletedEventArgs(reader, null, false, null));
             }
             else
             {
