@@ -53,7 +53,7 @@ namespace Infragistics.Controls
 
 		private System.Windows.Media.Brush ApplyOpacity(System.Windows.Media.Brush brushToModify)
 		{
-			if (this.Node.IsPresentationNode())
+			if (this.Node != null && this.Node.IsPresentationNode())
 			{
 				var node = (SVGPresentationNode)this.Node;
 				if (this.AttributeType == SVGAttributeType.Fill && !double.IsNaN(node.FillOpacity))
