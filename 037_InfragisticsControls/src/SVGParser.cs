@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
@@ -25,7 +26,7 @@ namespace Infragistics.Controls
                 }
                 else if (tag)
                 {
-                    if (c == ' ' || c == '>')
+                    if (char.IsWhiteSpace(c) || c == '>')
                     {
                         if (c == '>') i--;
 
@@ -106,7 +107,7 @@ namespace Infragistics.Controls
                                     return i + "svg>".Length;
                             }
                         }
-                        if (c == ' ' || c == '>')
+                        if (char.IsWhiteSpace(c) || c == '>')
                         {
                             if (c == '>') i--;
 
@@ -146,7 +147,7 @@ namespace Infragistics.Controls
                                     break;
                             }
 
-                            if (node == null)
+                            if (node == null && svg[i] == '>')
                             {
                                 string closeTag = "";
 
@@ -160,7 +161,7 @@ namespace Infragistics.Controls
                                     i++;
                                 }
                             }
-                            else
+                            else if (node != null)
                             {
                                 if (parent != null)
                                 {
@@ -170,6 +171,9 @@ namespace Infragistics.Controls
                                 if (svg[i] == '>')
                                 {
                                     i = Parse(svg, i + 1, node);
+
+                                    if (i < 0)
+                                        return -1;
                                 }
                             }
                             tag = false;
@@ -248,7 +252,7 @@ namespace Infragistics.Controls
                 {
                     if (!nameMode && !valueMode)
                     {
-                        if (attributes[i] == ' ' || i == attributes.Length - 1)
+                        if (char.IsWhiteSpace(attributes[i]) || i == attributes.Length - 1)
                         {
                             SetAttribute(node, name, value);
 
@@ -260,7 +264,7 @@ namespace Infragistics.Controls
                         continue;
                     }
 
-                    if (nameMode)
+                    if (nameMode && !char.IsWhiteSpace(attributes[i]))
                     {
                         name += attributes[i];
                     }
@@ -390,13 +394,13 @@ namespace Infragistics.Controls
 				switch (attributeName)
 				{
 					case "opacity":
-						presentationNode.Opacity = Double.Parse(attributeValue);
+						presentationNode.Opacity = Double.Parse(attributeValue, CultureInfo.InvariantCulture);
 						break;
 					case "fill":
 						presentationNode.Fill = ParseBrush(attributeValue);
 						break;
 					case "fill-opacity":
-						presentationNode.FillOpacity = Double.Parse(attributeValue);
+						presentationNode.FillOpacity = Double.Parse(attributeValue, CultureInfo.InvariantCulture);
 						break;
 					case "stroke":
 						presentationNode.Stroke = ParseBrush(attributeValue);
@@ -417,7 +421,7 @@ namespace Infragistics.Controls
 						presentationNode.StrokeDashArray = ParseDashArray(attributeValue);
 						break;
 					case "stroke-opacity":
-						presentationNode.StrokeOpacity = Double.Parse(attributeValue);
+						presentationNode.StrokeOpacity = Double.Parse(attributeValue, CultureInfo.InvariantCulture);
 						break;
 				}
 			}
@@ -427,7 +431,7 @@ namespace Infragistics.Controls
         /// </summary>
         static double ParseDouble(string value)
         {
-            return Double.Parse(value.Replace("px", "").Replace("%", ""));
+            return Double.Parse(value.Replace("px", "").Replace("%", ""), CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Parses a string and returns the corresponding rectangle.
@@ -492,12 +496,12 @@ namespace Infragistics.Controls
                         s = item.Replace("rotate(", "").Split(' ');
                     }
 
-                    var rotate = new RotateTransform() { Angle = Double.Parse(s[0]) };
+                    var rotate = new RotateTransform() { Angle = Double.Parse(s[0], CultureInfo.InvariantCulture) };
 
                     if (s.Length > 1)
                     {
-                        rotate.CenterX = Double.Parse(s[1]);
-                        rotate.CenterY = Double.Parse(s[2]);
+                        rotate.CenterX = Double.Parse(s[1], CultureInfo.InvariantCulture);
+                        rotate.CenterY = Double.Parse(s[2], CultureInfo.InvariantCulture);
                     }
 
                     transformGroup.Children.Insert(0, rotate);
@@ -517,8 +521,8 @@ namespace Infragistics.Controls
 
                     var translate = new TranslateTransform()
                     {
-                        X = Double.Parse(s[0]),
-                        Y = Double.Parse(s[1])
+                        X = Double.Parse(s[0], CultureInfo.InvariantCulture),
+                        Y = s.Length > 1 ? Double.Parse(s[1], CultureInfo.InvariantCulture) : 0
                     };
 
                     transformGroup.Children.Insert(0, translate);
@@ -540,13 +544,13 @@ namespace Infragistics.Controls
 
                     if (s.Length == 1)
                     {
-                        scale.ScaleX = Double.Parse(s[0]);
+                        scale.ScaleX = Double.Parse(s[0], CultureInfo.InvariantCulture);
                         scale.ScaleY = scale.ScaleX;
                     }
                     else if (s.Length == 2)
                     {
-                        scale.ScaleX = Double.Parse(s[0]);
-                        scale.ScaleY = Double.Parse(s[1]);
+                        scale.ScaleX = Double.Parse(s[0], CultureInfo.InvariantCulture);
+                        scale.ScaleY = Double.Parse(s[1], CultureInfo.InvariantCulture);
                     }
 
                     transformGroup.Children.Insert(0, scale);
@@ -567,12 +571,12 @@ namespace Infragistics.Controls
                     var matrixTransform = new MatrixTransform();
 
                     var matrix = new Matrix();
-                    matrix.M11 = Double.Parse(s[0]);
-                    matrix.M12 = Double.Parse(s[1]);
-                    matrix.M21 = Double.Parse(s[2]);
-                    matrix.M22 = Double.Parse(s[3]);
-                    matrix.OffsetX = Double.Parse(s[4]);
-                    matrix.OffsetY = Double.Parse(s[5]);
+                    matrix.M11 = Double.Parse(s[0], CultureInfo.InvariantCulture);
+                    matrix.M12 = Double.Parse(s[1], CultureInfo.InvariantCulture);
+                    matrix.M21 = Double.Parse(s[2], CultureInfo.InvariantCulture);
+                    matrix.M22 = Double.Parse(s[3], CultureInfo.InvariantCulture);
+                    matrix.OffsetX = Double.Parse(s[4], CultureInfo.InvariantCulture);
+                    matrix.OffsetY = Double.Parse(s[5], CultureInfo.InvariantCulture);
 
                     matrixTransform.Matrix = matrix;
 
@@ -593,7 +597,7 @@ namespace Infragistics.Controls
                 return brush;
             }
 
-            if (value == "inherits")
+            if (value == "inherit" || value == "inherits")
             {
                 brush.BrushType = SVGBrushType.Inherits;
                 return brush;
@@ -638,7 +642,7 @@ namespace Infragistics.Controls
             var arrayDouble = new double[arrayString.Length];
             for (int i = 0; i < arrayString.Length; i++)
             {
-                arrayDouble[i] = Double.Parse(arrayString[i]);
+                arrayDouble[i] = Double.Parse(arrayString[i], CultureInfo.InvariantCulture);
             }
             return arrayDouble;
         }
