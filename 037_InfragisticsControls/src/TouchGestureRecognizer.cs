@@ -136,7 +136,7 @@ namespace Infragistics.Controls
 						shouldEndZoom = true;
 						break;
 					case TouchGestureState.Flinging:
-						this._shouldCancelFling = false;
+						this._shouldCancelFling = true;
 						newState = TouchGestureState.PendingPan;
 						shouldCheckStartHold = true;
 						shouldCheckStartPan = true;
@@ -341,8 +341,8 @@ namespace Infragistics.Controls
 			// update state
 			this.CurrentState = newState;
 
-			if (initialState == TouchGestureState.None && this.CurrentState == TouchGestureState.Pan ||
-				this.CurrentState == TouchGestureState.Zoom)
+			if ((initialState == TouchGestureState.None && this.CurrentState == TouchGestureState.Pan) ||
+				(initialState != TouchGestureState.Zoom && this.CurrentState == TouchGestureState.Zoom))
 			{
 				this.ManipulationStarting?.Invoke(this, this.GetGestureArgs());
 			}
@@ -444,7 +444,7 @@ namespace Infragistics.Controls
 			if (!this._holding)
 			{
 				this._holding = true;
-				this._executionContext.ExecuteDelayed(CheckHold, 1000);
+				this._executionContext.ExecuteDelayed(CheckHold, (int)this.CheckHoldTime);
 			}
 		}
 
