@@ -97,8 +97,14 @@ namespace Tmg.Common
             // Process outouts...
             new Tormera.Common.PathUtility().IfNecessaryCreateDirectoryFromFilename(filename);
             _writeUsing.Open(filename, export.AppendsToExisting);
-            export.WriteTo(_writeUsing);
-            _writeUsing.Close();
+            try
+            {
+                export.WriteTo(_writeUsing);
+            }
+            finally
+            {
+                _writeUsing.Close();
+            }
         }
         protected abstract bool RequiredFieldsPresent(ISite site, TmgProcessingOutput output);
 
