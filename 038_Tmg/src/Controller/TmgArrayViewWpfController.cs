@@ -41,6 +41,7 @@ namespace Tmg.Controller
             set
             {
                 _index = value;
+                _details = null;
                 if (_persistUsing != null)
                 {
                     _details = _persistUsing.RetrieveSingleItem<ITmgArrayDetails>(
