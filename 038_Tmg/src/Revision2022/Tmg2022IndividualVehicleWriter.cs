@@ -91,8 +91,7 @@ namespace Tmg.Revision2022
 		{
 			if (!value.HasValue) return new string(' ', width);
 
-			string fieldFormat = $"D{width}";
-			return value.Value.ToString(fieldFormat, CultureInfo.InvariantCulture);
+			return value.Value.ToString("D", CultureInfo.InvariantCulture).PadLeft(width, ' ');
 		}
 
 		public static string ToZeroFilledFieldOfWidth(this int? value, int width)

@@ -157,5 +157,13 @@ namespace Tormera.Tests.Tmg2022
             Assert.Equal(StationRecord, Assert.Single(File.ReadAllLines(Path.Combine(folder.Path, "OR24.sta"))));
             Assert.Equal(2, File.ReadAllLines(Path.Combine(folder.Path, "OR24.ivr")).Length);
         }
+
+        [Fact]
+        public void ARoadTemperatureOfTheFixedFormatIsSpaceFilledToItsThreeColumns()
+        {
+            Assert.Equal(" -5", ((int?)-5).ToSpaceFilledFieldOfWidth(3));
+            Assert.Equal("-15", ((int?)-15).ToSpaceFilledFieldOfWidth(3));
+            Assert.Equal(" 21", ((int?)21).ToSpaceFilledFieldOfWidth(3));
+        }
     }
 }
