@@ -27,7 +27,7 @@ namespace Tmg.StateMachine
     {
         private const string WriteTmg2022Id = "WriteTmg2022";
 
-        private readonly ILog _logger = LogManager.GetLogger(typeof(WriteTmgState)); 
+        private readonly ILog _logger = LogManager.GetLogger(typeof(WriteTmg2022State)); 
         private TmgBasedExportSet _tmgBasedExportSet;
 
         private readonly IDataPersistence _dataPersistence;
