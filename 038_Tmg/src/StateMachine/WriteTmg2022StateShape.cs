@@ -42,7 +42,7 @@ namespace Tmg.StateMachine
             ArgumentNullException.ThrowIfNull(g);
             base.Paint(g);
             var state = StateObjectAs<WriteTmg2022State>();
-            var format = new StringFormat { Alignment = StringAlignment.Center };
+            using var format = new StringFormat { Alignment = StringAlignment.Center };
             // The folder goes two lines above the bottom and the format one line above, with 8
             // pixels of padding. With a 12-pixel font they are drawn at Bottom - 32 and Bottom -
             // 20.
