@@ -28,6 +28,7 @@ namespace Tmg
             if( siteDetails is null )
             {
                 _logger.DebugFormat("Unable to determine the Site / Device for file {0}", file.OriginalFileName);
+                return new TmgDetails(file, null, null, null);
             }
             var device = siteDetails.BuildFullDevice();
             // When the device has no station record, this lookup creates and saves a default one,

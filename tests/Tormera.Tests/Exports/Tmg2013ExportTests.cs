@@ -147,5 +147,18 @@ namespace Tormera.Tests.Exports
             Assert.Equal(expected, statuses);
             Assert.Equal(expected.Length == 0, Directory.Exists(Path.Combine(folder.Path, "2024")));
         }
+
+        [Fact]
+        public void AFileOfNoStoredSiteIsReportedAndNotExported()
+        {
+            using var folder = new TemporaryFolder();
+            var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGNOSITE", station: "NOSTATION");
+
+            var (next, statuses) = TmgSites.Walk(TheState(folder.Path), file);
+
+            Assert.Equal("Written", next);
+            Assert.Equal(new[] { "RequiredFieldsMissing" }, statuses);
+            Assert.False(Directory.Exists(Path.Combine(folder.Path, "2024")));
+        }
     }
 }
