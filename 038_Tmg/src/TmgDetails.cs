@@ -62,8 +62,8 @@ namespace Tmg
             var validSite = true;
 
             var location = siteDetails.Location;
-            // When the site has no location, the state and county checks are skipped and only the
-            // lane count is checked.
+            // A site with no location is invalid, as the file names are made from it; the state and
+            // county checks are skipped and the lane count is still checked.
             if (location is not null)
             {
                 var stateDetails = new StateDetailDictionary();
@@ -94,6 +94,10 @@ namespace Tmg
                         new StatusEventArgs("TMG", "UnknownCounty") {Parameters = statusMessageParameters});
                     validSite = false;
                 }
+            }
+            else
+            {
+                validSite = false;
             }
 
             // The number of arrays configured on the device must equal the number of arrays

@@ -160,5 +160,19 @@ namespace Tormera.Tests.Exports
             Assert.Equal(new[] { "RequiredFieldsMissing" }, statuses);
             Assert.False(Directory.Exists(Path.Combine(folder.Path, "2024")));
         }
+
+        [Fact]
+        public void ASiteWithNoLocationIsNotExported()
+        {
+            using var folder = new TemporaryFolder();
+            var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGNOPLACE");
+            var site = TmgSites.Store(file, "OR", "Lane County");
+            site.Location = null;
+            Assert.True(ObjectFactory.GetInstance<IDataPersistence>().Store(site));
+
+            var (_, statuses) = TmgSites.Walk(TheState(folder.Path), file);
+
+            Assert.Equal(new[] { "RequiredFieldsMissing" }, statuses);
+        }
     }
 }
