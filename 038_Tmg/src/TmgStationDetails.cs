@@ -125,10 +125,10 @@ namespace Tmg
         {
             get
             {
-                // Only emptiness is tested, not content, so a value made entirely of spaces counts
-                // as present for both fields.
-                var haveRequiredFields = !string.IsNullOrEmpty(_stationId);
-                if (string.IsNullOrEmpty(FunctionalClassificationCode)) haveRequiredFields = false;
+                // A value that is empty or made entirely of spaces counts as missing for both
+                // fields.
+                var haveRequiredFields = !string.IsNullOrWhiteSpace(_stationId);
+                if (string.IsNullOrWhiteSpace(FunctionalClassificationCode)) haveRequiredFields = false;
                 return haveRequiredFields;
             }
         }

@@ -174,5 +174,21 @@ namespace Tormera.Tests.Exports
 
             Assert.Equal(new[] { "RequiredFieldsMissing" }, statuses);
         }
+
+        [Fact]
+        public void AStationWithNoStationIdentificationIsNotExported()
+        {
+            using var folder = new TemporaryFolder();
+            var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGNOID");
+            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
+            var station = TmgLookup.TmgStationDetails(TmgSites.Store(file, "OR", "Lane County"), persistence);
+            station.LegacyTmgStationIdentification = null;
+            Assert.True(persistence.Store(station));
+
+            var (_, statuses) = TmgSites.Walk(TheState(folder.Path), file);
+
+            Assert.Equal(new[] { "RequiredFieldsMissing" }, statuses);
+            Assert.False(Directory.Exists(Path.Combine(folder.Path, "2024")));
+        }
     }
 }
