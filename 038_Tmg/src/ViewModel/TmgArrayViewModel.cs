@@ -152,6 +152,7 @@ namespace Tmg.ViewModel
                     var selectedLane = Lanes.FirstOrDefault(a => a.Code == value) ?? Lanes.FirstOrDefault();
 
                     SelectedLane = selectedLane;
+                    Lane = selectedLane?.Code ?? value;
                 }
             }
         }
