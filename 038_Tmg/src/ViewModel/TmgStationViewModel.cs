@@ -751,7 +751,7 @@ namespace Tmg.ViewModel
                 double d;
                 if (double.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out d))
                 {
-                    var i = (int)(d * 1000.0);
+                    var i = (int)Math.Round(d * 1000.0);
                     lrsLocationPoint = $"{i:D8}";
                 }
 

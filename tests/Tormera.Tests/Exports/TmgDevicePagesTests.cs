@@ -88,5 +88,17 @@ namespace Tormera.Tests.Exports
             Assert.True(array.Volume);
             Assert.False(changes.Value);
         }
+
+        [Fact]
+        public void TheStationPageKeepsTheThousandthsOfTheLocationPointTyped()
+        {
+            var site = TmgSites.Store(AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGPOINT"), "OR", "Lane County");
+            var page = new TmgStationController(ObjectFactory.GetInstance<IDataPersistence>(), new TmgStationViewModel(), new SimpleCondition(false)) { Site = site };
+            var station = (TmgStationViewModel)page.DataContext;
+
+            station.LrsLocationPointDisplay = 1.001.ToString("F3", System.Globalization.CultureInfo.CurrentCulture);
+
+            Assert.Equal("00001001", station.LrsLocationPoint);
+        }
     }
 }
