@@ -33,7 +33,7 @@ namespace Tmg
         {
             ArgumentNullException.ThrowIfNull(g);
             base.Paint(g);
-            var format = new StringFormat {Alignment = StringAlignment.Center };
+            using var format = new StringFormat {Alignment = StringAlignment.Center };
             g.DrawString(_naming.GetExportRootFolder(), Font, TextBrush, 
                 Rectangle.X + (float)Rectangle.Width / 2, Rectangle.Bottom - (Font.GetHeight(g) * 2 + 8), format);
             g.DrawString(GetFolderCreationDetail(), Font, TextBrush, 
