@@ -49,7 +49,7 @@ namespace Tmg
                     _laneCount[direction] = counts;
                 }
 
-                var details = _tmgArrayDetails[array.Key];
+                var details = GetDetailsForArray(array.Key);
                 counts.TotalInDirection++;
                 if (details.Volume) counts.MonitoredForVolume++;
                 if (details.Class) counts.MonitoredForClass++;

@@ -190,5 +190,20 @@ namespace Tormera.Tests.Exports
             Assert.Equal(new[] { "RequiredFieldsMissing" }, statuses);
             Assert.False(Directory.Exists(Path.Combine(folder.Path, "2024")));
         }
+
+        [Fact]
+        public void AnArrayWithNoTmgDetailsStillGivesTheStationRecord()
+        {
+            using var folder = new TemporaryFolder();
+            var file = AdrSamples.BinnedFile(new DateTime(2024, 3, 15), 1, site: "TMGNOLANE");
+            var persistence = ObjectFactory.GetInstance<IDataPersistence>();
+            var site = TmgSites.Store(file, "OR", "Lane County");
+            persistence.Delete(site.TmgArrayInformation(persistence)[1]);
+
+            var (_, statuses) = TmgSites.Walk(TheState(folder.Path), file);
+
+            Assert.Empty(statuses);
+            Assert.Single(File.ReadAllLines(Path.Combine(folder.Path, "2024", "41123456032024.sta")));
+        }
     }
 }
