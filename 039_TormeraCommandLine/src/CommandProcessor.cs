@@ -89,11 +89,16 @@ namespace TormeraCommandLine
 				}
 
 				Logger.DebugFormat("Running {0} with data {1}", commandName, data);
-				result.Process(data, _context, this);
-
-				if (statusReporter != null)
+				try
 				{
-					statusReporter.OnStatusUpdate -= WriteStatusUpdateToConsole;
+					result.Process(data, _context, this);
+				}
+				finally
+				{
+					if (statusReporter != null)
+					{
+						statusReporter.OnStatusUpdate -= WriteStatusUpdateToConsole;
+					}
 				}
 			}
 			catch (Exception e)
@@ -115,7 +120,7 @@ namespace TormeraCommandLine
 
 		private static void WriteStatusUpdateToConsole(object sender, StatusEventArgs e)
 		{
-			WriteUpdate(e.Level, e.Message, new object[0]);
+			WriteUpdate(e.Level, "{0}", new object[] { e.Message });
 		}
 
 		private static void WriteUpdate(StatusLevel level, string format, object[] arg)
