@@ -31,7 +31,7 @@ namespace TormeraCommandLine.Commands
 			var matchingProperties = new List<IProperty>();
 			foreach (var currentItem in Parameters.Select(item => item.ToLowerInvariant()))
 			{
-				matchingProperties.AddRange(_properties.Where(p => p.Key.ToLowerInvariant().Contains(currentItem)));
+				matchingProperties.AddRange(_properties.Where(p => p.Key.ToLowerInvariant().Contains(currentItem) && matchingProperties.All(m => m.Key != p.Key)).ToList());
 			}
 
 			ShowProperties(processor, matchingProperties);

@@ -68,6 +68,14 @@ namespace Tormera.Tests.CommandLine
         }
 
         [Fact]
+        public void GetPropertyListsAPropertyMatchingSeveralFiltersOnce()
+        {
+            var output = Run("get-property schemaversion core");
+
+            Assert.Single(output.Split('\n'), line => line.Contains("SchemaVersion.Core"));
+        }
+
+        [Fact]
         public void SetPropertyStoresTheValueInTheSettingsDatabase()
         {
             var properties = ObjectFactory.GetInstance<IPropertyService>();
