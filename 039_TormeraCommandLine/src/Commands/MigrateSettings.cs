@@ -56,7 +56,10 @@ namespace TormeraCommandLine.Commands
 			MigrationParameters.MigrationDestinationFolder = new DirectoryPath(_lookup.GetStandardFolderPath(StandardFolder.AllUserApplicationData));
 
 			CopySettingsFile(processor, fileUtil);
-			UpdateSettingFileSchema(processor);
+			if (fileUtil.Exists(fileUtil.GetAbsolutePath(@".\Configuration\Viper.settings", Parameters[0])) || fileUtil.Exists(fileUtil.GetAbsolutePath(@".\Settings.db", Parameters[0])))
+			{
+				UpdateSettingFileSchema(processor);
+			}
 			CopyStateMachineServiceFile(processor, fileUtil);
 			CopyScheduledTasksFile(processor, fileUtil);
 		}
@@ -75,10 +78,7 @@ namespace TormeraCommandLine.Commands
 
 			if (!fileUtil.Exists(settingFile))
 			{
-				processor.AppendToError(string.Format(
-						System.Globalization.CultureInfo.CurrentCulture,
-						Properties.Resources.NoCompatibleSettingFile,
-						Parameters[0]));
+				processor.AppendToError(Properties.Resources.NoCompatibleSettingFile, Parameters[0]);
 				return;
 			}
 
@@ -108,6 +108,7 @@ namespace TormeraCommandLine.Commands
 			context.SessionFactory = sessionFactory;
 			processor.AppendToOutput("Performing data migration steps...");
 
+			using (sessionFactory)
 			using (ISession session = sessionFactory.OpenSession())
 			{
 				try

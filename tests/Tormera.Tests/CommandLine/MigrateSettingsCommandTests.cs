@@ -53,5 +53,17 @@ namespace Tormera.Tests.CommandLine
             Assert.Contains($"No compatible setting file found in {_earlierInstall}", Run($"migrate-settings-from {_earlierInstall}"));
             Assert.Contains("Unable to locate the source folder", Run($"migrate-settings-from {_earlierInstall}-missing"));
         }
+
+        [Fact]
+        public void AFolderWithoutSettingsIsNamedAsItIsAndNothingIsMigrated()
+        {
+            var folder = Path.Combine(_earlierInstall, "Install {1}");
+            Directory.CreateDirectory(folder);
+
+            var output = Run($"migrate-settings-from \"{folder}\"");
+
+            Assert.Contains($"No compatible setting file found in {folder}", output);
+            Assert.DoesNotContain("Performing data migration steps...", output);
+        }
     }
 }
