@@ -15,6 +15,11 @@ namespace TormeraCommandLine.Commands
         protected override void InternalProcess(IContext context, ICommandProcessor processor)
         {
             DataSet data = context.GetValue("Data") as DataSet;
+            if (data == null)
+            {
+                processor.AppendToError("write-xml: no dataset has been loaded.");
+                return;
+            }
             INameHandler nameHandler = new RenameAsCopyNameHandler(
                     new ConstantExtensionNameHandler(
                         new ConstantEntryNameHandler(

@@ -62,6 +62,15 @@ namespace Tormera.Tests.CommandLine
         }
 
         [Fact]
+        public void WriteXmlBeforeAnyFileIsReadIsReported()
+        {
+            var output = Start("write-xml\n\n");
+
+            Assert.Contains("no dataset has been loaded", output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
         public void ACommandFileRunsLineByLineUntilQuit()
         {
             var commandFile = Path.Combine(_folder, "commands.txt");
