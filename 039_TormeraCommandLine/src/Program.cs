@@ -60,16 +60,18 @@ namespace TormeraCommandLine
 
 		private static void RunUsingCommandFile(string[] args, ICommandProcessorInternal processor)
 		{
-			var reader = new StreamReader(args[0]);
-			while (processor.Active)
+			using (var reader = new StreamReader(args[0]))
 			{
-				var line = reader.ReadLine();
-				if (line == null)
+				while (processor.Active)
 				{
-					break;
-				}
+					var line = reader.ReadLine();
+					if (line == null)
+					{
+						break;
+					}
 
-				processor.DoCommand(line);
+					processor.DoCommand(line);
+				}
 			}
 		}
 
