@@ -105,14 +105,7 @@ public class PerformMigrationCommand : WpfUiAsyncCommandBase<MainMigrationViewMo
                     }
                     else
                     {
-                        parameter.MigrationProgress.Primary.Description = Properties.Resources.MigrationFailed;
-                        parameter.ProgressMessages.AddMessage(Properties.Resources.MigrationFailed, LogLevel.Critical);
-                        _showCustomQuery.ShowMessageBox(
-                            Properties.Resources.MigrationProcessFailed,
-                            Properties.Resources.MigrationComplete,
-                            MessageBoxButton.OK,
-                            MessageBoxImage.Error
-                        );
+                        ReportMigrationFailed(parameter, Properties.Resources.MigrationFailed);
                         return;
                     }
 
@@ -143,14 +136,7 @@ public class PerformMigrationCommand : WpfUiAsyncCommandBase<MainMigrationViewMo
             catch (Exception e)
             {
                 _logger.LogError(e, "Unexpected exception triggering migration process.");
-                parameter.MigrationProgress.Primary.Description = Properties.Resources.MigrationFailed;
-                parameter.ProgressMessages.AddMessage(Properties.Resources.UnexpectedExceptionPerformingMigration, LogLevel.Critical);
-                _showCustomQuery.ShowMessageBox(
-                    Properties.Resources.MigrationProcessFailed,
-                    Properties.Resources.MigrationComplete,
-                    MessageBoxButton.OK,
-                    MessageBoxImage.Error
-                );
+                ReportMigrationFailed(parameter, Properties.Resources.UnexpectedExceptionPerformingMigration);
             }
             finally
             {
@@ -158,6 +144,18 @@ public class PerformMigrationCommand : WpfUiAsyncCommandBase<MainMigrationViewMo
                 RegisterExecutionCompleted();
             }
         });
+    }
+
+    private void ReportMigrationFailed(MainMigrationViewModel parameter, string message)
+    {
+        parameter.MigrationProgress.Primary.Description = Properties.Resources.MigrationFailed;
+        parameter.ProgressMessages.AddMessage(message, LogLevel.Critical);
+        _showCustomQuery.ShowMessageBox(
+            Properties.Resources.MigrationProcessFailed,
+            Properties.Resources.MigrationComplete,
+            MessageBoxButton.OK,
+            MessageBoxImage.Error
+        );
     }
 
     private async Task PerformDatabaseValidation(MainMigrationViewModel parameter, MigrationContext migrationContext, DirectoryPath sourceFolder)
