@@ -95,25 +95,22 @@ namespace Tormera.Tmg2001.Shapes
         public override IStateBasics StateObject
         {
             // A state object of any other type becomes null through the "as" cast.
-            set
-            {
-                var oldState = base.StateObject as WriteTmg2001State;
-                if (oldState != null)
-                {
-                    oldState.FolderChanged -= OnFolderChanged;
-                }
-
-                base.StateObject = value as WriteTmg2001State;
-
-                var newState = base.StateObject as WriteTmg2001State;
-                if (newState != null)
-                {
-                    newState.FolderChanged -= OnFolderChanged;
-                    newState.FolderChanged += OnFolderChanged;
-                    UpdateNameDetails();
-                }
-            }
+            set => base.StateObject = value as WriteTmg2001State;
             get => base.StateObject;
+        }
+
+        protected override void OnStateObjectChanged(IStateBasics previousState, IStateBasics newState)
+        {
+            if (previousState is WriteTmg2001State oldState)
+            {
+                oldState.FolderChanged -= OnFolderChanged;
+            }
+
+            if (newState is WriteTmg2001State state)
+            {
+                state.FolderChanged += OnFolderChanged;
+                UpdateNameDetails();
+            }
         }
 
         /// <summary>
