@@ -6,12 +6,12 @@ namespace Tormera.Common
     public static class Constants
     {
         /// <summary>
-        /// The Windows service name of the scheduler (019 SchedulerService).
+        /// The Windows service name of the scheduler (SchedulerService).
         /// </summary>
         public const string SchedulerWindowsServiceName = "TormeraSchedulerService";
 
         /// <summary>
-        /// The Windows service name of automatic processing, the state machine (011 StateMachineService).
+        /// The Windows service name of automatic processing, the state machine (StateMachineService).
         /// </summary>
         public const string AutomaticProcessingWindowsServiceName = "StateMachineService";
     }
