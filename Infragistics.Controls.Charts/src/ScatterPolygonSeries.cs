@@ -709,7 +709,7 @@ public static readonly System.Windows.DependencyProperty MarkerFillModeProperty 
 			Brush newActualBrush = this.ActualMarkerBrush;
 
 			bool isDirty = this.IsIndexedPropertyChanged(ScatterPolygonSeries.ActualMarkerBrushPropertyName,
-				_indexedPropertyContext.Count > 0 ? _indexedPropertyContext.Tormera() : null, oldActualBrush, newActualBrush);
+				_indexedPropertyContext.Count > 0 ? _indexedPropertyContext.Peek() : null, oldActualBrush, newActualBrush);
 
 			this.StopSuppressOverlayPropagation(ScatterPolygonSeries.ActualMarkerBrushPropertyName, isDirty);
 		}
