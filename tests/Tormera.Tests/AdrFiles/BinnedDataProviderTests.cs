@@ -1,6 +1,3 @@
-// Out of the build until the providers build on main: they need ISite (006 lists it out, though it
-// builds now) and AdrDeviceSettings (018, waiting on AdrDevice). With both in, these tests pass; drop the #if then.
-#if ADR_PROVIDERS_BUILD
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -125,4 +122,3 @@ namespace Tormera.Tests.AdrFiles
         }
     }
 }
-#endif

@@ -1,5 +1,5 @@
 /*
- * The state machine's part of archive and restore (039 archive / restore): its steps copy the plan
+ * The state machine's part of archive and restore (TormeraCommandLine's archive / restore): its steps copy the plan
  * file the state machine service opens (StateMachineUtil.GetConfigurationFilePath, under the
  * configuration folder). Its registry cannot be made on this machine (it names WinForms types), and
  * its constructor opens the Windows service controller, which does not exist here; the file steps

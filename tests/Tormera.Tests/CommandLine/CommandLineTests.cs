@@ -1,5 +1,5 @@
 /*
- * The typed commands of the command line (039), run through the processor and the command table
+ * The typed commands of the command line (TormeraCommandLine), run through the processor and the command table
  * that the console start-up builds, as the program runs them.
  */
 using System;

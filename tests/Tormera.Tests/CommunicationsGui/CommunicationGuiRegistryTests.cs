@@ -1,9 +1,6 @@
 /*
  * The communications GUI's registry in the container the start-up builds: what it registers and
- * resolves here. It is off the build until two members of the shared GUI library are there (the
- * current location's elements of a navigation about to happen, and the parameter names
- * commandParameter and updateMethod of the exclusive runner's RunCommand), so the test is skipped
- * until then; its types are named by string for that reason.
+ * resolves here; its types are named by string.
  * What cannot be resolved here: the Site add-in, the interactive site deletions, persisting a
  * site's changes and adding a site by hand need the WPF front end's registrations (the custom
  * query, the dialog service); opening a connection and reading or sending a configuration need

@@ -34,7 +34,7 @@ namespace Tormera.Tests.Core
             Assert.Contains(assemblies, a => a.GetName().Name == "Tormera.Common");
             Assert.Contains(assemblies, a => a.GetName().Name == "Tormera.Common.Viper");
 
-            // 034 ApplicationRegistry
+            // Tormera.Common.Viper's ApplicationRegistry
             Assert.IsType<LicenseManager>(ObjectFactory.GetNamedInstance<ILicenseManager>("Viper"));
             Assert.IsType<LicenseManager>(ObjectFactory.GetInstance<ILicenseManager>());
             Assert.IsType<DataPersistence>(ObjectFactory.GetInstance<IDataPersistence>());

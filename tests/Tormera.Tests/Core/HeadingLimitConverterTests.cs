@@ -1,5 +1,5 @@
 /*
- * The converters the binned-study heading limits are shown with, as 022's heading-limit view models
+ * The converters the binned-study heading limits are shown with, as Tormera.Devices.DataCollectionGui's heading-limit view models
  * take them (HeadingSettingsExtensions.GetUnitConverter): durations in seconds from milliseconds,
  * counts and shares moved by one.
  */

@@ -1,5 +1,5 @@
 /*
- * The firmware catalogue (022) read from the firmware folder: one version folder whose details.json
+ * The firmware catalogue (Tormera.Devices.DataCollectionGui) read from the firmware folder: one version folder whose details.json
  * cannot be read is passed over, and the other versions of the device type are still known.
  */
 using System.IO;

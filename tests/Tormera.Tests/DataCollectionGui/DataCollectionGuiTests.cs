@@ -1,5 +1,5 @@
 /*
- * The data-collection add-in (022): its registry, as the start-up applies it (its dialogs, the
+ * The data-collection add-in (Tormera.Devices.DataCollectionGui): its registry, as the start-up applies it (its dialogs, the
  * device pages of each device type) and as a container built from it (with the front end's main
  * progress, which the WPF start-up registers) resolves what it registers; and the commands of the
  * files tab and of the ADR 3500 firmware update, run against the stand-in ADR counter
@@ -43,7 +43,7 @@ namespace Tormera.Tests.DataCollectionGui
     {
         private const string PvrFile = "site1.pvr";
 
-        private readonly string _folder = Directory.CreateTempSubdirectory("gui022-").FullName;
+        private readonly string _folder = Directory.CreateTempSubdirectory("datacollectiongui-").FullName;
         private readonly AdrCounter _counter;
         private readonly List<IDevice> _devices = new List<IDevice>();
 
@@ -91,7 +91,7 @@ namespace Tormera.Tests.DataCollectionGui
             Assert.Contains(container.GetAllInstances<IWpfDialogRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionDialogs");
             Assert.Contains(container.GetAllInstances<IWpfTemplateRegistration>(), r => r.GetType().FullName == "Tormera.Devices.DataCollectionGui.Registration.RegisterDataCollectionWpfTemplates");
             Assert.IsType<SaveFile>(container.GetInstance<ISaveFile>());
-            // The legacy Sites screen (017) takes its "add configured device" button by name.
+            // The legacy Sites screen (Tormera.Communications.Gui) takes its "add configured device" button by name.
             Assert.IsType<AddConfiguredDeviceInteractiveCommand>(container.TryGetInstance<Tormera.Common.Commands.IWpfUiCommand>("Devices.AddConfigured"));
             // Its context help names the site screens' WPF view models: registered, not built here.
             Assert.Contains(container.Model.For<IContextHelpRegistration>().Instances, i => i.ReturnedType?.FullName == "Tormera.Devices.DataCollectionGui.Registration.DataCollectionContextHelp");
@@ -200,7 +200,7 @@ namespace Tormera.Tests.DataCollectionGui
             var firmware = new byte[600];
             firmware[436] = 0x02;
             firmware[437] = 0x01;
-            var firmwareFile = Path.Combine(Directory.CreateTempSubdirectory("gui022-firmware-").FullName, "ADR3500_50_v2.bin");
+            var firmwareFile = Path.Combine(Directory.CreateTempSubdirectory("datacollectiongui-firmware-").FullName, "ADR3500_50_v2.bin");
             File.WriteAllBytes(firmwareFile, firmware);
 
             var update = new FirmwareUpdateViewModel(OpenDevice()) { SelectedFile = firmwareFile };

@@ -3,9 +3,9 @@
  * the page can draw must be read by the project's serializer once the state libraries are loaded
  * as the hosts load them, and Save As followed by Load From File must give the same plan back.
  * The XML export template is followed through to the service in PlanRoundTripTests. The
- * Binned Data Report template waits on its GenerateReport state (035), which does not build yet;
+ * Binned Data Report template (its GenerateReport state, ReportOperationStates) is not tested here;
  * the ADR6000 TOPS template's ImportFile state is built through ImportFilesCommand, whose
- * IFileLoadShim nothing registers yet.
+ * IFileLoadShim this start-up does not register.
  */
 using System.IO;
 using System.Linq;

@@ -16,7 +16,7 @@ using Xunit;
 namespace Tormera.Tests.Reports
 {
     /// <summary>
-    /// 022's binned report entry: made for a catalogue report over a named provider of the reporting
+    /// Tormera.Devices.DataCollectionGui's binned report entry: made for a catalogue report over a named provider of the reporting
     /// registry, it names the report with the catalogue's caption and saves the report it makes from the
     /// provider's data to the file and format asked.
     /// </summary>

@@ -8,7 +8,7 @@
  * monitor, a view model holding Visibility fields, before it stores the poll), opening the
  * connection (its work, on the thread pool, holds the failure message boxes), retrieving the
  * configuration (its completion goes through WpfHelper and reads the selected sites; selecting a
- * site makes the explorer read its Visibility), sending the configuration (017's
+ * site makes the explorer read its Visibility), sending the configuration (Tormera.Communications.Gui's
  * InteractiveSendBasicCurrentConfiguration asks through a message box first), downloading all or
  * new files (each listed entry is added through ApplicationThreadHelper, the dispatcher),
  * resetting the connection state (a message box) and the failure counts (the selected sites).

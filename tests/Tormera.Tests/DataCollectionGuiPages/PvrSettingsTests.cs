@@ -1,5 +1,5 @@
 /*
- * The PVR page of the data-collection add-in (022): its view model shows a device's PVR settings
+ * The PVR page of the data-collection add-in (Tormera.Devices.DataCollectionGui): its view model shows a device's PVR settings
  * (arrays recording classes, the class choice, the file fields) and writes each edit straight into
  * the settings it shows, which the page's controller copies back on apply.
  */
@@ -9,7 +9,7 @@ using Tormera.Devices.DataCollection.ADR.Setup;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using Xunit;
 
-namespace Tormera.Tests.Gui022Pages
+namespace Tormera.Tests.DataCollectionGuiPages
 {
     public class PvrSettingsTests
     {

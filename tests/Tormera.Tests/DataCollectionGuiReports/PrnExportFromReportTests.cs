@@ -1,5 +1,5 @@
 /*
- * 022's PRN export from a report: the command the report viewer offers takes the report's data
+ * Tormera.Devices.DataCollectionGui's PRN export from a report: the command the report viewer offers takes the report's data
  * (a study of a stored site), offers the file-save dialog the name the PRN naming setting chooses,
  * and writes the PRN file where the user saves it; when the user cancels, nothing is written.
  * The command comes from the container the start-up builds, as ReportCommands takes it; the
@@ -20,7 +20,7 @@ using Tormera.Tests.Core;
 using Tormera.Tests.Exports;
 using Xunit;
 
-namespace Tormera.Tests.Gui022Reports
+namespace Tormera.Tests.DataCollectionGuiReports
 {
     [Collection(CommonStartupCollection.Name)]
     public sealed class PrnExportFromReportTests : IDisposable

@@ -1,5 +1,5 @@
 /*
- * The Sabre keypad of the device's UI tab (022 SabreSendKeyCommand over SabreUiViewModel): a key is
+ * The Sabre keypad of the device's UI tab (Tormera.Devices.DataCollectionGui's SabreSendKeyCommand over SabreUiViewModel): a key is
  * sent to the device with the Shift and Function states the view holds. The Sabre, made as the
  * program makes it, talks over a TCP channel to a listener of the test that keeps what it receives.
  */
@@ -18,7 +18,7 @@ using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.Core;
 using Xunit;
 
-namespace Tormera.Tests.Gui022Pages
+namespace Tormera.Tests.DataCollectionGuiPages
 {
     [Collection(CommonStartupCollection.Name)]
     public sealed class SabreKeypadTests : IDisposable

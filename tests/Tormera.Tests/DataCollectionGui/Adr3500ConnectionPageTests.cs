@@ -1,5 +1,5 @@
 /*
- * The ADR 3500's part of its connection page (022): the controller the device asks for as its
+ * The ADR 3500's part of its connection page (Tormera.Devices.DataCollectionGui): the controller the device asks for as its
  * "ConnectionSettings" controller, as the start-up registers it, shows the device's communication
  * id and commits the one the user enters; the page around it (DeviceConnectionController) puts
  * the device on the channel the user chooses.
@@ -18,7 +18,7 @@ using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.Core;
 using Xunit;
 
-namespace Tormera.Tests.Gui022
+namespace Tormera.Tests.DataCollectionGui
 {
     [Collection(CommonStartupCollection.Name)]
     public sealed class Adr3500ConnectionPageTests

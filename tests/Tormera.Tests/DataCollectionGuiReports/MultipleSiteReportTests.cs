@@ -1,5 +1,5 @@
 /*
- * 022's multi-site report processor: over the studies chosen in the data explorer it gathers the
+ * Tormera.Devices.DataCollectionGui's multi-site report processor: over the studies chosen in the data explorer it gathers the
  * combined data of each site and adds one report result a site to the output, the secondary
  * progress telling what it does; a study it cannot read ends the processing with the exception
  * whose message and caption the front end shows. The code holds no processor of its own, so the
@@ -20,7 +20,7 @@ using Tormera.Tests.Exports;
 using Xunit;
 using GuiResources = Tormera.Devices.DataCollectionGui.Properties.Resources;
 
-namespace Tormera.Tests.Gui022Reports
+namespace Tormera.Tests.DataCollectionGuiReports
 {
     [Collection(CommonStartupCollection.Name)]
     public sealed class MultipleSiteReportTests : IDisposable

@@ -1,5 +1,5 @@
 /*
- * The site page of an ADR counter (022), with the container the start-up builds: it shows the
+ * The site page of an ADR counter (Tormera.Devices.DataCollectionGui), with the container the start-up builds: it shows the
  * site's id, station and arrays (one array page per array), and applying it writes the edited id,
  * station and number of arrays into the device's setup and the site's details; undoing an edit of
  * the number of arrays restores the arrays as the setup holds them.
@@ -17,7 +17,7 @@ using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.Core;
 using Xunit;
 
-namespace Tormera.Tests.Gui022Pages
+namespace Tormera.Tests.DataCollectionGuiPages
 {
     [Collection(CommonStartupCollection.Name)]
     public class SitePageTests

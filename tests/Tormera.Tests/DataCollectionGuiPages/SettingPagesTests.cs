@@ -1,5 +1,5 @@
 /*
- * The per-device setting pages of the data-collection add-in (022), through their controllers as
+ * The per-device setting pages of the data-collection add-in (Tormera.Devices.DataCollectionGui), through their controllers as
  * the page sets build them: Revert shows the device's settings, an edit marks the page as changed,
  * Commit (apply) writes the edit back into the device settings or the site's details. Also the
  * polling settings page, which saves each change in the property service.
@@ -15,7 +15,7 @@ using Tormera.Devices.DataCollectionGui.Controller;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using Xunit;
 
-namespace Tormera.Tests.Gui022Pages
+namespace Tormera.Tests.DataCollectionGuiPages
 {
     public class SettingPagesTests
     {

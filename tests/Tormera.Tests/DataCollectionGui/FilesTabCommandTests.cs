@@ -1,5 +1,5 @@
 /*
- * The files tab of the data-collection add-in (022): marking the chosen files of the counter as
+ * The files tab of the data-collection add-in (Tormera.Devices.DataCollectionGui): marking the chosen files of the counter as
  * not new, and again as new, with the commands resolved from a container built from the add-in's
  * registry (and the front end's main progress, which the WPF start-up registers), against the
  * stand-in ADR counter (stubs/AdrCounter) through a TCP channel, the connection open as the site
@@ -24,14 +24,14 @@ using Tormera.Tests.AdrFiles;
 using Tormera.Tests.Core;
 using Xunit;
 
-namespace Tormera.Tests.Gui022
+namespace Tormera.Tests.DataCollectionGui
 {
     [Collection(CommonStartupCollection.Name)]
     public sealed class FilesTabCommandTests : IDisposable
     {
         private const string PvrFile = "site1.pvr";
 
-        private readonly string _folder = Directory.CreateTempSubdirectory("gui022-files-").FullName;
+        private readonly string _folder = Directory.CreateTempSubdirectory("datacollectiongui-files-").FullName;
         private readonly AdrCounter _counter;
         private readonly Container _container;
         private IDevice _device;

@@ -1,5 +1,5 @@
 /*
- * The data-collection add-in's file helpers (022): the upload options read the file type (and the
+ * The data-collection add-in's file helpers (Tormera.Devices.DataCollectionGui): the upload options read the file type (and the
  * parts of the remote name) from the local file's name, and a device file (here the sample PVR
  * file) is identified by its header and named as the import places it.
  */
@@ -10,7 +10,7 @@ using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.AdrFiles;
 using Xunit;
 
-namespace Tormera.Tests.Gui022Pages
+namespace Tormera.Tests.DataCollectionGuiPages
 {
     public class FileUploadOptionsTests
     {
