@@ -50,9 +50,9 @@ namespace FileOperationShapes
             return ShowDialog();
         }
 
-        public bool AddSelectableNameHandler(string s, INameHandler handler)
+        public bool AddSelectableNameHandler(string text, INameHandler handler)
         {
-            return configureNaming.AddSelectableNameHandler(s, handler);
+            return configureNaming.AddSelectableNameHandler(text, handler);
         }
 
         /// <summary>

@@ -107,13 +107,13 @@ namespace FileOperationShapes
         private void AddSiteClick(object sender, EventArgs e)
         {
             this.virtualSiteBindingManager.SuspendBinding();
-            CreateMergeSiteWizard x = new CreateMergeSiteWizard();
-            if (x.ShowDialog(this) == DialogResult.OK)
+            CreateMergeSiteWizard wizard = new CreateMergeSiteWizard();
+            if (wizard.ShowDialog(this) == DialogResult.OK)
             {
-                this.currentVirtualSite = x.NewSite;
+                this.currentVirtualSite = wizard.NewSite;
                 this.myState.Sites.Add(currentVirtualSite);
             }
-            x.Dispose();
+            wizard.Dispose();
             this.virtualSiteBindingManager.Position = this.myState.Sites.Count;
             this.virtualSiteBindingManager.ResumeBinding();
             if (this.myState.Sites.Count == 1)

@@ -134,8 +134,8 @@ namespace Tormera.Core.FiniteStateMachine.States
 
             //	this is done on a calling function basis rather than an instance level because if we did it at an instance
             //	level then we would see file write access failures since there are two different handlers in play.
-            _getFileStrategy.Load(fileName, delegate (object context2) {
-                binnedDataFile = context2 as AdrBinnedDataFile;
+            _getFileStrategy.Load(fileName, delegate (object data) {
+                binnedDataFile = data as AdrBinnedDataFile;
                 return binnedDataFile != null;
             });
 

@@ -52,7 +52,7 @@ namespace Tormera.Core.FiniteStateMachine.States
         {
             // A relative default, which ConfigureWatcher resolves against the Data standard
             // folder.
-            _source = @"" + @".\Incoming";
+            _source = @".\Incoming";
         }
 
         /// <summary>

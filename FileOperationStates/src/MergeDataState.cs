@@ -319,7 +319,7 @@ namespace Tormera.Core.FiniteStateMachine.States
             // still resolve correctly after files move.
             try
             {
-                /* Defect #19591: Merge State Name Handlers are Relative but should be Absolute
+                /* Merge State Name Handlers are Relative but should be Absolute
                  * Convert to absolute name to account for file moving.
                  */
                 string newWriterName = new FileUtility().GetAbsolutePath(handler.FileName(naming), StandardFolder.Data);

@@ -105,7 +105,7 @@ namespace Tormera.Core.FiniteStateMachine.States
                 {
                     if (file.Exists)
                     {
-                        /* Defect #19591: Merge State Name Handlers are Relative but should be Absolute
+                        /* Merge State Name Handlers are Relative but should be Absolute
                          * Convert to absolute name to account for file moving.
                          */
                         string newWriterName = new FileUtility().GetAbsolutePath(newNameHandler.FileName(context), StandardFolder.Data);

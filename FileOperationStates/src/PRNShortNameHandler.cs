@@ -33,9 +33,7 @@ namespace Tormera.Core.FiniteStateMachine.States
                 _date = Convert.ToDateTime(parameters.GetValue("DateStarted"), CultureInfo.InvariantCulture);
             }
 
-            string result;
-            result = String.Format(CultureInfo.InvariantCulture, "D{0,2:MM}{0,2:dd}001", _date);
-            return result;
+            return String.Format(CultureInfo.InvariantCulture, "D{0,2:MM}{0,2:dd}001", _date);
         }
 
         public PRNShortNameHandler() : base(null) { }

@@ -26,7 +26,7 @@ public sealed class WindowsServiceControllerShim : NotifyPropertyChangedBase, IW
         _serviceController = new ServiceController(serviceName);
         // WindowsServiceHelper catches the InvalidOperationException raised here for an unknown
         // name and falls back to a stub.
-        var blah = _serviceController.ServiceName; // try to trigger an exception if the service does not exist.
+        _ = _serviceController.ServiceName; // try to trigger an exception if the service does not exist.
     }
 
     public ServiceStatus Status

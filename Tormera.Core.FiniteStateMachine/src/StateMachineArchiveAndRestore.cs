@@ -65,9 +65,7 @@ namespace Tormera.Core.FiniteStateMachine
             var fileUtility = new FileUtility(null);
             var psmFile = fileUtility.GetAbsolutePath(@".\Configuration\StateMachineService.psm", StandardFolder.Configuration);
 
-            var succeeded = context.RestoreFile("StateMachineService.psm", psmFile);
-
-            return succeeded;
+            return context.RestoreFile("StateMachineService.psm", psmFile);
         }
 
         public override bool RestoreComplete(IArchiveContext context)

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 namespace Tormera.Core
 {
     /// <summary>
-    /// Smallest working form (written by the ADR files helper, blocked on it): dictionary look-ups
-    /// with a made default.
+    /// Dictionary look-ups with a made default.
     /// </summary>
     public static class DictionaryExtensions
     {

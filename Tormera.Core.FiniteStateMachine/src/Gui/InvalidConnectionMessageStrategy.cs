@@ -136,10 +136,10 @@ namespace Tormera.Core.FiniteStateMachine.Gui
                     // Each summary gives an assembly path and a type name; the type is created
                     // through a public parameterless constructor only so its connectors can be
                     // read.
-                    Assembly assembly = Assembly.LoadFrom(((Summary)summary).LibPath);
+                    Assembly assembly = Assembly.LoadFrom(summary.LibPath);
                     // The name lookup ignores case, and instances that are not a Shape are skipped
                     // without error.
-                    if (assembly.CreateInstance(((Summary)summary).ReflectionName, true, BindingFlags.Instance | BindingFlags.Public | BindingFlags.CreateInstance, null, Array.Empty<object>(), null, Array.Empty<object>()) is Shape shape)
+                    if (assembly.CreateInstance(summary.ReflectionName, true, BindingFlags.Instance | BindingFlags.Public | BindingFlags.CreateInstance, null, Array.Empty<object>(), null, Array.Empty<object>()) is Shape shape)
                     {
                         foreach (IConnector connector in shape.Connectors)
                         {
@@ -148,7 +148,7 @@ namespace Tormera.Core.FiniteStateMachine.Gui
                                 // Every receive key of every connector is registered against the
                                 // shape's key and name; the helper drops repeats for the same
                                 // shape.
-                                this.shapeHelper.AddConnectionTarget(receiveKey, ((Summary)summary).Key, ((Summary)summary).Name);
+                                this.shapeHelper.AddConnectionTarget(receiveKey, summary.Key, summary.Name);
                             }
                         } // end foreach
                     } // end if

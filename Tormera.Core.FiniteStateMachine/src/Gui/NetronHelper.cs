@@ -74,10 +74,10 @@ namespace Tormera.Core.FiniteStateMachine.Gui
             // Falls back to the unknown-shape text for null and for any object that is not an
             // IStateShape.
             string result = Tormera.Core.FiniteStateMachine.Properties.Resources.UnknownShapeName;
-            IStateShape note = shape as IStateShape;
-            if (note != null)
+            IStateShape stateShape = shape as IStateShape;
+            if (stateShape != null)
             {
-                result = note.Name;
+                result = stateShape.Name;
             }
 
             return result;

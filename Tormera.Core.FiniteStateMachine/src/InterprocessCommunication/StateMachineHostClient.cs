@@ -21,11 +21,10 @@ public class StateMachineHostClient
         using var channel = GrpcChannel.ForAddress(StateMachineCoreSettings.Current.ServiceEndpoint);
         var client = channel.CreateGrpcService<IStateMachineHost>();
 
-        var reply= await client.SendNewConfigurationAsync(
+        return await client.SendNewConfigurationAsync(
             new SendNewConfigurationRequest
             {
                 Configuration = newConfiguration
             });
-        return reply;
     }
 }

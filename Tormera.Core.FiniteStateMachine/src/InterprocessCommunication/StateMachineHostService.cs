@@ -90,12 +90,10 @@ public class StateMachineHostService : IStateMachineHost
                 Logger.LogError("New state machine configuration was not valid. Continuing to use previous configuration.");
             }
 
-            var result = new SendNewConfigurationResponse
+            return new SendNewConfigurationResponse
             {
                 Result = (validConfig) ? ConfigurationChangeResult.Success : ConfigurationChangeResult.Failure
             };
-
-            return result;
         });
     }
 

@@ -148,15 +148,15 @@ namespace Tormera.Viper.AutomaticProcessing
                     return binnedReportEntry.PrepareAndSaveReport(outputFileName, ReportFormat);
                 }
 
-                var entry2 = entry as IPvrReportEntry;
-                if (entry2 != null)
+                var pvrReportEntry = entry as IPvrReportEntry;
+                if (pvrReportEntry != null)
                 {
                     // Other entries take their input from ReportOptions.SelectedFiles, which is
                     // emptied and given a single cache entry whose FullName is the input file.
-                    var newOptions = entry2.ReportOptions;
+                    var newOptions = pvrReportEntry.ReportOptions;
                     newOptions.SelectedFiles.Clear();
                     newOptions.SelectedFiles.Add(new AdrDataFileCacheEntry() { FullName = inputFileName });
-                    return entry2.PrepareAndSaveReport(outputFileName, ReportFormat);
+                    return pvrReportEntry.PrepareAndSaveReport(outputFileName, ReportFormat);
                 }
             }
             catch (Exception e)
