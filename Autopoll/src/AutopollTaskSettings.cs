@@ -101,7 +101,7 @@ namespace Tormera.Autopoll
             // The object initializer runs the public setters on a fresh instance, so range checks
             // and change notifications apply to the copy. IntervalSettings is cloned so the copy's
             // schedule details can be edited separately.
-            AutopollTaskSettings settings = new AutopollTaskSettings()
+            return new AutopollTaskSettings()
             {
                 Description = Description,
                 Enabled = Enabled,
@@ -119,8 +119,6 @@ namespace Tormera.Autopoll
                 AttemptsPerDevice = AttemptsPerDevice,
                 TimeBetweenAttempts = TimeBetweenAttempts,
             };
-
-            return settings;
         }
 
         /// <summary>

@@ -53,22 +53,22 @@ namespace Tormera.Communications
 
         protected internal override byte[] ProcessRawData(byte[] rawData)
         {
-            int upperBound = rawData.GetLowerBound(0);
+            int position = rawData.GetLowerBound(0);
             int lastIndex = rawData.GetUpperBound(0);
             _logger.DebugFormat("ProcessRawData - IncomingData : {0}", Encoding.ASCII.GetString(rawData));
-            int frameLocation = GetFrameLocation(rawData, upperBound);
+            int frameLocation = GetFrameLocation(rawData, position);
             if (frameLocation < 0)
             {
                 return base.ProcessRawData(rawData);
             }
 
             Dictionary<int, int> dictionary = new Dictionary<int, int>();
-            for (int i = upperBound; i <= lastIndex; i++)
+            for (int i = position; i <= lastIndex; i++)
             {
                 dictionary[i] = 0;
             }
 
-            while (upperBound <= lastIndex)
+            while (position <= lastIndex)
             {
                 int location = GetFrameLocation(rawData, frameLocation + 1);
                 string strData;
@@ -76,7 +76,7 @@ namespace Tormera.Communications
                 {
                     dictionary[frameLocation] = 2;
                     frameLocation = location;
-                    upperBound = frameLocation;
+                    position = frameLocation;
                 }
                 else
                 {
@@ -85,13 +85,12 @@ namespace Tormera.Communications
                     ModemResponse[] response = (from kvp in _commands
                         where strData.StartsWith(kvp.Value, StringComparison.Ordinal)
                         select kvp.Key).ToArray();
-                    IEnumerable<int> unknown = from kvp in _commands.Cast<KeyValuePair<ModemResponse, string>>()
+                    IEnumerable<int> unknown = from kvp in _commands
                         where kvp.Value.StartsWith(strData, StringComparison.Ordinal)
                         select 1;
                     if (response.Length != 0)
                     {
-                        ModemResponse response2 = response.First();
-                        ModemResponseEventArgs e = new ModemResponseEventArgs(response2, strData.Trim());
+                        ModemResponseEventArgs e = new ModemResponseEventArgs(response.First(), strData.Trim());
                         _logger.DebugFormat("Saw response {0} ({1})", e.FullResponse, e.Value);
                         OnModemResponse.Raise(this, e, true);
                         int index = frameLocation + length;
@@ -113,11 +112,11 @@ namespace Tormera.Communications
                         frameLocation = index;
                     }
 
-                    upperBound = frameLocation + 1;
-                    frameLocation = GetFrameLocation(rawData, upperBound);
+                    position = frameLocation + 1;
+                    frameLocation = GetFrameLocation(rawData, position);
                     if (frameLocation == -1)
                     {
-                        upperBound = lastIndex + 1;
+                        position = lastIndex + 1;
                     }
                 }
             }

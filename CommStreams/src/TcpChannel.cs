@@ -319,9 +319,7 @@ namespace Tormera.Communications
 
             try
             {
-                var readCount = await this.activeConnection.ReadAsync(buffer, cancellationToken);
-
-                return readCount;
+                return await this.activeConnection.ReadAsync(buffer, cancellationToken);
             }
             catch (System.IO.IOException ioe)
             {

@@ -32,7 +32,7 @@ namespace Tormera.Communications
 
         #endregion
 
-        #region S3 Internal methods
+        #region Internal methods
 
         private void RefreshChannels()
         {

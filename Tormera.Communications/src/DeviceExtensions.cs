@@ -19,7 +19,7 @@ public static class DeviceExtensions
             throw new ArgumentNullException(nameof(device), "Cannot build a DeviceDetail instance from a null device.");
         }
 
-        var details = new DeviceDetail
+        return new DeviceDetail
         {
             ChannelId = device.ChannelId,
             ChannelIdV2 = device.ChannelIdV2,
@@ -32,8 +32,6 @@ public static class DeviceExtensions
             StationNumber = device.DeviceSettings?.DeviceId ?? "000000000001",
             Type = device.GetType().Name,
         };
-
-        return details;
     }
     public static string GetLocalizedChannelDetails(this IDevice device)
     {

@@ -196,11 +196,9 @@ namespace Tormera.Communications.ViewModel
 
                     foreach (var port in SerialPortService.GetAvailableSerialPorts())
                     {
-                        var coded = CultureInfo.CurrentCulture;
-
                         // Everything after the first three characters is taken as the number, e.g.
                         // "COM12" gives 12; names whose remainder does not parse are skipped.
-                        if (short.TryParse(port.Substring(3, port.Length - 3), NumberStyles.Integer, coded, out var currentPortNumber))
+                        if (short.TryParse(port.Substring(3, port.Length - 3), NumberStyles.Integer, CultureInfo.CurrentCulture, out var currentPortNumber))
                         {
                             // Inserts a disconnected current port between its neighbours, e.g.
                             // ports COM1 and COM5 with current port 3 give 1, 3 (not connected),

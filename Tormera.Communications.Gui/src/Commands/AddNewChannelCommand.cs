@@ -62,8 +62,7 @@ namespace Tormera.Communications.Gui.Commands
         private INewChannelDialog GetLegacyNewChannelDialog()
         {
             var availablePorts = ObjectFactory.GetInstance<AvailableCommunicationResources>();
-            var newChannelDialog = new NewChannel(availablePorts, _oChannelData.Count);
-            return newChannelDialog;
+            return new NewChannel(availablePorts, _oChannelData.Count);
         }
         
         public override string Text

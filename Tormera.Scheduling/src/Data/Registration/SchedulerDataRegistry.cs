@@ -115,9 +115,7 @@ namespace Tormera.Scheduling.Data.Registration
 
       var cs = DefaultConnectionStringPrefix + dataSourcePath +
                (Environment.Is64BitProcess ? DefaultConnectionStringSuffix64 : DefaultConnectionStringSuffix32);
-      var dbConn = new OleDbConnection(cs);
-
-      return dbConn;
+      return new OleDbConnection(cs);
     }
   }
 }
