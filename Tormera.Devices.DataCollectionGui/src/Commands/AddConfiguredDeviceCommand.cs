@@ -59,7 +59,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             Task.Run(() =>
             {
                 IChannel channel = parameter.AvailableConnections.SelectedValue;
-                IStatusProvider statusProvider = channel as IStatusProvider;
+                IStatusProvider statusProvider = channel;
                 EventHandler<StatusEventArgs> handler = (s, e) =>
                 {
                     parameter.Progress.Description = e.Message;

@@ -11,7 +11,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         protected override void ExecuteInternal(ChangeFileAttributeCommandParameters parameter)
         {
             var task = parameter.Device.GetTask<IChangeAttributeTask>();
-            var hasher = new FileAttributeChangeEventHandler((s, e) => {
+            var applyNewAttribute = new FileAttributeChangeEventHandler((s, e) => {
                 var file = parameter.Files
                     .Find(p => p.DirectoryEntry.UniqueKey == e.UniqueKey)
                     .DirectoryEntry;
@@ -19,13 +19,13 @@ namespace Tormera.Devices.DataCollectionGui.Commands
             });
             try
             {
-                task.OnFileAttributes += hasher;
+                task.OnFileAttributes += applyNewAttribute;
                 task.FilesToChange = parameter.Files;
                 task.Execute(null);
             }
             finally
             {
-                task.OnFileAttributes -= hasher;
+                task.OnFileAttributes -= applyNewAttribute;
             }
             
         }

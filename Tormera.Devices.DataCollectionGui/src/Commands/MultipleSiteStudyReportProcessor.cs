@@ -39,7 +39,7 @@ public abstract class MultipleSiteStudyReportProcessor<TReportableData> : WpfUiC
 
     protected override void ExecuteInternal(MultipleSiteStudyProcessingContext parameter)
     {
-        var secondaryProgress = ((DualProgressViewModel)parameter.ProgressAndStatus).Secondary;
+        var secondaryProgress = parameter.ProgressAndStatus.Secondary;
         secondaryProgress.Description = Resources.GatheringData;
         secondaryProgress.IsIndeterminate = true;
         try

@@ -52,8 +52,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
         {
             FileUtility fileUtility = new FileUtility(null);
             string sitePath = fileUtility.GetAbsolutePath(Path.Combine(new string[] { parameter.Site.LocalDataManager.DataFolder }), StandardFolder.Site);
-            string path = Path.Combine(sitePath, "Vehicle Monitor");
-            return path;
+            return Path.Combine(sitePath, "Vehicle Monitor");
         }
         public override string Text => Resources.LogFiles;
 

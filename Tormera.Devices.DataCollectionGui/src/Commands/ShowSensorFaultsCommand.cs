@@ -12,8 +12,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
         protected override bool CanExecuteInternal(SiteExplorerViewModel parameter)
         {
-            bool result = base.CanExecuteInternal(parameter) && parameter.DeviceStateData[3].Value > 0;
-            return result;
+            return base.CanExecuteInternal(parameter) && parameter.DeviceStateData[3].Value > 0;
         }
 
         public override string Text => Properties.Resources.ShowSensorFaultsCommand_Text;

@@ -32,7 +32,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
         /// Initializes the UI controls
         /// </summary>
         private void InitializeUIControls() {
-            this._fileInspector = new OpenFileDialog
+            this._fileDialog = new OpenFileDialog
             {
                 Filter = string.Join("|", new string[] { Resources.FileDialogFilter_Supported, Resources.FileDialogFilter_Binned, Resources.FileDialogFilter_PerVehicle, Resources.FileDialogFilter_AllFiles }),
                 Multiselect = true
@@ -46,7 +46,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
         /// <returns>The DialogResult of the dialog.</returns>
         public DialogResult ShowFileDialog()
         {
-            return _fileInspector.ShowDialog();
+            return _fileDialog.ShowDialog();
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
         {
             // Only meaningful after ShowFileDialog returned OK; it can hold one path or several
             // because Multiselect is on.
-            get { return _fileInspector.FileNames; }
+            get { return _fileDialog.FileNames; }
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
 
         #region Fields
 
-        OpenFileDialog _fileInspector;
+        OpenFileDialog _fileDialog;
         FolderBrowserDialog _folderBrowser;
         #endregion
 
@@ -102,7 +102,7 @@ namespace Tormera.Devices.DataCollectionGui.Common
         /// </summary>
         void System.IDisposable.Dispose()
         {
-            _fileInspector?.Dispose();
+            _fileDialog?.Dispose();
             _folderBrowser?.Dispose();
         }
         #endregion

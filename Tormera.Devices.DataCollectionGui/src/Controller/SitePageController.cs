@@ -208,7 +208,7 @@ public class SitePageController : DevicePropertyPageControllerBaseV2
 
     private void UpdateDisplayedActiveArrays()
     {
-        UpdateActiveArrays((int)this.ViewModel.ActiveArrays);
+        UpdateActiveArrays(this.ViewModel.ActiveArrays);
     }
 
     private void UpdateActiveArrays(int activeArrayCount)

@@ -40,7 +40,7 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
 
         private FileTypeFlag _fileType = FileTypeFlag.Setup;
 
-        private string _remoteFileName = new string('0', FilenameLengthForSabreCompatibility);
+        private string _remoteFileName = new string(PaddingCharacter, FilenameLengthForSabreCompatibility);
 
         private int _selectedRemoteMedia;
 

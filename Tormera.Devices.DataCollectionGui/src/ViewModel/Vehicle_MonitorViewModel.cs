@@ -298,8 +298,8 @@ namespace Tormera.Devices.DataCollectionGui.ViewModel
                 if(filter.GrossWeight) vehicleHeaders.Append("GROSS ");
                 if(filter.Nax) vehicleHeaders.Append("AX ");
                 if (filter.IndividualWheelbases)
-                    for (int wbNumerDevice = 1; wbNumerDevice < 14; wbNumerDevice++)
-                        vehicleHeaders.AppendFormat(CultureInfo.CurrentCulture, "WB{0:X} ", wbNumerDevice);
+                    for (int wheelbaseNumber = 1; wheelbaseNumber < 14; wheelbaseNumber++)
+                        vehicleHeaders.AppendFormat(CultureInfo.CurrentCulture, "WB{0:X} ", wheelbaseNumber);
                 if(filter.FirstAxleWeight) vehicleHeaders.Append("AW1 ");
                 if (filter.AllAxleWeights)
                     for (int weightNumber = 2; weightNumber < 14;  weightNumber++)
