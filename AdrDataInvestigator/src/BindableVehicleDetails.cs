@@ -92,14 +92,14 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
         /// <para>This is the length between the secondary master and the first magnetic loop.</para>
         /// </summary>
         [LocalizedDisplayName("MagneticLength")]
-        public string MagneticLength => _lengthConverter.ConvertToString((int?)_vehicle.MagneticLength);
+        public string MagneticLength => _lengthConverter.ConvertToString(_vehicle.MagneticLength);
 
         /// <summary>
         /// Gets a value that represents the wheelbase length in feet or meters, depending on system settings.
         /// <para>This is the length between the secondary master and the first axle.</para>
         /// </summary>
         [LocalizedDisplayName("WheelbaseLength")]
-        public string WheelbaseLength => _lengthConverter.ConvertToString((int?)_vehicle.WheelbaseLength);
+        public string WheelbaseLength => _lengthConverter.ConvertToString(_vehicle.WheelbaseLength);
 
         /// <summary>
         /// Returns the spacing value in a localized string form in feet or meters

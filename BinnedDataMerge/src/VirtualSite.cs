@@ -569,7 +569,7 @@ namespace Telnetix.Device.DataCollection
             {
                 channelLimits[i] = i;
             }
-            channelLimits[_outputChannels - 1] = 65534;
+            channelLimits[_outputChannels - 1] = BinHeadingInfo.CatchAllLimit;
             return channelLimits;
         }
 
@@ -594,8 +594,7 @@ namespace Telnetix.Device.DataCollection
         {
             // Only ByChannel headings go through the channel mapping; other headings keep their
             // own position.
-            var result = (heading.Type == BinnedStudyHeadingType.ByChannel) ? source.DestinationChannel[index] : index;
-            return result;
+            return (heading.Type == BinnedStudyHeadingType.ByChannel) ? source.DestinationChannel[index] : index;
         }
 
         /// <summary>

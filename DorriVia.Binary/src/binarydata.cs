@@ -1357,7 +1357,7 @@ namespace DorriVia.Binary
                     // Network order shifts the earlier bytes up, e.g. 0x12 0x34 0x56 0x78 builds
                     // 0x12345678.
                     buff <<= 8;
-                    buff += (byte)reader.ReadByte();
+                    buff += reader.ReadByte();
                 }
                 else
                 {

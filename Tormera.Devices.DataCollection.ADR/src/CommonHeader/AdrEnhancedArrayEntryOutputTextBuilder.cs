@@ -45,7 +45,7 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
                 string[] spaceStrings = new string[entry.SensorSpaceInfo.SensorSpacing.Length];
                 for (int i = 0; i < entry.SensorSpaceInfo.SensorSpacing.Length; i++)
                 {
-                    spaceStrings[i] = (string)converter.Convert((int)entry.SensorSpaceInfo.SensorSpacing[i], typeof(string), null, CultureInfo.CurrentCulture);
+                    spaceStrings[i] = (string)converter.Convert(entry.SensorSpaceInfo.SensorSpacing[i], typeof(string), null, CultureInfo.CurrentCulture);
                 }
                 sw.Write("{0}( {1},{2} ) ", AdrEnhancedArrayEntryOutputTextBuilderText.SpcAttribute
                                          , entry.SensorSpaceInfo.SensorSpacing.Length

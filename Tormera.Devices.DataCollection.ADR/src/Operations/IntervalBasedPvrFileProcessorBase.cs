@@ -91,8 +91,7 @@ namespace Tormera.Devices.DataCollection.ADR.Operations
             }
 
             // Runs even when the file has no vehicles.
-            var result = onProcessingComplete(context);
-            return result;
+            return onProcessingComplete(context);
         }
     }
 }

@@ -146,7 +146,7 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
                 throw new ArgumentException("Cannot read axle weights if the number of axles is unknown.");
             }
 
-            for (int i = 0; i < vehicle.NumberOfAxles && i < 15; i++)
+            for (int i = 0; i < vehicle.NumberOfAxles && i < VehicleStructure.MaximumAxles; i++)
             {
                 try
                 {
@@ -179,7 +179,7 @@ namespace Tormera.Devices.DataCollection.ADR.PVR
             {
                 try
                 {
-                    if (i < 15)
+                    if (i < VehicleStructure.MaximumAxles)
                     {
                         vehicle.Wheelbase[i] = input.ReadUInt16();
                     }

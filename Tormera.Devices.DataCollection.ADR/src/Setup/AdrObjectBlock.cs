@@ -265,8 +265,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
 
                 var newBlockElement = xmlConvertible.ToXmlElement(document);
 
-                var result = XElement.Parse(newBlockElement.OuterXml);
-                return result;
+                return XElement.Parse(newBlockElement.OuterXml);
             }
 
             throw new NotSupportedException("The underlying type does not support conversion to an XElement.");

@@ -26,25 +26,25 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
             => new HeadingSettings(BinnedStudyHeadingType.None, Array.Empty<int>());
 
         private static HeadingSettings CreateChannelHeading()
-            => new HeadingSettings(BinnedStudyHeadingType.Channel, new[] { 0, 1, 2, 65534 });
+            => new HeadingSettings(BinnedStudyHeadingType.Channel, new[] { 0, 1, 2, BinHeadingInfo.CatchAllLimit });
 
         private static HeadingSettings CreateClassHeading()
             => new HeadingSettings(BinnedStudyHeadingType.Class, GetLimits(15, 0, 1));
 
         private static HeadingSettings CreateSpeedHeading()
             => new HeadingSettings(BinnedStudyHeadingType.Speed,
-                new[] { 8941, 11176, 13411, 15646, 17881, 20116, 22351, 24587, 26822, 29057, 31292, 33527, 35762, 37997, 65534 });
+                new[] { 8941, 11176, 13411, 15646, 17881, 20116, 22351, 24587, 26822, 29057, 31292, 33527, 35762, 37997, BinHeadingInfo.CatchAllLimit });
 
         private static HeadingSettings CreateHeadwayHeading()
             => new HeadingSettings(BinnedStudyHeadingType.Headway,
-                new[] { 5000, 10000, 15000, 20000, 25000, 30000, 35000, 40000, 45000, 50000, 55000, 60000, 65534 });
+                new[] { 5000, 10000, 15000, 20000, 25000, 30000, 35000, 40000, 45000, 50000, 55000, 60000, BinHeadingInfo.CatchAllLimit });
 
         private static HeadingSettings CreateGapHeading()
             => new HeadingSettings(BinnedStudyHeadingType.Gap,
-                new[] { 5000, 10000, 15000, 20000, 25000, 30000, 35000, 40000, 45000, 50000, 55000, 60000, 65534 });
+                new[] { 5000, 10000, 15000, 20000, 25000, 30000, 35000, 40000, 45000, 50000, 55000, 60000, BinHeadingInfo.CatchAllLimit });
 
         private static HeadingSettings CreateLengthHeading()
-            => new HeadingSettings(BinnedStudyHeadingType.Length, new[] { 5200, 6500, 11500, 65534 });
+            => new HeadingSettings(BinnedStudyHeadingType.Length, new[] { 5200, 6500, 11500, BinHeadingInfo.CatchAllLimit });
 
         private static HeadingSettings CreateGrossHeading()
             => new HeadingSettings(BinnedStudyHeadingType.Gross, GetLimits(13, 16000, 4000));
@@ -67,7 +67,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
                 result[limitIndex] = minimum + (increment * limitIndex);
             }
 
-            result[interimCount] = 65534;
+            result[interimCount] = BinHeadingInfo.CatchAllLimit;
 
             return result;
         }

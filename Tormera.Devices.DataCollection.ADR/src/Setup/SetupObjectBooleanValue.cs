@@ -26,7 +26,7 @@ namespace Tormera.Devices.DataCollection.ADR.Setup
 
         public SetupObjectBooleanValue( bool initialValue ) => value = initialValue;
 
-        public bool Value { get => value; set { var _v = this.value; this.value = value; OnChanged( string.Empty, _v, this.value ); } }
+        public bool Value { get => value; set { var previous = this.value; this.value = value; OnChanged( string.Empty, previous, this.value ); } }
 
         public override string ToString() => value.ToString();
 

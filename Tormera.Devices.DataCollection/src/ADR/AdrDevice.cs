@@ -162,7 +162,7 @@ namespace Tormera.Devices.DataCollection.ADR
 
             if (task is not AdrTaskBase _adrTask) return;
 
-            _adrTask.MessageRetries = (int)_settings.MessageRetries;
+            _adrTask.MessageRetries = _settings.MessageRetries;
             _adrTask.MessageTimeout = (int)_settings.MessageTimeout;
         }
     }

@@ -89,7 +89,7 @@ namespace Tormera.Devices.DataCollection.ADR
                 {
                     // Another frame starts before this one ended: this one is broken.
                     consumed = position - 1;
-                    letter = unescaped.Count > 1 ? (char)unescaped[1] : '\0';
+                    letter = unescaped.Count > 1 ? (char)unescaped[AdrProtocolConstants.CommandCharOffset] : '\0';
                     return true;
                 }
 
@@ -110,7 +110,7 @@ namespace Tormera.Devices.DataCollection.ADR
                     if (length < AdrProtocolConstants.MinimumMessageLength || length > AdrProtocolConstants.MaximumMessageLength)
                     {
                         consumed = position;
-                        letter = (char)unescaped[1];
+                        letter = (char)unescaped[AdrProtocolConstants.CommandCharOffset];
                         return true;
                     }
                 }

@@ -134,8 +134,7 @@ namespace Tormera.Devices.DataCollection.ADR3500
 
         public override IDeviceController GetGuiController(string guiElementName)
         {
-            var controller = ObjectFactory.TryGetInstance<DeviceControllerBase<Adr3500Device>>(guiElementName);
-            return controller;
+            return ObjectFactory.TryGetInstance<DeviceControllerBase<Adr3500Device>>(guiElementName);
         }
     }
 

@@ -184,8 +184,7 @@ namespace Tormera.Devices.DataCollection.Common
             var metadata = new Tormera.Common.Metadata.DefaultMetadataProvider().GetUpdatedMetadata(binnedData.GetBasicMetadata());
             var device = CreateDeviceBasedOn(binnedData, metadata);
             binnedData.UpdateSetupFileStudySettings(device.StudyConfiguration, metadata);
-            var site = CreateSiteBasedOn(binnedData, metadata, device, false);
-            return site;
+            return CreateSiteBasedOn(binnedData, metadata, device, false);
         }
     }
 }
