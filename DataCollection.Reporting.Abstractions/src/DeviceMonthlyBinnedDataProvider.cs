@@ -60,9 +60,9 @@ namespace DataCollection.Reporting.Abstractions
 
                 // Gather every contiguous file collection...
                 var compatibleFileSets = new List<ContiguousBinnedDataFileCollection>();
-                foreach (var compatibleDataSii in _combinedBinnedDataFiles.CompatibleFileSets)
+                foreach (var compatibleBinnedData in _combinedBinnedDataFiles.CompatibleFileSets)
                 {
-                    foreach (var dataCombination in compatibleDataSii.FileCollections.Values)
+                    foreach (var dataCombination in compatibleBinnedData.FileCollections.Values)
                     {
                         compatibleFileSets.Add(dataCombination);
                     }

@@ -84,8 +84,7 @@ public partial class DeviceWeeklyBinnedClassDataProvider : IDeviceBinnedDataProv
     {
         // Calculate offset from FirstDayOfWeek
         // E.g., if FirstDayOfWeek=Monday and row is Sunday: (0+(7-1))%7 = 6
-        int dayColumn = ((int)sourceRowDayOfWeek + (7 - (int)_firstDayOfWeek)) % 7;
-        return dayColumn;
+        return ((int)sourceRowDayOfWeek + (7 - (int)_firstDayOfWeek)) % 7;
     }
     
     /// <summary>

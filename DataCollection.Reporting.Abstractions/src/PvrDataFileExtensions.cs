@@ -39,8 +39,7 @@ namespace DataCollection.Reporting.Abstractions
                     Study = study,
                     FlowToChannelMapping = flowMapping
                 };
-            AdrBinnedDataFile processedData = processor.Process(pvrFile);
-            return processedData;
+            return processor.Process(pvrFile);
         }
         /// <summary>
         /// Gets the reportable binned data.

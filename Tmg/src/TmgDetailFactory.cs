@@ -35,8 +35,7 @@ namespace Tmg
             // so the call can write to persistence.
             var tmgStation = TmgLookup.TmgStationDetails(siteDetails, _dataPersistence);
 
-            var detail = new TmgDetails(file, device, tmgStation, siteDetails);
-            return detail;
+            return new TmgDetails(file, device, tmgStation, siteDetails);
         }
     }
 }

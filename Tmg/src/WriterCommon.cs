@@ -80,8 +80,7 @@ namespace Tmg
         {
             var arrayDetails = Site.Device.GetDetailsForArray(arrayKey);
             var lookup = new TmgDirectionCodeLookup {Direction = arrayDetails.PrimaryDirection ?? -1};
-            var result = lookup.GetDirectionCode();
-            return result;
+            return lookup.GetDirectionCode();
         }
 
         public string GetStateCode()

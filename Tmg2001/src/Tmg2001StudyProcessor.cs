@@ -90,8 +90,8 @@ namespace Tormera.Tmg2001
 
             foreach (var result in results)
             {
-                string siteId = (string)result.Parameters["SiteId"].Value;
-                string stationId = (string)result.Parameters["StationId"].Value;
+                string siteId = result.Parameters["SiteId"].Value;
+                string stationId = result.Parameters["StationId"].Value;
                 var cacheKey = siteId + "_" + stationId;
 
                 if (_processedForSite.ContainsKey(cacheKey))
@@ -150,8 +150,8 @@ namespace Tormera.Tmg2001
             var reportableVehicleDatas = parameter.GetCombinedPvrDataForSelection();
             foreach (var reportableVehicleData in reportableVehicleDatas)
             {
-                string siteId = (string)reportableVehicleData.Parameters["SiteId"].Value;
-                string stationId = (string)reportableVehicleData.Parameters["StationId"].Value;
+                string siteId = reportableVehicleData.Parameters["SiteId"].Value;
+                string stationId = reportableVehicleData.Parameters["StationId"].Value;
                 var site = _siteRepository.GetSiteFor(siteId, stationId);
                 var stationDetails = TmgLookup.TmgStationDetails(site, _dataPersistence);
 

@@ -19,8 +19,7 @@ namespace Tmg.Common
         public string GetFullFilename(ISite site, ITmgStationDetails tmgStationDetails, DateTime recorded, string exportSpecificFormat)
         {
             var folderName = Path.Combine(Folder, exportSpecificFormat.ReplaceTokensFrom(site.Location).ReplaceTokensFrom(recorded));
-            var absolutePath = new FileUtility(null).GetAbsolutePath(folderName, StandardFolder.TormeraPro);
-            return absolutePath;
+            return new FileUtility(null).GetAbsolutePath(folderName, StandardFolder.TormeraPro);
         }
 
         public string Folder { get; set; }

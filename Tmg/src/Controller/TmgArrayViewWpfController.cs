@@ -75,7 +75,7 @@ namespace Tmg.Controller
             _viewModel.Write();
 
             if (_persistUsing != null)
-                _persistUsing.Store((object)_details, true);
+                _persistUsing.Store(_details, true);
         }
 
         public ICondition HasChanges { get { return _changeCondition; } }

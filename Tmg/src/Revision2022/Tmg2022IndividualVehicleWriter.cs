@@ -46,7 +46,7 @@ namespace Tmg.Revision2022
 			{
 				fields.Add("W");
 				AppendSpeedAndClassDetails(fields, vehicle);
-				fields.AddRange(new[] { ((int?)vehicle.RoadTemperature).ToSpaceFilledFieldOfWidth(3), GetConvertedWeight(vehicle.GrossWeight).ToZeroFilledFieldOfWidth(6), GetConvertedWeight(record.Vehicle.AxleWeight01).ToZeroFilledFieldOfWidth(5) });
+				fields.AddRange(new[] { vehicle.RoadTemperature.ToSpaceFilledFieldOfWidth(3), GetConvertedWeight(vehicle.GrossWeight).ToZeroFilledFieldOfWidth(6), GetConvertedWeight(record.Vehicle.AxleWeight01).ToZeroFilledFieldOfWidth(5) });
 				for (var index = 1; index < record.Vehicle.NumberOfAxles; index++)
 				{
 					fields.Add(GetConvertedLength(record.Vehicle.Wheelbase[index - 1]).ToZeroFilledFieldOfWidth(4));

@@ -32,19 +32,15 @@ internal class Tmg2022PipeDelimitedClassWriter : RecordWriterBase<ClassRecord>
         countStrings.Add(record.Hour.ToString("D02", CultureInfo.InvariantCulture));
         countStrings.Add(record.IntervalCode.ToString(CultureInfo.InvariantCulture).Trim());
         countStrings.Add(record.Restrictions.ToString("D"));
-        // countCategories and data are the same list, so every Add lands in one ordered field
-        // sequence.
-        var countCategories = countStrings;
         // A missing total or a missing count gives an empty field rather than being dropped, so
         // each column keeps its position.
-        countCategories.Add(record.TotalVolume?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
-        var data = countCategories;
-        data.AddRange(
+        countStrings.Add(record.TotalVolume?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
+        countStrings.AddRange(
             record.CountData.Select(
                 s => s.HasValue ? s.Value.ToString("D", CultureInfo.InvariantCulture) : string.Empty)
                 );
         
-        writer.WriteLine(string.Join("|", data));
+        writer.WriteLine(string.Join("|", countStrings));
     }
 
     protected override bool OutputThisRecord(WriterCommon common, ClassRecord record)

@@ -36,16 +36,14 @@ internal class Tmg2022PipeDelimitedSpeedWriter : RecordWriterBase<SpeedRecord>
         // 15 give "15"; it always matches the number of bin fields that follow.
         binStrings.Add(record.CountData.Count.ToString("D02", CultureInfo.InvariantCulture));
         binStrings.Add(record.Restrictions.ToString("D"));
-        var binCategories = binStrings;
         // A missing total or bin value leaves an empty field so later columns stay aligned.
-        binCategories.Add(record.TotalVolume?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
-        var data = binCategories;
-        data.AddRange(
+        binStrings.Add(record.TotalVolume?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
+        binStrings.AddRange(
             record.CountData.Select(
                 s => s.HasValue ? s.Value.ToString("D", CultureInfo.InvariantCulture) : string.Empty)
                 );
         
-        writer.WriteLine(string.Join("|", data));
+        writer.WriteLine(string.Join("|", binStrings));
     }
 
     protected override bool OutputThisRecord(WriterCommon common, SpeedRecord record)

@@ -22,19 +22,18 @@ internal class Tmg2022PipeDelimitedWeightWriter(IDataPersistence persistUsing) :
 
     protected override void AppendLineForRecord(WriterCommon common, VehicleRecord record, IWriter writer)
     {
-        var weightIndex = new List<string> { "W", common.GetStateCode(), common.Details.TmgStationIdentification, common.DirectionCodeForArray(record.ArrayKey), common.GetDetailsForArray(record.ArrayKey).Lane.ToString(CultureInfo.InvariantCulture) };
+        var fields = new List<string> { "W", common.GetStateCode(), common.Details.TmgStationIdentification, common.DirectionCodeForArray(record.ArrayKey), common.GetDetailsForArray(record.ArrayKey).Lane.ToString(CultureInfo.InvariantCulture) };
         // Year, month and day are written unpadded while the hour is padded, so 7 March 2023 at 5
         // o'clock gives 2023|3|7|05.
-        weightIndex.Add(record.Date.Year.ToString("D", CultureInfo.InvariantCulture));
-        weightIndex.Add(record.Date.Month.ToString("D", CultureInfo.InvariantCulture));
-        weightIndex.Add(record.Date.Day.ToString("D", CultureInfo.InvariantCulture));
-        weightIndex.Add(record.Date.Hour.ToString("D02", CultureInfo.InvariantCulture));
-        weightIndex.Add(record.Vehicle.Class?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
-        weightIndex.Add(string.Empty);
-        weightIndex.Add(GetConvertedWeight(record.Vehicle.GrossWeight)?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
-        weightIndex.Add(record.Vehicle.NumberOfAxles?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
-        weightIndex.Add(GetConvertedWeightString(record.Vehicle.AxleWeight01));
-        var fields = weightIndex;
+        fields.Add(record.Date.Year.ToString("D", CultureInfo.InvariantCulture));
+        fields.Add(record.Date.Month.ToString("D", CultureInfo.InvariantCulture));
+        fields.Add(record.Date.Day.ToString("D", CultureInfo.InvariantCulture));
+        fields.Add(record.Date.Hour.ToString("D02", CultureInfo.InvariantCulture));
+        fields.Add(record.Vehicle.Class?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
+        fields.Add(string.Empty);
+        fields.Add(GetConvertedWeight(record.Vehicle.GrossWeight)?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
+        fields.Add(record.Vehicle.NumberOfAxles?.ToString("D", CultureInfo.InvariantCulture) ?? string.Empty);
+        fields.Add(GetConvertedWeightString(record.Vehicle.AxleWeight01));
         
         // A 5-axle vehicle adds four spacing and weight pairs after the first axle weight; a
         // missing axle count makes the comparison false, so none are added.

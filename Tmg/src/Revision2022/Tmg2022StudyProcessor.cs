@@ -84,7 +84,7 @@ internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProc
 
     private void ProcessSite(MultipleSiteStudyProcessingContext parameter, TmgProcessingOutput currentRunOutput)
     {
-        var castProcessor = new Tmg2022StationExport(new Tmg2022StationWriter(_dataPersistence));
+        var export = new Tmg2022StationExport(new Tmg2022StationWriter(_dataPersistence));
 
         foreach (var dataHeader in parameter.GetCombinedReportableBinnedDataForSelection<ReportableBinnedData>())
         {
@@ -109,8 +109,8 @@ internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProc
 
             _processedForSite.Add(keyComponent, null);
 
-            castProcessor.Convert(site, dataHeader.Start.Year);
-            WriteOutputToFile(site, tmgStationDetails, dataHeader, castProcessor, currentRunOutput);
+            export.Convert(site, dataHeader.Start.Year);
+            WriteOutputToFile(site, tmgStationDetails, dataHeader, export, currentRunOutput);
         }
 
       
@@ -191,7 +191,7 @@ internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProc
 
     private void ProcessWeight(MultipleSiteStudyProcessingContext parameter, TmgProcessingOutput currentRunOutput)
     {
-        var castProcessor = new Tmg2022WeightExport(_dataPersistence, _options);
+        var export = new Tmg2022WeightExport(_dataPersistence, _options);
 
         foreach (ReportableVehicleData reportableVehicleData in parameter.GetCombinedPvrDataForSelection())
         {
@@ -210,8 +210,8 @@ internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProc
 
             reportableVehicleData.Site = site;
 
-            castProcessor.Convert(reportableVehicleData);
-            WriteOutputToFile(site, tmgStationDetails, reportableVehicleData, castProcessor, currentRunOutput);
+            export.Convert(reportableVehicleData);
+            WriteOutputToFile(site, tmgStationDetails, reportableVehicleData, export, currentRunOutput);
 
             _dataPersistenceOperations.UpdateProcessedDate(reportableVehicleData.AssociatedStudySummaries.Select(s => s.ImportedStudyId).ToArray());
         }
@@ -219,7 +219,7 @@ internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProc
 
     private void ProcessPerVehicle(MultipleSiteStudyProcessingContext parameter, TmgProcessingOutput currentRunOutput)
     {
-        var castProcessor = new Tmg2022IndividualVehicleExport(_dataPersistence, _options);
+        var export = new Tmg2022IndividualVehicleExport(_dataPersistence, _options);
 
         foreach (ReportableVehicleData reportableVehicleData in parameter.GetCombinedPvrDataForSelection())
         {
@@ -238,8 +238,8 @@ internal class Tmg2022StudyProcessor : TmgStudyProcessorBase, IHideableStudyProc
 
             reportableVehicleData.Site = site;
 
-            castProcessor.Convert(reportableVehicleData);
-            WriteOutputToFile(site, tmgStationDetails, reportableVehicleData, castProcessor, currentRunOutput);
+            export.Convert(reportableVehicleData);
+            WriteOutputToFile(site, tmgStationDetails, reportableVehicleData, export, currentRunOutput);
 
             _dataPersistenceOperations.UpdateProcessedDate(reportableVehicleData.AssociatedStudySummaries.Select(s => s.ImportedStudyId).ToArray());
         }

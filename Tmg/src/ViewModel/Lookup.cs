@@ -26,14 +26,12 @@ namespace Tmg.ViewModel
         {
             // Matching calls Equals on each item's Code, so every item needs a non-null Code or
             // the search throws.
-            var item = _items.FirstOrDefault(a => a.Code.Equals(code));
-            return item;
+            return _items.FirstOrDefault(a => a.Code.Equals(code));
         }
 
         public ILookupItem<T> FindItemByDisplay(string display)
         {
-            var item = _items.FirstOrDefault(a => a.Display == display);
-            return item;
+            return _items.FirstOrDefault(a => a.Display == display);
         }
     }
 }

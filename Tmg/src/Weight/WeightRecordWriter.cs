@@ -75,7 +75,7 @@ namespace Tmg.Weight
                 // This evaluates to 15, so the loop writes fifteen weight fields with fourteen
                 // spacing fields between them. Both arrays are indexed directly, so they need at
                 // least that many entries.
-                int maxWeights = Math.Min(15, 25);
+                int maxWeights = Math.Min(15, Constants.MaximumSupportedAxles);
                 for (int i = 0; i < maxWeights; ++i)
                 {
                     // Fields alternate in the order weight, spacing, weight, and so on. Weights

@@ -93,20 +93,20 @@ namespace Tormera.Tmg2001.Speed
                                               15,
                                               60
                                           };
-            var andExpectedInterval = IntervalSelector.GetBestIntervalWhenSourceIntervalIs(sourceInterval, applicableIntervals);
+            var interval = IntervalSelector.GetBestIntervalWhenSourceIntervalIs(sourceInterval, applicableIntervals);
             // Speed bins are fetched with total volume, no third heading, at the chosen interval,
             // for the Site set on this export.
             var data = source.GetDataAs(
                 BinnedStudyHeadingType.SpeedBins,
                 BinnedStudyHeadingType.VolumeTotal,
                 BinnedStudyHeadingType.None,
-                andExpectedInterval,
+                interval,
                 -1,
                 Site);
 
             // The interval passed here is the one the data was fetched at, not the source's own
             // interval.
-            return ConvertFromReportableBinnedData(data, andExpectedInterval);
+            return ConvertFromReportableBinnedData(data, interval);
         }
 
         /// <summary>

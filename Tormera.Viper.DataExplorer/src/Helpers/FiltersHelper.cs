@@ -52,8 +52,7 @@ namespace Tormera.Viper.DataExplorer.Helpers
 		/// </summary>
 		public static List<FilterType> GetFilterTypeList()
 		{
-			List<FilterType> filterTypes = System.Enum.GetValues<FilterType>().ToList();
-			return filterTypes;
+			return System.Enum.GetValues<FilterType>().ToList();
 		}
 
 		/// <summary>

@@ -142,8 +142,7 @@ namespace Tormera.Viper.DataExplorer.ViewModel
                 new ReplacementTerm<StudyEntryViewModel>(@"{Started:((?'open'{)[^:]+(?'-open'}))}(?(open)(?!))", (s, m) => _dateTokens.ReplaceTokens(m.Groups[1].Value, s.StartDate)),
                 new ReplacementTerm<StudyEntryViewModel>("{ShortName}", (s, m) => Path.GetFileNameWithoutExtension(sourceFile)),
                 new ReplacementTerm<StudyEntryViewModel>("{Extension}", (s, m) => Path.GetExtension(sourceFile).TrimStart('.')));
-            string name = replacer.ReplaceTokens(FileName, study).Replace('/', Path.DirectorySeparatorChar).Replace('\\', Path.DirectorySeparatorChar);
-            return name;
+            return replacer.ReplaceTokens(FileName, study).Replace('/', Path.DirectorySeparatorChar).Replace('\\', Path.DirectorySeparatorChar);
         }
     }
 }

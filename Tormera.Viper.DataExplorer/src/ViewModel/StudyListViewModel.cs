@@ -367,9 +367,7 @@ namespace Tormera.Viper.DataExplorer.ViewModel
 
         public List<DateRange> GetSelectedDaysRanges()
         {
-            var result = new List<DateRange>();
-            result = _helper.GetDateRangesFromList(SelectedDates.OrderBy(x => x).ToList());
-            return result;
+            return _helper.GetDateRangesFromList(SelectedDates.OrderBy(x => x).ToList());
         }
     }
 }

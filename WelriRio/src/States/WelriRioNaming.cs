@@ -24,8 +24,7 @@ namespace Tormera.WelriRio.States
                 System.IO.Path.Combine(Folder,
                                        String.Format(CultureInfo.InvariantCulture, exportSpecificFormat,
                                        deviceId, recorded));
-            var absolute = new FileUtility().GetAbsolutePath(relative, StandardFolder.SystemUser);
-            return absolute;
+            return new FileUtility().GetAbsolutePath(relative, StandardFolder.SystemUser);
         }
 
         public String Folder { get; set; }
