@@ -89,7 +89,7 @@ namespace Tormera.Devices.DataCollection.ADR
                 {
                     // Another frame starts before this one ended: this one is broken.
                     consumed = position - 1;
-                    letter = unescaped.Count > 1 ? (char)unescaped[AdrProtocolConstants.CommandCharOffset] : '\0';
+                    letter = unescaped.Count > AdrProtocolConstants.CommandCharOffset ? (char)unescaped[AdrProtocolConstants.CommandCharOffset] : '\0';
                     return true;
                 }
 
