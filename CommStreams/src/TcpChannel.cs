@@ -246,6 +246,13 @@ namespace Tormera.Communications
                         logger.Debug("Invalid operation signaled. Channel was probably closed by remote device.", io_ex);
                         ConnectionState = ChannelState.Fault;
                     }
+                    catch (AggregateException ag_ex)
+                    {
+                        // Wait wraps whatever the drain threw, such as a reset by the remote device.
+                        logger.Debug("Discarding startup data failed. Channel was probably closed by remote device.", ag_ex);
+                        CloseAndDisposeActiveConnection();
+                        ConnectionState = ChannelState.Fault;
+                    }
                 }
             }
             catch (SocketException e)
