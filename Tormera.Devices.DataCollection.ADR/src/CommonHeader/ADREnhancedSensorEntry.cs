@@ -27,7 +27,7 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
         public ADREnhancedSensorEntry()
         {
             _infoFlags = new ExtensibleFlagField(7);
-            _infoBlocks = Array.Empty<AdrLengthBlock>();
+            _infoBlocks = new[] { new AdrLengthBlock() };
             _debounce = new WORDField();
         }
 
@@ -67,6 +67,8 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
         {
             output.WriteByte(_sensorID);
             output.WriteByte((byte)_sensorType);
+            _infoFlags.Write(output);
+            WriteInfo1(new MemoryStream(_infoBlocks[0].Data));
             for (var index = _infoBlocks.GetLowerBound(0); index <= _infoBlocks.GetUpperBound(0); index++)
             {
                 _infoBlocks[index].Write(output);
@@ -96,6 +98,26 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader
             if (_infoFlags[3])
             {
                 _offset = (byte)iStream.ReadByte();
+            }
+        }
+
+        private void WriteInfo1(Stream oStream)
+        {
+            if (_infoFlags[0])
+            {
+                _debounce.Write(oStream);
+            }
+            if (_infoFlags[1])
+            {
+                oStream.WriteByte(_sensitivity);
+            }
+            if (_infoFlags[2])
+            {
+                oStream.WriteByte(_hysteresis);
+            }
+            if (_infoFlags[3])
+            {
+                oStream.WriteByte(_offset);
             }
         }
         #endregion

@@ -428,8 +428,8 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader {
                 _infoFlags = new ExtensibleFlagField(OptionalBlockCount);
                 _infoFlags.Read(input);
 
-                _infoBlocks = new AdrLengthBlock[_infoFlags.UpperBound];
-                for (int i = 0; (i < _infoFlags.UpperBound); i++) {
+                _infoBlocks = new AdrLengthBlock[_infoFlags.UpperBound + 1];
+                for (int i = 0; (i <= _infoFlags.UpperBound); i++) {
                     var index = (OptionalBaseFileData) i;
 
                     try {

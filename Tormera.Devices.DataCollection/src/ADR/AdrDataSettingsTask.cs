@@ -130,6 +130,11 @@ namespace Tormera.Devices.DataCollection.ADR
                 Info.ProgressPercent += progressIncrement;
             }
 
+            RemoveMessageHandling ();
+            Listener.OnNegack -= Listener_OnNegack;
+            Listener.OnDateTime -= Listener_OnDateTime;
+            Listener.OnDataSetting -= Listener_OnDataSetting;
+
             // Show on Task Pane
             Info.ProgressPercent = 100;
 

@@ -73,7 +73,7 @@ namespace Tormera.Devices.DataCollection.DataMigration
 
 			// Update all the references for the existing devices that have established connection settings
 			// then remove the channels from the  data base.
-			foreach (MigrationDetails channel in channels)
+			foreach (MigrationDetails channel in channels.Where(p => p.Id != Rs232ChannelName))
 			{
 				// Save the port settings into the connection parameters, and remove the rs232 channels.
 				string connectionParameters = $"Port:{channel.Rs232Settings.Port};Baud:{channel.Rs232Settings.BaudRate}";

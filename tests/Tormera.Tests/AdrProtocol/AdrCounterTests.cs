@@ -360,6 +360,25 @@ namespace Tormera.Tests.AdrProtocol
         }
 
         [Fact]
+        public void ADataSettingsTaskHearsNoAnswersAfterItIsDone()
+        {
+            var device = OpenDevice();
+            var first = (AdrDataSettingsTask)device.GetTask<IDataSettingsTask>();
+            var answers = 0;
+            first.OnDateTime += (s, e) => answers++;
+            first.AddDataType(ReadDataSetting.DateTime);
+            first.Execute(null);
+            Assert.Equal(TaskStatus.Completed, first.Info.Status);
+
+            var second = device.GetTask<IDataSettingsTask>();
+            second.AddDataType(ReadDataSetting.DateTime);
+            second.Execute(null);
+
+            Assert.Equal(TaskStatus.Completed, second.Info.Status);
+            Assert.Equal(1, answers);
+        }
+
+        [Fact]
         public void CloseLinkSaysGoodbyeAndTheCounterHangsUp()
         {
             var close = OpenDevice().GetTask<ICloseConnectionTask>();

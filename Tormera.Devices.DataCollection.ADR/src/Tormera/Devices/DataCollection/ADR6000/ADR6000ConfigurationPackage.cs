@@ -234,6 +234,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
 			{
 				_logger.Error("Exception caught while generating ADR 6000 device configuration from ADR style setup file.", exception);
 				SubmitToFogbugz.SilentlySubmitException(exception);
+				return false;
 			}
 
 			return true;
@@ -272,7 +273,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
 				adr6000Config.Write(stpFile);
 				stpFile.Close();
 
-				GenerateCfgFromStp();
+				if (!GenerateCfgFromStp()) return false;
 				stpFile = new FileStream(Path.Combine(temp.Path, "main.cnf"), FileMode.Create, FileAccess.Write);
 				var cnfBytes = Encoding.ASCII.GetBytes(DeviceConfiguration);
 				stpFile.Write(cnfBytes, 0, cnfBytes.Length);
