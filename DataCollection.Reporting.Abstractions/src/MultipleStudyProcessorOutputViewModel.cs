@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows.Input;
@@ -93,7 +94,14 @@ namespace DataCollection.Reporting.Abstractions
         public void Clear()
         {
             UiThread.RunAsync(
-                () => ProcessingResults.Clear());
+                () =>
+                {
+                    // Clearing raises Reset, which carries no old items, so they are disposed here.
+                    var clearedResults = new List<IProcessingResult>(ProcessingResults);
+                    ProcessingResults.Clear();
+                    FocusedResult = null;
+                    clearedResults.ForEach(result => result.Dispose());
+                });
         }
 
         /// <summary>

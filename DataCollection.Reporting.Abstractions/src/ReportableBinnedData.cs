@@ -38,8 +38,8 @@ namespace DataCollection.Reporting.Abstractions
         /// <param name="site">The site.</param>
         public ReportableBinnedData(ISite site)
         {
-            Site = site;
             Parameters = new ReportParameterDictionary();
+            Site = site;
             DataRows = new List<ReportableBinnedDataRow>();
         }
 
