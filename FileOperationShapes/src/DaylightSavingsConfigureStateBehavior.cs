@@ -42,6 +42,10 @@ namespace FileOperationShapes
             if (ShowDialog() == DialogResult.OK)
             {
                 response = ConfigureResponse.OK;
+                // Written only once the closing check has passed the folders.
+                myState.ArchiveNameHandler.LocalName = archiveFolderBrowse.Folder;
+                myState.ProcessedNameHandler.LocalName = processedFolderBrowse.Folder;
+                myState.ErrorNameHandler.LocalName = errorFolderBrowse.Folder;
             }
 
             return response;
@@ -53,9 +57,6 @@ namespace FileOperationShapes
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            myState.ArchiveNameHandler.LocalName = archiveFolderBrowse.Folder;
-            myState.ProcessedNameHandler.LocalName = processedFolderBrowse.Folder;
-            myState.ErrorNameHandler.LocalName = errorFolderBrowse.Folder;
         }
         #endregion
 

@@ -16,7 +16,7 @@ namespace Tormera.Devices.DataCollectionGui.Commands
 
         protected override bool CanExecuteInternal(SiteExplorerViewModel parameter)
         {
-            return base.CanExecuteInternal(parameter) && parameter.DeviceStateData[2].Value > 0;
+            return base.CanExecuteInternal(parameter) && parameter.DeviceStateData[5].Value > 0;
         }
 
         public override string Text => Resources.ShowNotRecordingCommand_Text;

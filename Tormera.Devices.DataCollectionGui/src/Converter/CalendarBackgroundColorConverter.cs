@@ -22,13 +22,10 @@ public class CalendarBackgroundColorConverter : IMultiValueConverter
             switch (selectedItem.Status)
             {
                 case StudyValidationState.ValidatedBad:
-                    selectedItem.Status = StudyValidationState.NotValidated;
                     return new SolidColorBrush(Colors.Tomato);
                 case StudyValidationState.ValidatedGood:
-                    selectedItem.Status = StudyValidationState.ValidatedBad;
                     return new SolidColorBrush(Colors.LightGreen);
                 case StudyValidationState.NotValidated:
-                    selectedItem.Status = StudyValidationState.ValidatedGood;
                     return new SolidColorBrush(Colors.LightGray);
                 default:
                     return new SolidColorBrush(Colors.Transparent);

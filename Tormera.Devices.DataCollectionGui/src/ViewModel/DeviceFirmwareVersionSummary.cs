@@ -2,7 +2,7 @@
  * Collects firmware release details for one device type into one DeviceFirmwareGroup per
  * ReleaseType, all created up front in the constructor. AddRelease routes each release by its own
  * ReleaseType. GetLatestVersion then takes the newest release from the most mature group that has
- * any.
+ * any, down to the minimum type it is given.
  */
 using System;
 using System.Collections.Generic;
@@ -50,12 +50,13 @@ public class DeviceFirmwareVersionSummary
     /// <returns></returns>
     public string GetLatestVersion(ReleaseType minimumType)
     {
-        // Groups are tried in the order Production, Rc, Alpha. For example, with no production
-        // release and an Rc group whose Current is "2.1", "2.1" is returned even if an Alpha
-        // release has a later date. With all three groups empty, the result is null.
+        // Groups are tried in the order Production, Rc, Alpha, down to minimumType. For example,
+        // with no production release and an Rc group whose Current is "2.1", "2.1" is returned
+        // even if an Alpha release has a later date. With no group at or above minimumType
+        // holding a release, the result is null.
         var release = releases[ReleaseType.Release].Current ??
-                      releases[ReleaseType.ReleaseCandidate].Current ??
-                      releases[ReleaseType.Beta].Current;
+                      (minimumType <= ReleaseType.ReleaseCandidate ? releases[ReleaseType.ReleaseCandidate].Current : null) ??
+                      (minimumType <= ReleaseType.Beta ? releases[ReleaseType.Beta].Current : null);
 
         return release?.VersionText;
     }

@@ -1,8 +1,10 @@
 /*
  * The firmware catalogue (Tormera.Devices.DataCollectionGui) read from the firmware folder: one version folder whose details.json
- * cannot be read is passed over, and the other versions of the device type are still known.
+ * cannot be read is passed over, and the other versions of the device type are still known. The
+ * latest version asked for with a minimum release type is none of a less mature type.
  */
 using System.IO;
+using Tormera.Communications;
 using Tormera.Devices.DataCollectionGui.ViewModel;
 using Tormera.Tests.Exports;
 using Xunit;
@@ -28,6 +30,16 @@ namespace Tormera.Tests.DataCollectionGui
 
             Assert.True(details.TryGetValue("AdrDevice", out var version));
             Assert.Equal("2.0", version);
+        }
+
+        [Fact]
+        public void TheLatestVersionOfAMinimumTypeLeavesOutLessMatureReleases()
+        {
+            var summary = new DeviceFirmwareVersionSummary("AdrDevice");
+            summary.AddRelease(new DeviceFirmwareVersionDetail { DeviceType = "AdrDevice", ReleaseType = ReleaseType.ReleaseCandidate, VersionText = "2.1" });
+
+            Assert.Null(summary.GetLatestVersion(ReleaseType.Release));
+            Assert.Equal("2.1", summary.GetLatestVersion(ReleaseType.Beta));
         }
     }
 }
