@@ -153,7 +153,7 @@ namespace Infragistics.Controls.Charts
 				case TimeAxisIntervalType.Ticks:
 					if (timeSpan > TimeSpan.FromTicks((int)this.Interval))
 					{
-						return start.AddSeconds(this.Interval / 10000.0);
+						return start.AddSeconds(this.Interval / 10000000.0);
 					}
 					return DateTime.MaxValue;
 
