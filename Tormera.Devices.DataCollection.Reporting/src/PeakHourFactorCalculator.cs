@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using DataCollection.Reporting.Abstractions;
@@ -10,7 +9,6 @@ namespace Tormera.Devices.DataCollection.Reporting
 	{
 		private int _multiplier;
 		private int _maximumIntervalTotal;
-		private readonly List<ReportableBinnedDataRow> _rows = new List<ReportableBinnedDataRow>();
 		private readonly Predicate<DateTime> _intervalMatches;
 		private readonly PeakIntervalCalculator _peakCalculator;
 
@@ -25,7 +23,6 @@ namespace Tormera.Devices.DataCollection.Reporting
 			var interval = Convert.ToInt16(reportableData.MainInterval.TotalMinutes);
 			_multiplier = 60 / interval;
 			_maximumIntervalTotal = 0;
-			_rows.Clear();
 			_peakCalculator.Reset();
 		}
 
@@ -36,15 +33,10 @@ namespace Tormera.Devices.DataCollection.Reporting
 
 		public void UpdateCurrentRow(ReportableBinnedDataRow row)
 		{
-			var peakVolume = _peakCalculator.PeakVolume;
 			_peakCalculator.UpdateCurrentRow(row);
 
-			if (_intervalMatches(row.Started))
-				_rows.Add(row);
-
 			// The largest interval is taken from within the peak hour itself.
-			if (_peakCalculator.PeakVolume > peakVolume)
-				_maximumIntervalTotal = _rows.Where(r => r.Started >= _peakCalculator.PeakStarted).Max(r => r.ColumnTotal ?? 0);
+			_maximumIntervalTotal = _peakCalculator.PeakIntervalMaximum;
 		}
 	}
 }

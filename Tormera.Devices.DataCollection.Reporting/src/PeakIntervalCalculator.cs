@@ -22,6 +22,7 @@ namespace Tormera.Devices.DataCollection.Reporting
 			items.Clear();
 
 			PeakVolume = 0;
+			PeakIntervalMaximum = 0;
 		}
 
 		public void UpdateCurrentRow(ReportableBinnedDataRow currentRow)
@@ -37,11 +38,17 @@ namespace Tormera.Devices.DataCollection.Reporting
 			{
 				PeakVolume = sum;
 				PeakStarted = items.First().Started;
+				PeakIntervalMaximum = items.Max(r => r.ColumnTotal ?? 0);
 			}
 		}
 
 		public int PeakVolume { get; set; }
 		public DateTime PeakStarted { get; set; }
+
+		/// <summary>
+		/// The largest single interval within the peak hour.
+		/// </summary>
+		public int PeakIntervalMaximum { get; private set; }
 
 		public string GetResultString()
 		{
