@@ -249,6 +249,33 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader {
                 case OptionalBaseFileData.LocationInfo:
                     returnValue = new GPSBlock();
                     break;
+                case OptionalBaseFileData.AdditionalFileInfo:
+                    returnValue = new AdrFileInfoBlock();
+                    break;
+                case OptionalBaseFileData.RecorderEquipment:
+                    returnValue = new ADREquipmentInfoBlock();
+                    break;
+                case OptionalBaseFileData.EnhancedArrayInfo:
+                    returnValue = new AdrEnhancedArrayBlock();
+                    break;
+                case OptionalBaseFileData.EnhancedSensorInfo:
+                    returnValue = new ADREnhancedSensorBlock();
+                    break;
+                case OptionalBaseFileData.AdditionalSettings:
+                    returnValue = new AdrEnhancedSettingsBlock();
+                    break;
+                case OptionalBaseFileData.FileAllocation:
+                    returnValue = new ADRFileAllocationBlock();
+                    break;
+                case OptionalBaseFileData.LastReboot:
+                    returnValue = new ADRLastRebootBlock();
+                    break;
+                case OptionalBaseFileData.HardwareMonitoring:
+                    returnValue = new ADRHardwareMonitorBlock();
+                    break;
+                case OptionalBaseFileData.ViolationLimits:
+                    returnValue = new ADRViolationBlock();
+                    break;
                 default:
                     returnValue = new AdrLengthBlock();
                     break;
@@ -429,6 +456,7 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader {
                 _infoFlags.Read(input);
 
                 _infoBlocks = new AdrLengthBlock[_infoFlags.UpperBound + 1];
+                _valid = true;
                 for (int i = 0; (i <= _infoFlags.UpperBound); i++) {
                     var index = (OptionalBaseFileData) i;
 
@@ -440,7 +468,6 @@ namespace Tormera.Devices.DataCollection.ADR.CommonHeader {
                         _valid = false;
                     }
                 }
-                _valid = true;
             } else {
                 throw new FatalFileReaderException("File header appears to be corrupt.");
             }

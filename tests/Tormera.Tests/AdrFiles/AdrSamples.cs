@@ -89,7 +89,7 @@ namespace Tormera.Tests.AdrFiles
             header.SiteID = Site;
             header.NumberOfArrays = 1;
             header.BasicArrayInfo = new ADRSensorArrayBlock(1, ADRSensorArrayType.AT_2TUBE);
-            header.AddOptionalDataBlock(OptionalBaseFileData.AdditionalFileInfo).Data = new[] { (byte)type };
+            ((AdrFileInfoBlock)header.AddOptionalDataBlock(OptionalBaseFileData.AdditionalFileInfo)).FileType = (Tormera.Common.DataFileType)((byte)type >> 4);
         }
 
         /// <summary>

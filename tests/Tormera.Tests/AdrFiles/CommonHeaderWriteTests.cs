@@ -59,5 +59,32 @@ namespace Tormera.Tests.AdrFiles
             read.Write(output);
             Assert.Equal(expected, output.ToArray());
         }
+
+        [Fact]
+        public void AnAddedFileInformationBlockIsWrittenWithItsFileType()
+        {
+            var header = new BaseFileHeader { Started = new DateTime(2024, 3, 15), Finished = new DateTime(2024, 3, 16) };
+            ((AdrFileInfoBlock)header.AddOptionalDataBlock(OptionalBaseFileData.AdditionalFileInfo)).FileType = Tormera.Common.DataFileType.BinnedData;
+            var written = new MemoryStream();
+            header.Write(written);
+            written.Position = 0;
+
+            Assert.Equal(Tormera.Common.DataFileType.BinnedData, new BaseFileHeader(written).FileInformation.FileType);
+        }
+
+        [Fact]
+        public void AHeaderWhoseOptionalBlockIsCutShortIsNotValid()
+        {
+            var header = new BaseFileHeader { Started = new DateTime(2024, 3, 15), Finished = new DateTime(2024, 3, 16), NumberOfArrays = 1 };
+            header.BasicArrayInfo = new ADRSensorArrayBlock(1, ADRSensorArrayType.AT_2TUBE);
+            header.AddOptionalDataBlock(OptionalBaseFileData.LocationInfo);
+            var written = new MemoryStream();
+            header.Write(written);
+            var input = new MemoryStream(written.ToArray(), 0, (int)written.Length - header.LocationInfo.DataLength - 1);  // without the location block
+
+            var read = new BaseFileHeader(input);
+
+            Assert.False(read.PerformValidation((s, f) => true, null));
+        }
     }
 }

@@ -152,6 +152,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
 		{
 			_filename = Path.GetFileName(fileName);
 			var templateGroup = new TemplateGroupString(ADR6000ConfigurationResource.ADR6000ConfigurationDefaultTemplate);
+			templateGroup.RegisterRenderer(typeof(string), new StringRenderer());
 			var summaryTemplate = templateGroup.GetInstanceOf("ConfigurationSummary");
 			summaryTemplate.Add("Configuration", this);
 			summaryTemplate.Add("SiteId", StudyConfiguration.SiteDetails.SiteId);
@@ -280,7 +281,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
 				stpFile.Close();
 
 				stpFile = new FileStream(Path.Combine(temp.Path, "ConfigurationSummary.xml"), FileMode.Create, FileAccess.Write);
-				cnfBytes = Encoding.ASCII.GetBytes(GetConfigurationSummary(fileName));
+				cnfBytes = Encoding.UTF8.GetBytes(GetConfigurationSummary(fileName));
 				stpFile.Write(cnfBytes, 0, cnfBytes.Length);
 				stpFile.Close();
 
@@ -293,7 +294,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
 				{
 					Stream ccc = new GZipOutputStream(fileStream);
 					TarArchive tarArchive = TarArchive.CreateOutputTarArchive(ccc, 20);
-					tarArchive.AsciiTranslate = true;
+					tarArchive.AsciiTranslate = false;
 
 					TarEntry tarEntry = GetEntryForFile(Path.Combine(temp.Path, "ConfigurationSummary.xml"));
 					tarArchive.WriteEntry(tarEntry, false);
@@ -371,7 +372,9 @@ namespace Tormera.Devices.DataCollection.ADR6000
 						var setupFile = new ADRSetupFile();
 						var setupStream = new FileStream(Path.Combine(tempPath, "main.stp"), FileMode.Open, FileAccess.Read);
 						setupFile.Read(setupStream, setupStream.Length);
+						DetachConfigurationEventHandlers();
 						_studyConfiguration = setupFile;
+						AttachConfigurationEventHandlers();
 						setupStream.Close();
 						returnValue = true;
 					}
@@ -469,6 +472,7 @@ namespace Tormera.Devices.DataCollection.ADR6000
 							if (_studyConfiguration == null)
 							{
 								_studyConfiguration = new ADRSetupFile();
+								AttachConfigurationEventHandlers();
 							}
 
 							if (_studyConfiguration is IXmlConvertible study)
@@ -520,7 +524,10 @@ namespace Tormera.Devices.DataCollection.ADR6000
 		public static ADR6000ConfigurationPackage FromByteArray(byte[] data, string forFilenameUse = null)
 		{
 			var loadedFile6000 = new ADR6000ConfigurationPackage();
-			loadedFile6000.Read(new MemoryStream(data));
+			if (!loadedFile6000.Read(new MemoryStream(data)))
+			{
+				throw new FileReaderException("The data is not a readable configuration package.");
+			}
 
 			if (!string.IsNullOrEmpty(forFilenameUse))
 			{
