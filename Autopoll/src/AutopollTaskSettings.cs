@@ -49,8 +49,8 @@ namespace Tormera.Autopoll
         private bool m_fCloseCurrent;
         /// <summary>
         /// Raw station text as the user typed it. The parsed form lives in
-        /// _stationNameToStationConverter, and the StationList setter and Parse are the two places
-        /// that keep the two in step.
+        /// _stationNameToStationConverter, and the StationList setter, which Parse also uses, keeps
+        /// the two in step.
         /// </summary>
         private string m_strStations = "";
         /// <summary>
@@ -109,13 +109,19 @@ namespace Tormera.Autopoll
                 FileTypes = FileTypes,
                 GetFiles = GetFiles,
                 GetStatus = GetStatus,
+                StatusSelection = StatusSelection,
                 GroupID = GroupID,
                 Interval = Interval,
                 IntervalSettings = IntervalSettings.Clone(),
                 NextTimeToRun = NextTimeToRun,
                 FileAttribute = FileAttribute,
                 MarkFilesAsRead = MarkFilesAsRead,
+                CollectCurrentFiles = CollectCurrentFiles,
+                CloseCurrentFiles = CloseCurrentFiles,
                 StationList = StationList,
+                CheckTime = CheckTime,
+                UpdateTime = UpdateTime,
+                MaximumTimeError = MaximumTimeError,
                 AttemptsPerDevice = AttemptsPerDevice,
                 TimeBetweenAttempts = TimeBetweenAttempts,
             };
@@ -150,7 +156,7 @@ namespace Tormera.Autopoll
                             Description = node.InnerText;
                             break;
                         case "Interval":
-                            // Text that matches none of the three names leaves Interval at its
+                            // Text that matches none of the four names leaves Interval at its
                             // current value without any warning.
                             switch (node.InnerText)
                             {
@@ -162,6 +168,9 @@ namespace Tormera.Autopoll
                                     break;
                                 case "Monthly":
                                     Interval = PeriodicTaskInterval.Monthly;
+                                    break;
+                                case "RepeatInterval":
+                                    Interval = PeriodicTaskInterval.RepeatInterval;
                                     break;
                             }
                             break;
@@ -267,11 +276,7 @@ namespace Tormera.Autopoll
                             CloseCurrentFiles = Boolean.Parse(node.InnerText);
                             break;
                         case "Stations":
-                            // Writes the backing field and re-parses the converter directly,
-                            // bypassing the StationList setter and its
-                            // PrepareRaiseChanged/ExecuteRaiseChanged calls.
-                            m_strStations = node.InnerText;
-                            _stationNameToStationConverter.ParseStationList(m_strStations);
+                            StationList = node.InnerText;
                             break;
                         case "CheckTime":
                             CheckTime = Boolean.Parse(node.InnerText);
@@ -767,6 +772,7 @@ namespace Tormera.Autopoll
             otherSettings.Enabled = Enabled;
             otherSettings.FileAttribute = FileAttribute;
             otherSettings.FileTypes = FileTypes;
+            otherSettings.GetFiles = GetFiles;
             otherSettings.GetStatus = GetStatus;
             otherSettings.GroupID = GroupID;
             otherSettings.MarkFilesAsRead = MarkFilesAsRead;

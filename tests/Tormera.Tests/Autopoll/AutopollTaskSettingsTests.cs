@@ -63,5 +63,57 @@ namespace Tormera.Tests.Autopoll
             Assert.Equal(TimeSpan.FromMinutes(3), parsed.TimeBetweenAttempts);
             Assert.Equal("Site A,Site B", parsed.StationList);
         }
+
+        [Fact]
+        public void CopyingSettingsCopiesWhetherFilesAreCollected()
+        {
+            var source = new AutopollTaskSettings { GetFiles = false };
+            var destination = new AutopollTaskSettings();
+
+            Assert.True(source.CopySettingsTo(destination));
+
+            Assert.False(destination.GetFiles);
+        }
+
+        [Fact]
+        public void ParsingANewStationListChangesTheSavedText()
+        {
+            var settings = new AutopollTaskSettings { StationList = "Site A" };
+            Assert.Contains("<Stations>Site A</Stations>", settings.ToString());
+
+            settings.Parse("<Stations>Site B</Stations>");
+
+            Assert.Contains("<Stations>Site B</Stations>", settings.ToString());
+        }
+
+        [Fact]
+        public void ARepeatingIntervalIsKeptWhenSavedAndParsedBack()
+        {
+            var saved = new AutopollTaskSettings { Interval = PeriodicTaskInterval.RepeatInterval };
+            ((RecurringIntervalTaskSettings)saved.IntervalSettings).RepeatInterval = 600;
+
+            var parsed = (AutopollTaskSettings)new AutopollTaskSettings().Parse(saved.ToString());
+
+            Assert.Equal(PeriodicTaskInterval.RepeatInterval, parsed.Interval);
+            Assert.Equal(600, Assert.IsType<RecurringIntervalTaskSettings>(parsed.IntervalSettings).RepeatInterval);
+        }
+
+        [Fact]
+        public void ACloneKeepsTheStatusCurrentFileAndClockSettings()
+        {
+            var original = new AutopollTaskSettings
+            {
+                StatusSelection = StatusSelectOptions.FirmwareVersion,
+                CollectCurrentFiles = true,
+                CloseCurrentFiles = true,
+                CheckTime = false,
+                UpdateTime = true,
+                MaximumTimeError = TimeSpan.FromMinutes(2),
+            };
+
+            var clone = (AutopollTaskSettings)original.Clone();
+
+            Assert.Equal(original.ToString(), clone.ToString());
+        }
     }
 }
