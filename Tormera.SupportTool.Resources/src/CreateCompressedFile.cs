@@ -91,8 +91,9 @@ namespace Tormera.SupportTool.Resources
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _logger.Error("The zip archive could not be created; the archives made so far will be deleted.", ex);
                 exceptionOccured = true;
             }
             finally

@@ -56,7 +56,8 @@ namespace Tmg.Common
                     trackingDictionary.Add(tracker, null);
 
                     binnedData.Site = site;
-                    processor.ConvertFromReportableBinnedData(binnedData, Convert.ToInt32(binnedData.MainInterval.TotalMinutes));
+                    if (!processor.ConvertFromReportableBinnedData(binnedData, Convert.ToInt32(binnedData.MainInterval.TotalMinutes)))
+                        continue;
 
                     WriteOutputToFile(site, details, binnedData, processor, currentRunOutput);
 

@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using log4net;
+using log4net.Appender;
+using log4net.Core;
+using log4net.Repository.Hierarchy;
 using Tormera.SupportTool.Resources;
 using Tormera.SupportTool.ViewModel;
 using Xunit;
@@ -79,6 +83,28 @@ namespace Tormera.Tests.Gui
             new CreateCompressedFile().ProcessData(ViewModel());
 
             Assert.Empty(Directory.GetFiles(_target, "*.zip"));
+        }
+
+        [Fact]
+        public void AnArchiveThatCannotBeMadeIsLoggedAsAnError()
+        {
+            Directory.Delete(Path.Combine(_dataFolder, "Log"), true);
+            var hierarchy = (Hierarchy)LogManager.GetRepository();
+            bool configured = hierarchy.Configured;
+            var memory = new MemoryAppender();
+            hierarchy.Root.AddAppender(memory);
+            hierarchy.Configured = true;
+            try
+            {
+                new CreateCompressedFile().ProcessData(ViewModel());
+            }
+            finally
+            {
+                hierarchy.Root.RemoveAppender(memory);
+                hierarchy.Configured = configured;
+            }
+
+            Assert.Contains(memory.GetEvents(), e => e.Level == Level.Error && e.LoggerName == typeof(CreateCompressedFile).FullName);
         }
     }
 }
