@@ -544,6 +544,7 @@ namespace Tormera.Devices.DataCollection.AdrDataInvestigator
                 catch (FileReaderException)
                 {
                     MessageBox.Show(Properties.Resources.ProblemLoadingFileMessage, "Problem loading file", MessageBoxButtons.OK, MessageBoxIcon.None);
+                    return;
                 }
 
                 this.UpdateSelectedObject(this._operations.AppendFile(adrBinFile1, adrBinFile2, this.ProblemHandler));

@@ -473,7 +473,7 @@ namespace Tormera.Core.FiniteStateMachine.Gui
 
             var updateStatus = task.ContinueWith(response =>
                               {
-                                  updatedOk = response.Result.Result == ConfigurationChangeResult.Success;
+                                  updatedOk = response.IsCompletedSuccessfully && response.Result.Result == ConfigurationChangeResult.Success;
                                   if (updatedOk)
                                   {
                                       _logger.Info("Automatic Processing Service accepted the updated configuration.");
@@ -605,12 +605,12 @@ namespace Tormera.Core.FiniteStateMachine.Gui
         /// events that don't have listeners ready to deal with them yet. Invoking this lets the
         /// control perform its delayed initialization.
         /// </summary>
-        internal void PerformDelayedInitialization()
+        internal async void PerformDelayedInitialization()
         {
             if (!_retrievedFromService)
             {
-                GetRemoteConfiguration();
                 _retrievedFromService = true;
+                await GetRemoteConfiguration();
             }
 
             DelayedInitializationComplete.Raise(this, System.EventArgs.Empty);

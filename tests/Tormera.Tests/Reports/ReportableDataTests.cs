@@ -64,6 +64,7 @@ namespace Tormera.Tests.Reports
             output.Clear();
 
             Assert.Empty(output.ProcessingResults);
+            Assert.Null(output.FocusedResult);
             Assert.All(results, r => Assert.True(r.Disposed));
         }
     }
