@@ -1274,17 +1274,17 @@ namespace Infragistics.Controls.Description
                     if (knownType == TypeDescriptionWellKnownType.Point)
                     {
                         object obj = DescriptionSerializer.ConvertObjToPoint(Context, dict);
-                        return DescriptionTreeBuilder.CreateTreeWithOptions(Context, (Description)obj, PreserveKeyOrder);
+                        return obj;
                     }
                     if (knownType == TypeDescriptionWellKnownType.Rect)
                     {
-                        object obj = DescriptionSerializer.ConvertObjToPoint(Context, dict);
-                        return DescriptionTreeBuilder.CreateTreeWithOptions(Context, (Description)obj, PreserveKeyOrder);
+                        object obj = DescriptionSerializer.ConvertObjToRect(Context, dict);
+                        return obj;
                     }
                     if (knownType == TypeDescriptionWellKnownType.Size)
                     {
-                        object obj = DescriptionSerializer.ConvertObjToPoint(Context, dict);
-                        return DescriptionTreeBuilder.CreateTreeWithOptions(Context, (Description)obj, PreserveKeyOrder);
+                        object obj = DescriptionSerializer.ConvertObjToSize(Context, dict);
+                        return obj;
                     }
                 }
             }

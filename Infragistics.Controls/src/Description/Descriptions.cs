@@ -296,6 +296,11 @@ namespace Infragistics.Controls.Description
 
         private object TransformMemberPathValue(object val)
         {
+            if (val == null)
+            {
+                return null;
+            }
+
             string strVal = val.ToString();
 
             if (_customMemberPathTransformer != null)
@@ -735,7 +740,7 @@ namespace Infragistics.Controls.Description
                         break;
                     }
 
-                    builder.Append("\"" + ((string)v).Replace("\"", "\\\"") + "\"");
+                    builder.Append("\"" + ((string)v).Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"");
                     break;
                 case "number":
                 case "double":

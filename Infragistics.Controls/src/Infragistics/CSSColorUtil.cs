@@ -309,7 +309,8 @@ namespace Infragistics
             if (matches == null || matches.Count < 0) return null;
 
             // returning parsed gradient start
-            LinearGradientBrush result = new LinearGradientBrush();
+            bool isRadial = value.Contains("radial-gradient");
+            GradientBrush result = isRadial ? (GradientBrush)new RadialGradientBrush() : new LinearGradientBrush();
 
             // first assume there are colors to apply
             int firstColoredColor = 1;
@@ -320,12 +321,17 @@ namespace Infragistics
 
             var firstGroup = matches[0].Groups[0].Value;
             GradientStop[] stops;
-            if (Regex.IsMatch(firstGroup, @"^\s*to\s", RegexOptions.IgnoreCase) || firstGroup.Contains("deg"))
+            if (!isRadial && (Regex.IsMatch(firstGroup, @"^\s*to\s", RegexOptions.IgnoreCase) || firstGroup.Contains("deg")))
             {
                 var points = CalculatePointsFromAngle(AngleFromString(firstGroup));
-                result.StartPoint = new Point(points[0].X, points[0].Y);
-                result.EndPoint = new Point(points[1].X, points[1].Y);
+                ((LinearGradientBrush)result).StartPoint = new Point(points[0].X, points[0].Y);
+                ((LinearGradientBrush)result).EndPoint = new Point(points[1].X, points[1].Y);
 
+                stops = new GradientStop[length - 1];
+            }
+            else if (isRadial && Regex.IsMatch(firstGroup, @"circle|ellipse|closest-|farthest-|^\s*at\s", RegexOptions.IgnoreCase))
+            {
+                // the shape and position part is no color stop
                 stops = new GradientStop[length - 1];
             }
             else

@@ -166,13 +166,13 @@ namespace Infragistics
         internal double ScaleSize(double sizeRatio)
         {
             // Example: size 12 with ratio 1.5 gives 18. A ratio of zero or less returns the size
-            // unscaled.
+            // unscaled, and a null size gives NaN, the unset size.
             if (this.FontSize != null && sizeRatio > 0)
             {
                 return this.FontSize.Value * sizeRatio;
             }
 
-            return this.FontSize.Value;
+            return this.FontSize ?? Double.NaN;
         }
 
         internal FontInfo UpdateSize(double fontSize)

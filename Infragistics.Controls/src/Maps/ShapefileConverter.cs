@@ -243,8 +243,8 @@ namespace Infragistics.Controls.Maps
         /// <summary>
         /// Every property notification of this class passes through here. Setting ShapefileSource
         /// alone does nothing; setting DatabaseSource afterwards starts ImportAsync. Any later
-        /// change of either source starts another import, whose records are appended because
-        /// ParseShapes never clears Records.
+        /// change of either source starts another import, whose records replace the old ones
+        /// because ParseShapes clears Records first.
         /// </summary>
         private void PropertyUpdated(string propertyName, object oldValue, object newValue)
         {
@@ -436,10 +436,11 @@ namespace Infragistics.Controls.Maps
         /// <summary>
         /// Reads the header first, then one record per pass until the shape stream's position
         /// reaches its length, so every ReadShape call has to advance the stream for the loop to
-        /// end. Records is not cleared beforehand.
+        /// end. Records is cleared beforehand, so a new import replaces the old records.
         /// </summary>
         private void ParseShapes(BinaryReader shpReader, BinaryReader dbfReader)
         {
+            this.Records.Clear();
             this.ShapeHeader = ShapeFileUtil.ReadHeader(shpReader, dbfReader);
             // WorldRect takes the header bounds as they are, whatever the filter later drops.
             this.WorldRect = this.ShapeHeader.Bounds;

@@ -329,9 +329,12 @@ namespace Infragistics.AutomationPeers
               string value
             )
         {
-            // SetValue does not check IsReadOnly. It pushes the text to the row's editor when the
-            // converter can parse strings or the object-as-string case applies, and otherwise
-            // returns without doing anything or throwing.
+            // A row that reports itself read-only is left unchanged. Otherwise the text goes to the
+            // row's editor when the converter can parse strings or the object-as-string case
+            // applies, and otherwise SetValue returns without doing anything or throwing.
+            if (((IValueProvider)this).IsReadOnly)
+                return;
+
             if (AssociatedItem is PropertyGridPropertyItem prop)
             {
                 var converter = prop.Converter;
