@@ -53,13 +53,6 @@ namespace FileOperationShapes
 
         #endregion
 
-        #region Event Handlers
-
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
         private Tormera.Common.Gui.TextFolderWithBrowse processedFolderBrowse;
         private Tormera.Common.Gui.TextFolderWithBrowse archiveFolderBrowse;
         private Tormera.Core.FiniteStateMachine.States.DaylightSavingsAdjustState myState;
@@ -152,7 +145,6 @@ namespace FileOperationShapes
             resources.ApplyResources(this.buttonOK, "buttonOK");
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // errorFolderBrowse
             // 

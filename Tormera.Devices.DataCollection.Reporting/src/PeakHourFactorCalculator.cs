@@ -8,7 +8,6 @@ namespace Tormera.Devices.DataCollection.Reporting
 	public class PeakHourFactorCalculator
 	{
 		private int _multiplier;
-		private int _maximumIntervalTotal;
 		private readonly Predicate<DateTime> _intervalMatches;
 		private readonly PeakIntervalCalculator _peakCalculator;
 
@@ -22,21 +21,19 @@ namespace Tormera.Devices.DataCollection.Reporting
 		{
 			var interval = Convert.ToInt16(reportableData.MainInterval.TotalMinutes);
 			_multiplier = 60 / interval;
-			_maximumIntervalTotal = 0;
 			_peakCalculator.Reset();
 		}
 
 		public string GetResultString()
 		{
-			return (_maximumIntervalTotal == 0) ? string.Empty : $"{(Convert.ToSingle(_peakCalculator.PeakVolume) / (_maximumIntervalTotal * _multiplier)):F3}";
+			// The largest interval is taken from within the peak hour itself.
+			var maximumIntervalTotal = _peakCalculator.PeakIntervalMaximum;
+			return (maximumIntervalTotal == 0) ? string.Empty : $"{(Convert.ToSingle(_peakCalculator.PeakVolume) / (maximumIntervalTotal * _multiplier)):F3}";
 		}
 
 		public void UpdateCurrentRow(ReportableBinnedDataRow row)
 		{
 			_peakCalculator.UpdateCurrentRow(row);
-
-			// The largest interval is taken from within the peak hour itself.
-			_maximumIntervalTotal = _peakCalculator.PeakIntervalMaximum;
 		}
 	}
 }
