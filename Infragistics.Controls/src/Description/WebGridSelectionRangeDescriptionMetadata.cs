@@ -27,8 +27,10 @@ namespace Infragistics.Controls.Description
                 metadata["__skipModuleRegisterWebComponents"] = "Boolean";
                 metadata["__importOverrideWebComponents"] = "String:igniteui-webcomponents-grids/grids/combined";
                 metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents-grids/grids";
+                metadata["__isPlainObject"] = "Boolean";
                 metadata["__marshalByValue"] = "Boolean";
                 metadata["__skipSuffix"] = "Boolean";
+                metadata["__isTSPlainInterface"] = "Boolean";
                 metadata["RowStart"] = "Number:double";
             metadata["RowEnd"] = "Number:double";
             metadata["ColumnStart"] = "Number:double";
