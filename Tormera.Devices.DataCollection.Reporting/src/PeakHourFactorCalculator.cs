@@ -8,13 +8,11 @@ namespace Tormera.Devices.DataCollection.Reporting
 	public class PeakHourFactorCalculator
 	{
 		private int _multiplier;
-		private readonly Predicate<DateTime> _intervalMatches;
 		private readonly PeakIntervalCalculator _peakCalculator;
 
 		public PeakHourFactorCalculator(Predicate<DateTime> intervalMatches = null)
 		{
-			_intervalMatches = intervalMatches ?? (p => true);
-			_peakCalculator = new PeakIntervalCalculator(_intervalMatches);
+			_peakCalculator = new PeakIntervalCalculator(intervalMatches);
 		}
 
 		public void Reset(ReportableBinnedData reportableData)
